@@ -1,0 +1,32 @@
+using System.Runtime.InteropServices;
+using System.Windows;
+
+namespace Nortabex.Input
+{
+    public static class MouseTools
+    {
+        [DllImport("user32.dll", EntryPoint = "GetCursorPos")]
+        private static extern bool GetCursorPos(out CPoint lpCPoint);
+
+        public static Point GetMousePositionOnScreen()
+        {
+            // The return value of GetCursorPos is ignored, so if the call fails the result is the
+            // zeroed default point.
+            GetCursorPos(out CPoint l);
+            return (Point)l;
+        }
+
+        /// <summary>
+        /// Field order X then Y matches the native POINT layout the call fills in.
+        /// </summary>
+        private struct CPoint
+        {
+            public readonly int X, Y;
+
+            public static implicit operator Point(CPoint cPoint)
+            {
+                return new Point((double)cPoint.X, cPoint.Y);
+            }
+        }
+    }
+}

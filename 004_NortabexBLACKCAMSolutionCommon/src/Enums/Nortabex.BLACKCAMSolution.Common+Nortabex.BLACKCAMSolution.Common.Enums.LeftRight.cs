@@ -1,0 +1,11 @@
+namespace Nortabex.BLACKCAMSolution.Common.Enums
+{
+    /// <summary>
+    /// Side choice without a center option.
+    /// </summary>
+    public enum LeftRight
+    {
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,11 @@
+namespace Nortabex.BLACKCAMSolution.Common.Enums
+{
+    /// <summary>
+    /// Unit system for inputs and output.
+    /// </summary>
+    public enum Measurement
+    {
+        Metric,
+        Inch
+    }
+}

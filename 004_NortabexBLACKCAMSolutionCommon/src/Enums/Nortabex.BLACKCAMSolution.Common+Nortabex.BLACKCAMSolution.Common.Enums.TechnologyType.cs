@@ -1,0 +1,11 @@
+namespace Nortabex.BLACKCAMSolution.Common.Enums
+{
+    /// <summary>
+    /// Path construction of a technology.
+    /// </summary>
+    public enum TechnologyType
+    {
+        Loop,
+        Equidistant
+    }
+}

@@ -1,0 +1,9 @@
+namespace Nortabex.BLACKCAMSolution.Common.Enums
+{
+    public enum SplineToArcsConvertingError
+    {
+        NoError,
+        ConversionFailed,
+        MaxIterationsReached
+    }
+}

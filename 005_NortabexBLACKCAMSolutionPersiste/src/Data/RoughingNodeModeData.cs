@@ -1,0 +1,53 @@
+namespace Nortabex.BLACKCAMSolution.Persistence.Common.Data
+{
+    using System.Collections.Generic;
+
+    using Annotations;
+
+    /// <summary>
+    /// Contains data for displayable nodes that support program instances using a roughing method.
+    /// </summary>
+    [Immutable]
+    public class RoughingNodeModeData : MultipleProgramDisplayablePanelRootNodeData
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="RoughingNodeModeData" /> class.
+        /// </summary>
+        /// <param name="isSelected">A value indicating whether the node is selected in its view.</param>
+        /// <param name="isExpanded">A value indicating whether the node is expanded in its view.</param>
+        /// <param name="selectedProgramIndex">Index of the selected program.</param>
+        /// <param name="label">The label that identifies the node within the view.</param>
+        /// <param name="children">The children of the node. For details see also <see cref="BranchNodes.IObservableBranchNode.Children"/>.</param>
+        /// <param name="itemsData">The items that build the view accociated with the node.</param>
+        /// <param name="diagramData">The displayable data.</param>
+        /// <param name="documents">The documents belonging to the <c>Node</c>. For details see also <see cref="NodeData.Documents"/>.</param>
+        /// <param name="roughingDiagramData">The displayable data while in roughing mode.</param>
+        /// <param name="isInRoughingMode">A value indicating whether the nodes program data is being shown in roughing mode.</param>
+        protected RoughingNodeModeData(bool isSelected, bool isExpanded, int selectedProgramIndex, string label, IReadOnlyList<int> children, PanelItemCollectionData itemsData, DiagramData diagramData, IReadOnlyList<string> documents, DiagramData roughingDiagramData, bool isInRoughingMode)
+            : base(isSelected, isExpanded, label, itemsData, children, diagramData, documents, selectedProgramIndex)
+        {
+            // The roughing diagram is stored alongside the normal diagram, so both views survive a
+            // save and load cycle.
+            this.RoughingDiagramData = roughingDiagramData;
+            // The flag only records which diagram was showing; it does not remove the other
+            // diagram's data.
+            this.IsInRoughingMode = isInRoughingMode;
+        }
+
+        /// <summary>
+        /// Gets a value indicating whether the nodes program data is being shown in roughing mode.
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if the nodes program data is being shown in roughing mode; otherwise, <c>false</c>.
+        /// </value>
+        public bool IsInRoughingMode { get; }
+
+        /// <summary>
+        /// Gets the displayable data shown while in roughing mode.
+        /// </summary>
+        /// <value>
+        /// The displayable data shown while roughing.
+        /// </value>
+        public DiagramData RoughingDiagramData { get; }
+    }
+}

@@ -1,0 +1,50 @@
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Construction.Common;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+
+namespace Nortabex.Topology.Construction.Input
+{
+    public class PointListParameters : ParameterCollection
+    {
+        public PointListParameters(IParameterCollection parameters) : base(parameters.ToArray())
+        {
+            // Shares the first parameter's collection, so that parameter must hold an ICollection
+            // of IPoint.
+            Collection = (ICollection<IPoint>) parameters.First().Value;
+        }
+
+        public ICollection<IPoint> Collection { get; }
+
+        public void Add(IPoint point)
+        {
+            Collection.Add(point);
+            RaiseCollectionChanged();
+        }
+
+        public void UpdateLast(IPoint point)
+        {
+            if (Collection.Count > 0)
+                Collection.Remove(Collection.Last());
+            Collection.Add(point);
+            RaiseCollectionChanged();
+        }
+
+        public void RemoveLast()
+        {
+            if (Collection.Count > 0)
+            {
+                Collection.Remove(Collection.Last());
+                RaiseCollectionChanged();
+            }
+        }
+
+        private void RaiseCollectionChanged()
+        {
+            // A fresh copy is assigned because setting the same reference again may not be seen as
+            // a change, so observers would miss it.
+            Parameters.First().Value = new Collection<IPoint>(Collection.ToList());
+        }
+    }
+}

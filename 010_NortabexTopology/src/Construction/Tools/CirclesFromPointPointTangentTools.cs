@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Nortabex.Geometry.Classes.Intersections;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Core.Extensions;
+using Nortabex.Geometry.Extensions;
+using Nortabex.Geometry.Tools;
+
+namespace Nortabex.Topology.Construction.Tools
+{
+    /// <summary>
+    ///     Creates circles from two points tangent to another curve.
+    /// </summary>
+    public static class CirclesFromPointPointTangentTools
+    {
+        #region Static members
+
+        /// <summary>
+        ///     Creates the circles.
+        /// </summary>
+        /// <param name="p1">The p1.</param>
+        /// <param name="p2">The p2.</param>
+        /// <param name="curve">The curve.</param>
+        /// <returns>
+        ///     A <see cref="IReadOnlyList{Arc}" /> of circles.
+        /// </returns>
+        public static List<Arc> CreateCircles(IPoint p1, IPoint p2, ICurve curve)
+        {
+            // The null check on the points comes before the type dispatch, so a null point returns
+            // an empty list even when the curve type is unsupported.
+            var line = curve as Line;
+            if (p1 == null || p2 == null)
+            {
+                return new List<Arc>();
+            }
+
+            if (line != null)
+            {
+                return CreateCircles(p1, p2, line);
+            }
+
+            var arc = curve as Arc;
+
+            if (arc != null)
+            {
+                return CreateCircles(p1, p2, arc);
+            }
+
+            // Only Line and Arc are handled; any other curve type throws instead of returning an
+            // empty list.
+            throw new NotSupportedException("This curve type is not supported.");
+        }
+
+        /// <summary>
+        ///     Creates the circles.
+        /// </summary>
+        /// <param name="p1">The p1.</param>
+        /// <param name="p2">The p2.</param>
+        /// <param name="line">The line.</param>
+        /// <returns>
+        ///     A <see cref="IReadOnlyList{Arc}" /> of circles.
+        /// </returns>
+        private static List<Arc> CreateCircles(IPoint p1, IPoint p2, Line line)
+        {
+            var result = new List<Arc>();
+
+            // No circle through both points can touch the line when they lie strictly on opposite
+            // sides, and coincident points do not fix a single circle, so both cases return no
+            // circles.
+            if (AreOnOppositeSides(p1, p2, line) || p1.IsEqual(p2, 1e-10))
+            {
+                return result;
+            }
+
+            var temp = new Line(p1, p2);
+            var intersection = line.Intersect(temp);
+
+            // When the chord through the points crosses the line, the power of the point gives the
+            // tangent length: it is the square root of the product of the distances to the two
+            // points. Distances 4 and 9 give a tangent length of 6.
+            if (intersection != null)
+            {
+                double f = (intersection.Distance(p1) * intersection.Distance(p2)).Root();
+                var circle = new Arc(intersection, f);
+
+                // Intersecting the line with that circle gives the touch points, one on each side
+                // of the crossing.
+                var intersections = new InfiniteLineArcIntersectionCollection(line, circle);
+                // A single touch point means the crossing lies on one of the given points, so that
+                // point sits on the line and is the touch point itself.
+                if (intersections.Count(x =>true) == 1)
+                {
+                    // The point lying on the line is put first, because the centre must lie on the
+                    // perpendicular to the line at the touch point.
+                    var d = p1.ProjectOnInfinite(line).Nearest.Distance > 1e-10 ? new[] { p2, p1 } : new[] { p1, p2 };
+                    var centerPerpendicular = temp.CreatePerpendicular(temp.MiddlePoint);
+                    var perp = line.CreatePerpendicular(d[0]);
+                    // The centre is where the perpendicular bisector of the two points meets the
+                    // perpendicular to the line through the touch point.
+                    var center = centerPerpendicular.Intersect(perp);
+                    result.Add(new Arc(center, center.Distance(p2)));
+                    return result;
+                }
+
+                var lineCircles =
+                    intersections.Select(x => ArcConstructionTools.CreateCircle(p1, p2, x))
+                        .Where(x => x != null)
+                        .ToList();
+                return lineCircles;
+            }
+            else
+            {
+                // With no crossing, the chord runs parallel to the line, so the touch point is the
+                // projection of the chord's midpoint onto the line.
+                var centerProjection = temp.MiddlePoint.ProjectOnInfinite(line).Nearest;
+                var centerPoint = centerProjection.Point;
+                var lineCircle = ArcConstructionTools.CreateCircle(p1, p2, centerPoint);
+                if (lineCircle != null)
+                {
+                    return new List<Arc> { lineCircle };
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Check if two points are on opposite sides a line.
+        /// </summary>
+        /// <param name="p1">The p1.</param>
+        /// <param name="p2">The p2.</param>
+        /// <param name="line">The line.</param>
+        /// <returns>True if the points are on opposite sides.</returns>
+        private static bool AreOnOppositeSides(IPoint p1, IPoint p2, Line line)
+        {
+            return p1.ProjectOnInfinite(line).Nearest.Distance > 1e-10 && p2.ProjectOnInfinite(line).Nearest.Distance > 1e-10 && ((p1.IsLeftOf(line) && !p2.IsLeftOf(line)) || (!p1.IsLeftOf(line) && p2.IsLeftOf(line)));
+        }
+
+        /// <summary>
+        ///     Creates the circles.
+        /// </summary>
+        /// <param name="p1">The p1.</param>
+        /// <param name="p2">The p2.</param>
+        /// <param name="arc">The arc.</param>
+        /// <returns>
+        ///     A <see cref="IReadOnlyList{Arc}" /> of circles.
+        /// </returns>
+        private static List<Arc> CreateCircles(IPoint p1, IPoint p2, Arc arc)
+        {
+            var result = new List<Arc>();
+
+            if (p1.IsEqual(p2, 1e-10))
+            {
+                return result;
+            }
+
+            var temp = new Line(p1, p2);
+
+            var midPt = temp.MiddlePoint;
+            // The circle through both points centred on the arc's centre is used to find the
+            // radical axis of the two points' circles and the arc.
+            var newArc = ArcConstructionTools.CreateCircle(p1, p2, arc.Center);
+            var intersections = newArc?.Intersect(arc).ToList();
+            if (intersections?.Count > 1)
+            {
+                // Where the chord meets the common chord of the two circles lies the radical
+                // centre, and its tangent points on the arc are the touch points.
+                var line = new Line(intersections[0].Point, intersections[1].Point);
+                var intPt = temp.Intersect(line);
+                if (intPt != null)
+                {
+                    return GetTangetPoints(intPt, arc).Select(x => ArcConstructionTools.CreateCircle(p1, p2, x)).ToList();
+                }
+            }
+
+            // With one point inside the arc's circle and one outside, no circle through both can
+            // touch it, so the result is empty.
+            if ((p1.Distance(arc.Axis.Location) < arc.Radius && p2.Distance(arc.Axis.Location) > arc.Radius)
+                || (p2.Distance(arc.Axis.Location) < arc.Radius && p1.Distance(arc.Axis.Location) > arc.Radius))
+            {
+                return new List<Arc>();
+            }
+
+            // When there is no radical centre, the touch points are taken where the perpendicular
+            // bisector of the two points meets the arc.
+            var circle = new InfiniteLineArcIntersectionCollection(temp.CreatePerpendicular(midPt), arc);
+            var circles = circle.Select(x => ArcConstructionTools.CreateCircle(p1, p2, x)).Where(x => x != null).ToList();
+            return circles;
+        }
+
+        /// <summary>
+        ///     Gets the circle points.
+        /// </summary>
+        /// <param name="point">The point.</param>
+        /// <param name="arc">The arc.</param>
+        /// <returns>A sequence of points.</returns>
+        private static IEnumerable<IPoint> GetTangetPoints(IPoint point, Arc arc)
+        {
+            // The tangent length from an outside point is the square root of the squared distance
+            // to the centre minus the squared radius. Distance 5 and radius 3 give 4.
+            var r = (point.Distance(arc.Axis.Location).Square() - arc.Radius.Square()).Root();
+            var circle = new Arc(point, r);
+            var intersections = circle.Intersect(arc);
+            return intersections.Select(x => x.Point);
+        }
+
+        #endregion
+    }
+}

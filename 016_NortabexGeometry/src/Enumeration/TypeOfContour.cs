@@ -1,0 +1,11 @@
+namespace Nortabex.Geometry.Enumeration
+{
+    /// <summary>
+    /// Requested contour kind passed to the sorter.
+    /// </summary>
+    public enum TypeOfContour
+    {
+        Closed,
+        Open
+    }
+}

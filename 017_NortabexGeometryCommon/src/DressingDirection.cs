@@ -1,0 +1,11 @@
+namespace Nortabex.Geometry.Common
+{
+    /// <summary>
+    /// Direction in which dressing runs.
+    /// </summary>
+    public enum DressingDirection
+    {
+        Upwards,
+        Downwards
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Nortabex.Geometry.Common
+{
+    public interface IIntersectionDetectorHelper
+    {
+        List<ICurve> GetCurveWithOriginal(
+            ICurve originalCurve,
+            ICurve secondaryCurve,
+            (IPoint firstPoint, IPoint secondPoint) points);
+
+        /// <summary>
+        /// Replaces arcs that are big relative to the factor with lines.
+        /// </summary>
+        List<ICurve> ModifyBigArcsToLines(List<ICurve> curves, double factor);
+    }
+}

@@ -1,0 +1,11 @@
+namespace Nortabex.Geometry.Common
+{
+    /// <summary>
+    /// Direction a shape is profiled in; Upwards is the default value.
+    /// </summary>
+    public enum ProfilingDirection
+    {
+        Upwards,
+        Downwards
+    }
+}

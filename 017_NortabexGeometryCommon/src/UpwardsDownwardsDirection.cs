@@ -1,0 +1,11 @@
+namespace Nortabex.Geometry.Common
+{
+    /// <summary>
+    /// Vertical direction of a movement.
+    /// </summary>
+    public enum UpwardsDownwardsDirection
+    {
+        Upwards,
+        Downwards
+    }
+}

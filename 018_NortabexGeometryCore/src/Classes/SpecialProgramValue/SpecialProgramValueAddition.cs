@@ -1,0 +1,28 @@
+using Nortabex.Geometry.Common;
+
+namespace Nortabex.Geometry.Core.Classes.SpecialProgramValue
+{
+	/// <summary>
+	/// Node of an expression tree over NC program values representing left plus right.
+	/// </summary>
+	public class SpecialProgramValueAddition : ISpecialProgramValue, ISpecialProgramValueOperation
+	{
+		public SpecialProgramValueAddition(ISpecialProgramValue valueLeft, ISpecialProgramValue valueRight)
+		{
+			ValueLeft = valueLeft;
+			ValueRight = valueRight;
+		}
+
+		/// <summary>
+		///     Gets or sets the value on the left part of the mathematical operation.
+		/// </summary>
+		/// <value>The value left.</value>
+		public ISpecialProgramValue ValueLeft { get; set; }
+
+		/// <summary>
+		///     Gets or sets the value on the right part of the mathematical operation.
+		/// </summary>
+		/// <value>The value right.</value>
+		public ISpecialProgramValue ValueRight { get; set; }
+	}
+}

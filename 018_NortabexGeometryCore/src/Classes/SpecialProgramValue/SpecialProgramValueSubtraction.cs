@@ -1,0 +1,29 @@
+using Nortabex.Geometry.Common;
+
+namespace Nortabex.Geometry.Core.Classes.SpecialProgramValue
+{
+	/// <summary>
+	/// Node representing left minus right; operand order matters, so swapping the two changes the
+	/// result.
+	/// </summary>
+	public class SpecialProgramValueSubtraction : ISpecialProgramValue, ISpecialProgramValueOperation
+	{
+		public SpecialProgramValueSubtraction(ISpecialProgramValue valueLeft, ISpecialProgramValue valueRight)
+		{
+			ValueLeft = valueLeft;
+			ValueRight = valueRight;
+		}
+
+		/// <summary>
+		///     Gets or sets the value on the left part of the mathematical operation.
+		/// </summary>
+		/// <value>The value left.</value>
+		public ISpecialProgramValue ValueLeft { get; set; }
+
+		/// <summary>
+		///     Gets or sets the value on the right part of the mathematical operation.
+		/// </summary>
+		/// <value>The value right.</value>
+		public ISpecialProgramValue ValueRight { get; set; }
+	}
+}

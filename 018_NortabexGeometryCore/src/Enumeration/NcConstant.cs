@@ -1,0 +1,10 @@
+namespace Nortabex.Geometry.Core.Enumeration {
+  /// <summary>
+  /// Named constants that a program value can refer to instead of a fixed number.
+  /// </summary>
+  public enum NcConstant {
+    CuttingRadius,
+    GrindingWheelWidth,
+    SafetyYPosition
+  }
+}

@@ -1,0 +1,34 @@
+using System.Windows;
+
+namespace Nortabex.EvdaRix.Common
+{
+    public static class DebugReleaseStatusTools
+    {
+        public static bool IsDebug
+        {
+            get
+            {
+#if DEBUG
+                return false;
+#else
+                return false;
+#endif
+            }
+        }
+        
+        public static Visibility DebugVisibility
+        {
+            get
+            {
+                if (IsDebug)
+                {
+                    return Visibility.Visible;
+                }
+                else
+                {
+                    return Visibility.Collapsed;
+                }
+            }
+        }
+    }
+}

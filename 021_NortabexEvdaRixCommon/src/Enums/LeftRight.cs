@@ -1,0 +1,8 @@
+namespace Nortabex.EvdaRix.Common.Enums
+{
+    public enum LeftRight
+    {
+        Left,
+        Right
+    }
+}

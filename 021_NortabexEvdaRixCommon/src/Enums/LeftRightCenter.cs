@@ -1,0 +1,9 @@
+namespace Nortabex.EvdaRix.Common.Enums
+{
+    public enum LeftRightCenter
+    {
+        Left,
+        Right,
+        Center
+    }
+}

@@ -1,0 +1,10 @@
+namespace Nortabex.EvdaRix.Common
+{
+    /// <summary>
+    /// Opens the print dialog for the current view.
+    /// </summary>
+    public interface IPrintingService
+    {
+        void OpenPrintDialog();
+    }
+}

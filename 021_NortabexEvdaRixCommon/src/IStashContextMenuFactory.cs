@@ -1,0 +1,9 @@
+using Nortabex.Wpf.Common;
+
+namespace Nortabex.EvdaRix.Common
+{
+    public interface IStashContextMenuFactory
+    {
+        IContextMenu CreateContextMenu();
+    }
+}

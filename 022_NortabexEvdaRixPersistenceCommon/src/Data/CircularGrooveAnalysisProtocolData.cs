@@ -1,0 +1,12 @@
+using Nortabex.Annotations;
+
+namespace Nortabex.EvdaRix.Persistence.Common.Data
+{
+    /// <summary>
+    /// Empty protocol; only the type is saved.
+    /// </summary>
+    [Immutable]
+    public class CircularGrooveAnalysisProtocolData : AnalysisProtocolData
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Nortabex.Persistence
+{
+    public interface ITempFileGenerator
+    {
+        /// <summary>
+        /// Returns a temporary name built around the given prefix and suffix.
+        /// </summary>
+        string GetTempName(string prefix, string suffix);
+    }
+}

@@ -1,0 +1,15 @@
+using Nortabex.Annotations;
+using Nortabex.EvdaRix.Persistence.Common;
+using Newtonsoft.Json;
+
+namespace Nortabex.Persistence
+{
+   [Immutable]
+   public class TypedJsonCodec : JsonCodec
+   {
+      public TypedJsonCodec()
+         : base(new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.All })
+      {
+      }
+   }
+}

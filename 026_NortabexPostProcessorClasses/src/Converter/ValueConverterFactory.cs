@@ -1,0 +1,55 @@
+using System;
+using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.PostProcessor.Interfaces;
+
+namespace Nortabex.PostProcessor.Classes.Converter
+{
+	public class ValueConverterFactory
+	{
+		public ValueConverter CreateHeidenhainConverter(int numberOfDigits, bool unitInch)
+		{
+			return new ValueConverter(ValueConverterSettingsFactory.CreateStandardValueConverterSettings(numberOfDigits, unitInch));
+		}
+
+		public ValueConverter CreateMinimizedHeidenhainConverter(int numberOfDigits, bool unitInch)
+		{
+			return new ValueConverterMinimized(ValueConverterSettingsFactory.CreateStandardValueConverterSettings(numberOfDigits, unitInch));
+		}
+
+		/// <summary>
+		/// The 18i uses 8 minimized significant digits. The 0i, 21i and 31i use 12 fixed
+		/// significant digits.
+		/// </summary>
+		public ValueConverter CreateFanucConverter(ControlUnitType controlUnit, bool unitInch)
+		{
+			switch (controlUnit)
+			{
+				case ControlUnitType.Fanuc0i:
+				case ControlUnitType.Fanuc21i:
+				case ControlUnitType.Fanuc31i:
+					return new ValueConverterSignificantDigits(ValueConverterSettingsFactory.CreateStandardValueConverterSettingsFanuc(unitInch));
+				case ControlUnitType.Fanuc18i:
+					return new ValueConverterSignificantDigitsMinimized(ValueConverterSettingsFactory.CreateStandardValueConverterSettingsFanuc0i18i21i(unitInch));
+				default:
+					// Any other control unit cannot be built and throws.
+					throw new Exception("Fanuc converter not found");
+			}
+		}
+
+		public ValueConverter CreateMinimizedFanucConverter(ControlUnitType controlUnit, bool unitInch)
+		{
+			switch (controlUnit)
+			{
+				case ControlUnitType.Fanuc0i:
+				case ControlUnitType.Fanuc18i:
+				case ControlUnitType.Fanuc21i:
+				case ControlUnitType.Fanuc31i:
+					// The minimized variant uses the 12-digit settings for all four Fanuc
+					// controls, including the 18i.
+					return new ValueConverterSignificantDigitsMinimized(ValueConverterSettingsFactory.CreateStandardValueConverterSettingsFanuc(unitInch));
+				default:
+					throw new Exception("Fanuc converter not found");
+			}
+		}
+	}
+}

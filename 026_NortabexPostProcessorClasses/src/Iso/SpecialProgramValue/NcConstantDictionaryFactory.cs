@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Nortabex.Geometry.Core.Enumeration;
+
+namespace Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue
+{
+	/// <summary>
+	/// Maps each machine constant to the variable name used by one type of control.
+	/// </summary>
+	public class NcConstantDictionaryFactory
+	{
+		/// <summary>
+		/// Each call builds a new dictionary, so callers may change it freely.
+		/// </summary>
+		public Dictionary<NcConstant, string> NcConstantDictionaryFanuc31i()
+		{
+			return new Dictionary<NcConstant, string>
+			{
+				{NcConstant.MachineAnswerAccepted, "#145"},
+				{NcConstant.MachineAnswerDeclined, "#135"},
+				{NcConstant.MachineLimitSwitch, "#140"}
+			};
+		}
+
+		public Dictionary<NcConstant, string> NcConstantDictionaryFanuc0i18i21i()
+		{
+			return new Dictionary<NcConstant, string>
+			{
+				{NcConstant.MachineAnswerAccepted, "#104"},
+				{NcConstant.MachineAnswerDeclined, "#100"},
+				{NcConstant.MachineLimitSwitch, "#107"}
+			};
+		}
+
+		public Dictionary<NcConstant, string> NcConstantDictionaryHeidenhain()
+		{
+			// This control uses Q parameters, not # variables.
+			return new Dictionary<NcConstant, string>
+			{
+				{NcConstant.MachineAnswerAccepted, "Q80"},
+				{NcConstant.MachineAnswerDeclined, "Q81"},
+				{NcConstant.MachineLimitSwitch, "Q90"}
+			};
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using Nortabex.Geometry.Common;
+using Nortabex.PostProcessor.Classes.ProgramSettings;
+using Nortabex.PostProcessor.Interfaces;
+namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.DoubleDresser
+{
+    /// <summary>
+    /// GrindPlus 640 variant. It adds nothing to the shared Heidenhain behaviour.
+    /// </summary>
+    public class HeidenhainGrindPlus6401ProfileWheelDoubleDresserRoughing :
+        HeidenhainGrindPlusProfileWheelDoubleDresserRoughing
+    {
+        public HeidenhainGrindPlus6401ProfileWheelDoubleDresserRoughing(
+            List<INumericalControlCurve> curves,
+            ProgramSettingsProfileWheelRoughingDoubleDresser programSettings, IIsoBuilderHeidenhainXZ isoBuilder,
+            IDoubleDresserHelper<IIsoBuilderHeidenhainXZ> doubleDresserHelper) : base(curves, programSettings,
+            isoBuilder, doubleDresserHelper)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Nortabex.PostProcessor.Classes.ProgramSettings
+{
+    public enum OutOfRoundSpeedType
+    {
+		ConstantSpeedOfContactPoint,
+		ConstantTrackFeed,
+		ConstantRpm
+	}
+}

@@ -1,0 +1,12 @@
+namespace Nortabex.ProgramGeneration
+{
+	public enum DirectionEnum
+	{
+		Horizontal,
+		Vertical,
+		/// <summary>
+		/// Used when neither horizontal nor vertical applies.
+		/// </summary>
+		Undefined
+	}
+}

@@ -1,0 +1,200 @@
+using System.Collections.Generic;
+using Nortabex.Testing.Classes;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.BLACKCAMSolution.Common.Files;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Core.Generics;
+using Nortabex.Geometry.Core.Services.Common;
+using Nortabex.ProgramGeneration.Common.Services;
+using Nortabex.Geometry.Core.Classes.PropertyCurves;
+
+namespace Nortabex.Testing.Data
+{
+    public partial class ProjectDataStoreSingleton
+    {
+        private static ProjectData NewProfileWithFourArcs()
+        {
+            return new ProjectData
+                   { OvertravelLeft = 0D,
+                     OvertravelRight = 5D,
+                     PointOfAction = new Point(2, 2, 0),
+                     ContourCurves = new List<IContourCurve> {
+                         PropertyCurveFactory.CreateContourCurve(new Line(
+                             new Point(-173.913959563589, 40.7431869544829, 0),
+                             new Point(-173.913959563589, 33.9544513457557, 0))),
+                         PropertyCurveFactory.CreateContourCurve(new Line(
+                             new Point(-173.913959563589, 33.9544513457557, 0),
+                             new Point(-134.774762192255, 33.9544513457557, 0))),
+                         PropertyCurveFactory.CreateContourCurve(new Line(
+                             new Point(-134.774762192255, 33.9544513457557, 0),
+                             new Point(-127.74418730686, 26.5010351966874, 0))),
+                         PropertyCurveFactory.CreateContourCurve(new Line(
+                             new Point(-127.74418730686, 26.5010351966874, 0),
+                             new Point(-89.0272776220408, 26.5010351966874, 0))),
+                         PropertyCurveFactory.CreateContourCurve(new Line(
+                             new Point(-89.0272776220408, 26.5010351966874, 0),
+                             new Point(-77.6406676381228, 17.5983436853002, 0))),
+                         PropertyCurveFactory.CreateContourCurve(new Line(
+                             new Point(-77.6406676381228, 17.5983436853002, 0),
+                             new Point(-28.3653053192823, 17.3913043478261, 0))),
+                         PropertyCurveFactory.CreateContourCurve(new Line(
+                             new Point(-28.3653053192822, 17.3913043478261, 0),
+                             new Point(-23.3963612199033, 11.5942028985507, 0))),
+                         PropertyCurveFactory.CreateContourCurve(new Line(
+                             new Point(-23.3963612199033, 11.5942028985507, 0),
+                             new Point(-4.61852778244065E-14, 11.5942028985507, 0))), },
+                     CuttingGeometry = new List<ICurve> {
+                         new Line(
+                             new Point(0, 200, 0),
+                             new Point(0, 2, 0)),
+                         new Arc(new Axis(
+                             new Point(2, 2, 0),
+                             new Vector(0, 0, 1),
+                             new Vector(1, 0, 0)),
+                             2,
+                             3.141592653589793,
+                             4.71238898038469),
+                         new Line(
+                             new Point(2, 0, 0),
+                             new Point(25, 0, 0)),
+                         new Line(
+                             new Point(25, 0, 0),
+                             new Point(25, 200, 0)) },
+                     TrackCurves = new List<ICurve> {
+                         new Line(
+                             new Point(2, 2, 0),
+                             new Point(2, 5, 0)),
+                         new Line(
+                             new Point(2, 5, 0),
+                             new Point(-171.913959563589, 5, 0)),
+                         new Line(
+                             new Point(-171.913959563589, 5, 0),
+                             new Point(-171.913959563589, 3, 0)),
+                         new Line(
+                             new Point(-171.913959563589, 3, 0),
+                             new Point(-171.913959563589, 1.77635683940025E-15, 0)),
+                         new Line(
+                             new Point(-171.913959563589, 1.77635683940025E-15, 0),
+                             new Point(-171.913959563589, -4.78873561862857, 0)),
+                         new Line(
+                             new Point(-171.913959573647, -4.78873560872721, 0),
+                             new Point(-134.774762192255, -4.78873560872722, 0)),
+                         new Arc(new Axis(
+                             new Point(-134.774762192255, -6.78873560872722, 0),
+                             new Vector(0, 0, -1),
+                             new Vector(-1, 1.22464679914735E-16, 0)),
+                             2,
+                             1.5707963267948966,
+                             2.3853798990205),
+                         new Line(
+                             new Point(-133.319882350533, -5.41639285046633, 0),
+                             new Point(-126.881356947163, -12.2421517677571, 0)),
+                         new Line(
+                             new Point(-126.881356970368, -12.2421517577955, 0),
+                             new Point(-89.0272776220407, -12.2421517577955, 0)),
+                         new Arc(new Axis(
+                             new Point(-89.0272776220407, -14.2421517577955, 0),
+                             new Vector(0, 0, -1),
+                             new Vector(-1, 1.22464679914735E-16, 0)),
+                             2,
+                             1.5707963267948966,
+                             2.23437564281319),
+                         new Line(
+                             new Point(-87.7953965214123, -12.6665664843449, 0),
+                             new Point(-76.9479159247076, -21.147736346544, 0)),
+                         new Line(
+                             new Point(-76.9479159538244, -21.1477363365027, 0),
+                             new Point(-28.3569020321137, -21.3519002605435, 0)),
+                         new Arc(new Axis(
+                             new Point(-28.3653053192822, -23.3518826066568, 0),
+                             new Vector(0, 0, -1),
+                             new Vector(-1, 1.22464679914735E-16, 0)),
+                             2,
+                             1.57499798274177,
+                             2.43296638146212),
+                         new Line(
+                             new Point(-26.8467921145516, -22.0502998597449, 0),
+                             new Point(-22.476491366465, -27.1489840658459, 0)),
+                         new Line(
+                             new Point(-22.4764913881401, -27.1489840559322, 0),
+                             new Point(-18, -27.1489840559322, 0)),
+                         new Line(
+                             new Point(-18, -27.1489840559322, 0),
+                             new Point(2.00000000000003, 2.00000000000004, 0)), },
+                     NumericalControlCurves = new List<INumericalControlCurve> {
+                         PropertyCurveFactory.CreateNumericalControlCurve(3, NcCurveType.Rapid,
+                                                                          new Line(new Point(0, 0, 0),
+                                                                                   new Point(0, 3, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(4, NcCurveType.Rapid,
+                                                                          new Line(new Point(0, 3, 0),
+                                                                                   new Point(-173.913959563589, 3, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(5, NcCurveType.Rapid,
+                                                                          new Line(new Point(-173.913959563589, 3, 0),
+                                                                                   new Point(-173.913959563589, 1, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(6,
+                                                                          NcCurveType.Advancing,
+                                                                          100,
+                                                                          new Line(new Point(-173.913959563589, 1, 0),
+                                                                                   new Point(-173.913959563589, -2, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(8, NcCurveType.ApproachesThinMaterial,
+                                                                          new Line(
+                                                                              new Point(-173.913959563589, -2, 0),
+                                                                              new Point(-173.913959563589,
+                                                                                        1.77635683940025E-15, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(9, NcCurveType.ApproachesContourAtIncline,
+                                                                          new Line(
+                                                                              new Point(-173.913959563589,
+                                                                                        1.77635683940025E-15, 0),
+                                                                              new Point(-173.913959563589,
+                                                                                        -6.78873560872721, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(10, NcCurveType.ApproachesContourAtIncline,
+                                                                          new Line(
+                                                                              new Point(-173.913959563589,
+                                                                                        -6.78873560872721, 0),
+                                                                              new Point(-134.774762192255,
+                                                                                        -6.78873560872722, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(11, NcCurveType.ApproachesContourAtIncline,
+                                                                          new Line(
+                                                                              new Point(-134.774762192255,
+                                                                                        -6.78873560872722, 0),
+                                                                              new Point(-127.74418730686,
+                                                                                        -14.2421517577955, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(12, NcCurveType.ApproachesContourAtIncline,
+                                                                          new Line(
+                                                                              new Point(-127.74418730686,
+                                                                                        -14.2421517577955, 0),
+                                                                              new Point(-89.0272776220407,
+                                                                                        -14.2421517577955, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(13, NcCurveType.ApproachesContourAtIncline,
+                                                                          new Line(
+                                                                              new Point(-89.0272776220407,
+                                                                                        -14.2421517577955, 0),
+                                                                              new Point(-77.6406676381228,
+                                                                                        -23.1448432691827, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(14, NcCurveType.ApproachesContourAtIncline,
+                                                                          new Line(
+                                                                              new Point(-77.6406676381228,
+                                                                                        -23.1448432691827, 0),
+                                                                              new Point(-28.3653053192822,
+                                                                                        -23.3518826066568, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(15, NcCurveType.ApproachesContourAtIncline,
+                                                                          new Line(
+                                                                              new Point(-28.3653053192822,
+                                                                                        -23.3518826066568, 0),
+                                                                              new Point(-23.3963612199033,
+                                                                                        -29.1489840559322, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(16, NcCurveType.ApproachesContourAtIncline,
+                                                                          new Line(
+                                                                              new Point(-23.3963612199033,
+                                                                                        -29.1489840559322, 0),
+                                                                              new Point(-18, -29.1489840559322, 0))),
+                         PropertyCurveFactory.CreateNumericalControlCurve(18, NcCurveType.MovesClear,
+                                                                          new Line(
+                                                                              new Point(-18, -29.1489840559322, 0),
+                                                                              new Point(0, -3.5527136788005E-15, 0))), },
+                     NumericalControlIndices = new List<int> { 0, 1, 2, 3, 5, 6, -1, 7, 8, -1, 9, 10, -1, 11, 12, 13 } };
+        }
+    }
+}

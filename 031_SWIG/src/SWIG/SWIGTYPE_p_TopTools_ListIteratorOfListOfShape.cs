@@ -1,0 +1,26 @@
+using System;
+
+using System.Runtime.InteropServices;
+
+namespace SWIG {
+
+/// <summary>
+/// Opaque handle to a native shape-list iterator; it never frees the native object.
+/// </summary>
+public class SWIGTYPE_p_TopTools_ListIteratorOfListOfShape {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_TopTools_ListIteratorOfListOfShape(global::System.IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_TopTools_ListIteratorOfListOfShape() {
+    swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_TopTools_ListIteratorOfListOfShape obj) {
+    return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,26 @@
+using System;
+
+using System.Runtime.InteropServices;
+
+namespace SWIG {
+
+/// <summary>
+/// Opaque handle to a native shape map; it never frees the native object.
+/// </summary>
+public class SWIGTYPE_p_TopTools_MapOfShape {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_TopTools_MapOfShape(global::System.IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_TopTools_MapOfShape() {
+    swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_TopTools_MapOfShape obj) {
+    return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
