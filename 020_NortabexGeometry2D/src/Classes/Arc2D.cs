@@ -106,6 +106,11 @@ namespace Nortabex.Geometry2D.Classes
             return new Arc2D(Axis.Translate(translation), Radius, Start, End, CounterClockwise);
         }
 
+        public override ICurve2D Rotate(IAxis2D axis, double angle)
+        {
+            return new Arc2D(new Axis2D(Center.Rotate(axis, angle), Direction.Rotate(axis, angle)), Radius, Start, End, CounterClockwise);
+        }
+
         private readonly double _parameterDirectionX;
 
         public override double Parameter(IPoint2D point, double distanceTolerance = 1.0E-08)

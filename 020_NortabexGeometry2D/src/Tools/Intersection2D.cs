@@ -39,7 +39,7 @@ namespace Nortabex.Geometry2D.Tools
 
 		public static List<IPoint2D> IntersectionLineLine(Line2D line1, Line2D line2, double angularTolerance = 1E-8)
 		{
-			double angle = line1.Direction.Angle(line2.Direction);
+			double angle = line1.Direction.EnclosedAngle(line2.Direction);
 			if (Double.IsNaN(angle) || angle < angularTolerance)          // the lines are parallel, no intersection points
 			{
 				return new List<IPoint2D>();
@@ -50,29 +50,29 @@ namespace Nortabex.Geometry2D.Tools
 			if (Math.Abs(line1.Direction.X) < 1E-8)
 			{
 				double multiple = (line1.StartPoint.X - line2.StartPoint.X) / line2.Direction.X;
-				return new List<IPoint2D>() { line2.StartPoint.Translate(line2.Direction.Multiplied(multiple)) };
+				return new List<IPoint2D>() { line2.StartPoint.Translate(line2.Direction.Multiply(multiple)) };
 			}
 			else if (Math.Abs(line1.Direction.Y) < 1E-8)
 			{
 				double multiple = (line1.StartPoint.Y - line2.StartPoint.Y) / line2.Direction.Y;
-				return new List<IPoint2D>() { line2.StartPoint.Translate(line2.Direction.Multiplied(multiple)) };
+				return new List<IPoint2D>() { line2.StartPoint.Translate(line2.Direction.Multiply(multiple)) };
 			}
 			else if (Math.Abs(line2.Direction.X) < 1E-8)
 			{
 				double multiple = (line2.StartPoint.X - line1.StartPoint.X) / line1.Direction.X;
-				return new List<IPoint2D>() { line1.StartPoint.Translate(line1.Direction.Multiplied(multiple)) };
+				return new List<IPoint2D>() { line1.StartPoint.Translate(line1.Direction.Multiply(multiple)) };
 			}
 			else if (Math.Abs(line2.Direction.Y) < 1E-8)
 			{
 				double multiple = (line2.StartPoint.Y - line1.StartPoint.Y) / line1.Direction.Y;
-				return new List<IPoint2D>() { line1.StartPoint.Translate(line1.Direction.Multiplied(multiple)) };
+				return new List<IPoint2D>() { line1.StartPoint.Translate(line1.Direction.Multiply(multiple)) };
 			}
 
 			// Parameter along line1 from solving both parametric equations, using Cramer's rule.
 			double multipleLine1 = (-line1.StartPoint.X * line2.Direction.Y + line1.StartPoint.Y * line2.Direction.X + line2.StartPoint.X * line2.Direction.Y - line2.StartPoint.Y * line2.Direction.X)
 				/ (line2.Direction.Y * line1.Direction.X - line2.Direction.X * line1.Direction.Y);
 
-			return new List<IPoint2D>() { line1.StartPoint.Translate(line1.Direction.Multiplied(multipleLine1)) };
+			return new List<IPoint2D>() { line1.StartPoint.Translate(line1.Direction.Multiply(multipleLine1)) };
 		}
 
 		public static List<IPoint2D> IntersectionLineArc(Line2D line, Arc2D arc, double linearTolerance = 1E-8, double angularTolerance = 1E-8)
@@ -96,9 +96,9 @@ namespace Nortabex.Geometry2D.Tools
 				// half-chord of 4.
 				double helper = arc.Radius * Math.Sin(alpha);
 
-				IVector2D vector = line.Direction.Normalized().Multiplied(helper);
+				IVector2D vector = line.Direction.Normalize().Multiply(helper);
 
-				return new List<IPoint2D>() { projectedPoint.Translate(vector), projectedPoint.Translate(vector.Multiplied(-1.0)) };
+				return new List<IPoint2D>() { projectedPoint.Translate(vector), projectedPoint.Translate(vector.Multiply(-1.0)) };
 			}
 			else
 			{
@@ -123,22 +123,22 @@ namespace Nortabex.Geometry2D.Tools
 			// Coincident centres with equal radii give 0/0 here, so no points are returned.
 			if (Double.IsNaN(u)) return new List<IPoint2D>();
 
-			IVector2D u2d = direction.Multiplied(u);
+			IVector2D u2d = direction.Multiply(u);
 
 			// Half the chord length; in the 5/5/6 example it is sqrt(25 - 9) = 4, giving points at
 			// (3, ±4) relative to arc1's centre.
 			double lengthh = Math.Sqrt(Math.Pow(arc1.Radius, 2.0) - Math.Pow(u2d.Length, 2.0));
-			IVector2D hv = new Vector2D(-direction.Y, direction.X).Normalized();
+			IVector2D hv = new Vector2D(-direction.Y, direction.X).Normalize();
 
 			List<IPoint2D> intersectionPoints = new List<IPoint2D>()
 			{
-				arc1.Center.Translate(u2d).Translate(hv.Multiplied(lengthh))
+				arc1.Center.Translate(u2d).Translate(hv.Multiply(lengthh))
 			};
 
 			// Tangent circles give a near-zero half-chord, so only one point is reported.
 			if (lengthh > 1E-12)
 			{
-				intersectionPoints.Add(arc1.Center.Translate(u2d).Translate(hv.Multiplied(-lengthh)));
+				intersectionPoints.Add(arc1.Center.Translate(u2d).Translate(hv.Multiply(-lengthh)));
 			}
 
 			return intersectionPoints;

@@ -8,7 +8,7 @@ namespace Nortabex.Geometry2D.Tools.Profiling.Contact
     {
         public ContactElementArc(Arc2D arc, IPoint2D tcp, IVector2D startNormal, IVector2D endNormal,
                                  bool counterClockWise, int id, int indexInToolGeometry)
-            : base(tcp, startNormal, endNormal, counterClockWise, id, indexInToolGeometry, ContactType.Curve)
+            : base(tcp, startNormal, endNormal, counterClockWise, id, indexInToolGeometry, ContactType.Arc)
         {
             Arc = arc;
             TcpToCenter = new Vector2D(Tcp, arc.Center);
