@@ -1,13 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ArxOne.MrAdvice.Advice;
 using Autofac;
-using Nortabex.StateManagement;
+using CommonServiceLocator;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.BLACKCAMSolution.Common.Logging;
+using Nortabex.BLACKCAMSolution.License;
+using Nortabex.BLACKCAMSolution.Logging;
+using Nortabex.BLACKCAMSolution.Logging.Aspects;
+using Nortabex.Localization;
 
 namespace Nortabex.BLACKCAMSolution
 {
     /// <summary>The start of the program: composes the parts and runs one command a job.</summary>
-    public static class Program
+    [LogApplicationStart("Nortabex.BLACKCAMSolution.Program")]
+    public class Program
     {
         /// <summary>The commands of the program, each with its arguments and the job it runs.</summary>
         private static readonly Dictionary<string, (string Arguments, Func<IContainer, string[], int> Run)> Commands =
@@ -17,12 +25,17 @@ namespace Nortabex.BLACKCAMSolution
         public static IContainer BuildContainer()
         {
             var builder = new ContainerBuilder();
-            builder.RegisterGeneric(typeof(UndoRedoMemento<>)).As(typeof(IUndoRedoMemento<>));
+            builder.RegisterType<Localizer>().As<ILocalizer>().SingleInstance();
+            builder.RegisterGeneric(typeof(LoggerFactory<>)).As(typeof(ILoggerFactory<>));
+            builder.RegisterType<FeatureAccessControl>().As<IFeatureAccessControl>();
             return builder.Build();
         }
 
         public static int Main(string[] args)
         {
+            foreach (var advice in typeof(Program).GetCustomAttributes(false).OfType<IMethodInfoAdvice>())
+                advice.Advise(new MethodInfoAdviceContext(typeof(Program).GetConstructor(Type.EmptyTypes)));
+
             if (args.Length == 0 || !Commands.TryGetValue(args[0], out var command))
             {
                 Console.WriteLine("usage: BLACKCAMSolution.exe COMMAND ARGS... (commands: " +
@@ -31,7 +44,10 @@ namespace Nortabex.BLACKCAMSolution
             }
 
             using (var container = BuildContainer())
+            {
+                ServiceLocator.SetLocatorProvider(() => new AutofacServiceLocator(container));
                 return command.Run(container, args.Skip(1).ToArray());
+            }
         }
     }
 }

@@ -28,6 +28,8 @@ namespace Nortabex.BLACKCAMSolution.Logging
                         rule.EnableLoggingForLevel(NLog.LogLevel.FromOrdinal(i));
                 }
             }
+
+            NLog.LogManager.ReconfigExistingLoggers();
         }
     }
 }

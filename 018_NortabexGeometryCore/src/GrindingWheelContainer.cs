@@ -84,7 +84,7 @@ namespace Nortabex.Geometry.Core
         public void Dispose()
         {
             Dispose(true);
-            GC.SuppressFinalize(this);
+            global::System.GC.SuppressFinalize(this);
         }
 
         protected virtual void Dispose(bool disposing)

@@ -1,21 +1,21 @@
-using NUnit.Framework;
+using Autofac;
+using Nortabex.BLACKCAMSolution;
 using Nortabex.Localization;
+using NUnit.Framework;
 
 namespace Nortabex.Tests.Localization
 {
-    [TestFixture]
     public class LocalizerTests
     {
         [Test]
-        public void Localize_KeyOfTheTable_GivesItsText()
+        public void LocalizerOfTheStartGivesTheTextOfAKey()
         {
-            Assert.AreEqual("Copy", new Localizer().Localize("label.Copy"));
-        }
-
-        [Test]
-        public void Localize_KeyNotInTheTable_GivesTheKey()
-        {
-            Assert.AreEqual("error.noSuchKey", new Localizer().Localize("error.noSuchKey"));
+            using (var container = Program.BuildContainer())
+            {
+                var localizer = container.Resolve<ILocalizer>();
+                Assert.AreEqual("Copy", localizer.Localize("label.Copy"));
+                Assert.AreEqual("error.noSuchKey", localizer.Localize("error.noSuchKey"));
+            }
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Nortabex.BLACKCAMSolution.Logging.Aspects
     [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method)]
     public class LogProperties : Attribute, IMethodAdvice
     {
-        public LogProperties(string properties, LogBehavior loggingBehavior, Level logLevel = Level.Debug)
+        public LogProperties(string properties, LogBehavior loggingBehavior = LogBehavior.After, Level logLevel = Level.Debug)
         {
             // Names may be separated by commas, semicolons, tabs or spaces.
             Properties = properties.Split(new[] { ',', ';', '\t', ' ' }).Select(x => x.Trim()).ToList();

@@ -10,6 +10,8 @@ namespace Nortabex.BLACKCAMSolution.Logging.Enums
         Info,
         Warning,
         Error,
-        Fatal
+        Fatal,
+        Verbose = Trace,
+        FullInfo = Trace
     }
 }

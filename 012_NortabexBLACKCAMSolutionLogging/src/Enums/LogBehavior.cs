@@ -7,6 +7,8 @@ namespace Nortabex.BLACKCAMSolution.Logging.Enums
     {
         Before,
         After,
-        Both
+        Both,
+        ExitValue = After,
+        OnlyAtParameterCallExit = After
     }
 }

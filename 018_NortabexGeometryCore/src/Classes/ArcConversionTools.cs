@@ -26,7 +26,7 @@ namespace Nortabex.Geometry.Core.Classes
             if (arc.Axis.XDirection.IsEqual(new Vector(1, 0, 0))) return new List<Arc> { arc };
 
             // Non-positive arcs measure the angle from -X and take its complement to 2π.
-            if (arc.RotationDirection != Direction.Positive) return GenerateArcs(toXAxis, x => UniTau - (x < 0 ? UniTau + x : x));
+            if (arc.RotationDirection != Direction.CounterClockWise) return GenerateArcs(toXAxis, x => UniTau - (x < 0 ? UniTau + x : x));
 
             return GenerateArcs(toReversedXAxis, x => x < 0 ? UniTau + x : x);
 

@@ -65,7 +65,7 @@ namespace Nortabex.Geometry.Core.Classes
 		public void Dispose()
 		{
 			Dispose(true);
-			GC.SuppressFinalize(this);
+			global::System.GC.SuppressFinalize(this);
 		}
 
 		public IAxis Translate(IVector vector)

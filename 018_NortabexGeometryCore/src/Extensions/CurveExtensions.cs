@@ -109,7 +109,7 @@ namespace Nortabex.Geometry.Core.Extensions
          return shape;
       }
 
-      public static string GeomAdaptorCurveToString(GeomAdaptor_Curve curve)
+      public static string GeomAdaptorCurveToString(this GeomAdaptor_Curve curve)
       {
          // The edge covers only the adaptor's parameter range, not the whole underlying curve.
          TopoDS_Shape shape = TopoDsFactory.CreateEdge(curve.Curve(), curve.FirstParameter(), curve.LastParameter());

@@ -94,7 +94,7 @@ namespace Nortabex.Geometry.Core.Extensions
 
         public static List<T> RotateCurves<T>(this IEnumerable<T> curves, ISimpleAxis axis, double angle) where T : ICurve
         {
-            return curves.Select(t => t.CreateRotation(axis, angle)).Cast<T>().ToList();
+            return curves.Select(t => t.Rotate(axis, angle)).Cast<T>().ToList();
         }
 
         /// <summary>

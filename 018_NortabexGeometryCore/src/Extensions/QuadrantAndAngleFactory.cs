@@ -77,42 +77,42 @@ namespace Nortabex.Geometry.Core.Extensions
          if (angle < 0.0 + GetTolerance() && angle > 0.0 - GetTolerance()
              || angle < TwoPi + GetTolerance() && angle > TwoPi - GetTolerance())
          {
-            return new QuadrantAndAngle(Quadrant.Right, angle);
+            return new QuadrantAndAngle(Quadrant.XPositive, angle);
          }
 
          if (angle < HalfPi + GetTolerance() && angle > HalfPi - GetTolerance())
          {
-            return new QuadrantAndAngle(Quadrant.Top, angle);
+            return new QuadrantAndAngle(Quadrant.YPositive, angle);
          }
 
          if (angle < Pi + GetTolerance() && angle > Pi - GetTolerance())
          {
-            return new QuadrantAndAngle(Quadrant.Left, angle);
+            return new QuadrantAndAngle(Quadrant.XNegative, angle);
          }
 
          if (angle < (3 * Pi / 2) + GetTolerance() && angle > (3 * Pi / 2) - GetTolerance())
          {
-            return new QuadrantAndAngle(Quadrant.Bottom, angle);
+            return new QuadrantAndAngle(Quadrant.YNegative, angle);
          }
 
          if (angle > 0.0 && angle < HalfPi)
          {
-            return new QuadrantAndAngle(Quadrant.TopRight, angle);
+            return new QuadrantAndAngle(Quadrant.FirstQuadrant, angle);
          }
 
          if (angle > HalfPi && angle < Pi)
          {
-            return new QuadrantAndAngle(Quadrant.TopLeft, angle);
+            return new QuadrantAndAngle(Quadrant.SecondQuadrant, angle);
          }
 
          if (angle > Pi && angle < 3 * Pi / 2)
          {
-            return new QuadrantAndAngle(Quadrant.BottomLeft, angle);
+            return new QuadrantAndAngle(Quadrant.ThirdQuadrant, angle);
          }
 
          if (angle > 3 * Pi / 2 && angle < TwoPi)
          {
-            return new QuadrantAndAngle(Quadrant.BottomRight, angle);
+            return new QuadrantAndAngle(Quadrant.FourthQuadrant, angle);
          }
 
          // Reached only for angles within 1e-8 of an axis but outside its band edge, such as 1e-8

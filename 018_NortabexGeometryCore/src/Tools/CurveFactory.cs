@@ -69,7 +69,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// return the complementary arc, so when the end points do not match within 1e-6 the range
         /// is rebuilt from the parameters of both points.
         /// </summary>
-        public static T CreateCurve<T>(T curve, IPoint startPoint, IPoint endPoint) where T : ICurve
+        public static T CreateCurve<T>(this T curve, IPoint startPoint, IPoint endPoint) where T : ICurve
         {
             GeomAdaptor_Curve gaCurve = TopoDsFactory.CreateEdge((curve as CurveBase).GaCurve.Curve(), startPoint, endPoint).ToGeomAdaptorCurve();
             T newCurve = (T)CreateCurve(curve, gaCurve);

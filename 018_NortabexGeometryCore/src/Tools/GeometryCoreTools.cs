@@ -6,7 +6,6 @@ using Geom;
 using GeomAPI;
 using GeomAdaptor;
 using GeomLProp;
-using GeomProp;
 using gp;
 using Nortabex.Annotations;
 using Nortabex.Geometry.Common;
@@ -307,7 +306,7 @@ namespace Nortabex.Geometry.Core.Tools
         {
             // A split is made only when the point is on the curve and lies more than the tolerance
             // inside both ends; otherwise the curve comes back whole in a one-item list.
-            if (curve.IsPointOnCurve(point, out double parameter, tolerance: GapTolerance) &&
+            if (curve.IsPointOnCurve(point, out double parameter, distanceTolerance: GapTolerance) &&
                 parameter - curve.Start > tolerance && curve.End - parameter > tolerance)
             {
                 return new List<T> { CurveFactory.CreateCurve(curve, curve.Start, parameter), CurveFactory.CreateCurve(curve, parameter, curve.End) };
@@ -442,7 +441,7 @@ namespace Nortabex.Geometry.Core.Tools
                 {
                     // Only the first curve that holds the point gives its tangent; a point on no
                     // curve adds nothing, so the result can be shorter than the points list.
-                    if (curve.IsPointOnCurve(point, out double parameter, tolerance: GapTolerance))
+                    if (curve.IsPointOnCurve(point, out double parameter, distanceTolerance: GapTolerance))
                     {
                         result.Add(curve.Derivative(parameter).Tangent);
                         break;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
-using Nortabex.Geometry.Core.Methods;
 
 namespace Nortabex.Geometry.Core.Tools {
 
@@ -43,7 +42,7 @@ namespace Nortabex.Geometry.Core.Tools {
             return newCurves;
         }
 
-        public static IEnumerable<T> SortCurves<T>(this IEnumerable<T> curves, TypeOfContour typeOfContour = TypeOfContour.Polyline, ISetDirectionStrategy setDirectionStrategy = null) where T : ICurve
+        public static IEnumerable<T> SortCurves<T>(this IEnumerable<T> curves, TypeOfContour typeOfContour = TypeOfContour.Open, ISetDirectionStrategy setDirectionStrategy = null) where T : ICurve
         {
             var sorter = new SortCurves(curves.OfType<ICurve>(), typeOfContour, setDirectionStrategy);
 

@@ -84,7 +84,7 @@ namespace Nortabex.Geometry.Core.Tools
 
                 // The list is rotated to start at the curve after the run before removal, so an
                 // inserted bridge at index 0 stays in loop order.
-                initialArea = initialArea.CreateListWithStartAt(initialArea.IndexOf(negativNextCurve)).ToList();
+                initialArea = ListExtensions.CreateListWithStartAt(initialArea, initialArea.IndexOf(negativNextCurve)).ToList();
                 listNegativ.ForEach(x => initialArea.Remove(x));
                 listPositiv.ForEach(x => initialArea.Remove(x));
 

@@ -15,10 +15,10 @@ namespace Nortabex.Geometry.Core.Tools
         /// Orients a closed contour: returns the list unchanged when its rotation already matches
         /// or cannot be determined, otherwise the reversed list.
         /// </summary>
-        public static List<T> SetDirection<T>(List<T> sortedCurves, Direction direction) where T : ICurve
+        public static List<T> SetDirection<T>(this List<T> sortedCurves, Direction direction) where T : ICurve
         {
             var orderList = GetRotationDirection(sortedCurves);
-            if (orderList == Direction.Unknown) return sortedCurves;
+            if (orderList == Direction.NoDirection) return sortedCurves;
             return orderList != direction ? CurvesDirectionExtensions.ReverseDirection(sortedCurves) : sortedCurves;
         }
 
@@ -38,7 +38,7 @@ namespace Nortabex.Geometry.Core.Tools
             // Samples up to ten curves and votes on rotation, so one ambiguous curve does not
             // decide the result.
             var directions = GetListOfIndicesToCheck(sortedCurves).Select(x => GetDirectionFromCurve(sortedCurves[x], sortedCurves)).ToList();
-            if (directions.All(x => x == Direction.Unknown)) return Direction.Unknown;
+            if (directions.All(x => x == Direction.NoDirection)) return Direction.NoDirection;
             return GetMostCommonDirection(directions);
         }
 
@@ -58,7 +58,7 @@ namespace Nortabex.Geometry.Core.Tools
         {
             // Unknown votes are dropped before grouping; callers guarantee at least one known
             // vote, otherwise First would throw.
-            return directions.Where(x => x != Direction.Unknown).GroupBy(x => x).OrderByDescending(group => group.Count()).First().First();
+            return directions.Where(x => x != Direction.NoDirection).GroupBy(x => x).OrderByDescending(group => group.Count()).First().First();
         }
 
         private static Direction GetDirectionFromCurve<T>(T sortedCurve, List<T> sortedCurves) where T : ICurve
@@ -92,11 +92,11 @@ namespace Nortabex.Geometry.Core.Tools
                 // Parameters above 1e-8 lie ahead along the normal, skipping the curve's own hit
                 // at zero; an odd count there means the normal points into the contour, which is
                 // read as clockwise.
-                if (parameters.Count(y => y > 1e-8) % 2 == 1) return Direction.Clockwise;
-                return Direction.CounterClockwise;
+                if (parameters.Count(y => y > 1e-8) % 2 == 1) return Direction.ClockWise;
+                return Direction.CounterClockWise;
             }
 
-           return parameters.Count > 0 && parameters.Count % 2 == 0 ? GetDirectionsFromParameters() : Direction.Unknown;
+           return parameters.Count > 0 && parameters.Count % 2 == 0 ? GetDirectionsFromParameters() : Direction.NoDirection;
         }
 
         private static List<int> GetListOfIndicesToCheck<T>(List<T> sortedCurves, int quantityOfNumbers = 10)

@@ -428,7 +428,7 @@ namespace Nortabex.Geometry.Core.Tools
             {
                 // Closed profiles are always set counterclockwise.
                 profile =
-                    SetDirectionStrategy.SetDirection(profile, Direction.Counterclockwise);
+                    SetDirectionStrategy.SetDirection(profile, Direction.CounterClockWise);
             }
             return profile;
         }

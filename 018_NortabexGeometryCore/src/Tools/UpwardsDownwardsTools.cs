@@ -14,9 +14,9 @@ namespace Nortabex.Geometry.Core.Tools
         /// <summary>
         /// Only DownWards changes the curves; any other value returns the same list.
         /// </summary>
-        public static List<T> RotateUpwardsDownwards<T>(List<T> curves, DressingDirection dressingDirection) where T : ICurve
+        public static List<T> RotateUpwardsDownwards<T>(this List<T> curves, DressingDirection dressingDirection) where T : ICurve
         {
-            if (dressingDirection == DressingDirection.DownWards)
+            if (dressingDirection == DressingDirection.Downwards)
             {
                 // A half turn about the y axis turns the profile over for downward dressing.
                 const double rotationAngle = Math.PI; // 180°
@@ -25,9 +25,9 @@ namespace Nortabex.Geometry.Core.Tools
             return curves;
         }
 
-        public static List<IDisplayableGraph> RotateUpwardsDownwards(List<IDisplayableGraph> curves, DressingDirection dressingDirection)
+        public static List<IDisplayableGraph> RotateUpwardsDownwards(this List<IDisplayableGraph> curves, DressingDirection dressingDirection)
         {
-            if (dressingDirection == DressingDirection.DownWards)
+            if (dressingDirection == DressingDirection.Downwards)
             {
                 const double rotationAngle = Math.PI; // 180°
                 // Displayable graphs are turned about the z direction here, not the y axis used
@@ -37,9 +37,9 @@ namespace Nortabex.Geometry.Core.Tools
             return curves;
         }
 
-        public static IShape RotateUpwardsDownwards(IShape curves, DressingDirection dressingDirection)
+        public static IShape RotateUpwardsDownwards(this IShape curves, DressingDirection dressingDirection)
         {
-            if (dressingDirection == DressingDirection.DownWards)
+            if (dressingDirection == DressingDirection.Downwards)
             {
                 const double rotationAngle = Math.PI; // 180°
                 curves = curves.Rotate(new Axis(), rotationAngle);

@@ -31,7 +31,7 @@ namespace Nortabex.Geometry2D.Tools
         /// rejected. Output uses the current culture, so the decimal separator can be a comma and
         /// clash with the "," delimiter.
         /// </summary>
-        public static string RoundDouble(double x, int digits)
+        public static string RoundDouble(this double x, int digits)
         {
             if (digits < -1) throw new NotSupportedException();
             return digits == -1 ? x.ToString("G17") : x.ToString("G" + digits);

@@ -1,4 +1,5 @@
 using Nortabex.Annotations;
+using JetBrains.Annotations;
 using Nortabex.Geometry.Common;
 using Nortabex.ProgramGeneration.Common;
 using Nortabex.ProgramGeneration.Common.Data;

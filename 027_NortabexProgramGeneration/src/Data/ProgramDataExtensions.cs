@@ -1,4 +1,5 @@
 using Nortabex.Annotations;
+using JetBrains.Annotations;
 using Nortabex.ProgramGeneration.Common;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry2D.Common.Geometries;

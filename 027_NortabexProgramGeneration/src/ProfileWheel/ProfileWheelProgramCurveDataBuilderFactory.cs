@@ -4,6 +4,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
     using System.Linq;
 
     using Nortabex.Annotations;
+    using JetBrains.Annotations;
     using Nortabex.BLACKCAMSolution.Common;
     using Nortabex.BLACKCAMSolution.Common.Programs;
     using Nortabex.BLACKCAMSolution.Common.Programs.Technologies;

@@ -1,5 +1,6 @@
 using System;
 using Nortabex.Annotations;
+using JetBrains.Annotations;
 
 namespace Nortabex.Testing.Exceptions
 {

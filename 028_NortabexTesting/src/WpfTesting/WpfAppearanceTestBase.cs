@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows;
 using Nortabex.Annotations;
+using JetBrains.Annotations;
 using Nortabex.Testing.Extensions;
 using NUnit.Framework;
 using Point = System.Drawing.Point;

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows;
 using Nortabex.Annotations;
+using JetBrains.Annotations;
 using Nortabex.Testing.Enumeration;
 using Nortabex.Testing.Extensions;
 using Nortabex.Testing.Tools.InputDevices;

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Threading;
 using Nortabex.Annotations;
+using JetBrains.Annotations;
 using Nortabex.Wpf.Core.Extensions;
 using NUnit.Framework;
 

@@ -53,7 +53,7 @@ public class Adaptor3d_CurveOnSurface : Adaptor3d_Curve {
       }
       // Finalization is suppressed on every call, even when the handle was already zero, so an
       // explicit Dispose always stops the finalizer from running it again.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base releases its own state last, after the derived native object is gone.
       base.Dispose();
     }

@@ -18,7 +18,7 @@ public class Adaptor3d_HCurveOnSurface : Adaptor3d_HCurve {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -51,7 +51,7 @@ public class BRepAdaptor_CompCurve : Adaptor3d_Curve {
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
 
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -53,7 +53,7 @@ public class BRepAdaptor_Surface : Adaptor3d.Adaptor3d_Surface {
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       // The native object is already released here, so the finalizer must not run Dispose again.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -42,7 +42,7 @@ namespace BRepAlgo
             }
             swigCPtr = new HandleRef(null, IntPtr.Zero);
           }
-          GC.SuppressFinalize(this);
+          global::System.GC.SuppressFinalize(this);
         }
       }
 

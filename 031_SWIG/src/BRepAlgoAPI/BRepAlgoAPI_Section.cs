@@ -61,7 +61,7 @@ public class BRepAlgoAPI_Section : BRepAlgoAPI_BooleanOperation {
 
       // Suppressing finalization before the base Dispose keeps the finalizer from running again
       // after explicit disposal.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -46,7 +46,7 @@ public class ChFiDS_ListOfHElSpine : NCollection.NCollection_BaseList {
         // calls get a null pointer instead of one another owner may already have freed.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base wrapper is disposed last. By then this class has released the list, so the base
       // must not delete it again.
       base.Dispose();

@@ -55,7 +55,7 @@ public class Extrema_ExtCC : IDisposable {
       }
       // Once the native side is released, the finalizer has nothing left to do, so it is
       // suppressed.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

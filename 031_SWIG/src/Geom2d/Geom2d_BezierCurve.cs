@@ -25,7 +25,7 @@ public class Geom2d_BezierCurve : Geom2d.Geom2d_BoundedCurve {
         // a null pointer instead of one that may dangle.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base Dispose runs inside the same lock and, finding the handle already zeroed, skips
       // its own delete.
       base.Dispose();

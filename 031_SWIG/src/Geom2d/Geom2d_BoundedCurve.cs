@@ -21,7 +21,7 @@ public class Geom2d_BoundedCurve : Geom2d.Geom2d_Curve {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -53,7 +53,7 @@ public class GeomAdaptor_Curve : Adaptor3d.Adaptor3d_Curve {
         // a null pointer instead of a freed or foreign one.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base Dispose still runs so the base class can clear its own upcast handle; the flag is
       // already false, so the base does not delete the object a second time.
       base.Dispose();

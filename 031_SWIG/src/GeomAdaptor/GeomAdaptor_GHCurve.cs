@@ -19,7 +19,7 @@ public class GeomAdaptor_GHCurve : Adaptor3d.Adaptor3d_HCurve {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

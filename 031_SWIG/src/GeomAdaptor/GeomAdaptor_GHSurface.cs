@@ -21,7 +21,7 @@ public class GeomAdaptor_GHSurface : Adaptor3d.Adaptor3d_HSurface {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

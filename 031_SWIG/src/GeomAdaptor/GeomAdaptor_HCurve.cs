@@ -21,7 +21,7 @@ public class GeomAdaptor_HCurve : GeomAdaptor_GHCurve {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -21,7 +21,7 @@ public class GeomAdaptor_HSurface : GeomAdaptor_GHSurface {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

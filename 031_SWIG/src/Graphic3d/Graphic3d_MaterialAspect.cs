@@ -58,7 +58,7 @@ public class Graphic3d_MaterialAspect : IDisposable {
       }
       // Finalization is suppressed on every path, including when the handle was already zero, so a
       // second Dispose is harmless.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

@@ -24,7 +24,7 @@ public class Graphic3d_StructureManager : MMgt.MMgt_TShared {
         // reach native code with a null pointer instead of a stale one.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // Base cleanup runs inside the same lock, after this level has released its pointer, so the
       // base never sees a live pointer this level still owns.
       base.Dispose();

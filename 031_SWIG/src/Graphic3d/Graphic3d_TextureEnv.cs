@@ -16,7 +16,7 @@ public class Graphic3d_TextureEnv : Graphic3d_TextureRoot {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -20,7 +20,7 @@ public class Graphic3d_TextureMap : Graphic3d_TextureRoot {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

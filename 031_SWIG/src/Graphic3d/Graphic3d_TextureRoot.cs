@@ -20,7 +20,7 @@ public class Graphic3d_TextureRoot : Standard.Standard_Transient {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

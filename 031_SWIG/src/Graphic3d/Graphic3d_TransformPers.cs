@@ -25,7 +25,7 @@ public class Graphic3d_TransformPers : Standard.Standard_Transient {
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       // The base Dispose still runs on every call, even when this wrapper did not own the pointer.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -53,7 +53,7 @@ namespace Graphic3d {
                     swigCPtr = new HandleRef(null, IntPtr.Zero);
                 }
                 // Once the native side is released, finalization has nothing left to do.
-                GC.SuppressFinalize(this);
+                global::System.GC.SuppressFinalize(this);
             }
         }
 

@@ -24,7 +24,7 @@ public class HLRBRep_Algo : HLRBRep_InternalAlgo {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -64,7 +64,7 @@ public class HLRTopoBRep_Data : IDisposable {
         // its owner may later free.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

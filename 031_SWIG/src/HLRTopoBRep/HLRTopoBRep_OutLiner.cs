@@ -20,7 +20,7 @@ public class HLRTopoBRep_OutLiner : MMgt.MMgt_TShared {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base Dispose runs last, after this object's handle is already zero, so the base sees
       // no handle to release a second time.
       base.Dispose();

@@ -17,7 +17,7 @@ public class IGESControl_Controller : XSControl.XSControl_Controller {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -42,7 +42,7 @@ public class IGESControl_Reader : XSControl.XSControl_Reader {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -17,7 +17,7 @@ public class IGESData_LabelDisplayEntity : IGESData_IGESEntity {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // Base disposal runs after this level releases its handle, so each level of the hierarchy
       // clears its own reference.
       base.Dispose();

@@ -17,7 +17,7 @@ public class IGESData_LevelListEntity : IGESData_IGESEntity {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // Called after the derived handle is cleared so the base class releases its own stored
       // handle too.
       base.Dispose();

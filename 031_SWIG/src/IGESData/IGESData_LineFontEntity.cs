@@ -17,7 +17,7 @@ public class IGESData_LineFontEntity : IGESData_IGESEntity {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // Base disposal follows so the handle stored in the base class is released as well.
       base.Dispose();
     }

@@ -17,7 +17,7 @@ public class IGESData_TransfEntity : IGESData_IGESEntity {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -47,7 +47,7 @@ public class IntCurveSurface_HInter : IntCurveSurface_Intersection {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

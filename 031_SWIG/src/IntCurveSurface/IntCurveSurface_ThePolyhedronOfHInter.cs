@@ -52,7 +52,7 @@ public class IntCurveSurface_ThePolyhedronOfHInter : IDisposable {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

@@ -49,7 +49,7 @@ public class IntRes2d_IntersectionPoint : IDisposable {
         // The handle is zeroed in both cases, so later calls pass a null pointer to native code.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

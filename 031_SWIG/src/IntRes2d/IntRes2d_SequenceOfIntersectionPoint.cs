@@ -37,7 +37,7 @@ public class IntRes2d_SequenceOfIntersectionPoint : NCollection.NCollection_Base
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base Dispose is called after this object's handle is cleared, so the base class can
       // release its own state.
       base.Dispose();

@@ -24,7 +24,7 @@ public class Interface_Static : Interface_TypedValue {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base Dispose runs last, after this level has released its pointer and zeroed its
       // handle.
       base.Dispose();

@@ -20,7 +20,7 @@ public class Interface_TypedValue : MoniTool_TypedValue {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -20,7 +20,7 @@ public class Poly_Polygon2D : MMgt.MMgt_TShared {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base Dispose runs after this pointer is cleared, so the shared base sees the wrapper
       // already released.
       base.Dispose();

@@ -19,7 +19,7 @@ public class Poly_Polygon3D : MMgt.MMgt_TShared {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -45,7 +45,7 @@ public class DxfData_PointsMapHasher : IDisposable {
       }
       // Runs even when the handle is already zero, so a second Dispose call still suppresses the
       // finalizer and changes nothing else.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

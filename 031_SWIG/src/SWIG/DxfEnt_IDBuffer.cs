@@ -28,7 +28,7 @@ public class DxfEnt_IDBuffer : DxfSection_NgEntity {
         // nothing here.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -28,7 +28,7 @@ public class DxfEnt_Image : DxfSection_Entity {
         // class runs.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -26,7 +26,7 @@ public class DxfEnt_ImageDef : DxfSection_NgEntity {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -25,7 +25,7 @@ public class DxfEnt_ImageDefReactor : DxfSection_NgEntity {
         // After release the handle is zeroed, so the base Dispose sees no native object left here.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

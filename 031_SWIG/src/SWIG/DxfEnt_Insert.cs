@@ -40,7 +40,7 @@ namespace SWIG
                 }
                 // Finalization is suppressed before the base class runs its own cleanup. The base
                 // still gets called on every path, including an already-disposed one.
-                GC.SuppressFinalize(this);
+                global::System.GC.SuppressFinalize(this);
                 base.Dispose();
             }
         }

@@ -33,7 +33,7 @@ namespace SWIG
                     // unusable after this point.
                     swigCPtr = new HandleRef(null, IntPtr.Zero);
                 }
-                GC.SuppressFinalize(this);
+                global::System.GC.SuppressFinalize(this);
                 base.Dispose();
             }
         }

@@ -26,7 +26,7 @@ namespace SWIG {
         }
         // Runs after the delete so the finalizer does not attempt a second release. base.Dispose
         // then runs with a zero pointer, so the base class does not free it again.
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
         base.Dispose();
       }
     }

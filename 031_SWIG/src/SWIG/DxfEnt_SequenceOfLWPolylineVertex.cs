@@ -48,7 +48,7 @@ public class DxfEnt_SequenceOfLWPolylineVertex : NCollection.NCollection_BaseSeq
       }
       // Finalization is suppressed even when the handle was already zero, so an already disposed
       // object is not queued for finalization again.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -49,7 +49,7 @@ public class DxfEnt_SequenceOfLeaderLines : NCollection.NCollection_BaseSequence
         // wrapper passes a null pointer.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

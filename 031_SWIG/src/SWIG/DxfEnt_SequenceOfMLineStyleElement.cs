@@ -44,7 +44,7 @@ namespace SWIG {
         }
         // Finalization is suppressed even when the handle was already zero, and base.Dispose
         // always runs last so the upcast view is released after this one.
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
         base.Dispose();
       }
     }

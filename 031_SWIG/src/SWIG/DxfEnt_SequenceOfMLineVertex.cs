@@ -43,7 +43,7 @@ namespace SWIG {
         }
         // Finalizer suppression and base.Dispose run on every call, including after the handle is
         // already cleared.
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
         base.Dispose();
       }
     }

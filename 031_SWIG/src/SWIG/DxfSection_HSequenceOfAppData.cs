@@ -41,7 +41,7 @@ public class DxfSection_HSequenceOfAppData : DxfSection_SequenceOfAppData {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

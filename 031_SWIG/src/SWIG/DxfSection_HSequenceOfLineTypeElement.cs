@@ -38,7 +38,7 @@ public class DxfSection_HSequenceOfLineTypeElement : DxfSection_SequenceOfLineTy
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -35,7 +35,7 @@ public class DxfSection_HSequenceOfObject : DxfSection_SequenceOfObject {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

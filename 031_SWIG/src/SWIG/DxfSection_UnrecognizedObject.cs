@@ -25,7 +25,7 @@ namespace SWIG {
           // reach a freed object.
           swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
         // The base wrapper then releases its own reference to the native object.
         base.Dispose();
       }

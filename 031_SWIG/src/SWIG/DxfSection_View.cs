@@ -23,7 +23,7 @@ namespace SWIG {
           }
           swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
         // The base table entry releases its part only after this level has finished.
         base.Dispose();
       }

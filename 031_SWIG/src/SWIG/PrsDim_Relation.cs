@@ -24,7 +24,7 @@ public class PrsDim_Relation : AIS.AIS_InteractiveObject {
       }
       // Finalization is suppressed even for non-owning wrappers, since after this point there is
       // nothing left for a finalizer to release.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base class runs inside the same lock, after this class has already cleared its own
       // pointer.
       base.Dispose();

@@ -26,7 +26,7 @@ public class DxfEnt_Spline : DxfSection_Entity {
       }
       // Finalization is suppressed here because the native side has already been released or was
       // never owned.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base class runs its own release after this one; by then swigCPtr is zero and
       // swigCMemOwn is false, so the base does not delete the spline again.
       base.Dispose();
@@ -262,7 +262,7 @@ public class DxfEnt_Surface : DxfEnt_Body {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }
@@ -302,7 +302,7 @@ public class DxfEnt_SweptSurface : DxfEnt_Surface {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }
@@ -343,7 +343,7 @@ public class DxfEnt_Text : DxfSection_Entity {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }
@@ -521,7 +521,7 @@ public class DxfEnt_Tolerance : DxfSection_Entity {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }
@@ -616,7 +616,7 @@ public class DxfEnt_Trace : DxfSection_Entity {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

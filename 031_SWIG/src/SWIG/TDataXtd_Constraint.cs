@@ -31,7 +31,7 @@ public class TDataXtd_Constraint : TDF_Attribute {
         // wrapper pass a null pointer instead of a stale one.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base Dispose runs after this class has released its own pointer, so the base never
       // works on a freed native object.
       base.Dispose();

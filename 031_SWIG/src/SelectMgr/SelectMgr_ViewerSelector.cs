@@ -19,7 +19,7 @@ public class SelectMgr_ViewerSelector : MMgt.MMgt_TShared {
       // The handle is reset even when this wrapper never owned the native object, so any later
       // call passes a null pointer instead of a stale one.
       swigCPtr = new HandleRef(null, IntPtr.Zero);
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // Base cleanup runs last, after this level has already released its own pointer.
       base.Dispose();
     }

@@ -22,7 +22,7 @@ public class ShapeExtend_CompositeSurface : Geom.Geom_Surface {
         // null pointer instead of one to freed memory.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base class is disposed only after this class has released its own pointer, still
       // inside the same lock.
       base.Dispose();
@@ -437,7 +437,7 @@ public class ShapeExtend_Explorer : IDisposable {
       }
       // Finalization is suppressed even when there was nothing to free, because the handle is
       // already zero.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

@@ -26,7 +26,7 @@ public class ShapeUpgrade_SplitCurve : MMgt.MMgt_TShared {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -21,7 +21,7 @@ public class ShapeUpgrade_SplitCurve2d : ShapeUpgrade_SplitCurve {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -22,7 +22,7 @@ public class ShapeUpgrade_SplitCurve2dContinuity : ShapeUpgrade_SplitCurve2d {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

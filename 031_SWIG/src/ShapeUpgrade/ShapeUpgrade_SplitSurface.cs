@@ -22,7 +22,7 @@ public class ShapeUpgrade_SplitSurface : MMgt.MMgt_TShared {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -43,7 +43,7 @@ namespace TColStd
         // After this the wrapper holds a zero pointer; only Dispose is a no-op from here on.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

@@ -23,7 +23,7 @@ namespace TColStd
           }
           swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
         // Called last so the base releases its own pointer after this class has finished with the
         // shared object.
         base.Dispose();

@@ -43,7 +43,7 @@ namespace TColStd
           }
           swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
         // Runs after ownership is cleared, so the base only drops its pointer.
         base.Dispose();
       }

@@ -42,7 +42,7 @@ namespace TColgp {
                 }
                 // Called even when the handle was already zero, so a disposed wrapper is never
                 // finalized.
-                GC.SuppressFinalize(this);
+                global::System.GC.SuppressFinalize(this);
             }
         }
 

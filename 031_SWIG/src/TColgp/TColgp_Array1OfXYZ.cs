@@ -43,7 +43,7 @@ namespace TColgp {
                     // survives Dispose.
                     swigCPtr = new HandleRef(null, IntPtr.Zero);
                 }
-                GC.SuppressFinalize(this);
+                global::System.GC.SuppressFinalize(this);
             }
         }
 

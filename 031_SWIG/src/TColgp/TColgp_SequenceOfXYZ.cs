@@ -51,7 +51,7 @@ namespace TColgp
                     // wrapper pass a null pointer instead of a dangling one.
                     swigCPtr = new HandleRef(null, IntPtr.Zero);
                 }
-                GC.SuppressFinalize(this);
+                global::System.GC.SuppressFinalize(this);
                 base.Dispose();
             }
         }

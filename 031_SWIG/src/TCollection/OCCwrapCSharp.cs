@@ -23,7 +23,7 @@ public class TCollection_HExtendedString : MMgt.MMgt_TShared {
         // referring to memory it does not control; only the native delete is skipped.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base class still runs its own release logic after this class has freed its native
       // object, so subclass cleanup always comes before base cleanup.
       base.Dispose();
@@ -264,7 +264,7 @@ public class TColgp_Array1OfPnt : IDisposable {
       }
       // Finalization is suppressed even when the handle was already zero, so a repeated Dispose
       // stays harmless.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 
@@ -384,7 +384,7 @@ public class TColgp_Array1OfPnt2d : IDisposable {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

@@ -63,7 +63,7 @@ public class TCollection_ExtendedString : IDisposable {
       }
       // Once disposed there is nothing left to finalize, so finalization is suppressed on every
       // path.
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
     }
   }
 

@@ -177,6 +177,21 @@ public class TDF_Attribute : MMgt.MMgt_TShared {
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public virtual void SetID(Standard.Standard_GUID guid) {
+    SWIG.OCCwrapCSharpPINVOKE.TDF_Attribute_SetID(swigCPtr, Standard.Standard_GUID.getCPtr(guid));
+    if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void DumpJson(SWIG.SWIGTYPE_p_Standard_OStream theOStream, int theDepth) {
+    SWIG.OCCwrapCSharpPINVOKE.TDF_Attribute_DumpJson__SWIG_0(swigCPtr, SWIG.SWIGTYPE_p_Standard_OStream.getCPtr(theOStream), theDepth);
+    if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void DumpJson(SWIG.SWIGTYPE_p_Standard_OStream theOStream) {
+    SWIG.OCCwrapCSharpPINVOKE.TDF_Attribute_DumpJson__SWIG_1(swigCPtr, SWIG.SWIGTYPE_p_Standard_OStream.getCPtr(theOStream));
+    if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+  }
+
   public virtual TDF_DeltaOnAddition DeltaOnAddition() {
     return new TDF_DeltaOnAddition(SWIG.OCCwrapCSharpPINVOKE.TDF_Attribute_DeltaOnAddition(swigCPtr), true);
   }

@@ -46,7 +46,7 @@ namespace TDF {
           }
           swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
         // Base disposal runs after this class has cleared its own pointer, so the base never sees
         // a live handle that this class already freed.
         base.Dispose();

@@ -54,7 +54,7 @@ namespace TDF {
           swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
         // No base class to dispose here, unlike the delta types.
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
       }
     }
 

@@ -30,7 +30,7 @@ public class TDataStd_Current : TDF_Attribute {
         // a null pointer.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

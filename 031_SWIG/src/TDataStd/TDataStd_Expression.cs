@@ -13,7 +13,7 @@ using TDF;
 ///  computed by a solver and a result is put in an attribute, which is
 ///  located at the same label.
 /// </summary>
-public class TDataStd_Expression : TDF.TDF_Attribute {
+public class TDataStd_Expression : global::TDF.TDF_Attribute {
   internal TDataStd_Expression(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) {
   }
 
@@ -30,7 +30,7 @@ public class TDataStd_Expression : TDF.TDF_Attribute {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

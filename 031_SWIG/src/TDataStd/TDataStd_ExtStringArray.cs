@@ -6,7 +6,7 @@ namespace TDataStd {
 using TDF;
 
 
-public class TDataStd_ExtStringArray : TDF.TDF_Attribute {
+public class TDataStd_ExtStringArray : global::TDF.TDF_Attribute {
   internal TDataStd_ExtStringArray(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) {
   }
 
@@ -23,7 +23,7 @@ public class TDataStd_ExtStringArray : TDF.TDF_Attribute {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

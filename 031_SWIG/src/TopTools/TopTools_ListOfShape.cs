@@ -38,7 +38,7 @@ public class TopTools_ListOfShape : NCollection.NCollection_BaseList {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

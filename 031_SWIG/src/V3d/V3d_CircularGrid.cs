@@ -23,7 +23,7 @@ public class V3d_CircularGrid : Aspect.Aspect_CircularGrid {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -22,7 +22,7 @@ public class V3d_DirectionalLight : V3d_PositionLight {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

@@ -22,7 +22,7 @@ public class V3d_SpotLight : V3d_PositionLight {
         // passes a null pointer instead of one to freed memory.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base Dispose runs after this level has already cleared the shared handle, so it finds
       // nothing left to release.
       base.Dispose();

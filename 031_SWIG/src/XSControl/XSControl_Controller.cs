@@ -26,7 +26,7 @@ public class XSControl_Controller : MMgt.MMgt_TShared {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // The base class is disposed last, after this level's handle is already cleared, so it sees
       // no live pointer of its own to release through this wrapper.
       base.Dispose();

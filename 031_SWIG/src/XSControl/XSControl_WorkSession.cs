@@ -20,7 +20,7 @@ public class XSControl_WorkSession : IFSelect.IFSelect_WorkSession {
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize(this);
+      global::System.GC.SuppressFinalize(this);
       // Called under the same lock after the handle is cleared, so the base sees no pointer left
       // to delete.
       base.Dispose();

@@ -49,7 +49,7 @@ public class gp_Mat : IDisposable {
                 swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
             // Reached on every path, so once Dispose has run the finalizer is skipped.
-            GC.SuppressFinalize(this);
+            global::System.GC.SuppressFinalize(this);
         }
     }
 

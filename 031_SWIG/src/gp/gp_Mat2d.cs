@@ -49,7 +49,7 @@ public class gp_Mat2d : IDisposable {
             }
             // Runs even when the handle is already zero, so the finalizer never runs after an
             // explicit Dispose.
-            GC.SuppressFinalize(this);
+            global::System.GC.SuppressFinalize(this);
         }
     }
 

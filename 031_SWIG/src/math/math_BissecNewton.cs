@@ -57,19 +57,19 @@ public class math_BissecNewton : IDisposable {
   public math_BissecNewton(double theXTolerance) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BissecNewton(theXTolerance), true) {
   }
 
-  public void Perform(ref math.math_FunctionWithDerivative F, double Bound1, double Bound2, int NbIterations) {
+  public void Perform(ref global::math.math_FunctionWithDerivative F, double Bound1, double Bound2, int NbIterations) {
     SWIG.OCCwrapCSharpPINVOKE.math_BissecNewton_Perform__SWIG_0(swigCPtr, math_FunctionWithDerivative.getCPtr(F), Bound1, Bound2, NbIterations);
     // Native errors are queued rather than thrown across the interop boundary, so each call that
     // can fail checks and rethrows them here.
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void Perform(ref math.math_FunctionWithDerivative F, double Bound1, double Bound2) {
+  public void Perform(ref global::math.math_FunctionWithDerivative F, double Bound1, double Bound2) {
     SWIG.OCCwrapCSharpPINVOKE.math_BissecNewton_Perform__SWIG_1(swigCPtr, math_FunctionWithDerivative.getCPtr(F), Bound1, Bound2);
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public virtual bool IsSolutionReached(ref math.math_FunctionWithDerivative theFunction) {
+  public virtual bool IsSolutionReached(ref global::math.math_FunctionWithDerivative theFunction) {
     bool ret = SWIG.OCCwrapCSharpPINVOKE.math_BissecNewton_IsSolutionReached(swigCPtr, math_FunctionWithDerivative.getCPtr(theFunction));
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;

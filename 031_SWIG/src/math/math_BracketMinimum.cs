@@ -48,18 +48,18 @@ public class math_BracketMinimum : IDisposable {
     }
   }
 
-  public math_BracketMinimum(ref math.math_Function F, double A, double B) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketMinimum__SWIG_0(math_Function.getCPtr(F), A, B), true) {
+  public math_BracketMinimum(ref global::math.math_Function F, double A, double B) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketMinimum__SWIG_0(math_Function.getCPtr(F), A, B), true) {
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// FA and FB pass already known function values at A and B.
   /// </summary>
-  public math_BracketMinimum(ref math.math_Function F, double A, double B, double FA) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketMinimum__SWIG_1(math_Function.getCPtr(F), A, B, FA), true) {
+  public math_BracketMinimum(ref global::math.math_Function F, double A, double B, double FA) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketMinimum__SWIG_1(math_Function.getCPtr(F), A, B, FA), true) {
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public math_BracketMinimum(ref math.math_Function F, double A, double B, double FA, double FB) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketMinimum__SWIG_2(math_Function.getCPtr(F), A, B, FA, FB), true) {
+  public math_BracketMinimum(ref global::math.math_Function F, double A, double B, double FA, double FB) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketMinimum__SWIG_2(math_Function.getCPtr(F), A, B, FA, FB), true) {
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 

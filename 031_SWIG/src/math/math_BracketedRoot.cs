@@ -52,7 +52,7 @@ public class math_BracketedRoot : IDisposable {
     }
   }
 
-  public math_BracketedRoot(ref math.math_Function F, double Bound1, double Bound2, double Tolerance, int NbIterations, double ZEPS) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketedRoot__SWIG_0(math_Function.getCPtr(F), Bound1, Bound2, Tolerance, NbIterations, ZEPS), true) {
+  public math_BracketedRoot(ref global::math.math_Function F, double Bound1, double Bound2, double Tolerance, int NbIterations, double ZEPS) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketedRoot__SWIG_0(math_Function.getCPtr(F), Bound1, Bound2, Tolerance, NbIterations, ZEPS), true) {
     // The constructor chain has already stored the pointer, so an exception thrown here still
     // leaves a finalizable wrapper that releases it.
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
@@ -62,11 +62,11 @@ public class math_BracketedRoot : IDisposable {
   /// Overloads omitting trailing arguments map to distinct native entry points, so the native
   /// defaults apply.
   /// </summary>
-  public math_BracketedRoot(ref math.math_Function F, double Bound1, double Bound2, double Tolerance, int NbIterations) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketedRoot__SWIG_1(math_Function.getCPtr(F), Bound1, Bound2, Tolerance, NbIterations), true) {
+  public math_BracketedRoot(ref global::math.math_Function F, double Bound1, double Bound2, double Tolerance, int NbIterations) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketedRoot__SWIG_1(math_Function.getCPtr(F), Bound1, Bound2, Tolerance, NbIterations), true) {
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public math_BracketedRoot(ref math.math_Function F, double Bound1, double Bound2, double Tolerance) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketedRoot__SWIG_2(math_Function.getCPtr(F), Bound1, Bound2, Tolerance), true) {
+  public math_BracketedRoot(ref global::math.math_Function F, double Bound1, double Bound2, double Tolerance) : this(SWIG.OCCwrapCSharpPINVOKE.new_math_BracketedRoot__SWIG_2(math_Function.getCPtr(F), Bound1, Bound2, Tolerance), true) {
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 

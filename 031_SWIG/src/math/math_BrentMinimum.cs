@@ -69,7 +69,7 @@ public class math_BrentMinimum : IDisposable {
   /// Ax, Bx and Cx are passed in that order, for instance the three abscissas
   /// math_BracketMinimum.Values returns.
   /// </summary>
-  public void Perform(ref math.math_Function F, double Ax, double Bx, double Cx) {
+  public void Perform(ref global::math.math_Function F, double Ax, double Bx, double Cx) {
     SWIG.OCCwrapCSharpPINVOKE.math_BrentMinimum_Perform(swigCPtr, math_Function.getCPtr(F), Ax, Bx, Cx);
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
@@ -78,7 +78,7 @@ public class math_BrentMinimum : IDisposable {
   /// Virtual so a subclass can replace the stopping test; the native side is reached through
   /// swigCPtr either way.
   /// </summary>
-  public virtual bool IsSolutionReached(ref math.math_Function theFunction) {
+  public virtual bool IsSolutionReached(ref global::math.math_Function theFunction) {
     bool ret = SWIG.OCCwrapCSharpPINVOKE.math_BrentMinimum_IsSolutionReached(swigCPtr, math_Function.getCPtr(theFunction));
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -65,7 +65,7 @@ public class math_Crout : IDisposable {
   /// X is ref only by signature; the native side writes the solution into the vector X already
   /// points to, so X must be allocated beforehand.
   /// </summary>
-  public void Solve(math_Vector B, ref math.math_Vector X) {
+  public void Solve(math_Vector B, ref global::math.math_Vector X) {
     SWIG.OCCwrapCSharpPINVOKE.math_Crout_Solve(swigCPtr, math_Vector.getCPtr(B), math_Vector.getCPtr(X));
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
@@ -83,7 +83,7 @@ public class math_Crout : IDisposable {
   /// <summary>
   /// Inv must be allocated beforehand, since the native side fills it in place.
   /// </summary>
-  public void Invert(ref math.math_Matrix Inv) {
+  public void Invert(ref global::math.math_Matrix Inv) {
     SWIG.OCCwrapCSharpPINVOKE.math_Crout_Invert(swigCPtr, math_Matrix.getCPtr(Inv));
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }

@@ -51,7 +51,7 @@ namespace math {
           // pointer rather than one that may point to a freed object.
           swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
       }
     }
 

@@ -47,7 +47,7 @@ namespace math {
           }
           swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize(this);
+        global::System.GC.SuppressFinalize(this);
       }
     }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using Nortabex.Annotations;
+using JetBrains.Annotations;
 using Nortabex.EnumerableExtensions;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes.Curves;

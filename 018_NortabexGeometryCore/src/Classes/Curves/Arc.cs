@@ -140,13 +140,13 @@ namespace Nortabex.Geometry.Core.Classes.Curves
             {
                 // Arcs with zero radius have no turning direction.
                 if (Math.Abs(Radius) <= 1E-08)
-                    return Direction.None; //return direction for gap arcs
+                    return Direction.NoDirection; //return direction for gap arcs
 
                 Vector zVec = new Vector(0, 0, 1);
                 Vector radVec = new Vector(Axis.Location, StartPoint);
                 // The sign is measured about the global Z axis, not the arc's own axis.
-                if (radVec.GetIntersectionAngle(StartDerivative.Tangent, zVec) < 0) return Direction.Clockwise;
-                return Direction.AntiClockwise;
+                if (radVec.GetIntersectionAngle(StartDerivative.Tangent, zVec) < 0) return Direction.ClockWise;
+                return Direction.CounterClockWise;
             }
         }
 
@@ -161,7 +161,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
         public void Dispose()
         {
             Dispose(true);
-            GC.SuppressFinalize(this);
+            global::System.GC.SuppressFinalize(this);
         }
 
         public override string ToString(int digits) => "Arc: " + StartPoint.ToString(digits) + " " + EndPoint.ToString(digits) + " " + Axis.ToString(digits);
@@ -175,7 +175,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
 
         public bool IsCollinear(IEnvelopePath path) => false;
 
-        public IEnumerable<ICurve> BuildEnvelope(IEnvelopePath path)
+        IEnumerable<ICurve> IEnvelopeBuilder.BuildEnvelope(IEnvelopePath path)
         {
             switch (path)
             {

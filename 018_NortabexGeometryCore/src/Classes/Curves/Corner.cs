@@ -36,11 +36,11 @@ namespace Nortabex.Geometry.Core.Classes.Curves
             // Rotation about +Z counts as clockwise and about -Z as counterclockwise; any other
             // axis has no direction in the plane.
             if (Axis.Direction.IsEqual(new Vector(0, 0, 1)))
-                return Direction.Clockwise;
+                return Direction.ClockWise;
             else if (Axis.Direction.IsEqual(new Vector(0, 0, -1)))
-                return Direction.CounterClockwise;
+                return Direction.CounterClockWise;
             else
-                return Direction.None;
+                return Direction.NoDirection;
         }
 
         public override double Start { get; }

@@ -128,7 +128,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
 
 		public void Dispose() {
 			Dispose(disposing: true);
-			GC.SuppressFinalize(this);
+			global::System.GC.SuppressFinalize(this);
 		}
 
 		/// <summary>

@@ -94,7 +94,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
     	}
 
     	#region IEnvelopeBuilder
-    	public IEnumerable<ICurve> BuildEnvelope(IEnvelopePath path)
+    	IEnumerable<ICurve> IEnvelopeBuilder.BuildEnvelope(IEnvelopePath path)
     	{
     		// Only Line and Arc paths are handled; any other path type throws.
     		if (path is Line line) return this.BuildLineEnvelope(line);

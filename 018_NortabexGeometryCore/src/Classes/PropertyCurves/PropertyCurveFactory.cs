@@ -36,7 +36,7 @@ namespace Nortabex.Geometry.Core.Classes.PropertyCurves
         /// </summary>
         /// <param name="curve">The base curve.</param>
         /// <returns>The new contour curve.</returns>
-        public static IContourCurve CreateContourCurve(ICurve curve)
+        public static IContourCurve CreateContourCurve(this ICurve curve)
         {
             // Contour properties are taken from the curve itself, so the new contour curve wraps
             // the same geometry with the same feed and B-angle.

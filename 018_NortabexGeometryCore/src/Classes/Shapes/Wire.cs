@@ -22,7 +22,7 @@ namespace Nortabex.Geometry.Core.Classes.Shapes
 		{
 			// Sorting is needed because the wire builder expects each added edge to connect to the
 			// ones already added.
-			var list = new SortCurves(curves).SortedCurves;
+			var list = new SortCurves(curves, TypeOfContour.Closed, new SetDirectionDefault()).SortedCurves;
 			Curves = list;
 			Shape = CreateWire();
 		}

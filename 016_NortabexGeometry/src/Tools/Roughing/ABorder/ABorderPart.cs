@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Nortabex.Annotations;
+using JetBrains.Annotations;
 using Nortabex.Geometry.Common;
 
 namespace Nortabex.Geometry.Tools.Roughing.ABorder {

@@ -1,0 +1,7 @@
+namespace Aspect {
+// generated from callers
+public enum Aspect_GridType {
+  Aspect_GT_Rectangular,
+  Aspect_GT_Circular,
+}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.InteropServices;
+using SWIG;
+namespace BRepPrim {
+// generated from callers
+public class BRepPrim_Wedge : IDisposable {
+  protected HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  protected object swigParent;
+  internal BRepPrim_Wedge(IntPtr cPtr, bool cMemoryOwn) { swigCMemOwn = cMemoryOwn; swigCPtr = new HandleRef(this, cPtr); }
+  internal BRepPrim_Wedge(IntPtr cPtr, bool cMemoryOwn, object Parent) : this(cPtr, cMemoryOwn) { if (!cMemoryOwn) swigParent = Parent; }
+  internal static HandleRef getCPtr(BRepPrim_Wedge obj) { return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr; }
+  ~BRepPrim_Wedge() { Dispose(); }
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) { swigCMemOwn = false; OCCwrapCSharpPINVOKE.delete_BRepPrim_Wedge(swigCPtr); }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.InteropServices;
+using SWIG;
+namespace Plate {
+// generated from callers
+public class Plate_LinearScalarConstraint : IDisposable {
+  protected HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  protected object swigParent;
+  internal Plate_LinearScalarConstraint(IntPtr cPtr, bool cMemoryOwn) { swigCMemOwn = cMemoryOwn; swigCPtr = new HandleRef(this, cPtr); }
+  internal Plate_LinearScalarConstraint(IntPtr cPtr, bool cMemoryOwn, object Parent) : this(cPtr, cMemoryOwn) { if (!cMemoryOwn) swigParent = Parent; }
+  internal static HandleRef getCPtr(Plate_LinearScalarConstraint obj) { return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr; }
+  ~Plate_LinearScalarConstraint() { Dispose(); }
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) { swigCMemOwn = false; OCCwrapCSharpPINVOKE.delete_Plate_LinearScalarConstraint(swigCPtr); }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.InteropServices;
+using SWIG;
+namespace Prs3d {
+// generated from callers
+public class Prs3d_BasicAspect : global::Standard.Standard_Transient {
+  internal Prs3d_BasicAspect(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
+  internal Prs3d_BasicAspect(IntPtr cPtr, bool cMemoryOwn, object Parent) : base(cPtr, cMemoryOwn) { }
+  internal static HandleRef getCPtr(Prs3d_BasicAspect obj) { return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr; }
+  public override void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) { swigCMemOwn = false; OCCwrapCSharpPINVOKE.delete_Prs3d_BasicAspect(swigCPtr); }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      global::System.GC.SuppressFinalize(this);
+      base.Dispose();
+    }
+  }
+  public static Prs3d_BasicAspect DownCast(Standard.Standard_Transient T) {
+    Prs3d_BasicAspect ret = new Prs3d_BasicAspect(OCCwrapCSharpPINVOKE.Prs3d_BasicAspect_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+    if (OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+}
+}

@@ -1,0 +1,5 @@
+namespace SWIG {
+// generated from callers
+public enum DxfData_CodePage {
+}
+}

@@ -1,0 +1,7 @@
+namespace StepToTopoDS {
+// generated from callers
+public enum StepToTopoDS_BuilderError {
+  StepToTopoDS_BuilderDone,
+  StepToTopoDS_BuilderOther,
+}
+}

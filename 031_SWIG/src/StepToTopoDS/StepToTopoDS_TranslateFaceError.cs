@@ -1,0 +1,7 @@
+namespace StepToTopoDS {
+// generated from callers
+public enum StepToTopoDS_TranslateFaceError {
+  StepToTopoDS_TranslateFaceDone,
+  StepToTopoDS_TranslateFaceOther,
+}
+}

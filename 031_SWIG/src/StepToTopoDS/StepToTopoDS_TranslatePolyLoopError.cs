@@ -1,0 +1,7 @@
+namespace StepToTopoDS {
+// generated from callers
+public enum StepToTopoDS_TranslatePolyLoopError {
+  StepToTopoDS_TranslatePolyLoopDone,
+  StepToTopoDS_TranslatePolyLoopOther,
+}
+}

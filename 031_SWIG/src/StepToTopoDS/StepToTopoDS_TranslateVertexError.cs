@@ -1,0 +1,7 @@
+namespace StepToTopoDS {
+// generated from callers
+public enum StepToTopoDS_TranslateVertexError {
+  StepToTopoDS_TranslateVertexDone,
+  StepToTopoDS_TranslateVertexOther,
+}
+}

@@ -1,0 +1,7 @@
+namespace StepToTopoDS {
+// generated from callers
+public enum StepToTopoDS_TranslateVertexLoopError {
+  StepToTopoDS_TranslateVertexLoopDone,
+  StepToTopoDS_TranslateVertexLoopOther,
+}
+}

@@ -1,0 +1,9 @@
+namespace TopAbs {
+// generated from callers
+public enum TopAbs_State {
+  TopAbs_IN,
+  TopAbs_OUT,
+  TopAbs_ON,
+  TopAbs_UNKNOWN,
+}
+}

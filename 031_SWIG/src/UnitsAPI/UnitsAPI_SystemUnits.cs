@@ -1,0 +1,8 @@
+namespace UnitsAPI {
+// generated from callers
+public enum UnitsAPI_SystemUnits {
+  UnitsAPI_DEFAULT,
+  UnitsAPI_SI,
+  UnitsAPI_MDTV,
+}
+}

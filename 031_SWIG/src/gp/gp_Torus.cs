@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.InteropServices;
+using SWIG;
+namespace gp {
+// generated from callers
+public class gp_Torus : IDisposable {
+  protected HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  protected object swigParent;
+  internal gp_Torus(IntPtr cPtr, bool cMemoryOwn) { swigCMemOwn = cMemoryOwn; swigCPtr = new HandleRef(this, cPtr); }
+  internal gp_Torus(IntPtr cPtr, bool cMemoryOwn, object Parent) : this(cPtr, cMemoryOwn) { if (!cMemoryOwn) swigParent = Parent; }
+  internal static HandleRef getCPtr(gp_Torus obj) { return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr; }
+  ~gp_Torus() { Dispose(); }
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) { swigCMemOwn = false; OCCwrapCSharpPINVOKE.delete_gp_Torus(swigCPtr); }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+}
+}
