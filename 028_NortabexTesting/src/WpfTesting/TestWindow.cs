@@ -1,0 +1,23 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Nortabex.Testing.WpfTesting
+{
+    /// <summary>The window that the WPF test bases show; the element under test goes into its grid.</summary>
+    public class TestWindow : Window
+    {
+        public TestWindow()
+        {
+            TestGrid = new Grid();
+            Content = TestGrid;
+        }
+
+        public Grid TestGrid { get; }
+
+        /// <summary>Removes the elements of the last test.</summary>
+        public void Cleanup()
+        {
+            TestGrid.Children.Clear();
+        }
+    }
+}
