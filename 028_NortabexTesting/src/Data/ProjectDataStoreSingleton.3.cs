@@ -4,7 +4,6 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
-using Nortabex.Geometry.Core.Classes.Transformations;
 using Nortabex.Testing.Classes;
 
 using static Nortabex.Geometry.Core.Classes.PropertyCurves.PropertyCurveFactory;

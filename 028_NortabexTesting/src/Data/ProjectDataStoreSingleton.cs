@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using Nortabex.Testing.Classes;
 using Nortabex.BLACKCAMSolution.Common;
-using Nortabex.BLACKCAMSolution.Common.Files;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
-using Nortabex.Geometry.Core.Generics;
-using Nortabex.Geometry.Core.Services.Common;
-using Nortabex.ProgramGeneration.Common.Services;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 
 namespace Nortabex.Testing.Data

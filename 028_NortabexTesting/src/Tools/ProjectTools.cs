@@ -12,7 +12,6 @@ using Ionic.Zip;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Core.Extensions;
-using Nortabex.Geometry.Core.Constants;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Testing.Classes;
 using BRep;
