@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Nortabex.Annotations;
 using Nortabex.Geometry.Core.Classes;
-using Nortabex.Geometry.Core.Classes.Caps;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Extensions;
 

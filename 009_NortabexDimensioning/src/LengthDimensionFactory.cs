@@ -9,7 +9,6 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
-using Nortabex.Geometry.CurveConstructors;
 using Nortabex.Geometry.Extensions;
 
 namespace Nortabex.Dimensioning

@@ -43,7 +43,7 @@ namespace Nortabex.Dimensioning
 					// and the curves are built again.
 					if (start.Distance(arc.Center) < arc.Radius)
 					{
-						if (arc.Intersect(curves).Any(x => !x.Point.IsEqual(projectionPoint)))
+						if (curves.SelectMany(x => arc.Intersect(x)).Any(x => !x.Point.IsEqual(projectionPoint)))
 						{
 							Start = start.Mirror(new SimpleAxis(projectionPoint, new Vector(0, 0, 1)));
 							Angle = xAxis.GetNegativeAngleTo(new Vector(Start, projectionPoint));

@@ -8,7 +8,6 @@ using Nortabex.Visualization.Common;
 using Quantity;
 using TopoDS;
 using PrsMgr;
-using OCC;
 
 namespace Nortabex.Topology
 {

@@ -3,7 +3,6 @@ using GeomLProp;
 using Nortabex.Annotations;
 using TopoDS;
 using BRep;
-using OCC;
 using BRepTools;
 using gp;
 

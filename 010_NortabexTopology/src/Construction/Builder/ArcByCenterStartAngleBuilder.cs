@@ -6,7 +6,6 @@ using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Extensions;
 using Nortabex.Topology;
-using Nortabex.Topology.Construction.Creator;
 using Nortabex.Topology.Construction.Tools;
 using Nortabex.Visualization.Common;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Construction.Common;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Topology;
-using Nortabex.Topology.Construction.Creator;
 using Nortabex.Topology.Construction.Tools;
 using System.Linq;
 

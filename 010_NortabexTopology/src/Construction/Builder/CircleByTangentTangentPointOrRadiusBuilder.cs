@@ -12,14 +12,8 @@ namespace Nortabex.Topology.Construction.Builder
     using Nortabex.Geometry.Core.Interfaces;
     using Nortabex.Geometry.Core.Tools;
     using Nortabex.Geometry.Extensions;
-    using Nortabex.Topology.Construction.Common;
-    using Nortabex.Topology.Construction.Common.Parameters;
-    using Nortabex.Topology.Construction.Commands;
-    using Nortabex.Topology.Construction.Commands.TopologyCommands;
     using Nortabex.Topology.Construction.Input;
     using Nortabex.Topology.Construction.Tools;
-    using Nortabex.Topology.Construction.TreeConstructionTools;
-    using Nortabex.Topology.Construction.TreeSamples;
     using Nortabex.EnumerableExtensions;
 
     /// <summary>

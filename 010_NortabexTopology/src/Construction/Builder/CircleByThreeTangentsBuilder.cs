@@ -3,12 +3,8 @@ using Nortabex.Annotations;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Construction.Common;
 using Nortabex.Geometry.Core.Classes.Curves;
-using Nortabex.Topology.Construction.Common;
-using Nortabex.Topology.Construction.Common.Parameters;
 using Nortabex.Topology.Construction.Input;
 using Nortabex.Topology.Construction.Tools;
-using Nortabex.Topology.Construction.TreeConstructionTools;
-using Nortabex.Topology.Construction.TreeSamples;
 
 namespace Nortabex.Topology.Construction.Builder
 {

@@ -1,7 +1,6 @@
 namespace Nortabex.Topology.Construction.Builder
 {
     using Annotations;
-    using Common;
     using EnumerableExtensions;
     using Geometry.Common;
     using Geometry.Construction.Common;
@@ -11,7 +10,7 @@ namespace Nortabex.Topology.Construction.Builder
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Visualization.Common;
+    using Nortabex.Visualization.Common;
 
     /// <summary>
     /// Builds a linear pattern of the selected <see cref="IDisplayableGraph"/> elements.
@@ -200,7 +199,7 @@ namespace Nortabex.Topology.Construction.Builder
                 this.Selected.SetSelected();
                 // The tool only advances once at least one item is selected; an empty selection
                 // keeps it on the selection step.
-                if (this.Selected.Value.Any())
+                if (((IEnumerable<IDisplayableGraph>)this.Selected.Value).Any())
                 {
                     this.Parameters.SetCurrentToNext();
                 }

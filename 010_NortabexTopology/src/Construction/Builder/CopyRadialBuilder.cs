@@ -1,7 +1,6 @@
 namespace Nortabex.Topology.Construction.Builder
 {
     using Annotations;
-    using Common;
     using EnumerableExtensions;
     using Geometry.Common;
     using Geometry.Construction.Common;
@@ -11,7 +10,7 @@ namespace Nortabex.Topology.Construction.Builder
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Visualization.Common;
+    using Nortabex.Visualization.Common;
 
     /// <summary>
     /// Builds a radial pattern of the selected curve.
@@ -185,7 +184,7 @@ namespace Nortabex.Topology.Construction.Builder
             if (this.Parameters.Current == this.Selected)
             {
                 this.Selected.SetSelected();
-                if (this.Selected.Value.Any())
+                if (((IEnumerable<IDisplayableGraph>)this.Selected.Value).Any())
                 {
                     this.Parameters.SetCurrentToNext();
                 }

@@ -5,15 +5,13 @@ namespace Nortabex.Topology.Construction.Builder
     using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
-    using Construction.Common;
     using Geometry.Common;
     using Geometry.Construction.Common;
-    using Geometry.Construction.Input.Builder;
     using Geometry.Core.Classes.Curves;
     using Line = Geometry.Core.Classes.Curves.Line;
     using Point = Geometry.Core.Classes.Point;
     using Vector = Geometry.Core.Classes.Vector;
-    using Visualization.Common;
+    using Nortabex.Visualization.Common;
 
     #endregion
 

@@ -9,7 +9,7 @@ namespace Nortabex.Topology.Construction.Builder
     using Geometry.Construction.Common;
     using Geometry.Core.Classes.Curves;
     using Input;
-    using Visualization.Common;
+    using Nortabex.Visualization.Common;
 
     /// <summary>
     /// Dimension for a diameter.

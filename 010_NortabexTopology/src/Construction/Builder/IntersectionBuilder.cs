@@ -2,9 +2,7 @@ namespace Nortabex.Topology.Construction.Builder
 {
     #region Namespaces
 
-    using Common;
-    using Visualization.Common;
-    using Construction.Common;
+    using Nortabex.Visualization.Common;
     using BLACKCAMSolution.Common;
     using Geometry.Core.Interfaces;
     using Geometry.Common;

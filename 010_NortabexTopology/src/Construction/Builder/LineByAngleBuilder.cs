@@ -1,7 +1,6 @@
 namespace Nortabex.Topology.Construction.Builder {
     using System;
     using System.Linq;
-    using Nortabex.Geometry.Core.Base;
     using Nortabex.Geometry.Common;
     using Nortabex.Geometry.Construction.Common;
     using Nortabex.Geometry.Core.Classes;

@@ -34,8 +34,8 @@ namespace Nortabex.Topology.Construction.Builder
     {
       var curves = new List<ICurve>
       {
-        new Line(new Point(-1, 0, 0), new Point(1, 0, 0)).CreateInfiniteLine(),
-        new Line(new Point(0, -1, 0), new Point(0, 1, 0)).CreateInfiniteLine()
+        LineConstructionTools.CreateInfiniteLine(new Line(new Point(-1, 0, 0), new Point(1, 0, 0))),
+        LineConstructionTools.CreateInfiniteLine(new Line(new Point(0, -1, 0), new Point(0, 1, 0)))
       };
 
       this.ObservablePreview.RaisePreviewAvailable(curves);

@@ -1,6 +1,8 @@
 namespace Nortabex.Topology.Construction.Builder
 {
+  using System.Collections.Generic;
   using System.Linq;
+  using Nortabex.Visualization.Common;
   using Nortabex.Geometry.Construction.Common;
   using Nortabex.Geometry.Core.Tools;
   using Nortabex.Topology.Construction.Input;
@@ -39,7 +41,7 @@ namespace Nortabex.Topology.Construction.Builder
         // nothing to rotate.
         if(
           (this.Selected.Value != null) &&
-          (this.Selected.Value.Any())
+          (((IEnumerable<IDisplayableGraph>)this.Selected.Value).Any())
           )
         {
           this.Parameters.SetCurrentToNext();

@@ -80,7 +80,7 @@ namespace Nortabex.Topology.Construction.Builder
                 // radians.
                 var radions = GetAngle() / 180 * Math.PI;
                 List<IDisplayableGraph> previewCurves =
-                    Selected.Value.Select(x => ((IRotatable<IDisplayableGraph, ISimpleAxis>)x).Rotate(axis, radions)).ToList();
+                    ((IEnumerable<IDisplayableGraph>)Selected.Value).Select(x => ((IRotatable<IDisplayableGraph, ISimpleAxis>)x).Rotate(axis, radions)).ToList();
 
                 ObservablePreview.RaisePreviewAvailable(previewCurves);
             }
@@ -97,7 +97,7 @@ namespace Nortabex.Topology.Construction.Builder
         {
             // The originals of the rotated selection are handed on for removal, whatever was
             // passed in.
-            base.RaiseFinished(Selected.Value);
+            base.RaiseFinished((IEnumerable<object>)Selected.Value);
         }
 
         protected virtual double GetAngle()

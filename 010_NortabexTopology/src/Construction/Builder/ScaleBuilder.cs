@@ -4,7 +4,6 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Construction.Common;
 using Nortabex.Geometry.Extensions;
 using Nortabex.Topology;
-using Nortabex.Topology.Construction.Creator;
 using Nortabex.Visualization.Common;
 using System;
 using System.Linq;

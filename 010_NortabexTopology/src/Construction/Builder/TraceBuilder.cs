@@ -1,6 +1,5 @@
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Construction.Common;
-using Nortabex.Geometry.Construction.Common.Repetition;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Tools;
@@ -8,7 +7,6 @@ using Nortabex.Localization;
 using Nortabex.Topology.Construction.Input;
 using Nortabex.Topology.Construction.Tools;
 using Nortabex.Visualization.Common;
-using Nortabex.Visualization.Common.Dimensioning;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

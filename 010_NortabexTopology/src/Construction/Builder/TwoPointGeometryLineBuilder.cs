@@ -1,5 +1,4 @@
 using Nortabex.Geometry.Construction.Common;
-using Nortabex.Geometry.Construction.Common.Repetition;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Tools;
 using Nortabex.Localization;

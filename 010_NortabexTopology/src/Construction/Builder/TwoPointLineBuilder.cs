@@ -1,6 +1,5 @@
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Construction.Common;
-using Nortabex.Geometry.Construction.Common.Repetition;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Tools;

@@ -27,7 +27,7 @@ namespace Nortabex.Topology.Construction.Input
                 return;
 
             Value = markedDisplayableHelpGraph.Curves.First();
-            IsHelpCurve = markedDisplayableHelpGraph is Visualization.Common.IHelpGraph;
+            IsHelpCurve = markedDisplayableHelpGraph is Nortabex.Visualization.Common.IHelpGraph;
         }
 
         public void SetSelectedAs<T>() where T : class, ICurve
