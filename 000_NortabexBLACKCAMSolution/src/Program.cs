@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using ArxOne.MrAdvice.Advice;
 using Autofac;
@@ -9,7 +10,9 @@ using Nortabex.BLACKCAMSolution.Common.Logging;
 using Nortabex.BLACKCAMSolution.License;
 using Nortabex.BLACKCAMSolution.Logging;
 using Nortabex.BLACKCAMSolution.Logging.Aspects;
+using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Localization;
+using Nortabex.Persistence;
 
 namespace Nortabex.BLACKCAMSolution
 {
@@ -28,6 +31,9 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<Localizer>().As<ILocalizer>().SingleInstance();
             builder.RegisterGeneric(typeof(LoggerFactory<>)).As(typeof(ILoggerFactory<>));
             builder.RegisterType<FeatureAccessControl>().As<IFeatureAccessControl>();
+            builder.RegisterType<ArchiveStore>().As<IArchiveStore>().SingleInstance()
+                .OnActivated(e => e.Instance.Add<ValueStore>(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BLACKCAMSolution", "ValueStore.json"), "ValueStore.json"));
+            builder.Register(c => c.Resolve<IArchiveStore>().Get<ValueStore>().Data).SingleInstance();
             return builder.Build();
         }
 
@@ -46,6 +52,7 @@ namespace Nortabex.BLACKCAMSolution
             using (var container = BuildContainer())
             {
                 ServiceLocator.SetLocatorProvider(() => new AutofacServiceLocator(container));
+                container.Resolve<ValueStore>();
                 return command.Run(container, args.Skip(1).ToArray());
             }
         }

@@ -39,7 +39,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence
                         // Entries beginning with a backslash would make Path.Combine drop the
                         // destination as a rooted path, so they are concatenated instead. An entry
                         // with an empty FullName throws here.
-                        string destPath = entry.FullName[0].Equals('\\') ? destination + entry.FullName : Path.Combine(destination, entry.FullName);
+                        string destPath = entry.FullName[0].Equals(Path.DirectorySeparatorChar) ? destination + entry.FullName : Path.Combine(destination, entry.FullName);
                         // Entries that would resolve outside the destination, for example through
                         // "..\\", are skipped without error.
                         if (!IsInsideDirectory(destPath, destination))

@@ -22,12 +22,12 @@ namespace Nortabex.BLACKCAMSolution.Persistence
         {
             this.FileSystemManager = fileSystemManager;
 
-            // The prefix ends in a backslash, so Path is a Guid-named folder inside a shared
+            // The prefix ends in a directory separator, so Path is a Guid-named folder inside a shared
             // BLACKCAMSolutionTemp folder, with no trailing separator.
-            this.Path = tempFileGenerator.GetTempName("BLACKCAMSolutionTemp\\", string.Empty);
-            // Leading backslash is required because it is appended to Path by plain concatenation,
+            this.Path = tempFileGenerator.GetTempName("BLACKCAMSolutionTemp" + System.IO.Path.DirectorySeparatorChar, string.Empty);
+            // Leading separator is required because it is appended to Path by plain concatenation,
             // not Path.Combine.
-            this.DocumentsDirectory = "\\Documents";
+            this.DocumentsDirectory = System.IO.Path.DirectorySeparatorChar + "Documents";
 
             this.FileSystemManager.CreateDirectory(this.Path + this.DocumentsDirectory);
         }

@@ -34,7 +34,7 @@ namespace Nortabex.Persistence
                 var archive = new Archive<T>(
                     settings, 
                     userSettings,
-                    new BasicJsonCodec(MergeArrayHandling.Replace)
+                    new BasicJsonCodec()
                 );
                  // This runs Load a second time after the constructor.
                  archive.Load();

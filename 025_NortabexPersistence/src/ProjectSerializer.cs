@@ -1,12 +1,14 @@
 using Nortabex.Annotations;
+using Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings;
+using Nortabex.BLACKCAMSolution.Persistence.LegacyXml;
 using Nortabex.EnumerableExtensions;
 using Nortabex.Geometry.Core.Classes;
-using Nortabex.EvdaRix.Common;
-using Nortabex.EvdaRix.Common.Enums;
-using Nortabex.EvdaRix.Common.Nodes;
-using Nortabex.EvdaRix.Converters;
-using Nortabex.EvdaRix.Persistence.Common;
-using Nortabex.EvdaRix.Persistence.Common.Data;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.BLACKCAMSolution.Common.Nodes;
+using Nortabex.BLACKCAMSolution.Persistence;
+using Nortabex.BLACKCAMSolution.Persistence.Common;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 using Nortabex.Persistence.DataTransfer.Mappings;
 using System;
 using System.Collections.Generic;
@@ -129,7 +131,7 @@ namespace Nortabex.Persistence
 
             List<ValueTuple<string, string>> CreateIcfFilenameTuples()
             {
-                var documentFileNames = TempDirectory.GetDocumentFileNames();
+                var documentFileNames = TempDirectory.GetDocumentFilePaths();
 
                 return documentFileNames
                     .Select(x => (documentFile: x, archiveEntry: Path.Combine(TempDirectory.DocumentsDirectory, Path.GetFileName(x))))
@@ -241,18 +243,18 @@ namespace Nortabex.Persistence
         /// </summary>
         private IReadOnlyList<ObservableNodeData> GetWorkpiecesData(IReadOnlyList<ObservableNodeData> workpieces)
         {
-            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.OutOfRoundWorkpieceDesigner)
-                && FeatureAccessControl.IsFeatureEnabled(FeatureId.ProfileWorkpieceDesigner))
+            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.OutOfRoundGrinding)
+                && FeatureAccessControl.IsFeatureEnabled(FeatureId.Profile))
             {
                 return workpieces;
             }
 
-            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.OutOfRoundWorkpieceDesigner))
+            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.OutOfRoundGrinding))
             {
                 return workpieces.Where(x => x is OutOfRoundWorkpieceDesignerNodeData).ToList();
             }
 
-            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.ProfileWorkpieceDesigner))
+            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.Profile))
             {
                 return workpieces.Where(x => x is ProfileWorkpieceDesignerNodeData).ToList();
             }
@@ -267,31 +269,31 @@ namespace Nortabex.Persistence
         /// </summary>
         private IReadOnlyList<ObservableNodeData> GetWheelsData(IReadOnlyList<ObservableNodeData> wheelsData)
         {
-            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.InfeedWheelDesigner)
-                && FeatureAccessControl.IsFeatureEnabled(FeatureId.ProfileWorkpieceDesigner))
+            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.Thread)
+                && FeatureAccessControl.IsFeatureEnabled(FeatureId.Profile))
             {
                 return wheelsData;
             }
 
-            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.InfeedWheelDesigner)
-                && FeatureAccessControl.IsFeatureEnabled(FeatureId.OutOfRoundWorkpieceDesigner))
+            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.Thread)
+                && FeatureAccessControl.IsFeatureEnabled(FeatureId.OutOfRoundGrinding))
             {
                 return wheelsData.Where(x => x is ThreadWheelDesignerNodeData || x is StandardWheelDesignerNodeData).ToList();
             }
 
-            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.ProfileWorkpieceDesigner))
+            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.Profile))
             {
                 return wheelsData
                     .Where(x => x is ProfileWheelDesignerNodeData || x is StandardWheelDesignerNodeData || x is RadiusWheelDesignerNodeData)
                     .ToList();
             }
 
-            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.OutOfRoundWorkpieceDesigner))
+            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.OutOfRoundGrinding))
             {
                 return wheelsData.Where(x => x is StandardWheelDesignerNodeData).ToList();
             }
 
-            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.InfeedWheelDesigner))
+            if (FeatureAccessControl.IsFeatureEnabled(FeatureId.Thread))
             {
                 return wheelsData.Where(x => x is ThreadWheelDesignerNodeData).ToList();
             }
@@ -371,7 +373,7 @@ namespace Nortabex.Persistence
             { 
                 // Workpiece analysis nodes are restored only when the Points feature is enabled.
                 // Wheel analysis nodes are restored whatever features are licensed.
-                if (x.Item2 != null && FeatureAccessControl.IsFeatureEnabled(FeatureId.Points))
+                if (x.Item2 != null && FeatureAccessControl.IsFeatureEnabled(FeatureId.OutOfRoundAnalyzes))
                 {
                     AddContainerChildren(x);
                 }

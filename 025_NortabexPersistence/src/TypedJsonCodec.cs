@@ -1,5 +1,5 @@
 using Nortabex.Annotations;
-using Nortabex.EvdaRix.Persistence.Common;
+using Nortabex.BLACKCAMSolution.Persistence.Common;
 using Newtonsoft.Json;
 
 namespace Nortabex.Persistence

@@ -16,8 +16,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 			XmlMappings = new List<Func<XmlNode, ITypeMapping<(Guid, DisplayablePanelNodeData)>>>() {
 				x => new TypeMapping<XmlNode, (Guid, DisplayablePanelNodeData)>(
 					from: x,
-					canHandle: y => y.Name.Equals("SingleDresser"),
-					trasformation: node => {
+					predicate: y => y.Name.Equals("SingleDresser"),
+					map: node => {
 						// The position of each entry is significant: blank PanelItemData entries
 						// hold places in the panel layout, so adding or reordering values shifts
 						// every later field.
@@ -35,8 +35,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 					}),
 				x => new TypeMapping<XmlNode, (Guid, DisplayablePanelNodeData)>(
 					from: x,
-					canHandle: y => y.Name.Equals("FormDresser"),
-					trasformation: node => {
+					predicate: y => y.Name.Equals("FormDresser"),
+					map: node => {
 						var items = new PanelItemCollectionData(new List<PanelItemData>() {
 							new PanelItemData(),
 							new ValuePanelItemData<double>(node.Get("RadiusLeft", 0.0)),
@@ -51,8 +51,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 					}),
 				x => new TypeMapping<XmlNode, (Guid, DisplayablePanelNodeData)>(
 					from: x,
-					canHandle: y => y.Name.Equals("DefaultWheel"),
-					trasformation: node => {
+					predicate: y => y.Name.Equals("DefaultWheel"),
+					map: node => {
 						var items = new PanelItemCollectionData(new List<PanelItemData>() {
 							new PanelItemData(),
 							new ValuePanelItemData<double>(node.Get("Diameter", 0.0)),
@@ -71,8 +71,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 					}),
 				x => new TypeMapping<XmlNode, (Guid, DisplayablePanelNodeData)>(
 					from: x,
-					canHandle: y => y.Name.Equals("RadiusWheel"),
-					trasformation: node => {
+					predicate: y => y.Name.Equals("RadiusWheel"),
+					map: node => {
 						var items = new PanelItemCollectionData(new List<PanelItemData>() {
 							new PanelItemData(),
 							new ValuePanelItemData<double>(node.Get("Diameter", 0.0)),
@@ -95,7 +95,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 		/// <summary>
 		/// The result keeps the input order of nodes; an empty input gives an empty list.
 		/// </summary>
-		public IReadOnlyList<(Guid id, DisplayablePanelNodeData data)> Map(IEnumerable<XmlNode> nodes) {
+		public IReadOnlyList<(Guid guid, DisplayablePanelNodeData dataNode)> Map(IEnumerable<XmlNode> nodes) {
 			// Each node is offered to every mapping; only mappings whose element name matches
 			// survive, so unrecognised elements are dropped silently and an element matching
 			// several mappings would yield several results.

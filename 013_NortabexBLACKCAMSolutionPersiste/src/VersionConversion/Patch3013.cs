@@ -50,7 +50,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
         public void RemoveBehindCenterAndAddFrontRearAndFixWheel(List<ObservableNodeData> workpieces, List<ObservableNodeData> wheels, IDictionary<int, ObservableNodeData> children)
         {
             // Pads wheels first, so any wheel copied later already carries the new fields.
-            this.AddStandardWheel(this.Wheels);
+            AddStandardWheel(this.Wheels);
             RemoveBehindCenterAndAddFrontRear(workpieces, children);
             FixWheel(workpieces, wheels, children);
         }
@@ -60,7 +60,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
         /// Pads standard and radius wheels from the older layout with two new leading items. Old
         /// index 1 moves to 3, and the new index 1 holds the front/rear value, 0.
         /// </summary>
-        public void AddStandardWheel(List<ObservableNodeData> observableNodeDatas)
+        public static void AddStandardWheel(List<ObservableNodeData> observableNodeDatas)
         {
             List<DisplayablePanelNodeData> allNodes = observableNodeDatas.OfType<StandardWheelDesignerNodeData>().ToList<DisplayablePanelNodeData>();
             allNodes.AddRange(observableNodeDatas.OfType<RadiusWheelDesignerNodeData>());

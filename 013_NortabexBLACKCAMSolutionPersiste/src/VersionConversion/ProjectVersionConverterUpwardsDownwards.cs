@@ -55,5 +55,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
             roughingNodeModeDatas.ForEach(x => x.ItemsData.Insert(0, upwardsDownwards));
             roughingNodeModeDatas.ForEach(x => x.ItemsData.Insert(0, EmptyPanelItemData));
         }
+
+        public void AddStandardWheel(List<ObservableNodeData> observableNodeDatas) => Patch3013.AddStandardWheel(observableNodeDatas);
     }
 }

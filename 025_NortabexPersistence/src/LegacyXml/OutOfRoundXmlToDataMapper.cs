@@ -1,11 +1,11 @@
 using System;
+using Nortabex.BLACKCAMSolution.Persistence;
+using Nortabex.BLACKCAMSolution.Persistence.LegacyXml;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Nortabex.Dimensioning.Common.Persistence.XML;
-using Nortabex.EvdaRix.Common.Enums;
-using Nortabex.EvdaRix.Persistence.Common.Data;
-using Nortabex.Persistence.Data;
+using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 
 namespace Nortabex.Persistence.LegacyXml
 {
@@ -28,8 +28,8 @@ namespace Nortabex.Persistence.LegacyXml
 		)
 		{
 			return new OutOfRoundWorkpieceDesignerNodeData(
-				isExpanded: false,
-				isExpandable: true,
+				isSelected: false,
+				isExpanded: true,
 				label: label,
 				children: children,
 				itemsData: itemsData,
@@ -189,8 +189,8 @@ namespace Nortabex.Persistence.LegacyXml
 			// it does not list itself.
 			children.Add(
 				new AnalysisContainerNodeData(
-					isExpanded: false,
-					isExpandable: true,
+					isSelected: false,
+					isExpanded: true,
 					children: children.Where(x => x is AnalysisNodeData).Select(x => x.GetHashCode()).ToList()
 				)
 			);
@@ -212,11 +212,11 @@ namespace Nortabex.Persistence.LegacyXml
 			T analysisProtocol = new T();
 
 			return new AnalysisNodeData(
-				isExpanded: false,
-				isExpandable: true,
+				isSelected: false,
+				isExpanded: true,
 				label: xmlNode.Get<string>("Label", null),
-				items: itemCollection,
-				analysisProtocol: analysisProtocol
+				itemsData: itemCollection,
+				protocolData: analysisProtocol
 			);
 		}
 	}

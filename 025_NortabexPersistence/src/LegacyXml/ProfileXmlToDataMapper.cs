@@ -1,10 +1,10 @@
 using System;
+using Nortabex.BLACKCAMSolution.Persistence;
+using Nortabex.BLACKCAMSolution.Persistence.LegacyXml;
 using System.Collections.Generic;
 using System.Xml;
-using Nortabex.Dimensioning.Common.Persistence.XML;
-using Nortabex.EvdaRix.Common.Enums;
-using Nortabex.EvdaRix.Persistence.Common.Data;
-using Nortabex.Persistence.Data;
+using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 
 namespace Nortabex.Persistence.LegacyXml
 {

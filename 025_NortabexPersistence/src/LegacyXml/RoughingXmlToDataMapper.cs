@@ -1,8 +1,10 @@
 using System;
+using Nortabex.BLACKCAMSolution.Persistence;
+using Nortabex.BLACKCAMSolution.Persistence.LegacyXml;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Nortabex.EvdaRix.Persistence.Common.Data;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 
 namespace Nortabex.Persistence.LegacyXml
 {
@@ -24,7 +26,7 @@ namespace Nortabex.Persistence.LegacyXml
         /// Produces one result per input node, in input order; dresserGuids is handed to each
         /// technology child so its dresser item can be stored as an id reference.
         /// </summary>
-        public IReadOnlyList<(RoughingNodeModeData mode, IReadOnlyList<ObservableNodeData> children)> Map(IEnumerable<XmlNode> nodes, List<Guid> dresserGuids)
+        public IReadOnlyList<(RoughingNodeModeData mode, IReadOnlyList<ObservableNodeData> dataNodes)> Map(IEnumerable<XmlNode> nodes, List<Guid> dresserGuids)
         {
             return nodes
                 .Select(node =>

@@ -1,9 +1,11 @@
 using System;
+using Nortabex.BLACKCAMSolution.Persistence;
+using Nortabex.BLACKCAMSolution.Persistence.LegacyXml;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Nortabex.EvdaRix.Common.Enums;
-using Nortabex.EvdaRix.Persistence.Common.Data;
+using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 
 namespace Nortabex.Persistence.LegacyXml
 {

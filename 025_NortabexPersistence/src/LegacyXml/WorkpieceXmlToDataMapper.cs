@@ -1,9 +1,11 @@
 using System;
+using Nortabex.BLACKCAMSolution.Persistence;
+using Nortabex.BLACKCAMSolution.Persistence.LegacyXml;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Nortabex.EvdaRix.Common.Enums;
-using Nortabex.EvdaRix.Persistence.Common.Data;
+using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 
 namespace Nortabex.Persistence.LegacyXml
 {
@@ -20,7 +22,7 @@ namespace Nortabex.Persistence.LegacyXml
 
         private IDiagramXmlToDataMapper DiagramXmlToDataMapper { get; }
 
-        public IReadOnlyList<(DisplayablePanelRootNodeData addNodeData, IReadOnlyList<ObservableNodeData> children)>
+        public IReadOnlyList<(DisplayablePanelRootNodeData dataNodes, IReadOnlyList<ObservableNodeData> csYAxis)>
             Map(
                 IEnumerable<XmlNode> ncgNodes, List<Guid> wheelGuids) => ncgNodes
             .Select(node =>

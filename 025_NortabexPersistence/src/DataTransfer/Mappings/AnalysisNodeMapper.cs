@@ -1,12 +1,13 @@
 using System;
+using Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings;
 using System.Collections.Generic;
 using System.Linq;
-using Nortabex.EvdaRix.Common.Factories;
-using Nortabex.EvdaRix.Common.Nodes;
-using Nortabex.EvdaRix.Common.PanelItems;
-using Nortabex.EvdaRix.Common.Protocols;
-using Nortabex.EvdaRix.Persistence.Common;
-using Nortabex.EvdaRix.Persistence.Common.Data;
+using Nortabex.BLACKCAMSolution.Common.Factories;
+using Nortabex.BLACKCAMSolution.Common.Nodes;
+using Nortabex.BLACKCAMSolution.Common.PanelItems;
+using Nortabex.BLACKCAMSolution.Common.Protocols;
+using Nortabex.BLACKCAMSolution.Persistence.Common;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 
 namespace Nortabex.Persistence.DataTransfer.Mappings
 {

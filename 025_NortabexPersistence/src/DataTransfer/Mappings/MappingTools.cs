@@ -1,10 +1,11 @@
 using System.Linq;
+using Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings;
 using Nortabex.Annotations;
-using Nortabex.EvdaRix.Common.Nodes;
-using Nortabex.EvdaRix.Common;
-using Nortabex.EvdaRix.Common.PanelItems;
-using Nortabex.EvdaRix.Common.Annotations;
-using Nortabex.EvdaRix.Persistence.Common.Data;
+using Nortabex.BLACKCAMSolution.Common.Nodes;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.BLACKCAMSolution.Common.PanelItems;
+using Nortabex.BLACKCAMSolution.Common.Annotations;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 
 namespace Nortabex.Persistence.DataTransfer.Mappings
 {

@@ -1,14 +1,15 @@
 using System;
+using Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Nortabex.Annotations;
-using Nortabex.EvdaRix.Common;
-using Nortabex.EvdaRix.Common.Factories;
-using Nortabex.EvdaRix.Common.Nodes;
-using Nortabex.EvdaRix.Common.PanelItems;
-using Nortabex.EvdaRix.Persistence.Common;
-using Nortabex.EvdaRix.Persistence.Common.Data;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.BLACKCAMSolution.Common.Factories;
+using Nortabex.BLACKCAMSolution.Common.Nodes;
+using Nortabex.BLACKCAMSolution.Common.PanelItems;
+using Nortabex.BLACKCAMSolution.Persistence.Common;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 using Nortabex.Visualization.Common;
 using Nortabex.EnumerableExtensions;
 

@@ -1,9 +1,10 @@
 namespace Nortabex.Persistence.DataTransfer.Mappings
 {
   using Nortabex.Annotations;
-  using Nortabex.EvdaRix.Common.Annotations;
-  using Nortabex.EvdaRix.Common.PanelItems;
-  using Nortabex.EvdaRix.Persistence.Common.Data;
+using Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings;
+  using Nortabex.BLACKCAMSolution.Common.Annotations;
+  using Nortabex.BLACKCAMSolution.Common.PanelItems;
+  using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
   using System;
   using System.Collections.Generic;
   using System.Linq;

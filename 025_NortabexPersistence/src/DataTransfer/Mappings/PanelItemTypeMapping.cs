@@ -1,7 +1,8 @@
 namespace Nortabex.Persistence.DataTransfer.Mappings
 {
-  using Nortabex.EvdaRix.Common.PanelItems;
-  using Nortabex.EvdaRix.Persistence.Common.Data;
+  using Nortabex.BLACKCAMSolution.Common.PanelItems;
+using Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings;
+  using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
   using System;
 
   /// <summary>

@@ -1,0 +1,37 @@
+using System.IO;
+using System.Linq;
+using NUnit.Framework;
+using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.BLACKCAMSolution.Persistence;
+using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
+using Nortabex.BLACKCAMSolution.Persistence.LegacyXml;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.Persistence.LegacyXml;
+
+namespace Nortabex.Tests.Persistence
+{
+    public class LegacyXmlTests
+    {
+        [Test]
+        public void AnOldXmlProjectIsConvertedAndItsToolsAreRead()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(file, "<Project Version=\"2000\" Inch=\"True\"><Machine><ControlUnit Type=\"1\"/></Machine><Tools>" +
+                "<SingleDresser Guid=\"2b1f6c1e-0d6a-4c55-9d7e-1f5a0e8a0c11\" Label=\"D1\" Radius=\"0,5\"/>" +
+                "<DefaultWheel Guid=\"7c7e2a52-5b55-4b8e-a1b4-0a0f3b3f6d22\" Label=\"W1\" Diameter=\"400\"/></Tools></Project>");
+            // DiagramXmlToDataMapper is not built yet (019, core); a project without workpieces and profile or thread wheels never calls it.
+            var reader = new LegacyXmlReader(new ObservableScalingFactor(1), new OutOfRoundXmlToDataMapper(null), new ProfileXmlToDataMapper(null),
+                new NoProgramToolXmlToDataMapper(), new ProfileWheelXmlToDataMapper(null), new ThreadWheelXmlToDataMapper(null), new LegacyDataCleanser());
+
+            var document = reader.LoadXmlDocument(file);
+            reader.Read(document);
+
+            Assert.That(FileFormatConverter.GetVersion(document), Is.EqualTo(2500));
+            Assert.That(reader.ScalingFactor, Is.EqualTo(25.4));
+            Assert.That(reader.ControlUnit, Is.EqualTo((ControlUnitType)2));
+            Assert.That(((SingleDresserDesignerNodeData)reader.DressersData.Single()).Label, Is.EqualTo("D1"));
+            Assert.That(((ValuePanelItemData<double>)reader.WheelsData.OfType<StandardWheelDesignerNodeData>().Single().ItemsData.ElementAt(1)).Value, Is.EqualTo(400));
+            File.Delete(file);
+        }
+    }
+}
