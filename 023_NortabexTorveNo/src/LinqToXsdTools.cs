@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using BRep;
 using BRepAdaptor;
-using BRepLib;
 using gp;
 using GeomAdaptor;
 using System.Linq;

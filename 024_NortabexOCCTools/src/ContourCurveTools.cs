@@ -22,6 +22,7 @@ using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.OCCTools.Tools;
 using Nortabex.Geometry.Utils;
+using Nortabex.Geometry.Common;
 
 namespace Nortabex.OCCTools
 {

@@ -14,6 +14,7 @@ using gp;
 using TopoDS;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Extensions.Extrema;
+using Nortabex.Geometry.Common;
 
 namespace Nortabex.OCCTools.Collections
 {
@@ -213,12 +214,12 @@ namespace Nortabex.OCCTools.Collections
                 // plane normal, gives the turn sense. A negative angle means clockwise.
                 if (radial.AngleWithRef(tangent, new gp_Vec(Settings.Plane.Axis().Direction().XYZ())) < 0.0)
                 {
-                    return Direction.CW;
+                    return Direction.ClockWise;
                 }
-                return Direction.CCW;
+                return Direction.CounterClockWise;
             }
             // Non-circles and degenerate circles default to CCW.
-            return Direction.CCW;
+            return Direction.CounterClockWise;
         }
 
         internal Direction GetDirection(List<GeomAdaptor_Curve> GeomAdaptorList, gp_Pnt Point)
@@ -274,9 +275,9 @@ namespace Nortabex.OCCTools.Collections
                             }
                             if (vector.Magnitude() > 0.0 && tangent.Magnitude() > 0.0 && vector.AngleWithRef(tangent, new gp_Vec(Settings.Plane.Axis().Direction().XYZ())) >= 0.0)
                             {
-                                return Direction.CCW;
+                                return Direction.CounterClockWise;
                             }
-                            return Direction.CW;
+                            return Direction.ClockWise;
                         }
                     }
                 }
@@ -604,9 +605,9 @@ namespace Nortabex.OCCTools.Collections
             return Geometry.Tools.GeometryTools.SetDirection(
                     new Geometry.Classes.PropertyCurves.ContourCurveCollection.SortedContourCurveCollection(
                         Geometry.Extensions.CurveExtensions.ConvertToIContourCurve(GeomAdaptorList.ToICurve())),
-                    new Geometry.Core.Classes.Point(Point), Direction == Direction.CCW
-                    ? Geometry.Enumeration.Direction.CCW
-                    : Geometry.Enumeration.Direction.CW)
+                    new Geometry.Core.Classes.Point(Point), Direction == Direction.CounterClockWise
+                    ? Geometry.Enumeration.Direction.CounterClockWise
+                    : Geometry.Enumeration.Direction.ClockWise)
                 .ToList().Select(cc => (Geometry.Core.Classes.Curves.CurveBase)cc)
                 .Select(c => c.GaCurve).ToList();
         }

@@ -13,13 +13,10 @@ using GeomAdaptor;
 using Geom2d;
 using Geom2dAdaptor;
 using GeomAbs;
-using Intf;
-using IntPatch;
 using BRepGProp;
 using GProp;
 using GCPnts;
 using Precision;
-using ElCLib;
 using BinTools;
 
 using Nortabex.OCCTools.Tools;

@@ -7,9 +7,6 @@ using gp;
 using GC;
 using GeomAdaptor;
 using Geom;
-using Intf;
-using IntPatch;
-using ElCLib;
 
 using Nortabex.OCCTools.Tools;
 

@@ -7,6 +7,7 @@ using GeomAdaptor;
 using gp;
 
 using Nortabex.OCCTools.Tools;
+using Nortabex.Geometry.Common;
 
 namespace Nortabex.OCCTools.Diagnostic
 {

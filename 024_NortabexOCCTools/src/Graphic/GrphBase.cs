@@ -1,10 +1,10 @@
 using System.Collections.Generic;
-using OCC.BRepAdaptor;
-using OCC.BRepBuilderAPI;
-using OCC.BRepPrimAPI;
-using OCC.gp;
-using OCC.GeomAdaptor;
-using OCC.TopoDS;
+using BRepAdaptor;
+using BRepBuilderAPI;
+using BRepPrimAPI;
+using gp;
+using GeomAdaptor;
+using TopoDS;
 
 namespace Nortabex.OCCTools.Graphic
 {
@@ -22,7 +22,7 @@ namespace Nortabex.OCCTools.Graphic
             var result = new  List<GeomAdaptor_Curve>();
             foreach (var ed in GetGeometrieEdges(Z, For2D))
             {
-                result.Add(new BRepAdaptor_Curve(TopoDS.ToEdge(ed)).Curve());
+                result.Add(new BRepAdaptor_Curve(TopoDS.TopoDS.ToEdge(ed)).Curve());
             }
             return result;
         }

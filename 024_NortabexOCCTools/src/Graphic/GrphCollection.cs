@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using Nortabex.OCCTools.Collections;
-using OCC.BRep;
-using OCC.BRepAdaptor;
-using OCC.BRepBuilderAPI;
-using OCC.BRepPrimAPI;
-using OCC.gp;
-using OCC.GeomAdaptor;
-using OCC.TopoDS;
-using OCC.BRepAlgoAPI;
+using BRep;
+using BRepAdaptor;
+using BRepBuilderAPI;
+using BRepPrimAPI;
+using gp;
+using GeomAdaptor;
+using TopoDS;
+using BRepAlgoAPI;
 using Nortabex.Geometry.Core.Classes.Extrema;
 using Nortabex.OCCTools.Tools;
 
@@ -177,7 +177,7 @@ namespace Nortabex.OCCTools.Graphic
                 var cornerPoint = new gp_Pnt(0, 0, lst[0].Value(lst[0].FirstParameter()).Z());
                 // Orientation is made counter-clockwise around (0,0,z) so that the border edges
                 // below join the contour ends in a fixed order.
-                lst = new GeomAdaptorToolCollection().SetDirection(lst,cornerPoint, Direction.CCW);
+                lst = new GeomAdaptorToolCollection().SetDirection(lst,cornerPoint, Direction.CounterClockWise);
                 var p0 = lst[0];
                 gp_Pnt tmpPnt = new gp_Pnt();
                 gp_Vec tmpV = new gp_Vec();
@@ -238,7 +238,7 @@ namespace Nortabex.OCCTools.Graphic
                         for (var index = iCount - 1; index >= 0; index--)
                         {
                             var shape = new BRepBuilderAPI_MakeEdge(lst[index].Curve(), lst[index].FirstParameter(), lst[index].LastParameter()).Shape();
-                            border.Add(TopoDS.ToEdge(new BRepBuilderAPI_Transform(shape.MakeCopy(), mirrorTrsf).Shape()));
+                            border.Add(TopoDS.TopoDS.ToEdge(new BRepBuilderAPI_Transform(shape.MakeCopy(), mirrorTrsf).Shape()));
                         }
                         if (pStart.Distance(new gp_Pnt(pStart.X(), 2 * rotationY - pStart.Y(), deltaZ)) > 1e-8)
                         {
@@ -274,7 +274,7 @@ namespace Nortabex.OCCTools.Graphic
                         for(var index=0;index<iCount;index++)
                         {
                             var shape = new BRepBuilderAPI_MakeEdge(lst[index].Curve(), lst[index].FirstParameter(), lst[index].LastParameter()).Shape();
-                            symmetryBorder.Add(TopoDS.ToEdge(new BRepBuilderAPI_Transform(shape.MakeCopy(), mirrorTrsf).Shape()));
+                            symmetryBorder.Add(TopoDS.TopoDS.ToEdge(new BRepBuilderAPI_Transform(shape.MakeCopy(), mirrorTrsf).Shape()));
                         }
 
                     }

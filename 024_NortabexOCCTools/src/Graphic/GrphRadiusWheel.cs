@@ -1,11 +1,11 @@
 using Nortabex.OCCTools.Collections;
 using Nortabex.OCCTools.Tools;
-using OCC.BRepAdaptor;
-using OCC.BRepBuilderAPI;
-using OCC.BRepPrimAPI;
-using OCC.GeomAdaptor;
-using OCC.gp;
-using OCC.TopoDS;
+using BRepAdaptor;
+using BRepBuilderAPI;
+using BRepPrimAPI;
+using GeomAdaptor;
+using gp;
+using TopoDS;
 using System;
 using System.Collections.Generic;
 
@@ -114,7 +114,7 @@ namespace Nortabex.OCCTools.Graphic
                         {
                             var bRepBuilderAPI_Transform = new BRepBuilderAPI_Transform(result[index], mirrorTrsf,true);
                             bRepBuilderAPI_Transform.Build();
-                            result.Add(TopoDS.ToEdge(bRepBuilderAPI_Transform.Shape()));
+                            result.Add(TopoDS.TopoDS.ToEdge(bRepBuilderAPI_Transform.Shape()));
                         }
                     }
                     // The whole profile is turned about the Z axis by the wheel angle; angles
@@ -145,7 +145,7 @@ namespace Nortabex.OCCTools.Graphic
             {
                 foreach (var sh in edges)
                 {
-                    bRepBuilderAPI_MakeWire.Add(TopoDS.ToEdge(sh));
+                    bRepBuilderAPI_MakeWire.Add(TopoDS.TopoDS.ToEdge(sh));
                 }
                 // A wire that cannot make a face throws; the exception is swallowed and null
                 // returned.
@@ -169,15 +169,15 @@ namespace Nortabex.OCCTools.Graphic
                 var bRepBuilderAPI_MakeWire = new BRepBuilderAPI_MakeWire();
                 foreach (var sh in edges)
                 {
-                    bRepBuilderAPI_MakeWire.Add(TopoDS.ToEdge(sh));
+                    bRepBuilderAPI_MakeWire.Add(TopoDS.TopoDS.ToEdge(sh));
                 }
                 var wire = bRepBuilderAPI_MakeWire.Wire();
-                var curve = CurveConverter.EdgeToGeomAdaptorCurve(TopoDS.ToEdge(edges[0]));
+                var curve = CurveConverter.EdgeToGeomAdaptorCurve(TopoDS.TopoDS.ToEdge(edges[0]));
                 // The revolution axis passes through the start point of the first edge (pFL) along
                 // the rotated X direction, which is the closing axis edge.
                 var bRepPrimAPI_MakeRevol = new BRepPrimAPI_MakeRevol(wire, new gp_Ax1(curve.Value(curve.FirstParameter()), new gp_Dir(Math.Cos(_angle), Math.Sin(_angle), 0)),2*Math.PI);
                 
-                return new BRepBuilderAPI_MakeSolid(TopoDS.ToShell(bRepPrimAPI_MakeRevol.Shape())).Solid();
+                return new BRepBuilderAPI_MakeSolid(TopoDS.TopoDS.ToShell(bRepPrimAPI_MakeRevol.Shape())).Solid();
             }
             return null;
         }

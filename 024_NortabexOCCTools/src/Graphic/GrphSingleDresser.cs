@@ -1,10 +1,10 @@
 using Nortabex.OCCTools.Collections;
 using Nortabex.OCCTools.Tools;
-using OCC.BRepBuilderAPI;
-using OCC.BRepPrimAPI;
-using OCC.gp;
-using OCC.GeomAdaptor;
-using OCC.TopoDS;
+using BRepBuilderAPI;
+using BRepPrimAPI;
+using gp;
+using GeomAdaptor;
+using TopoDS;
 using System;
 using System.Collections.Generic;
 
@@ -136,7 +136,7 @@ namespace Nortabex.OCCTools.Graphic
             {
                 foreach(var sh in edges)
                 {
-                    bRepBuilderAPI_MakeWire.Add(TopoDS.ToEdge(sh));
+                    bRepBuilderAPI_MakeWire.Add(TopoDS.TopoDS.ToEdge(sh));
                 }
                 try
                 {

@@ -233,7 +233,7 @@ namespace Nortabex.OCCTools.NCGeneration
         TCPTrackCorrespondingNCIndex = offset.CorrespondingIndex;
 
         temp = DeleteToolArcs(temp, _cuttingDiameter, true);
-        temp = ReplaceTooSmallArcs(temp, _cuttingDiameter, Direction.CW);
+        temp = ReplaceTooSmallArcs(temp, _cuttingDiameter, Direction.ClockWise);
 
         NCCurves.MakeNCCurveList(temp, true);
 

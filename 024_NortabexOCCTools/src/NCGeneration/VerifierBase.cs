@@ -11,6 +11,7 @@ using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Classes.Abstract;
 using Nortabex.Geometry.Core.Extensions.CurveExtensions;
 using GeomAbs;
+using Nortabex.Geometry.Common;
 
 namespace Nortabex.OCCTools.NCGeneration
 {
@@ -84,7 +85,7 @@ namespace Nortabex.OCCTools.NCGeneration
 
 		public void Verify()
 		{
-			GC.Collect();
+			global::System.GC.Collect();
 			GC.WaitForPendingFinalizers();
 
 			Error = VerifierError.NoError;

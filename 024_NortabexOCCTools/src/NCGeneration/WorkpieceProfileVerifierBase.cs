@@ -225,7 +225,7 @@ namespace Nortabex.OCCTools.NCGeneration
                 // curve count.
                 TCPTrackCorrespondingNCIndex = roundContourCurves2.CorrespondingIndex;
                 list = DeleteToolArcs(list, CuttingDiameter, false);
-                list = ReplaceTooSmallArcs(list, CuttingDiameter, Direction.CCW);
+                list = ReplaceTooSmallArcs(list, CuttingDiameter, Direction.CounterClockWise);
                 NCCurves.MakeNCCurveList(list, true, NCCurveType.Normal);
                 // This check runs after MakeNCCurveList, so NCCurves may already hold curves when
                 // an empty offset is reported.

@@ -11,7 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Direction = Nortabex.OCCTools.Direction;
+using Direction = Nortabex.Geometry.Common.Direction;
 
 namespace Nortabex.OCCTools.Profiling
 {
@@ -77,11 +77,11 @@ namespace Nortabex.OCCTools.Profiling
             //Set Direction of source Geometry
             if (m_LeftSide)
             {
-                CuttingGeometry = GeomAdaptorToolCollection.Default.SetDirection(CuttingGeometry, new gp_Pnt(), Direction.CCW);
+                CuttingGeometry = GeomAdaptorToolCollection.Default.SetDirection(CuttingGeometry, new gp_Pnt(), Direction.CounterClockWise);
             }
             else
             {
-                CuttingGeometry = GeomAdaptorToolCollection.Default.SetDirection(CuttingGeometry, new gp_Pnt(), Direction.CW);
+                CuttingGeometry = GeomAdaptorToolCollection.Default.SetDirection(CuttingGeometry, new gp_Pnt(), Direction.ClockWise);
             }
             // Arcs of half a turn or more are split in two, so each arc contact covers less than
             // PI of tangent turn and its AngleWithRef sign is unambiguous.

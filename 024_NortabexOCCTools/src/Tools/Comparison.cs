@@ -103,11 +103,11 @@ namespace Nortabex.OCCTools.Tools
             ActualGeometry = new SortCurves(ActualGeometry, TypeOfContour.Closed).SortedGeomAdaptorCurves;
             // Both contours are sorted and set counterclockwise about the origin in the same way,
             // so normals and deviation signs mean the same thing on nominal and actual geometry.
-            ActualGeometry = _geomAdaptorTools.SetDirection(ActualGeometry, new gp_Pnt(0, 0, 0), Direction.CCW);
+            ActualGeometry = _geomAdaptorTools.SetDirection(ActualGeometry, new gp_Pnt(0, 0, 0), Direction.CounterClockWise);
 
             // ***** Neu sortieren und ausrichten der Nominalgeometrie *****
             NominalGeometry = new SortCurves(NominalGeometry, TypeOfContour.Closed).SortedGeomAdaptorCurves;
-            NominalGeometry = _geomAdaptorTools.SetDirection(NominalGeometry, new gp_Pnt(0, 0, 0), Direction.CCW);
+            NominalGeometry = _geomAdaptorTools.SetDirection(NominalGeometry, new gp_Pnt(0, 0, 0), Direction.CounterClockWise);
 
             // The whole comparison runs inside the constructor, so Errors, RootPoints and
             // NormalVectors are filled as soon as the instance exists.

@@ -55,7 +55,7 @@ namespace Nortabex.OCCTools.Tools
 
             // Orientation is forced counterclockwise, so the CW or CCW direction of an arc gives a
             // consistent sign to its curvature.
-            _contour = _toolCollection.SetDirection(_contour, new gp.gp_Pnt(0d, 0d, 0d), Direction.CCW);
+            _contour = _toolCollection.SetDirection(_contour, new gp.gp_Pnt(0d, 0d, 0d), Direction.CounterClockWise);
 
             // A failure here is swallowed, so the output lists can be partly filled.
             try
@@ -101,7 +101,7 @@ namespace Nortabex.OCCTools.Tools
 
                     // Clockwise arcs get a negative curvature and radius; counterclockwise arcs
                     // get positive ones.
-                    if (_toolCollection.GetCircleDirection(_contour[j]) == Direction.CW) // CW
+                    if (_toolCollection.GetCircleDirection(_contour[j]) == Direction.ClockWise) // CW
                     {
                         Curvatures.Add(-1d / circle.Radius());
                         Radius.Add(-circle.Radius());

@@ -375,7 +375,7 @@ namespace Nortabex.OCCTools.Tools
 			{
 				// For internal grinding the contour is turned clockwise around the origin before
 				// offsetting, so that the offset side matches the inside of the bore.
-				var tempList = _externalGrinding ? _rearrangedNominalContour : GeomAdaptorToolCollection.Default.SetDirection(_rearrangedNominalContour, new gp_Pnt(0, 0, 0), Direction.CW);
+				var tempList = _externalGrinding ? _rearrangedNominalContour : GeomAdaptorToolCollection.Default.SetDirection(_rearrangedNominalContour, new gp_Pnt(0, 0, 0), Direction.ClockWise);
 
 				ToolOffset offsetGrindingWheel;
 				if (!_liftValueFromMachine)
@@ -537,7 +537,7 @@ namespace Nortabex.OCCTools.Tools
 
 			if (verifier.Error == VerifierError.NotTangential)
 			{
-				OORStartPoints startPointFinder = new OORStartPoints(geomAdaptorTools.SetDirection(_nominalContour.Select(cc => cc.Curve.GaCurve).ToList(), new gp_Pnt(0, 0, 0), Direction.CCW));
+				OORStartPoints startPointFinder = new OORStartPoints(geomAdaptorTools.SetDirection(_nominalContour.Select(cc => cc.Curve.GaCurve).ToList(), new gp_Pnt(0, 0, 0), Direction.CounterClockWise));
 				startPointFinder.FindStartPoints();
 
 				if (startPointFinder.StartPoints.Count > 0)
@@ -581,7 +581,7 @@ namespace Nortabex.OCCTools.Tools
 			if (verifier.Error == VerifierError.NoError)
 			{
 				//rearranged nominal contour is counterclockwise
-				_rearrangedNominalContour = geomAdaptorTools.SetDirection(verifier.RearrangedContourCurves.Select(cc => cc.Curve.GaCurve).ToList(), new gp_Pnt(0, 0, 0), Direction.CCW);
+				_rearrangedNominalContour = geomAdaptorTools.SetDirection(verifier.RearrangedContourCurves.Select(cc => cc.Curve.GaCurve).ToList(), new gp_Pnt(0, 0, 0), Direction.CounterClockWise);
 				return true;
 			}
 			else

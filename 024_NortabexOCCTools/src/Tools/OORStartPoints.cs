@@ -105,7 +105,7 @@ namespace Nortabex.OCCTools.Tools
 
 			List<GeomAdaptor_Curve> curveList = new List<GeomAdaptor_Curve>(_OORContour);
 			curveList = new SortCurves(curveList, Geometry.DataTypes.Enums.TypeOfContour.Closed).SortedGeomAdaptorCurves;
-			curveList = toolCollection.SetDirection(curveList, _rotationCenter, Direction.CCW);
+			curveList = toolCollection.SetDirection(curveList, _rotationCenter, Direction.CounterClockWise);
 
 			foreach (GeomAdaptor_Curve curve in curveList)
 			{

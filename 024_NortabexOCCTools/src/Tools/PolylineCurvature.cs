@@ -1,5 +1,4 @@
 using Nortabex.OCCTools.Collections;
-using OCCCSharp;
 using System.Collections.Generic;
 using System;
 

@@ -14,7 +14,7 @@ using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.OCCTools.Collections;
-using ExtendedKModel.Model.Tools.TurningTools;
+using Nortabex.Geometry.Common;
 
 namespace Nortabex.OCCTools.Tools
 {
@@ -188,7 +188,7 @@ namespace Nortabex.OCCTools.Tools
 	                    // Only counterclockwise arcs smaller than the tool radius are replaced;
 	                    // clockwise arcs of any radius are copied unchanged.
 	                    if (curve.Circle().Radius() < _smallestRadius &&
-	                        _geomAdaptorToolCollection.GetCircleDirection(curve) == Direction.CCW) {
+	                        _geomAdaptorToolCollection.GetCircleDirection(curve) == Direction.CounterClockWise) {
 		                    _tooStrongCurvatureParts.Add(curve);
 		                    _modifiedContour.Add(_tmpContour[index].Clone());
 		                    _modifiedContour[_modifiedContour.Count - 1].Curve.GaCurve = ReplaceArc(curve,
@@ -372,7 +372,7 @@ namespace Nortabex.OCCTools.Tools
             if (geomAdaptorCurve.GetCurveType() == GeomAbs_CurveType.GeomAbs_Circle)
             {
                 Direction direction = _geomAdaptorToolCollection.GetCircleDirection(geomAdaptorCurve);
-                if (direction == Direction.CCW)
+                if (direction == Direction.CounterClockWise)
                 {
                     gp_Pnt center = geomAdaptorCurve.Circle().Location();
                     gp_Pnt startPoint = geomAdaptorCurve.Value(geomAdaptorCurve.FirstParameter());
@@ -382,7 +382,7 @@ namespace Nortabex.OCCTools.Tools
                     // The angles are measured from the center. When the start angle is below the
                     // end angle, adding 2π keeps alpha = a1 - a2 in the range (0, 2π]. For
                     // example, a1 = 0.5 and a2 = 1.0 give alpha = 2π - 0.5.
-                    if (direction == Direction.CCW && a1 < a2) {
+                    if (direction == Direction.CounterClockWise && a1 < a2) {
                         a1 = a1 + 2 * Math.PI;
                     }
                     double alpha = a1 - a2;

@@ -8,6 +8,7 @@ using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Tools;
 using Nortabex.OCCTools.Collections;
+using Nortabex.Geometry.Common;
 
 namespace Nortabex.OCCTools.Tools
 {

@@ -1,17 +1,17 @@
 using System.Collections.Generic;
-using OCC.TopoDS;
-using OCC.gp;
-using OCC.BRepBuilderAPI;
-using OCC.GeomAdaptor;
-using OCC.GCPnts;
-using OCC.Adaptor3d;
-using OCC.GeomAbs;
-using OCC.BRepAdaptor;
-using OCC.Geom;
+using TopoDS;
+using gp;
+using BRepBuilderAPI;
+using GeomAdaptor;
+using GCPnts;
+using Adaptor3d;
+using GeomAbs;
+using BRepAdaptor;
+using Geom;
 using Nortabex.OCCTools.Collections;
 using Nortabex.ToolCollection.TCMath.Algorithms;
 using System;
-using OCC.Geom2d;
+using Geom2d;
 
 namespace Nortabex.OCCTools.Tools
 {
@@ -655,7 +655,7 @@ namespace Nortabex.OCCTools.Tools
             m_RoundedSplineCurves = new List<GeomAdaptor_Curve>();
             foreach (TopoDS_Shape roundedSplinePart in m_RoundedSplineShapes)
             {
-                m_RoundedSplineCurves.Add(new BRepAdaptor_Curve(TopoDS.ToEdge(roundedSplinePart)).Curve());
+                m_RoundedSplineCurves.Add(new BRepAdaptor_Curve(TopoDS.TopoDS.ToEdge(roundedSplinePart)).Curve());
             }
         }
     }

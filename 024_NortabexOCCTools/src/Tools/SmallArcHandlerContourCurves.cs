@@ -4,6 +4,7 @@ using Nortabex.Geometry.Classes;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Interfaces;
 using Nortabex.OCCTools.Collections;
+using Nortabex.Geometry.Common;
 
 namespace Nortabex.OCCTools.Tools {
     public class SmallArcHandlerContourCurves {
@@ -50,10 +51,10 @@ namespace Nortabex.OCCTools.Tools {
                         // own direction. For example, a CW arc from 0.5 to 1.0 rad gets a start of
                         // about 6.78 rad and a sweep of about 5.78 rad, which makes it a major
                         // arc.
-                        if (dir == Direction.CW && startAngle < endAngle) {
+                        if (dir == Direction.ClockWise && startAngle < endAngle) {
                             startAngle += 2.0 * Math.PI;
                         }
-                        if (dir == Direction.CCW && startAngle > endAngle) {
+                        if (dir == Direction.CounterClockWise && startAngle > endAngle) {
                             endAngle += 2.0 * Math.PI;
                         }
 
@@ -102,7 +103,7 @@ namespace Nortabex.OCCTools.Tools {
                             // gp_Circ runs counter-clockwise about the plane axis. For CW, the
                             // edge is built from the last to the first point and then reversed, so
                             // the new arc still starts at firstPnt and turns clockwise.
-                            if (_directionOfArcToBeReplaced == Direction.CW) {
+                            if (_directionOfArcToBeReplaced == Direction.ClockWise) {
                                 newArc2DFromBuilder = new BRepAdaptor.BRepAdaptor_Curve(new BRepBuilderAPI.BRepBuilderAPI_MakeEdge(new gp.gp_Circ(new gp.gp_Ax2(intPnts[index], GlobalCalculationSettings.Instance.Plane.Axis().Direction()), SmallestRadius), lastPnt, firstPnt).Edge()).Curve();
                                 newArc2DFromBuilder = newArc2DFromBuilder.ChangeDirection();
                             } else {

@@ -18,6 +18,7 @@ using BRepBuilderAPI;
 using Geom;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Extensions;
+using Nortabex.Geometry.Common;
 
 namespace Nortabex.OCCTools.Tools
 {
