@@ -36,7 +36,7 @@ public class GeomAPI_ExtremaCurveCurve : IDisposable {
     return OCCwrapCSharpPINVOKE.GeomAPI_ExtremaCurveCurve_Distance(swigCPtr, Index);
   }
   public global::Extrema.Extrema_ExtCC Extrema() {
-    return new global::Extrema.Extrema_ExtCC(OCCwrapCSharpPINVOKE.GeomAPI_ExtremaCurveCurve_Extrema(swigCPtr), true);
+    return new global::Extrema.Extrema_ExtCC(OCCwrapCSharpPINVOKE.GeomAPI_ExtremaCurveCurve_Extrema(swigCPtr), false, this);
   }
 }
 }

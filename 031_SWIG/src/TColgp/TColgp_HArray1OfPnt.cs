@@ -24,7 +24,7 @@ public class TColgp_HArray1OfPnt : global::Standard.Standard_Transient {
   }
   public TColgp_HArray1OfPnt(int theLower, int theUpper) : this(OCCwrapCSharpPINVOKE.new_TColgp_HArray1OfPnt(theLower, theUpper), true) {}
   public global::TColgp.TColgp_Array1OfPnt Array1() {
-    return new global::TColgp.TColgp_Array1OfPnt(OCCwrapCSharpPINVOKE.TColgp_HArray1OfPnt_Array1(swigCPtr), true);
+    return new global::TColgp.TColgp_Array1OfPnt(OCCwrapCSharpPINVOKE.TColgp_HArray1OfPnt_Array1(swigCPtr), false);
   }
 }
 }
