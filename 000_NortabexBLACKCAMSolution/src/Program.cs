@@ -10,6 +10,7 @@ using Nortabex.BLACKCAMSolution.License;
 using Nortabex.BLACKCAMSolution.Logging;
 using Nortabex.BLACKCAMSolution.Logging.Aspects;
 using Nortabex.Localization;
+using Nortabex.ProgramGeneration.Tools;
 
 namespace Nortabex.BLACKCAMSolution
 {
@@ -28,6 +29,8 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<Localizer>().As<ILocalizer>().SingleInstance();
             builder.RegisterGeneric(typeof(LoggerFactory<>)).As(typeof(ILoggerFactory<>));
             builder.RegisterType<FeatureAccessControl>().As<IFeatureAccessControl>();
+            builder.RegisterType<ToolDefinitionReviser>().As<IToolDefinitionReviser>();
+            builder.RegisterType<NotificationManager>().As<INotificationManager>();
             return builder.Build();
         }
 

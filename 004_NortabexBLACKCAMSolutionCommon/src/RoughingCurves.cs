@@ -17,7 +17,7 @@ namespace Nortabex.BLACKCAMSolution.Common
 			RawTargetProfile  = targetProfile;
 			TargetProfile     = new List<IContourCurve>(targetProfile);
 			// New instances start by equalising start points.
-			TypeOfModifiedStartEnd = TypeOfModifiedStartEnd.EqualizeStartPoints;
+			TypeOfModifiedStartEnd = TypeOfModifiedStartEnd.NoModification;
 		}
 		public List<IContourCurve> RawInitialProfile { get; }
 		public List<IContourCurve> InitialProfile { get; set; }

@@ -1,3 +1,5 @@
+using Nortabex.Geometry.Common;
+
 namespace Nortabex.BLACKCAMSolution.Common
 {
     public static class TypeOfModifiedStartEndTools

@@ -1,3 +1,4 @@
+using Nortabex.ProgramGeneration.ProfileWheel;
 using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Geometry.Common;
@@ -29,7 +30,7 @@ namespace Nortabex.ProgramGeneration
         /// <param name="fromNcPoint">current point</param>
         /// <param name="toZ">target position on the Z-Axis</param>
         public InverseProgramCurveData ZTravelTo(IPoint fromNcPoint, double toZ,
-            NcCurveType type = NcCurveType.Rapid)
+            NcCurveType type = NcCurveType.G0)
         {
             var curveData = new InverseProgramCurveData();
             // Machine Z is held in the point's X coordinate. A target within 1e-8 of the current Z
@@ -49,7 +50,7 @@ namespace Nortabex.ProgramGeneration
         /// <param name="fromNcPoint">current point</param>
         /// <param name="toX">target position on the X-Axis</param>
         public InverseProgramCurveData XTravelTo(IPoint fromNcPoint, double toX,
-            NcCurveType type = NcCurveType.Rapid)
+            NcCurveType type = NcCurveType.G0)
         {
             var curveData = new InverseProgramCurveData();
             // Machine X is held in the point's Y coordinate. The same 1e-8 skip as in ZTravelTo
@@ -69,7 +70,7 @@ namespace Nortabex.ProgramGeneration
         /// if it is already at its target.
         /// </summary>
         public InverseProgramCurveData XThenZTravelTo(IPoint fromNcPoint, IPoint toNcPoint,
-            NcCurveType type = NcCurveType.Rapid)
+            NcCurveType type = NcCurveType.G0)
         {
             var curveData = XTravelTo(fromNcPoint, toNcPoint.Y, type);
             // If the X leg was skipped, the Z leg must start from the original point.
@@ -84,7 +85,7 @@ namespace Nortabex.ProgramGeneration
         /// Same as XThenZTravelTo with the order of the legs swapped: Z first, then X.
         /// </summary>
         public InverseProgramCurveData ZThenXTravelTo(IPoint fromNcPoint, IPoint toNcPoint,
-            NcCurveType type = NcCurveType.Rapid)
+            NcCurveType type = NcCurveType.G0)
         {
             var curveData = ZTravelTo(fromNcPoint, toNcPoint.X, type);
             var midPoint = curveData.NumericalControlCurves.Count > 0

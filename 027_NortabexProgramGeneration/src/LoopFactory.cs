@@ -71,7 +71,7 @@ namespace Nortabex.ProgramGeneration
                     programCurveData.NumericalControlCurves.Insert(0,
                         PropertyCurveFactory.CreateNumericalControlCurve(
                             -1,
-                            NcCurveType.TangentialApproach | NcCurveType.WheelProfiling,
+                            NcCurveType.DiveIn | NcCurveType.Profile,
                             PropertyCurveFactory.CreateContourCurve(
                                 new Line(p, startPoint))));
                     programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Insert(0, -1);
@@ -89,7 +89,7 @@ namespace Nortabex.ProgramGeneration
                     curves.Add(
                         PropertyCurveFactory.CreateNumericalControlCurve(
                             -1,
-                            NcCurveType.Approach | NcCurveType.WheelProfiling,
+                            NcCurveType.DiveIn | NcCurveType.Profile,
                             PropertyCurveFactory.CreateContourCurve(new Line(positionSafety, q))));
                     tcpCurves.Add(
                         PropertyCurveFactory.CreateContourCurve(
@@ -102,7 +102,7 @@ namespace Nortabex.ProgramGeneration
                     curves.Add(
                         PropertyCurveFactory.CreateNumericalControlCurve(
                             -1,
-                            NcCurveType.Approach | NcCurveType.WheelProfiling,
+                            NcCurveType.DiveIn | NcCurveType.Profile,
                             PropertyCurveFactory.CreateContourCurve(new Line(q, p))));
                     tcpCurves.Add(
                         PropertyCurveFactory.CreateContourCurve(
@@ -117,7 +117,7 @@ namespace Nortabex.ProgramGeneration
                     curves.Add(
                         PropertyCurveFactory.CreateNumericalControlCurve(
                             -1,
-                            NcCurveType.ShortApproach | NcCurveType.WheelProfiling,
+                            NcCurveType.DiveIn | NcCurveType.Profile,
                             PropertyCurveFactory.CreateContourCurve(new Line(p, q))));
                     tcpCurves.Add(
                         PropertyCurveFactory.CreateContourCurve(
@@ -136,7 +136,7 @@ namespace Nortabex.ProgramGeneration
                 curves.Add(
                     PropertyCurveFactory.CreateNumericalControlCurve(
                         -1,
-                        NcCurveType.ShortApproach | NcCurveType.WheelProfiling,
+                        NcCurveType.DiveIn | NcCurveType.Profile,
                         PropertyCurveFactory.CreateContourCurve(new Line(p, q))));
                 tcpCurves.Add(
                     PropertyCurveFactory.CreateContourCurve(new Line(p.Translate(offsetVector), q.Translate(offsetVector))));
@@ -167,7 +167,7 @@ namespace Nortabex.ProgramGeneration
                 programCurveData.NumericalControlCurves.Add(
                     PropertyCurveFactory.CreateNumericalControlCurve(
                         -1,
-                        NcCurveType.Decline | NcCurveType.WheelProfiling,
+                        NcCurveType.Decline | NcCurveType.Profile,
                         PropertyCurveFactory.CreateContourCurve(-1.0, new Line(endPoint, p))));
                 // The retract's TCP curve starts at the last TCP end point rather than at endPoint
                 // plus offset, so the tool-centre path stays continuous.
@@ -187,7 +187,7 @@ namespace Nortabex.ProgramGeneration
                 programCurveData.NumericalControlCurves.Add(
                     PropertyCurveFactory.CreateNumericalControlCurve(
                         -1,
-                        NcCurveType.Approach | NcCurveType.WheelProfiling,
+                        NcCurveType.DiveIn | NcCurveType.Profile,
                         PropertyCurveFactory.CreateContourCurve(new Line(p, q))));
                 programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Add(programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Last() + 1);
                 programCurveData.TcpTrack.Add(
@@ -198,7 +198,7 @@ namespace Nortabex.ProgramGeneration
                     programCurveData.NumericalControlCurves.Add(
                         PropertyCurveFactory.CreateNumericalControlCurve(
                             -1,
-                            NcCurveType.Approach | NcCurveType.WheelProfiling,
+                            NcCurveType.DiveIn | NcCurveType.Profile,
                             PropertyCurveFactory.CreateContourCurve(new Line(q, positionSafety))));
                     programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Add(programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Last() + 1);
                     programCurveData.TcpTrack.Add(
@@ -263,7 +263,7 @@ namespace Nortabex.ProgramGeneration
                     programCurveData.NumericalControlCurves.Insert(0,
                         PropertyCurveFactory.CreateNumericalControlCurve(
                             -1,
-                            NcCurveType.TangentialApproach,
+                            NcCurveType.DiveIn,
                             PropertyCurveFactory.CreateContourCurve(
                                 programCurveData.NumericalControlCurves.First().Feed,
                                 new Line(p, startPoint))));
@@ -281,7 +281,7 @@ namespace Nortabex.ProgramGeneration
                     curves.Add(
                         PropertyCurveFactory.CreateNumericalControlCurve(
                             -1,
-                            NcCurveType.Approach,
+                            NcCurveType.DiveIn,
                             PropertyCurveFactory.CreateContourCurve(
                                 new Line(positionSafety, q))));
                     tcpCurves.Add(
@@ -294,7 +294,7 @@ namespace Nortabex.ProgramGeneration
                     curves.Add(
                         PropertyCurveFactory.CreateNumericalControlCurve(
                             -1,
-                            NcCurveType.Approach,
+                            NcCurveType.DiveIn,
                             PropertyCurveFactory.CreateContourCurve(
                                 new Line(q, p))));
                     tcpCurves.Add(
@@ -307,7 +307,7 @@ namespace Nortabex.ProgramGeneration
                     curves.Add(
                         PropertyCurveFactory.CreateNumericalControlCurve(
                             -1,
-                            NcCurveType.Approach,
+                            NcCurveType.DiveIn,
                             PropertyCurveFactory.CreateContourCurve(
                                 new Line(p, q))));
                     tcpCurves.Add(
@@ -329,7 +329,7 @@ namespace Nortabex.ProgramGeneration
                 curves.Add(
                     PropertyCurveFactory.CreateNumericalControlCurve(
                         -1,
-                        NcCurveType.Approach,
+                        NcCurveType.DiveIn,
                         PropertyCurveFactory.CreateContourCurve(
                             new Line(q, startPointFeedPosition))));
                 tcpCurves.Add(
@@ -342,7 +342,7 @@ namespace Nortabex.ProgramGeneration
                 curves.Add(
                     PropertyCurveFactory.CreateNumericalControlCurve(
                         -1,
-                        NcCurveType.ShortApproach,
+                        NcCurveType.DiveIn,
                         PropertyCurveFactory.CreateContourCurve(
                             technologyData.Feed,
                             new Line(startPointFeedPosition, q))));
@@ -414,7 +414,7 @@ namespace Nortabex.ProgramGeneration
                 programCurveData.NumericalControlCurves.Add(
                     PropertyCurveFactory.CreateNumericalControlCurve(
                         -1,
-                        NcCurveType.Approach,
+                        NcCurveType.DiveIn,
                         PropertyCurveFactory.CreateContourCurve(
                             new Line(p, q))));
                 programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Add(programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Last() + 1);
@@ -423,7 +423,7 @@ namespace Nortabex.ProgramGeneration
                 programCurveData.NumericalControlCurves.Add(
                     PropertyCurveFactory.CreateNumericalControlCurve(
                         -1,
-                        NcCurveType.Approach,
+                        NcCurveType.DiveIn,
                         PropertyCurveFactory.CreateContourCurve(new Line(q, positionSafety))));
                 programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Add(programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Last() + 1);
                 programCurveData.TcpTrack.Add(

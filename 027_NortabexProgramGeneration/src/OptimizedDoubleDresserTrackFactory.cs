@@ -6,7 +6,6 @@ using Nortabex.BLACKCAMSolution.Common.Programs;
 using Nortabex.EnumerableExtensions;
 using Nortabex.Geometry;
 using Nortabex.Geometry.Common;
-using Nortabex.Geometry.Common.Profiling.DataClasses;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Enumeration;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;

@@ -37,12 +37,12 @@ namespace Nortabex.ProgramGeneration
                 if (arc != null && arc.Radius < minimalRadius)
                 {
                     // Counterclockwise arcs are reversed before the replacement is built.
-                    if (directionOfArc == Direction.CounterClockwise) arc = (ContourArc) arc.Reverse();
+                    if (directionOfArc == Direction.CounterClockWise) arc = (ContourArc) arc.Reverse();
 
                     IContourCurve replacementCurve =
                         (new ReplaceTooStrongCurvaturesWithArcs()).ReplaceArc(
                             (Geometry.Core.Classes.Curves.Arc) arc, minimalRadius) as IContourCurve;
-                    var result = directionOfArc == Direction.Clockwise
+                    var result = directionOfArc == Direction.ClockWise
                         ? replacementCurve
                         : (ContourArc) arc.Reverse();
 

@@ -1,3 +1,5 @@
+using Nortabex.ProgramGeneration.Common.Exceptions;
+using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
 using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Annotations;
@@ -44,7 +46,7 @@ namespace Nortabex.ProgramGeneration
         {
             if (profileCurves.Count == 0)
             {
-                return ProgramGenerationError.NoElementsFound;
+                return ProgramGenerationError.NoElements;
             }
             if (HasInvalidElements(profileCurves))
             {
@@ -52,7 +54,7 @@ namespace Nortabex.ProgramGeneration
             }
             if (CheckZComponentTools.HasZComponent(profileCurves))
             {
-                return ProgramGenerationError.ZCoordinatesEncountered;
+                return ProgramGenerationError.ContainsZComponents;
             }
             // Only the out-of-round builder requires the last curve's end to meet the first
             // curve's start. Other builders check only that consecutive curves connect.
@@ -68,7 +70,7 @@ namespace Nortabex.ProgramGeneration
             var curves2D = Curve2DFactory.CreateCurves2D(linearizedProfileCurves.ToList<ICurve>());
             if (curves2D.HasSelfIntersections())
             {
-                return ProgramGenerationError.SelfintersectionProfile;
+                return ProgramGenerationError.Selfintersection;
             }
             return ProgramGenerationError.NoError;
         }

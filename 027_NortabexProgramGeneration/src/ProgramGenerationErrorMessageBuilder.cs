@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.ProgramGeneration.Common.Exceptions;
 using Nortabex.Localization;
 
 namespace Nortabex.ProgramGeneration
@@ -15,14 +15,14 @@ namespace Nortabex.ProgramGeneration
       /// </summary>
       private static Dictionary<ProgramGenerationError, string> Dictionary => new Dictionary<ProgramGenerationError, string>
       {
-         {ProgramGenerationError.NoElementsFound, "error.noElementsFound"},
+         {ProgramGenerationError.NoElements, "error.noElementsFound"},
          {ProgramGenerationError.InvalidElements, "error.invalidElements"},
          {ProgramGenerationError.ContourNotClosed, "error.ContNotClose"},
-         {ProgramGenerationError.SortContourFailed, "error.sortContFailed"},
+         {ProgramGenerationError.SortingContourFailed, "error.sortContFailed"},
          {ProgramGenerationError.RotationCenterOutsideOfContour, "rotCentOutsideOfCont.sortContFailed"},
          {ProgramGenerationError.RotationAxisOutsideWorkpiece, "error.RotationAxisOutsideWorkpiece"},
          {ProgramGenerationError.RoundingSplinesFailed, "error.RoundingSplinesFailed"},
-         {ProgramGenerationError.ContourWithInnerCorners, "error.contHasInnerCorners"},
+         {ProgramGenerationError.InnerCorners, "error.contHasInnerCorners"},
          {
             ProgramGenerationError.InnerCornerDetectionFailed,
             "error.InnerCornerDetectionFailed"
@@ -40,19 +40,19 @@ namespace Nortabex.ProgramGeneration
             "error.GrindingWheelTooLarge"
          },
          {
-            ProgramGenerationError.StartOrEndNotCorrectHorizontalOrVertical,
+            ProgramGenerationError.NoHorizontalOrVerticalStartOrEnd,
             "error.StartOrEndNotHorizontalOrVertical"
          },
          {
-            ProgramGenerationError.WheelProtrusionGreaterEqualsPrePosition,
+            ProgramGenerationError.StartAllowanceGreaterEqualPrePosition,
             "error.startAllowanceGreaterEqualPrePosition"
          },
          {
-            ProgramGenerationError.CuttingRadiusGreaterThanPreposition,
+            ProgramGenerationError.CuttingRadiusGreaterThanPrePosition,
             "error.cuttingRadiusGreaterThanPrePosition"
          },
-         {ProgramGenerationError.NoWorkpieceStartPointFound, "error.noStartPntFound"},
-         {ProgramGenerationError.SelfintersectionProfile, "error.selfintersection"},
+         {ProgramGenerationError.NoStartPointFound, "error.noStartPntFound"},
+         {ProgramGenerationError.Selfintersection, "error.selfintersection"},
          {
             ProgramGenerationError.IntersectionBetweenStartEndProfile,
             "error.IntersectionBetweenStartEndProfile"
@@ -62,17 +62,17 @@ namespace Nortabex.ProgramGeneration
             "error.ProfileTooShort"
          },
          {
-            ProgramGenerationError.NoDresserSelected,
+            ProgramGenerationError.NoDresserDefined,
             "error.noDresserSelected"
          },
          {
-            ProgramGenerationError.StartPointNotReachable,
+            ProgramGenerationError.NoContactAtStartPoint,
             "error.MachiningAtStartPointNotPossible"
          },
-         {ProgramGenerationError.EndPointNotReachable, "error.MachiningAtEndPointNotPossible"},
-         {ProgramGenerationError.ZCoordinatesEncountered, "error.ContainsZComponents"},
-         {ProgramGenerationError.RssEqualsRwsMin, "error.RSSEqualsRWSmin"},
-         {ProgramGenerationError.RssRwsMinMismatch, "error.RSSGreaterThanOrEqualsRWSmin"},
+         {ProgramGenerationError.NoContactAtEndPoint, "error.MachiningAtEndPointNotPossible"},
+         {ProgramGenerationError.ContainsZComponents, "error.ContainsZComponents"},
+         {ProgramGenerationError.RSSEqualsRWSmin, "error.RSSEqualsRWSmin"},
+         {ProgramGenerationError.RSSGreaterThanOrEqualsRWSmin, "error.RSSGreaterThanOrEqualsRWSmin"},
          {ProgramGenerationError.RoughingCurvesNotInWheel, "error.RoughingCurvesNotInWheel"},
          {
             ProgramGenerationError.PrePositionGreaterEqualSafetyPosition,
@@ -80,8 +80,8 @@ namespace Nortabex.ProgramGeneration
          },
          {ProgramGenerationError.UnknownError, "error.unknownError"},
          { ProgramGenerationError.CannotRough, "error.CannotRough" },
-         { ProgramGenerationError.PrimaryDresserNotUsed, "msg.PrimaryDresserNotUsed" },
-         {ProgramGenerationError.SecondDresserNotUsed, "msg.SecondDresserNotUsed"}
+         { ProgramGenerationError.NoProfileForPrimaryDresser, "msg.PrimaryDresserNotUsed" },
+         {ProgramGenerationError.NoProfileForSecondaryDresser, "msg.SecondDresserNotUsed"}
       };
 
       public static string LocalizeError(ILocalizer localizer, ProgramGenerationError error)

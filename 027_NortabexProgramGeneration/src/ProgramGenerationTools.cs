@@ -1,3 +1,5 @@
+using Nortabex.ProgramGeneration.Common.Exceptions;
+using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -114,10 +116,10 @@ namespace Nortabex.ProgramGeneration
       {
          switch (profilingError)
          {
-            case ProfilingError.StartPntNotReachable:
-               return ProgramGenerationError.StartPointNotReachable;
-            case ProfilingError.EndPntNotReachable:
-               return ProgramGenerationError.EndPointNotReachable;
+            case ProfilingError.NoContactAtStartPoint:
+               return ProgramGenerationError.NoContactAtStartPoint;
+            case ProfilingError.NoContactAtEndPoint:
+               return ProgramGenerationError.NoContactAtEndPoint;
             case ProfilingError.NoError:
                return ProgramGenerationError.NoError;
             default:
@@ -150,7 +152,7 @@ namespace Nortabex.ProgramGeneration
       }
 
       public static List<INumericalControlCurve> CreateINumericalControlCurves(List<IContourCurve> curves,
-         NcCurveType type = NcCurveType.Normal)
+         NcCurveType type = NcCurveType.Profile)
       {
          // A feed of exactly 9999.99 marks a rapid move, and the Rapid flag is combined with the
          // requested type.
@@ -158,7 +160,7 @@ namespace Nortabex.ProgramGeneration
          {
             if (!curve.Feed.Equals(9999.99))
                return type;
-            return NcCurveType.Rapid | type;
+            return NcCurveType.G0 | type;
          }
 
          var result = new List<INumericalControlCurve>();
@@ -188,13 +190,13 @@ namespace Nortabex.ProgramGeneration
       public static void CorrectTrackFeedAndBAnglesProfileWheel(Nortabex.ProgramGeneration.Data.ProgramCurveData programCurveData)
       {
          CorrectTrackFeedAndBAngles(programCurveData,
-            new List<NcCurveType> {NcCurveType.Rapid, NcCurveType.Arc});
+            new List<NcCurveType> {NcCurveType.G0, NcCurveType.NoFeed});
       }
 
       public static void CorrectTrackFeedAndBAnglesWorkpieceProfile(Nortabex.ProgramGeneration.Data.ProgramCurveData programCurveData)
       {
          CorrectTrackFeedAndBAngles(programCurveData,
-            new List<NcCurveType> {NcCurveType.Rapid, NcCurveType.Arc, NcCurveType.IsCorner});
+            new List<NcCurveType> {NcCurveType.G0, NcCurveType.NoFeed, NcCurveType.RadiusCorrection});
       }
 
       /// <summary>
@@ -215,7 +217,7 @@ namespace Nortabex.ProgramGeneration
             if (ncCurveIndex != -1 && ncCurveIndex < programCurveData.NcTrack.Count)
             {
                var currentNcCurve = programCurveData.NcTrack[ncCurveIndex];
-               currentFeed = types.Count(x => currentNcCurve.Type.HasFlag(x)) > 0
+               currentFeed = types.Count(x => currentNcCurve.NcType.HasFlag(x)) > 0
                   ? defaultRapidFeed
                   : currentNcCurve.Feed > 0
                      ? currentNcCurve.Feed

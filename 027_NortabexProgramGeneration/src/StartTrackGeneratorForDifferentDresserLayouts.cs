@@ -49,7 +49,7 @@ namespace Nortabex.ProgramGeneration
           NcCurveType CreateCurrentCurveType(NcCurveType curveType)
           {
             // The output curves should always be creca
-            curveType |= NcCurveType.TCP_CURVE;
+            curveType |= NcCurveType.Profile;
 
             // The alternative-axis flag is set on the opposite condition to the one used for
             // dresser 1, so the two dressers move different axes.
@@ -102,7 +102,7 @@ namespace Nortabex.ProgramGeneration
           NcCurveType CreateCurrentCurveType(NcCurveType curveType)
           {
             // The output curves should always be creca
-            curveType |= NcCurveType.TCP_CURVE;
+            curveType |= NcCurveType.Profile;
 
             if (!technologyData.ProfileOriginOnLeftSide) // We need to select the axis to move accordingly
             {
@@ -149,7 +149,7 @@ namespace Nortabex.ProgramGeneration
           NcCurveType CreateCurrentCurveType(NcCurveType curveType)
           {
             // The output curves should always be creca
-            curveType |= NcCurveType.TCP_CURVE;
+            curveType |= NcCurveType.Profile;
 
             if (!technologyData.ProfileOriginOnLeftSide) // We need to select the axis to move accordingly
             {
@@ -194,7 +194,7 @@ namespace Nortabex.ProgramGeneration
           NcCurveType CreateCurrentCurveType(NcCurveType curveType)
           {
             // The output curves should always be creca
-            curveType |= NcCurveType.TCP_CURVE;
+            curveType |= NcCurveType.Profile;
 
             if (technologyData.ProfileOriginOnLeftSide) // We need to select the axis to move accordingly
             {

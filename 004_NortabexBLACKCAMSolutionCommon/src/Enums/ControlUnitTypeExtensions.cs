@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Nortabex.Annotations;
+using JetBrains.Annotations;
 
 namespace Nortabex.BLACKCAMSolution.Common.Enums
 {

@@ -61,7 +61,7 @@ namespace Nortabex.BLACKCAMSolution.Common.Enums
 		/// </summary>
 		public static GrindingWheelData CreateGrindingWheelData(IGrindingWheelContainer grindingWheel)
 		{
-			if (grindingWheel.DressingDirection == DressingDirection.RightOrTop)
+			if (grindingWheel.DressingDirection == DressingDirection.Upwards)
 			{
 				return new GrindingWheelData(grindingWheel.GrindingWheel, grindingWheel.DressingDirection);
 			}

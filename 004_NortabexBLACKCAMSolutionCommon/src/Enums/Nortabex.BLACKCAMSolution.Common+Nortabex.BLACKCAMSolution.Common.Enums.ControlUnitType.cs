@@ -13,6 +13,7 @@ namespace Nortabex.BLACKCAMSolution.Common.Enums
         Fanuc0i18i21i,
         Fanuc31i_400,
         HeidenhainGRINDplus_H640_17,
-        Fanuc31i_600
+        Fanuc31i_600,
+        SINUMERIK
     }
 }

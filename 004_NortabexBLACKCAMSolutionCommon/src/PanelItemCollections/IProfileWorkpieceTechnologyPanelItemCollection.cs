@@ -9,7 +9,7 @@ namespace Nortabex.BLACKCAMSolution.Common.PanelItemCollections
     /// <summary>
     /// Provides functions for <see cref="ProfileWorkpieceTechnologyPanelItemCollection"/>.
     /// </summary>
-    [Annotations.ExcludedFromCodeAnalysis]
+    [Nortabex.Annotations.ExcludedFromCodeAnalysis]
     public interface IProfileWorkpieceTechnologyPanelItemCollection : IWorkpieceTechnologyPanelItemCollection
     {
         /// <summary>

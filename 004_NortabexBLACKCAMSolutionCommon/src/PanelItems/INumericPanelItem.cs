@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Nortabex.BLACKCAMSolution.Common.UserInterfaces;
 using Nortabex.Wpf.Common;
 
 namespace Nortabex.BLACKCAMSolution.Common.PanelItems

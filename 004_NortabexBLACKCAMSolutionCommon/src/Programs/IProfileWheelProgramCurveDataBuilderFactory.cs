@@ -1,5 +1,4 @@
 using Nortabex.BLACKCAMSolution.Common.Programs.Technologies;
-using Nortabex.BLACKCAMSolution.Common.TableModel.ViewModels;
 using Nortabex.Geometry.Common;
 
 namespace Nortabex.BLACKCAMSolution.Common.Programs

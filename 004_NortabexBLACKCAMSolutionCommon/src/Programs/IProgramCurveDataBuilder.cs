@@ -2,7 +2,7 @@ namespace Nortabex.BLACKCAMSolution.Common.Programs
 {
     using System.Collections.Generic;
 
-    using Nortabex.BLACKCAMSolution.Common.Enums;
+    using Nortabex.ProgramGeneration.Common.Exceptions;
 
     using Nortabex.Geometry.Common;
 

@@ -239,6 +239,8 @@ namespace Nortabex.ProgramGeneration.Common.Exceptions
         /// <summary>
         /// Not tangential but ignore ContourGenerationDirection
         /// </summary>
-        NotTangentialWithIgnore
+        NotTangentialWithIgnore,
+
+        NoPerpendicularIntersection
 	}
 }

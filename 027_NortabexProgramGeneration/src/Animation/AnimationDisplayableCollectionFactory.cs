@@ -14,6 +14,7 @@ using Nortabex.ProgramGeneration.Roughing;
 using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using Nortabex.Visualization.Common;
 using Nortabex.Visualization.Common.Animation;
+using DisplayableGraphPair = Nortabex.Visualization.Common.Animation.DisplayableGraphPair;
 
 namespace Nortabex.ProgramGeneration.Animation
 {

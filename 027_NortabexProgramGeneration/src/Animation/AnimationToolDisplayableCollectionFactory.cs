@@ -13,6 +13,7 @@ using Nortabex.ProgramGeneration.Common;
 using Nortabex.ProgramGeneration.Common.Data;
 using Nortabex.Visualization.Common;
 using Nortabex.Visualization.Common.Animation;
+using DisplayableGraphPair = Nortabex.Visualization.Common.Animation.DisplayableGraphPair;
 
 namespace Nortabex.ProgramGeneration.Animation
 {

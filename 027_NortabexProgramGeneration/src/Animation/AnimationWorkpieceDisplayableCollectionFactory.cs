@@ -50,7 +50,7 @@ namespace Nortabex.ProgramGeneration.Animation
             // The cast fails with InvalidCastException unless the updater returns an edgeless
             // wheel collection; the left edge flag selects which side the frame is built for.
             var frameBuilder = FrameBuilderFactory.CreateFrameBuilderForEdgelessWheels((IEdgeLessWheelPanelItemCollection)WheelItemsUpdater(),
-                workpieceProfileTechnologyData.GrindingWheelEdge == GrindingWheelEdgeEnum.LeftEdge);
+                workpieceProfileTechnologyData.GrindingWheelEdge == GrindingWheelEdgeEnum.Left);
             var grinding2DDisplayable = DiagramGraphFactory.CreateGrindingWheel2D(frameBuilder, true, 0.1);
             var grinding3DDisplayable = DiagramGraphFactory.CreateGrindingWheel(frameBuilder);
 

@@ -32,7 +32,7 @@ namespace Nortabex.ProgramGeneration.Data
 			string ncCodeComment, IProgramCurveData programCurveData,
 			SpatialDiagramPerspective spatialDiagramPerspective,
 			AnimationGraphsOutOfRoundWorkpiece animationGraphsOutOfRoundWorkpiece) :
-			base(TypeOfContour.OutOfRound, programName, ncCode, ncCodeComment, programCurveData,
+			base(TypeOfContour.Closed, programName, ncCode, ncCodeComment, programCurveData,
 				spatialDiagramPerspective)
 		{
 			// The contour type is always OutOfRound, passed to the base. All properties here are

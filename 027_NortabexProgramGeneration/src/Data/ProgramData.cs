@@ -25,7 +25,7 @@ namespace Nortabex.ProgramGeneration.Data
             [CanBeNull] IProgramCurveData programCurveData, 
 			[CanBeNull]AdditionalProfileProgramData additionalProfileProgramData, 
 			SpatialDiagramPerspective spatialDiagramPerspective) 
-			: base(TypeOfContour.Wheel, programName, ncCode, ncCodeComment, programCurveData, additionalProfileProgramData, spatialDiagramPerspective)
+			: base(TypeOfContour.Open, programName, ncCode, ncCodeComment, programCurveData, additionalProfileProgramData, spatialDiagramPerspective)
 		{
 			DisplayableCollection = displayableCollection;
 		}
@@ -52,7 +52,7 @@ namespace Nortabex.ProgramGeneration.Data
 			[CanBeNull] IProgramCurveData programCurveData, 
 			[CanBeNull] AdditionalProfileProgramData additionalProfileProgramData, 
 			SpatialDiagramPerspective spatialDiagramPerspective) 
-			: base(TypeOfContour.Wheel, programName, ncCode, ncCodeComment, programCurveData, additionalProfileProgramData, spatialDiagramPerspective)
+			: base(TypeOfContour.Open, programName, ncCode, ncCodeComment, programCurveData, additionalProfileProgramData, spatialDiagramPerspective)
 		{
 			DisplayableCollection = displayableCollection;
 		}
@@ -75,7 +75,7 @@ namespace Nortabex.ProgramGeneration.Data
 			[CanBeNull] IProgramCurveData programCurveData, 
 			SpatialDiagramPerspective spatialDiagramPerspective,
 			[NotNull]AnimationGraphsRoughingWheel animationGraphsRoughingWheel) 
-			: base(TypeOfContour.Wheel, programName, ncCode, ncCodeComment, programCurveData, spatialDiagramPerspective)
+			: base(TypeOfContour.Open, programName, ncCode, ncCodeComment, programCurveData, spatialDiagramPerspective)
 		{
 			// The tool centre point is stored as given, with no copy or check.
 			ToolTcp = toolTcp;

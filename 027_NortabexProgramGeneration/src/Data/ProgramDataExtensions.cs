@@ -2,7 +2,6 @@ using Nortabex.Annotations;
 using JetBrains.Annotations;
 using Nortabex.ProgramGeneration.Common;
 using Nortabex.Geometry.Common;
-using Nortabex.Geometry2D.Common.Geometries;
 using Nortabex.Visualization.Common;
 
 // ReSharper disable InconsistentNaming
@@ -10,10 +9,8 @@ using Nortabex.Visualization.Common;
 namespace Nortabex.ProgramGeneration.Data
 {
 	using Common.Data;
-	using Utilities;
 	using Nortabex.Geometry.Core.Extensions;
 	using Nortabex.Geometry.Extensions;
-	using Static;
 
     /// <summary>
     /// Helpers that build reversed copies of program curve data.
@@ -52,7 +49,7 @@ namespace Nortabex.ProgramGeneration.Data
 			AnimationGraphsProfileWheelDoubleDresser displayableCollection,
 			[CanBeNull] IAdditionalProfileProgramData additionalProfileProgramData, 
 			SpatialDiagramPerspective spatialDiagramPerspective) 
-			: base(TypeOfContour.Wheel, programName, ncCode, ncCodeComment, programCurveData, additionalProfileProgramData, spatialDiagramPerspective)
+			: base(TypeOfContour.Open, programName, ncCode, ncCodeComment, programCurveData, additionalProfileProgramData, spatialDiagramPerspective)
 		{
 			DisplayableCollection = displayableCollection;
 		}
@@ -76,7 +73,7 @@ namespace Nortabex.ProgramGeneration.Data
 			SpatialDiagramPerspective spatialDiagramPerspective,
 			[NotNull] AnimationGraphsRoughingWheelDoubleDresser animationGraphsRoughingWheelDoubleDresser,
 			IPoint slaveTcp) 
-			: base(TypeOfContour.Wheel, programName, ncCode, ncCodeComment, programCurveData, spatialDiagramPerspective)
+			: base(TypeOfContour.Open, programName, ncCode, ncCodeComment, programCurveData, spatialDiagramPerspective)
 		{
 			SpatialDiagramPerspective = spatialDiagramPerspective;
 			MasterTcp = masterTcp;

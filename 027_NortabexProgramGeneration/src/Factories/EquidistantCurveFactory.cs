@@ -41,7 +41,7 @@ namespace Nortabex.ProgramGeneration.Factories
 			for (int i = 0; i < EquidistantTechnologyData.NumberOfSparkingOutPasses; i++)
 			{
 				// Every sparking-out pass reuses the same offset contour, computed once.
-				ncCurvesSparkingOut.Add(ProgramGenerationTools.CreateINumericalControlCurves(offsetCurves, NcCurveType.Work));
+				ncCurvesSparkingOut.Add(ProgramGenerationTools.CreateINumericalControlCurves(offsetCurves, NcCurveType.Profile));
 			}
 			return ncCurvesSparkingOut;
 		}
@@ -98,11 +98,11 @@ namespace Nortabex.ProgramGeneration.Factories
 			if (currentOffset > 1e-10)
 			{
 				var offsetCurves = GetOffsetCurves(baseTrack, currentOffset);
-				curves.Add(ProgramGenerationTools.CreateINumericalControlCurves(offsetCurves, NcCurveType.Work));
+				curves.Add(ProgramGenerationTools.CreateINumericalControlCurves(offsetCurves, NcCurveType.Profile));
 				return;
 			}
 
-			curves.Add(ProgramGenerationTools.CreateINumericalControlCurves(baseTrack, NcCurveType.Work));
+			curves.Add(ProgramGenerationTools.CreateINumericalControlCurves(baseTrack, NcCurveType.Profile));
 		}
 
 

@@ -44,8 +44,8 @@ namespace Nortabex.ProgramGeneration.Factories
             Dictionary<GrindingWheelType, Func<IWheelPanelItemCollection, bool, IGrindingWheelContainer>> wheelCreators =
                 new Dictionary<GrindingWheelType, Func<IWheelPanelItemCollection, bool, IGrindingWheelContainer>>
                 {
-                    {GrindingWheelType.Standard, (collection, left) => CreateStandardWheel((IStandardWheelPanelItemCollection) collection, left)},
-                    {GrindingWheelType.Radius, (collection, left) => CreateRadiusWheel((IRadiusWheelPanelItemCollection) collection, left)}
+                    {GrindingWheelType.StandardWheel, (collection, left) => CreateStandardWheel((IStandardWheelPanelItemCollection) collection, left)},
+                    {GrindingWheelType.RadiusWheel, (collection, left) => CreateRadiusWheel((IRadiusWheelPanelItemCollection) collection, left)}
                 };
             return wheelCreators[wheelPanelItemCollection.GrindingWheelType](wheelPanelItemCollection, leftEdge);
         }
@@ -88,7 +88,7 @@ namespace Nortabex.ProgramGeneration.Factories
                 return new GrindingWheelContainer(
                     wheel,
                     panelItemCollection.DressingPosition.CurrentValue,
-                    GrindingWheelType.Standard);
+                    GrindingWheelType.StandardWheel);
             }
             else
             {
@@ -121,7 +121,7 @@ namespace Nortabex.ProgramGeneration.Factories
                 return new GrindingWheelContainer(
                     wheel,
                     panelItemCollection.DressingPosition.CurrentValue,
-                    GrindingWheelType.Standard);
+                    GrindingWheelType.StandardWheel);
             }
         }
 
@@ -199,7 +199,7 @@ namespace Nortabex.ProgramGeneration.Factories
                 return new GrindingWheelContainer(
                     wheel,
                     radiusWheelPanelItemCollection.DressingPosition.CurrentValue,
-                    GrindingWheelType.Radius);
+                    GrindingWheelType.RadiusWheel);
             }
             else
             {
@@ -224,7 +224,7 @@ namespace Nortabex.ProgramGeneration.Factories
                 return new GrindingWheelContainer(
                     wheel,
                     radiusWheelPanelItemCollection.DressingPosition.CurrentValue,
-                    GrindingWheelType.Radius);
+                    GrindingWheelType.RadiusWheel);
             }
         }
     }

@@ -34,7 +34,7 @@ namespace Nortabex.ProgramGeneration.Factories
 
 			// Throws InvalidCastException unless the tool container is a DoubleDresser. Every
 			// layout value other than Dresser1Left is handled as layout B.
-			if (((DoubleDresser)technologyData.ToolContainer).DresserLayoutPosition == DresserLayoutPosition.Dresser1Left)
+			if (((DoubleDresser)technologyData.ToolContainer).DresserLayoutPosition == DresserLayoutPosition.A)
 			{
 				// Each builder reads the first or last element of both tracks. Every track must
 				// therefore hold at least one curve, or First()/Last() throws
@@ -372,7 +372,7 @@ namespace Nortabex.ProgramGeneration.Factories
 			// The Y offset keeps its sign only for counter-clockwise dressing. Every other
 			// direction negates it, e.g. OffsetY 3 becomes -3.
 			return technologyDataBase.GrindingWheel.DressingDirection != 
-				Geometry.Common.DressingDirection.CounterClockwise ? (-doubleDresser.OffsetY) : doubleDresser.OffsetY;
+				Geometry.Common.DressingDirection.Downwards ? (-doubleDresser.OffsetY) : doubleDresser.OffsetY;
 		}
 
 		/// <summary>
@@ -386,7 +386,7 @@ namespace Nortabex.ProgramGeneration.Factories
 		{
 			// Same sign rule as GetYOffset, applied to the radius-centre Y offset.
 			return technologyDataBase.GrindingWheel.DressingDirection != 
-				Geometry.Common.DressingDirection.CounterClockwise ? (-doubleDresser.OffsetYRadiusCenter) : doubleDresser.OffsetYRadiusCenter;
+				Geometry.Common.DressingDirection.Downwards ? (-doubleDresser.OffsetYRadiusCenter) : doubleDresser.OffsetYRadiusCenter;
 		}
 
 	}

@@ -56,11 +56,11 @@ namespace Nortabex.ProgramGeneration.Loop
             // Reversing order and direction turns the retract path into an approach path.
             liftOffCurveData.ChangeDirection();
 
-            foreach (var curveData in liftOffCurveData.NumericalControlCurves.Where(x => x.NcType.HasFlag(NcCurveType.DownMoveForLiftOff)))
+            foreach (var curveData in liftOffCurveData.NumericalControlCurves.Where(x => x.NcType.HasFlag(NcCurveType.LiftUp)))
             {
                 // Sets UpMoveForDiveIn and clears DownMoveForLiftOff. The XOR clears the flag only
                 // because the filter guarantees it is set.
-                curveData.NcType = (curveData.NcType | NcCurveType.UpMoveForDiveIn) ^ NcCurveType.DownMoveForLiftOff;
+                curveData.NcType = (curveData.NcType | NcCurveType.DiveIn) ^ NcCurveType.LiftUp;
             }
         }
     }

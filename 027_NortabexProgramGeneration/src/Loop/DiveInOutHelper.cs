@@ -6,7 +6,6 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
-using Nortabex.Geometry.Core.Helper;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry2D.Tools;
 

@@ -1,8 +1,6 @@
 using Nortabex.BLACKCAMSolution.Common.Programs;
 using Nortabex.BLACKCAMSolution.Common.Programs.Technologies;
-using Nortabex.BLACKCAMSolution.Common.Technologies.Tools;
 using Nortabex.Geometry.Common;
-using Nortabex.Geometry.Common.ExtensionMethodsAndHelper;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Extrema;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
@@ -27,7 +25,7 @@ namespace Nortabex.ProgramGeneration.Loop
 		{
 			Tool = singleDresserContourParallelTechnologyData.ToolContainer.PrimaryTool;
 			var profileXExtrema = originalCurves.GetExtrema(ExtremumSelectorStore.XSelector);
-			var mirrorSide = singleDresserContourParallelTechnologyData.GrindingWheel.DressingDirection != DressingDirection.RightSide;
+			var mirrorSide = singleDresserContourParallelTechnologyData.GrindingWheel.DressingDirection != DressingDirection.Upwards;
 			var rightOrientedContourCurves = mirrorSide
 				? originalCurves.Select(x => (IContourCurve)x.Mirror(new SimpleAxis(new Vector(1, 0, 0))))
 				: originalCurves;
@@ -36,7 +34,7 @@ namespace Nortabex.ProgramGeneration.Loop
 
 			// A cutting radius is only applied when the tip of the profiling tool is the reference
 			// point; otherwise it is 0 and no tool correction moves are added.
-			CuttingRadius = singleDresserContourParallelTechnologyData.OffsetTechnology == OffsetTechnology.TipOfProfilingToolIsToolmakerReferencePoint
+			CuttingRadius = singleDresserContourParallelTechnologyData.OffsetTechnology == OffsetTechnology.Control
 				? singleDresserContourParallelTechnologyData.ToolContainer.PrimaryTool.Radius
 				: 0;
 

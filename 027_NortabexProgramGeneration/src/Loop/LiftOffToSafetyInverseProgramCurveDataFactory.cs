@@ -7,8 +7,6 @@ using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Classes.SpecialProgramValue;
 using Nortabex.Geometry.Core.Enumeration;
-using Nortabex.Geometry.Core.Helper;
-using Nortabex.Geometry.Core.Tools.Inversion;
 using Nortabex.ProgramGeneration.ProfileWheel;
 
 namespace Nortabex.ProgramGeneration.Loop

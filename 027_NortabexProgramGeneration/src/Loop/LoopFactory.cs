@@ -1,4 +1,5 @@
 using System;
+using Nortabex.ProgramGeneration.ProfileWheel;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -45,7 +46,7 @@ namespace Nortabex.ProgramGeneration.Loop
 		{ 
 			(bool hasHorizontalStart, bool hasHorizontalEnd) = ProgramGenerationTools.HasHorizontalStartEnd(programCurveData.TcpTrack);
 
-			bool toolOriginalOnTheSide = (technologyData.GrindingWheelEdge == GrindingWheelEdgeEnum.Flank);
+			bool toolOriginalOnTheSide = (technologyData.GrindingWheelEdge != GrindingWheelEdgeEnum.Center);
 
 			List<INumericalControlCurve> ncAddedCurves = new List<INumericalControlCurve>();
 			List<ICurve> trackAddedCurves = new List<ICurve>();
@@ -83,7 +84,7 @@ namespace Nortabex.ProgramGeneration.Loop
 				if (Math.Abs(yShift) > 1e-6 || Math.Abs(xShift) > 1e-6)
 				{
 					var insertPoint = new Point(start.X + yShift, start.Y + xShift, 0);
-					programCurveData.NumericalControlCurves.Insert(0, PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.G01, PropertyCurveFactory.CreateContourCurve(programCurveData.NumericalControlCurves.First().Feed, new Line(insertPoint, start))));
+					programCurveData.NumericalControlCurves.Insert(0, PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Profile, PropertyCurveFactory.CreateContourCurve(programCurveData.NumericalControlCurves.First().Feed, new Line(insertPoint, start))));
 					// This lead-in has no matching TCP track curve, so it is mapped to -1.
 					programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Insert(0, -1);
 				}
@@ -99,7 +100,7 @@ namespace Nortabex.ProgramGeneration.Loop
 
 				if (!point3.IsEqual(safePoint, 1e-10))
 				{
-					ncAddedCurves.Add (PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.RapidTraverse, PropertyCurveFactory.CreateContourCurve(new Line(safePoint, point3))));
+					ncAddedCurves.Add (PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.G0, PropertyCurveFactory.CreateContourCurve(new Line(safePoint, point3))));
 					trackAddedCurves.Add (new Line(safePoint.Translate(offset), point3.Translate(offset)));
 				}
 
@@ -107,7 +108,7 @@ namespace Nortabex.ProgramGeneration.Loop
 
 				if (!point1.IsEqual(point3, 1e-10))
 				{
-					ncAddedCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.RapidTraverse, PropertyCurveFactory.CreateContourCurve(new Line(point3, point1))));
+					ncAddedCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.G0, PropertyCurveFactory.CreateContourCurve(new Line(point3, point1))));
 					trackAddedCurves.Add(new Line(point3.Translate(offset), point1.Translate(offset)));	
 				}
 
@@ -115,7 +116,7 @@ namespace Nortabex.ProgramGeneration.Loop
 
 				if (!point1.IsEqual(point3, 1e-10))
 				{
-					ncAddedCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.RapidTraverse, PropertyCurveFactory.CreateContourCurve(new Line(point1, point3))));
+					ncAddedCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.G0, PropertyCurveFactory.CreateContourCurve(new Line(point1, point3))));
 					trackAddedCurves.Add(new Line(point1.Translate(offset), point3.Translate(offset)));
 				}
 			}
@@ -127,7 +128,7 @@ namespace Nortabex.ProgramGeneration.Loop
 			IPoint point2 = new Point(start.X + yShift, start.Y + technologyData.SafetyPrePosition, 0);
 			if (!point2.IsEqual(point3, 1e-10))
 			{
-				ncAddedCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.RapidTraverse, PropertyCurveFactory.CreateContourCurve(new Line(point3, point2))));
+				ncAddedCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.G0, PropertyCurveFactory.CreateContourCurve(new Line(point3, point2))));
 				trackAddedCurves.Add(new Line(point3.Translate(offset), point2.Translate(offset)));
 			}
 
@@ -135,7 +136,7 @@ namespace Nortabex.ProgramGeneration.Loop
 
 			if (!point3.IsEqual(point2, 1e-10))
 			{
-				ncAddedCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.FeedMovement, PropertyCurveFactory.CreateContourCurve(technologyData.Feed, new Line(point2, point3))));
+				ncAddedCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Profile, PropertyCurveFactory.CreateContourCurve(technologyData.Feed, new Line(point2, point3))));
 				trackAddedCurves.Add(new Line(point2.Translate(offset), point3.Translate(offset)));
 			}
 
@@ -161,7 +162,7 @@ namespace Nortabex.ProgramGeneration.Loop
 				point2 = programCurveData.NumericalControlCurves.Last().StartPoint;
 				point2 = new Point(end.X, point2.Y, 0);
 				var projectedPoint = new Point(point2);
-				programCurveData.NumericalControlCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.RapidTraverseWithoutCompensation, PropertyCurveFactory.CreateContourCurve(technologyData.Feed, new Line(end, point2))));
+				programCurveData.NumericalControlCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.G0, PropertyCurveFactory.CreateContourCurve(technologyData.Feed, new Line(end, point2))));
 
 				projectedPoint = new Point(programCurveData.TcpTrack.Last().EndPoint.X, projectedPoint.Y, 0);
 				programCurveData.TcpTrack.Add(PropertyCurveFactory.CreateContourCurve(new Line(programCurveData.TcpTrack.Last().EndPoint, projectedPoint.Translate(offset))));
@@ -176,7 +177,7 @@ namespace Nortabex.ProgramGeneration.Loop
 			point2 = (technologyData.FromLeftToRight != technologyData.StartPositionOnLeftSide) ? safePoint : new Point(end.X, technologyData.SafetyPosition, 0);
 			if (!point2.IsEqual(end, 1e-10))
 			{
-				programCurveData.NumericalControlCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.BackoffBeforeGoingToSafeArea, PropertyCurveFactory.CreateContourCurve(new Line(end, point2))));
+				programCurveData.NumericalControlCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.LiftUp, PropertyCurveFactory.CreateContourCurve(new Line(end, point2))));
 				programCurveData.TcpTrack.Add(PropertyCurveFactory.CreateContourCurve(new Line(programCurveData.TcpTrack.Last().EndPoint, point2.Translate(offset))));
 				programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Add(programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Last() + 1);	
 			}
@@ -186,11 +187,11 @@ namespace Nortabex.ProgramGeneration.Loop
 			if (!point2.IsEqual(safePoint, 1e-10))
 			{
 				var point1 = new Point(0, technologyData.SafetyPosition, 0);
-				programCurveData.NumericalControlCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.RapidTraverse, PropertyCurveFactory.CreateContourCurve(new Line(point2, point1))));
+				programCurveData.NumericalControlCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.G0, PropertyCurveFactory.CreateContourCurve(new Line(point2, point1))));
 				programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Add(programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Last() + 1);
 				programCurveData.TcpTrack.Add(PropertyCurveFactory.CreateContourCurve(new Line(point2.Translate(offset), point1.Translate(offset))));
 
-				programCurveData.NumericalControlCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.RapidTraverse, PropertyCurveFactory.CreateContourCurve(new Line(point1, safePoint))));
+				programCurveData.NumericalControlCurves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.G0, PropertyCurveFactory.CreateContourCurve(new Line(point1, safePoint))));
 				programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Add(programCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Last() + 1);
 				programCurveData.TcpTrack.Add(PropertyCurveFactory.CreateContourCurve(new Line(point1.Translate(offset), safePoint.Translate(offset))));	
 			}

@@ -3,7 +3,6 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.SpecialProgramValue;
 using Nortabex.Geometry.Core.Enumeration;
-using Nortabex.Geometry.Core.Helper;
 
 namespace Nortabex.ProgramGeneration.Loop
 {

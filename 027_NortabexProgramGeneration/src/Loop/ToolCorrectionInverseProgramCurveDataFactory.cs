@@ -1,8 +1,6 @@
 using System;
 
 using Nortabex.BLACKCAMSolution.Common.Programs;
-using Nortabex.BLACKCAMSolution.Common.Programs.Operations.OperationsSetup;
-using Nortabex.BLACKCAMSolution.Common.Tools;
 
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
@@ -10,7 +8,6 @@ using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Enumeration;
 using Nortabex.Geometry.Common;
 
-using Nortabex.ProgramGeneration.Common.ProgramGenerationSettings;
 using Nortabex.ProgramGeneration.ProfileWheel;
 
 namespace Nortabex.ProgramGeneration.Loop
@@ -35,7 +32,7 @@ namespace Nortabex.ProgramGeneration.Loop
 			var spc = new Point(firstTcpPoint.X + (toolOriginLeft ? -1 : 1) * CuttingRadius, firstTcpPoint.Y + CuttingRadius, 0);
 			// The feed is NaN and the curve is marked IgnoreNcPoint, so only its special start
 			// point carries the programmed position.
-			var ncCurve = PropertyCurveFactory.CreateNumericalControlCurve(NcCurveType.IgnoreNcPoint, new ContourLine(-1, double.NaN, new Line(spc, firstNcPoint)));
+			var ncCurve = PropertyCurveFactory.CreateNumericalControlCurve(NcCurveType.RadiusCorrection, new ContourLine(-1, double.NaN, new Line(spc, firstNcPoint)));
 			ncCurve.SpecialStartPoint = CreateSpecialProgramPoint(firstNcPoint, firstTcpPoint, toolOriginLeft);
 			// There is no TCP curve for this move, so its mapping index is -1.
 			return new InverseProgramCurveData { NumericalControlCurves = { ncCurve }, NcCurveCorrespondingTcpTrackCurveIndex = { -1 } };
@@ -44,7 +41,7 @@ namespace Nortabex.ProgramGeneration.Loop
 		public InverseProgramCurveData RemoveToolCorrection(IPoint lastNcPoint, IPoint lastTcpPoint, bool toolOriginLeft)
 		{
 			var epc = new Point(lastTcpPoint.X + (toolOriginLeft ? -1 : 1) * CuttingRadius, lastTcpPoint.Y + CuttingRadius, 0);
-			var ncCurve = PropertyCurveFactory.CreateNumericalControlCurve(NcCurveType.IgnoreNcPoint, new ContourLine(-1, double.NaN, new Line(lastNcPoint, epc)));
+			var ncCurve = PropertyCurveFactory.CreateNumericalControlCurve(NcCurveType.RadiusCorrection, new ContourLine(-1, double.NaN, new Line(lastNcPoint, epc)));
 			ncCurve.SpecialEndPoint = CreateSpecialProgramPoint(lastNcPoint, lastTcpPoint, toolOriginLeft);
 			return new InverseProgramCurveData { NumericalControlCurves = { ncCurve }, NcCurveCorrespondingTcpTrackCurveIndex = { -1 } };
 		}

@@ -75,7 +75,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
 
             // The direction is reversed when right-handed rotation and behind-center are either
             // both true or both false.
-            if ((technology.RotationDirection == Direction.RightHanded) == technology.BehindCenter)
+            if ((technology.RotationDirection == Direction.ClockWise) == technology.BehindCenter)
             {
                 ncCurves = ncCurves.ReverseDirection().ToList();
             }

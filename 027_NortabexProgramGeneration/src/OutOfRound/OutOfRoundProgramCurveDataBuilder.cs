@@ -83,18 +83,18 @@ namespace Nortabex.ProgramGeneration.OutOfRound
             var curves = new List<ICurve>(profile);
             // External grinding runs the contour in the negative direction and internal grinding
             // in the positive one. The checks below assume this orientation.
-            curves = curves.SetDirection(this.TechnologyData.ExternalGrinding ? Direction.NegativeDirection : Direction.PositiveDirection);
+            curves = curves.SetDirection(this.TechnologyData.ExternalGrinding ? Direction.ClockWise : Direction.CounterClockWise);
 
             if (!this.CheckIfRotationCenterIsInsideContour(curves))
             {
-                throw new ProgramGenerationException(ProgramGenerationError.RotationCenterIsOutsideTheContour);
+                throw new ProgramGenerationException(ProgramGenerationError.RotationCenterOutsideOfContour);
             }
 
             // The inner corner check runs on the caller's profile rather than on the redirected
             // copy.
             if (this.HasInnerCorner(profile))
             {
-                throw new ProgramGenerationException(ProgramGenerationError.ProfileHasInnerCorner);
+                throw new ProgramGenerationException(ProgramGenerationError.InnerCorners);
             }
 
             // This is checked last, so a contour with the rotation center outside it or with an
@@ -133,7 +133,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
         /// <returns>The valid exception.</returns>
         protected virtual Exception GetNotTangentialError()
         {
-            return new ProgramGenerationException(ProgramGenerationError.NoNeighbourCurvesAtStartPosition);
+            return new ProgramGenerationException(ProgramGenerationError.NoStartPointFound);
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
 
             // Individual feeds are kept only for Heidenhain controls without constant TCP feed.
             // All other combinations lose them.
-            if (!ControlUnitTypeExtensions.IsHeidenhain(this.TechnologyData.ControlUnitType) || this.TechnologyData.ConstantFeedType == ConstFeed.Tcp)
+            if (!ControlUnitTypeExtensions.IsHeidenhain(this.TechnologyData.ControlUnitType) || this.TechnologyData.ConstantFeedType == ConstFeed.TrackFeed)
             {
                 profileCurves = new InputCurves(RemoveFeedFromCurves(profileCurves.Curves));
             }
@@ -204,7 +204,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
 
             // A default feed is filled in only for constant NC feed without a real tool offset.
             // Otherwise the feeds stay as they are, which may be NaN.
-            if (!this.TechnologyData.IsToolOffset && this.TechnologyData.ConstantFeedType == ConstFeed.Nc)
+            if (!this.TechnologyData.IsToolOffset && this.TechnologyData.ConstantFeedType == ConstFeed.SpeedOfContactPoint)
             {
                 contourCurves = SetInitialFeedToContourCurves(contourCurves, this.TechnologyData.RotationsPerMinute);
             }

@@ -8,8 +8,6 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Tools;
-using Nortabex.Geometry.Primitives;
-using Nortabex.Geometry.Tools.ContactPoints;
 using Nortabex.Geometry.Tools.Offset;
 using Nortabex.ProgramGeneration.Common.Data;
 using Nortabex.ProgramGeneration.Common.Exceptions;
@@ -42,7 +40,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
                     profile.ToList(),
                     this.TechnologyData.WheelDiameter))
             {
-                throw new ProgramGenerationException(ProgramGenerationError.FanucProfileTooBig);
+                throw new ProgramGenerationException(ProgramGenerationError.ConfigurationNotSupported);
             }
 
             return base.PreArrangeProfile(profile);
@@ -66,7 +64,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
             // This check comes after arranging, so it also catches curves dropped while arranging.
             if (arrangedCurves.Count == 0)
             {
-                throw new ProgramGenerationException(ProgramGenerationError.CurvesErrorMinOne);
+                throw new ProgramGenerationException(ProgramGenerationError.NoElements);
             }
 
             return this.GenerateProgramCurveDataToolOffsetByControl(arrangedCurves.OfType<IContourCurve>().ToList(), this.TechnologyData);

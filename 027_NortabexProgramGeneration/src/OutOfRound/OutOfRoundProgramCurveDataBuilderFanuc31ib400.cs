@@ -9,7 +9,6 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
-using Nortabex.Geometry.Tools.Intersections;
 using Nortabex.ProgramGeneration.Data;
 using Nortabex.ProgramGeneration.Tools;
 
@@ -38,7 +37,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
 
             outData.NcTrack = ProgramGenerationTools.CreateINumericalControlCurves(
                 splinesConverted.OfType<IContourCurve>().ToList(),
-                NcCurveType.SetPath);
+                NcCurveType.Profile);
 
             // The offset equals the wheel radius, half of WheelDiameter; the TCP track is the
             // wheel center path.
@@ -60,8 +59,8 @@ namespace Nortabex.ProgramGeneration.OutOfRound
             // Direction is flipped for external grinding with right-handed rotation and for
             // internal grinding with left-handed rotation, so both NC and TCP tracks follow the
             // rotation.
-            if ((technologyData.ExternalGrinding && technologyData.RotationDirection == Direction.RightHanded) ||
-                (!technologyData.ExternalGrinding && technologyData.RotationDirection == Direction.LeftHanded))
+            if ((technologyData.ExternalGrinding && technologyData.RotationDirection == Direction.ClockWise) ||
+                (!technologyData.ExternalGrinding && technologyData.RotationDirection == Direction.CounterClockWise))
             {
                 outData = outData.ChangeDirection();
             }

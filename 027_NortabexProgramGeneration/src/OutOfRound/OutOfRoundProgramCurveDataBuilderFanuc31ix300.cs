@@ -31,7 +31,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
         {
             // Forces a counter-clockwise profile so the offset side and the track direction below
             // stay consistent whatever order the input curves came in.
-            profile = profile.SetDirection(Direction.CounterClockwise);
+            profile = profile.SetDirection(Direction.CounterClockWise);
             var result = new ProgramCurveData(null, null, null, null);
             var profileSpline = ConverterSplines.ConvertBSplines(profile.OfType<ICurve>().ToList());
             // The stored profile keeps the unrotated orientation; only the tracks are turned for
@@ -44,10 +44,10 @@ namespace Nortabex.ProgramGeneration.OutOfRound
                 profileSpline = profileSpline.Select(c => c.Rotate(new SimpleAxis(new Vector(0, 0, 1)), System.Math.PI)).ToList();
             }
             result.NcTrack = ProgramGenerationTools.CreateINumericalControlCurves(
-                profileSpline.OfType<IContourCurve>().ToList(), NcCurveType.Circle);
+                profileSpline.OfType<IContourCurve>().ToList(), NcCurveType.Profile);
             // Offset by the wheel radius, e.g. a 400 wheel gives 200; the direction flips for
             // internal grinding so the offset lands on the inside of the bore.
-            ToolOffset toolOffset = new ToolOffset(profileSpline.SetDirection(technologyData.ExternalGrinding ? Direction.CounterClockwise : Direction.Clockwise), technologyData.WheelDiameter / 2, 0, new OffsetCurveFactory(new Nortabex.Geometry.Core.Classes.NormalOffsetFeedScaling()));
+            ToolOffset toolOffset = new ToolOffset(profileSpline.SetDirection(technologyData.ExternalGrinding ? Direction.CounterClockWise : Direction.ClockWise), technologyData.WheelDiameter / 2, 0, new OffsetCurveFactory(new Nortabex.Geometry.Core.Classes.NormalOffsetFeedScaling()));
             var tcpcurves = toolOffset.GetToolOffsetCurves();
             IPoint startpoint = tcpcurves.GetCurrentStartDerivative(true).Point;
             // Reorders the wheel-centre curves to begin at the offset start point and returns the
@@ -57,7 +57,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
             // Internal grinding traversed the profile clockwise for the offset, so the list is
             // reversed to run in the same sense as the NC track.
             result.TcpTrack = Nortabex.Geometry.Core.Classes.PropertyCurves.PropertyCurveFactory.CreateTcpTrackCurves(technologyData.ExternalGrinding ? sortedTcpTrack : sortedTcpTrack.ReverseList(), sortedTrack.Item2);
-            if (technologyData.RotationDirection == Direction.CounterClockwise)
+            if (technologyData.RotationDirection == Direction.CounterClockWise)
             {
                 result.TcpTrack = result.TcpTrack.ChangeDirectionWithoutCorrespondingIndex();
             }

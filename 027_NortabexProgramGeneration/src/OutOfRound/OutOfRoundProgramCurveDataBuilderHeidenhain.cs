@@ -33,7 +33,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound {
             // For internal grinding, a smallest polar radius equal to the wheel radius means
             // rotation and wheel pivot bear on the same point.
             if (!TechnologyData.ExternalGrinding && OutOfRoundProgramGenerationTools.CheckIfRSSEqualsRWSmin(profile.ToList(), TechnologyData.WheelDiameter)) {
-                throw new ProgramGenerationException(ProgramGenerationError.RotationAndWheelpivotBearingOnSamePoint);
+                throw new ProgramGenerationException(ProgramGenerationError.ConfigurationNotSupported);
             }
             return base.PreArrangeProfile(profile);
         }
@@ -52,7 +52,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound {
 
         protected override Exception GetNotTangentialError()
         {
-            return new ProgramGenerationException(ProgramGenerationError.WrongStartDirectionNotTangential);
+            return new ProgramGenerationException(ProgramGenerationError.NotTangential);
         }
 
         protected override IProgramCurveData SetNcAndTrackFeeds(IProgramCurveData programCurveData) {
@@ -69,7 +69,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound {
             profile = SortToRightStartPointTools.SortToRightStartPoint(profile, startDerivative.Point);
 
             if (profile.Count == 0) {
-                throw new ProgramGenerationException(ProgramGenerationError.NoInputContourGiven);
+                throw new ProgramGenerationException(ProgramGenerationError.NoElements);
             }
 
             // MustIgnoreInnerCorners is only set by HasInnerCorner, so that check has to run
@@ -117,7 +117,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound {
             programCurveData.TcpTrack = PropertyCurveFactory.CreateTcpTrackCurves(startPoint.Item1.OfType<IContourCurve>().ToList(), startPoint.Item2);
 
             // Reversed for clockwise external or counter-clockwise internal grinding.
-            if (technologyData.ExternalGrinding && technologyData.RotationDirection == Direction.Cw || !technologyData.ExternalGrinding && technologyData.RotationDirection == Direction.Ccw) {
+            if (technologyData.ExternalGrinding && technologyData.RotationDirection == Direction.ClockWise || !technologyData.ExternalGrinding && technologyData.RotationDirection == Direction.CounterClockWise) {
                 programCurveData = programCurveData.ChangeDirection();
             }
             // Profile is reset to the unconverted input after the direction change.

@@ -2,6 +2,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
 {
     #region Using Directives
 
+    using Nortabex.ProgramGeneration.Common.Exceptions;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -70,7 +71,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
             // empty data.
             if (curves.Count == 0)
             {
-                throw new ProgramGenerationException(ProgramGenerationError.ToolOffsetCurvesSetIsEmpty);
+                throw new ProgramGenerationException(ProgramGenerationError.UnknownError);
             }
 
             var correspondingIndex = toolOffset.CorrespondingIndex;
@@ -86,7 +87,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
 
             if (curves.Count == 0)
             {
-                throw new ProgramGenerationException(ProgramGenerationError.ToolOffsetCurvesSetIsEmpty);
+                throw new ProgramGenerationException(ProgramGenerationError.UnknownError);
             }
 
             (curves, correspondingIndex) = ConverterSplines.ConvertBSplinesWithCorrespondingIndex(curves, correspondingIndex);
@@ -111,7 +112,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
 
             if (sortedCurves.Count == 0)
             {
-                throw new ProgramGenerationException(ProgramGenerationError.SortToStartPointFailed);
+                throw new ProgramGenerationException(ProgramGenerationError.SortingContourFailed);
             }
             programCurveData = GenerateProgramCurveDataToolOffsetByBLACKCAMSolution(sortedCurves.OfType<IContourCurve>().ToList(), sortedCorrespondingIndex);
             // Profile holds the unchanged input curves, while the tracks hold the offset path.
@@ -148,7 +149,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
         /// <returns>The valid exception.</returns>
         protected override Exception GetNotTangentialError()
         {
-            return new ProgramGenerationException(ProgramGenerationError.NoNeighbourCurvesAtStartPosition);
+            return new ProgramGenerationException(ProgramGenerationError.NoStartPointFound);
         }
 
         /// <summary>
@@ -161,7 +162,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
         {
             // The NC track and the TCP track are both built from the same sorted offset curves.
             // The TCP track also carries the corresponding index.
-            var ncTrack = ProgramGenerationTools.CreateINumericalControlCurves(profile, NcCurveType.TcpTrack);
+            var ncTrack = ProgramGenerationTools.CreateINumericalControlCurves(profile, NcCurveType.Profile);
             var tcpTrack = PropertyCurveFactory.CreateTcpTrackCurves(profile, correspondingIndex);
 
             return new ProgramCurveData

@@ -37,7 +37,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
             var feedTrack = (int)(data.RotationsPerMinute * lengthTcpTrack);
             switch (data.ConstantFeedType)
             {
-                case ConstFeed.TurningAngle:
+                case ConstFeed.RPM:
                 {
                     if (data.ControlUnitType == ControlUnitType.SINUMERIK)
                     {
@@ -49,7 +49,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
                     programCurveData.TcpTrack.ForEach(x => x.Feed = feedTrack);
                     break;
                 }
-                case ConstFeed.Contour:
+                case ConstFeed.SpeedOfContactPoint:
                 {
                     // TcpTrack
                     for (int i = 0; i < programCurveData.TcpTrack.Count; i++)
@@ -80,7 +80,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
                     }
                     break;
                 }
-                case ConstFeed.Tangential:
+                case ConstFeed.TrackFeed:
                 {
                     // NcTrack
                     for (int i = 0; i < programCurveData.NcTrack.Count; i++)

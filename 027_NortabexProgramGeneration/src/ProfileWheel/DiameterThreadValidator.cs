@@ -9,7 +9,6 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Extensions.Extrema;
 using Nortabex.Geometry.Core.Tools;
-using Nortabex.Geometry.Core.Tools.Analyze;
 using Nortabex.Geometry.Tools.Thread;
 using static Nortabex.Geometry.Core.Data.ExtremumSelectorStore;
 

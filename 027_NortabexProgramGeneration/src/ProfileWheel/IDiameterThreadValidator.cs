@@ -10,7 +10,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
     public interface IDiameterThreadValidator
     {
         bool IsDiameterValid(
-            (List<ICurve> curves, DressingDirection direction) curvesAndDirection,
+            (List<ICurve> Curves, DressingDirection DressingDirection) curvesAndDirection,
             IThreadWheelPanelItemCollection threadWheelItems);
     }
 }

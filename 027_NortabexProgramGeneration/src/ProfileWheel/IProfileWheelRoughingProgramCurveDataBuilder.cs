@@ -1,5 +1,7 @@
 namespace Nortabex.ProgramGeneration.ProfileWheel
 {
+    using Nortabex.ProgramGeneration.Common.Exceptions;
+using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
     using System.Collections.Generic;
     using BLACKCAMSolution.Common;
     using BLACKCAMSolution.Common.Enums;

@@ -25,7 +25,7 @@ public class InverseProgramCurveData
     /// </summary>
     public InverseProgramCurveData(List<IContourCurve> trackCurves)
     {
-        this.NumericalControlCurves = ProgramGenerationTools.CreateINumericalControlCurves(trackCurves, NcCurveType.LinearPathInTable);
+        this.NumericalControlCurves = ProgramGenerationTools.CreateINumericalControlCurves(trackCurves, NcCurveType.Profile);
         this.TcpTrack = trackCurves;
         this.NcCurveCorrespondingTcpTrackCurveIndex = trackCurves.Select((c, i) => i).ToList();
     }
@@ -48,7 +48,7 @@ public class InverseProgramCurveData
     {
         this.NumericalControlCurves = this.NumericalControlCurves.ChangeDirection();
         this.TcpTrack = this.TcpTrack.ReverseList();
-        this.NcCurveCorrespondingTcpTrackCurveIndex = this.NcCurveCorrespondingTcpTrackCurveIndex.ChangeDirection();
+        this.NcCurveCorrespondingTcpTrackCurveIndex = CorrespondingIndexTools.ChangeDirection(this.NcCurveCorrespondingTcpTrackCurveIndex);
     }
 
     public void Add(InverseProgramCurveData inverseProgramCurveData)
@@ -58,8 +58,8 @@ public class InverseProgramCurveData
 
         // The appended indices are shifted past this instance's highest index so they point into
         // the appended part of TcpTrack.
-        var indexMax = this.NcCurveCorrespondingTcpTrackCurveIndex.HighestCorrespondingIndex();
-        this.NcCurveCorrespondingTcpTrackCurveIndex.AddRange(inverseProgramCurveData.NcCurveCorrespondingTcpTrackCurveIndex.Shift(indexMax));
+        var indexMax = CorrespondingIndexTools.HighestCorrespondingIndex(this.NcCurveCorrespondingTcpTrackCurveIndex);
+        this.NcCurveCorrespondingTcpTrackCurveIndex.AddRange(CorrespondingIndexTools.Shift(inverseProgramCurveData.NcCurveCorrespondingTcpTrackCurveIndex, indexMax));
     }
 
     public void InsertAtStart(InverseProgramCurveData inverseProgramCurveData)
@@ -69,8 +69,8 @@ public class InverseProgramCurveData
 
         // The existing indices are shifted past the inserted data's highest index, because its
         // track curves now come first.
-        var indexMax = inverseProgramCurveData.NcCurveCorrespondingTcpTrackCurveIndex.HighestCorrespondingIndex();
-        this.NcCurveCorrespondingTcpTrackCurveIndex = this.NcCurveCorrespondingTcpTrackCurveIndex.Shift(indexMax);
+        var indexMax = CorrespondingIndexTools.HighestCorrespondingIndex(inverseProgramCurveData.NcCurveCorrespondingTcpTrackCurveIndex);
+        this.NcCurveCorrespondingTcpTrackCurveIndex = CorrespondingIndexTools.Shift(this.NcCurveCorrespondingTcpTrackCurveIndex, indexMax);
         this.NcCurveCorrespondingTcpTrackCurveIndex.InsertRange(0, inverseProgramCurveData.NcCurveCorrespondingTcpTrackCurveIndex);
     }
 }

@@ -25,7 +25,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         /// The Z axis is carried in the point's X coordinate. A move of less than 1e-8 returns
         /// empty data with no curves.
         /// </summary>
-        public InverseProgramCurveData ZTravelTo(IPoint fromNcPoint, double toZ, NcCurveType type = NcCurveType.Positioning)
+        public InverseProgramCurveData ZTravelTo(IPoint fromNcPoint, double toZ, NcCurveType type = NcCurveType.G0)
         {
             var result = new InverseProgramCurveData();
             if (System.Math.Abs(fromNcPoint.X - toZ) < 1e-8)
@@ -44,7 +44,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         /// <summary>
         /// The X axis is carried in the point's Y coordinate, so only Y changes along this line.
         /// </summary>
-        public InverseProgramCurveData XTravelTo(IPoint fromNcPoint, double toX, NcCurveType type = NcCurveType.Positioning)
+        public InverseProgramCurveData XTravelTo(IPoint fromNcPoint, double toX, NcCurveType type = NcCurveType.G0)
         {
             var result = new InverseProgramCurveData();
             if (System.Math.Abs(fromNcPoint.Y - toX) < 1e-8)
@@ -59,7 +59,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             return result;
         }
 
-        public InverseProgramCurveData XThenZTravelTo(IPoint fromNcPoint, IPoint toNcPoint, NcCurveType type = NcCurveType.Positioning)
+        public InverseProgramCurveData XThenZTravelTo(IPoint fromNcPoint, IPoint toNcPoint, NcCurveType type = NcCurveType.G0)
         {
             var result = XTravelTo(fromNcPoint, toNcPoint.Y, type);
             // When the first move was skipped as too short, the second move starts from the
@@ -69,7 +69,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             return result;
         }
 
-        public InverseProgramCurveData ZThenXTravelTo(IPoint fromNcPoint, IPoint toNcPoint, NcCurveType type = NcCurveType.Positioning)
+        public InverseProgramCurveData ZThenXTravelTo(IPoint fromNcPoint, IPoint toNcPoint, NcCurveType type = NcCurveType.G0)
         {
             var result = ZTravelTo(fromNcPoint, toNcPoint.X, type);
             IPoint curveStartPoint = result.NumericalControlCurves.Count > 0 ? result.NumericalControlCurves.Last().EndPoint : fromNcPoint;

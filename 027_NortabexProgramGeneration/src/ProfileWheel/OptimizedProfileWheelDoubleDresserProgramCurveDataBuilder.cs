@@ -33,7 +33,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         protected override ProgramCurveData CreatePrimaryProgramDataBuilder(IInputCurves profileCurves)
         {
 
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Normal)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
                 // The single dresser builder runs with only the primary tool and standard offset.
                 // The optimized track factory supplies the tracks from the primary part of the
@@ -43,7 +43,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                         TechnologyData.FromLeftToRight, TechnologyData.ProfileOriginOnLeftSide,
                         TechnologyData.GrindingWheelWidth, new SingleDresser(TechnologyData.ToolContainer.PrimaryTool),
                         TechnologyData.IsRelativeProgram, TechnologyData.ProgramName, TechnologyData.GrindingWheel,
-                        OffsetTechnology.Standard, TechnologyData.ConverterSplines),
+                        OffsetTechnology.CalculatedInBlackCam, TechnologyData.ConverterSplines),
                     new OptimizedDoubleDresserTrackFactory(ProfilingTag.Primary, OptimizedDoubleDresserProfile, TechnologyData), ToolArcsDeleter, ProgramStatus);
                 // Curves come from the already optimized primary profile, not from profileCurves,
                 // which is ignored here. The raw profile check is skipped for that reason. ToList
@@ -51,12 +51,12 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 return newBuilder.BuildProgramCurveDataWithoutRawProfileCheck(OptimizedDoubleDresserProfile.PrimaryProfile.ToList(), true);
             }
 
-            // In the reverse direction the wheel is copied with DressingDirection.Normal and the
+            // In the reverse direction the wheel is copied with DressingDirection.Upwards and the
             // primary tool is mirrored at the X axis, so the normal-direction builder below can
             // generate the curves unchanged. Both changes belong together; mirroring the tool
             // without switching the wheel, or the reverse, mixes the two directions.
             var dd = TechnologyData.GrindingWheel;
-            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Normal,
+            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Upwards,
                 dd.GrindingWheelType);
 
             var mirroredPrimaryTool = new SingleDresser(TechnologyData.ToolContainer.PrimaryTool.MirrorToolAtXAxis());
@@ -64,7 +64,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 TechnologyData.OvertravelRight, TechnologyData.SafetyPosition, TechnologyData.Feed,
                 TechnologyData.FromLeftToRight, TechnologyData.ProfileOriginOnLeftSide,
                 TechnologyData.GrindingWheelWidth, mirroredPrimaryTool, TechnologyData.IsRelativeProgram,
-                TechnologyData.ProgramName, reversedGrindingWheel, OffsetTechnology.Standard,
+                TechnologyData.ProgramName, reversedGrindingWheel, OffsetTechnology.CalculatedInBlackCam,
                 TechnologyData.ConverterSplines);
             var doubleDresser = TechnologyData.ToolContainer;
             // The track factory gets double dresser data that carries the full tool container but
@@ -86,7 +86,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         /// </summary>
         protected override ProgramCurveData CreateSecondaryProgramDataBuilder(IInputCurves profileCurves)
         {
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Normal)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
                 // The secondary tool works from the opposite side, so FromLeftToRight and
                 // ProfileOriginOnLeftSide are both inverted with respect to the primary tool.
@@ -95,12 +95,12 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                         !TechnologyData.ProfileOriginOnLeftSide, TechnologyData.GrindingWheelWidth,
                         new SingleDresser(TechnologyData.ToolContainer.SecondaryTool),
                         TechnologyData.IsRelativeProgram, TechnologyData.ProgramName, TechnologyData.GrindingWheel,
-                        OffsetTechnology.Standard, TechnologyData.ConverterSplines),
+                        OffsetTechnology.CalculatedInBlackCam, TechnologyData.ConverterSplines),
                     new OptimizedDoubleDresserTrackFactory(ProfilingTag.Secondary, OptimizedDoubleDresserProfile, TechnologyData), ToolArcsDeleter, ProgramStatus);
                 return newBuilder.BuildProgramCurveDataWithoutRawProfileCheck(OptimizedDoubleDresserProfile.SecondaryProfile.ToList(), true);
             }
             var dd = TechnologyData.GrindingWheel;
-            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Normal, dd.GrindingWheelType);
+            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Upwards, dd.GrindingWheelType);
             // The secondary tool is mirrored the same way as the primary one, while its travel
             // direction and profile origin stay inverted as in the normal branch.
             var secondaryTool = TechnologyData.ToolContainer.SecondaryTool.MirrorToolAtXAxis();
@@ -110,7 +110,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                   TechnologyData.OvertravelRight, TechnologyData.SafetyPosition, TechnologyData.Feed, !TechnologyData.FromLeftToRight,
                   !TechnologyData.ProfileOriginOnLeftSide, TechnologyData.GrindingWheelWidth,
                   mirroredSecondaryTool,
-                  TechnologyData.IsRelativeProgram, TechnologyData.ProgramName, reversedGrindingWheel, OffsetTechnology.Standard, TechnologyData.ConverterSplines
+                  TechnologyData.IsRelativeProgram, TechnologyData.ProgramName, reversedGrindingWheel, OffsetTechnology.CalculatedInBlackCam, TechnologyData.ConverterSplines
                   );
             var separatedDoubleDresser = TechnologyData.ToolContainer;
             // Here FromLeftToRight and ProfileOriginOnLeftSide are passed without inversion. Only

@@ -77,7 +77,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
             // For M03 the sub-programs were computed in the mirrored M04 frame, so the joined
             // result is mirrored back at the X axis here.
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.M03)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards)
             {
                 result.MirrorAtXAxis();
             }
@@ -122,7 +122,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         {
             // M04 is the frame the single-tool builder works in directly, so the profile and tool
             // are used unmirrored.
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.M04)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
                 var singleDresser = new ProfileWheelProgramCurveDataBuilder(
                                           new ProfileWheelContourParallelTechnologyData(
@@ -137,7 +137,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                                                  TechnologyData.IsRelativeProgram,
                                                  TechnologyData.ProgramName,
                                                  TechnologyData.GrindingWheel,
-                                                 OffsetTechnology.None,
+                                                 OffsetTechnology.CalculatedInBlackCam,
                                                  TechnologyData.ConverterSplines),
                                           new ProfilingWithToolOnRightSideOfProfile(new StartEndVerifierWithoutCheck(), new RemoveStartEndCorner()),
                                           ToolArcsDeleter,
@@ -150,7 +150,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             var grindingWheelContainer = TechnologyData.GrindingWheel;
             var relativeGrindingWheelContainer = new GrindingWheelContainer(
                                                        grindingWheelContainer.GrindingWheel,
-                                                       DressingDirection.M04,
+                                                       DressingDirection.Upwards,
                                                        grindingWheelContainer.GrindingWheelType);
 
             var profileCurvesMirrored = new InputCurves(
@@ -170,7 +170,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                                                       TechnologyData.IsRelativeProgram,
                                                       TechnologyData.ProgramName,
                                                       relativeGrindingWheelContainer,
-                                                      OffsetTechnology.None,
+                                                      OffsetTechnology.CalculatedInBlackCam,
                                                       TechnologyData.ConverterSplines),
                                               new ProfilingWithToolOnRightSideOfProfile(new StartEndVerifierWithoutCheck(), new RemoveStartEndCorner()),
                                               ToolArcsDeleter,
@@ -181,7 +181,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         [NotNull]
         protected virtual ProgramCurveData CreatePrimaryProgramDataBuilder([NotNull] IInputCurves profileCurves)
         {
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.M04)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
                 var singleDresser = new ProfileWheelProgramCurveDataBuilder(
                                           new ProfileWheelContourParallelTechnologyData(
@@ -196,7 +196,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                                                  TechnologyData.IsRelativeProgram,
                                                  TechnologyData.ProgramName,
                                                  TechnologyData.GrindingWheel,
-                                                 OffsetTechnology.None,
+                                                 OffsetTechnology.CalculatedInBlackCam,
                                                  TechnologyData.ConverterSplines),
                                           new ProfilingWithToolOnRightSideOfProfile(new StartEndVerifierWithoutCheck(), new RemoveStartEndCorner()),
                                           ToolArcsDeleter,
@@ -207,7 +207,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             var grindingWheelContainer = TechnologyData.GrindingWheel;
             var relativeGrindingWheelContainer = new GrindingWheelContainer(
                                                        grindingWheelContainer.GrindingWheel,
-                                                       DressingDirection.M04,
+                                                       DressingDirection.Upwards,
                                                        grindingWheelContainer.GrindingWheelType);
 
             var profileCurvesMirrored = new InputCurves(
@@ -226,7 +226,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                                                       TechnologyData.IsRelativeProgram,
                                                       TechnologyData.ProgramName,
                                                       relativeGrindingWheelContainer,
-                                                      OffsetTechnology.None,
+                                                      OffsetTechnology.CalculatedInBlackCam,
                                                       ConverterSplines),
                                               new ProfilingWithToolOnRightSideOfProfile(new StartEndVerifierWithoutCheck(), new RemoveStartEndCorner()),
                                               ToolArcsDeleter,

@@ -26,6 +26,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             IProfilingBase profilingBase,
             IToolArcsDeleter toolArcsDeleter,
             IProgramStatus programStatus)
+            : base(technologyData.ConverterSplines)
         {
             this.TechnologyData = technologyData;
             this.ProfilingBase = profilingBase;
@@ -104,7 +105,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
             if (trackCurves.Count == 0)
             {
-                throw new ProgramGenerationException(ProgramGenerationError.Error_Profiling_NotAnActiveProfileWheel);
+                throw new ProgramGenerationException(ProgramGenerationError.NoElements);
             }
 
             var inverseProgramCurveData = this.CreateInverseProgramCurveData(curves, trackCurves);
@@ -128,7 +129,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
             // With offset by the control unit, special start and end points are cleared after the
             // loop moves are added, so none of them reach the NC track.
-            if (this.TechnologyData.OffsetTechnology == OffsetTechnology.ControlUnit)
+            if (this.TechnologyData.OffsetTechnology == OffsetTechnology.Control)
             {
                 inverseProgramCurveData.NumericalControlCurves.ForEach(x =>
                 {
@@ -153,7 +154,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
             // Mirroring comes last because the track was built on mirrored curves for this
             // dressing direction; this flips it back into the frame of the profile.
-            if (this.TechnologyData.GrindingWheel.DressingDirection == DressingDirection.FromLeftToRight)
+            if (this.TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
                 programCurveData.MirrorAtXAxis();
             }
@@ -172,7 +173,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         {
             // Returns a copy with the tool mirrored at the X axis, to match the mirrored track;
             // the other direction returns the same instance.
-            if (this.TechnologyData.GrindingWheel.DressingDirection == DressingDirection.FromLeftToRight)
+            if (this.TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
                 var toolContainer = new SingleDresser(this.TechnologyData.ToolContainer.PrimaryTool.MirrorToolAtXAxis());
                 return new ProfileWheelContourParallelTechnologyData(
@@ -199,14 +200,14 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         private InverseProgramCurveData CreateInverseProgramCurveData(List<IContourCurve> curves, List<IContourCurve> trackCurves)
         {
             var invCurves = curves;
-            if (this.TechnologyData.GrindingWheel.DressingDirection == DressingDirection.FromLeftToRight)
+            if (this.TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
                 invCurves =
                     curves.Select(
                         x => (IContourCurve)x.Mirror(new SimpleAxis(new Vector(1, 0, 0)))).ToList();
             }
 
-            if (this.TechnologyData.OffsetTechnology == OffsetTechnology.ControlUnit)
+            if (this.TechnologyData.OffsetTechnology == OffsetTechnology.Control)
             {
                 return new InverseProgramCurveData(trackCurves);
             }
@@ -227,7 +228,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         /// </summary>
         private List<IContourCurve> CreateTrackCurves(List<IContourCurve> curves)
         {
-            if (this.TechnologyData.GrindingWheel.DressingDirection == DressingDirection.FromRightToLeft)
+            if (this.TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards)
             {
                 return this.ProfilingBase.CreateTcpTrack(
                     this.TechnologyData.ToolContainer.PrimaryTool,
@@ -260,7 +261,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 }
 
                 ncCurve.Feed = this.TechnologyData.Feed;
-                ncCurve.NcType = ncCurve.NcType | NcCurveType.SetFeed;
+                ncCurve.NcType = ncCurve.NcType | NcCurveType.StandardFeed;
             }
         }
 

@@ -59,7 +59,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
             // The profile is mirrored for non-M04 directions so that it lies in the same frame as
             // the tools mirrored in CreateSeparatedDoubleDresserProfilingData.
-            var profilingCurves = profileWheelTechnologyData.GrindingWheel.DressingDirection == DressingDirection.M04
+            var profilingCurves = profileWheelTechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards
                                       ? profileCurves.Curves
                                       : profileCurves.Curves.Mirror(new SimpleAxis(new Vector(1, 0, 0)));
 
@@ -97,7 +97,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                         profileWheelTechnologyData.IsRelativeProgram,
                         profileWheelTechnologyData.ProgramName,
                         profileWheelTechnologyData.GrindingWheel,
-                        OffsetTechnology.None,
+                        OffsetTechnology.CalculatedInBlackCam,
                         profileWheelTechnologyData.ConverterSplines),
                     new ProfilingWithToolOnRightSideOfProfile(new StartEndVerifierWithoutCheck(), new RemoveStartEndCorner()),
                     ToolArcsDeleter,
@@ -118,7 +118,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         private SeparatedDoubleDresserProfilingData CreateSeparatedDoubleDresserProfilingData(List<IContourCurve> profileCurves, ProfileWheelContourParallelDoubleDresserTechnologyData profileWheelTechnologyData)
         {
 
-            if (profileWheelTechnologyData.GrindingWheel.DressingDirection == DressingDirection.M04)
+            if (profileWheelTechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
                 return SeparatedDoubleDresserProfilingDataFactory.Create(
                     profileWheelTechnologyData.ToolContainer.PrimaryTool, 

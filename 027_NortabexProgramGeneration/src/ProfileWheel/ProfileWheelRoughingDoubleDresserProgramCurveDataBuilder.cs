@@ -1,3 +1,6 @@
+using Nortabex.ProgramGeneration.Common.Exceptions;
+using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
+using Nortabex.ProgramGeneration.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -61,7 +64,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             var programCurveDataMaster = builderMaster.BuildProgramCurveData();
             // On a master failure the error is passed on and an empty program is returned, so no
             // slave is built.
-            if (builderMaster.Error != ProgramGenerationError.Empty)
+            if (builderMaster.Error != ProgramGenerationError.NoError)
             {
                 Error = builderMaster.Error;
                 return new ProgramCurveData(null, null, null);
@@ -76,7 +79,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                     TechnologyData.ProfilingToolMaster);
             if (slaveProfileCurves.Count < 1)
             {
-                Error = ProgramGenerationError.ErrorCurveCreation;
+                Error = ProgramGenerationError.UnknownError;
                 return new ProgramCurveData(null, null, null);
             }
 
@@ -106,12 +109,12 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             var programCurveDataSlave = builderSlave.BuildProgramCurveData(endPoint);
             // Touching contours mean the slave has nothing left to cut, so the master program
             // alone is returned as a success.
-            if (builderSlave.Error == ProgramGenerationError.TouchingContours)
+            if (builderSlave.Error == ProgramGenerationError.CollisionDetected)
             {
                 ProfileCurves = builderMaster.ProfileCurves;
                 return programCurveDataMaster;
             }
-            if (builderSlave.Error != ProgramGenerationError.Empty)
+            if (builderSlave.Error != ProgramGenerationError.NoError)
             {
                 Error = builderSlave.Error;
                 return new ProgramCurveData(null, null, null);
@@ -130,7 +133,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             AddTransitionChangeSlaveToStartSlave(programCurveDataSlave, endPoint);
             AddTransitionOutSlaveToStartSlaveToChangeSlave(programCurveDataSlave, endPoint);
             // Runs last so the flag also reaches the transition lines inserted above.
-            programCurveDataSlave.NcTrack.ForEach(x => x.Type |= NcCurveType.ProfilingDressingCurve);
+            programCurveDataSlave.NcTrack.ForEach(x => x.Type |= NcCurveType.Profile);
             // The reported profile is the target profile that both tools together produce.
             ProfileCurves = initialProfile;
             return ConnectProgramCurveData(programCurveDataMaster, programCurveDataSlave);
@@ -177,7 +180,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         /// </summary>
         private void AddIncreasedDiveInSpeed(ProgramCurveData programCurveDataSlave)
         {
-            var curveToSplit = programCurveDataSlave.NcTrack.First(x => x.Type.HasFlag(NcCurveType.GrindingDive));
+            var curveToSplit = programCurveDataSlave.NcTrack.First(x => x.Type.HasFlag(NcCurveType.DiveIn));
             if (Math.Abs(curveToSplit.EndPoint.Y - SafetyDistance - curveToSplit.StartPoint.Y) > 1E-8)
             {
                 var curveToSplitIndex = programCurveDataSlave.NcTrack.IndexOf(curveToSplit);
@@ -186,10 +189,10 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 var lineAboveProfile = new Line(new Point(curveToSplit.EndPoint.X, curveToSplit.EndPoint.Y - SafetyDistance, 0), curveToSplit.EndPoint);
                 var lineAboveSafety = new Line(curveToSplit.StartPoint, lineAboveProfile.StartPoint);
                 programCurveDataSlave.NcTrack.Remove(curveToSplit);
-                programCurveDataSlave.NcTrack.Insert(curveToSplitIndex, new NumericalControlLine(-1, NcCurveType.GrindingDive | NcCurveType.Infeed, TechnologyData.FeedInfeed, double.NaN, lineAboveProfile));
+                programCurveDataSlave.NcTrack.Insert(curveToSplitIndex, new NumericalControlLine(-1, NcCurveType.DiveIn | NcCurveType.Infeed, TechnologyData.FeedInfeed, double.NaN, lineAboveProfile));
                 // Inserted at the same index after the infeed line, so the fast line ends up
                 // first.
-                programCurveDataSlave.NcTrack.Insert(curveToSplitIndex, new NumericalControlLine(-1, NcCurveType.EndTransition | NcCurveType.GrindingDive, -1, double.NaN, lineAboveSafety));
+                programCurveDataSlave.NcTrack.Insert(curveToSplitIndex, new NumericalControlLine(-1, NcCurveType.EndTransition | NcCurveType.DiveIn, -1, double.NaN, lineAboveSafety));
 
                 // Assumes the TCP track is aligned with the NC track up to this index.
                 var tcpTrackToSplit = programCurveDataSlave.TcpTrack[curveToSplitIndex];

@@ -1,3 +1,6 @@
+using Nortabex.ProgramGeneration.Common.Exceptions;
+using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
+using Nortabex.ProgramGeneration.Data;
 using System.Collections.Generic;
 using System.Linq;
 using Nortabex.BLACKCAMSolution.Common;
@@ -51,16 +54,16 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             // joined to them.
             if (!ProgramGenerationTools.IsStartAndEndCurveALine(profileCurves))
             {
-                return ProgramGenerationError.NotStartEndLine;
+                return ProgramGenerationError.StartOrEndElementNotALine;
             }
 
             if (ProgramGenerationTools.Direction(profileCurves.First().StartDerivative) == DirectionEnum.Undefined ||
                 ProgramGenerationTools.Direction(profileCurves.Last().EndDerivative) == DirectionEnum.Undefined)
             {
-                return ProgramGenerationError.StartEndLineNotHorizontal;
+                return ProgramGenerationError.NoHorizontalOrVerticalStartOrEnd;
             }
 
-            return ProgramGenerationError.None;
+            return ProgramGenerationError.NoError;
         }
 
         public override bool HasInvalidElements(List<IContourCurve> profileCurves)
@@ -82,12 +85,12 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             // errors or an old shift.
             CurveTranslation = new Vector(0, 0, 0);
             var programCurveData = new ProgramCurveData(null, null, null);
-            InitialProfileError = ProgramGenerationError.None;
-            TargetProfileError = ProgramGenerationError.None;
+            InitialProfileError = ProgramGenerationError.NoError;
+            TargetProfileError = ProgramGenerationError.NoError;
 
             if (ProfilingTool == null)
             {
-                Error = ProgramGenerationError.ToolProfileCurveIsNull;
+                Error = ProgramGenerationError.NoToolDefined;
                 return programCurveData;
             }
 
@@ -113,7 +116,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
                 InitialProfileError = IsProfileValid(RoughingCurves.InitialProfile);
 
-                if (InitialProfileError != ProgramGenerationError.None)
+                if (InitialProfileError != ProgramGenerationError.NoError)
                 {
                     Error = DefineGeneralError();
 
@@ -122,7 +125,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
                 TargetProfileError = IsProfileValid(RoughingCurves.TargetProfile);
 
-                if (TargetProfileError != ProgramGenerationError.None)
+                if (TargetProfileError != ProgramGenerationError.NoError)
                 {
                     Error = DefineGeneralError();
 
@@ -132,7 +135,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 // Profiles that cross each other leave no area between them to rough.
                 if (RoughingCurves.InitialProfile.IntersectsWith(RoughingCurves.TargetProfile))
                 {
-                    Error = ProgramGenerationError.InitialTargetProfilesIntersect;
+                    Error = ProgramGenerationError.CannotRough;
 
                     return programCurveData;
                 }
@@ -233,18 +236,18 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         {
             if (roughingError == RoughingError.InitialRadiusOutFlange || roughingError == RoughingError.InitialRadiusOutFlank)
             {
-                RoughingCurves.InitialProfileError = roughingError == RoughingError.InitialRadiusOutFlange ? ProgramGenerationError.InitialRadiusOutRange : ProgramGenerationError.InitialRadiusOutFlank;
+                RoughingCurves.InitialProfileError = roughingError == RoughingError.InitialRadiusOutFlange ? ProgramGenerationError.RoughingCurvesNotInWheel : ProgramGenerationError.RoughingCurvesNotInWheel;
             }
 
             if (roughingError == RoughingError.TargetRadiusOutFlange || roughingError == RoughingError.TargetRadiusOutFlank)
             {
                 // Target radius errors are reported with the initial-profile error codes.
-                RoughingCurves.TargetProfileError = roughingError == RoughingError.TargetRadiusOutFlange ? ProgramGenerationError.InitialRadiusOutRange : ProgramGenerationError.InitialRadiusOutFlank;
+                RoughingCurves.TargetProfileError = roughingError == RoughingError.TargetRadiusOutFlange ? ProgramGenerationError.RoughingCurvesNotInWheel : ProgramGenerationError.RoughingCurvesNotInWheel;
             }
 
             if (roughingError == RoughingError.NotConvertibleConvexCurveExists)
             {
-                Error = ProgramGenerationError.NotConvertibleConvexCurveExists;
+                Error = ProgramGenerationError.CannotRough;
             }
         }
 
@@ -254,9 +257,9 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         /// </summary>
         private ProgramGenerationError DefineGeneralError()
         {
-            if (Error == ProgramGenerationError.None)
+            if (Error == ProgramGenerationError.NoError)
             {
-                if (TargetProfileError == ProgramGenerationError.None)
+                if (TargetProfileError == ProgramGenerationError.NoError)
                 {
                     return InitialProfileError;
                 }

@@ -52,7 +52,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
             // The incoming curves are sorted again as an inner contour, and the parameter is
             // replaced, so the profile course and everything after it use the new order.
-            SortCurves sortCurvesEval = new SortCurves(sortedProfileCurves.Curves, TypeOfContour.InnerContour, null);
+            SortCurves sortCurvesEval = new SortCurves(sortedProfileCurves.Curves, TypeOfContour.Open, null);
             sortedProfileCurves = new InputCurves(sortCurvesEval.SortedCurves.OfType<IContourCurve>().ToList());
             ContourCourse profileCourse = ContourCourseTools.GetProfileCourse(sortedProfileCurves.Curves.ToList());
 
@@ -75,7 +75,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 TechnologyPanelItemCollection.OvertravelRight.CurrentValue, -TechnologyPanelItemCollection.SafetyXPosition, TechnologyPanelItemCollection.Feed.CurrentValue,
                 fromLeftToRight, IsToolOriginOnLeftSide,
                 wheelContainer.GrindingWheel.XWidth, singleDresser, TechnologyPanelItemCollection.IsRelativeProgram.CurrentValue, TechnologyPanelItemCollection.GetProgramName(),
-                wheelContainer, isToolRadiusCorrection ? OffsetTechnology.OnCurve : OffsetTechnology.OnTool, GetConverterSpline());
+                wheelContainer, isToolRadiusCorrection ? OffsetTechnology.Control : OffsetTechnology.CalculatedInBlackCam, GetConverterSpline());
         }
 
         private BLACKCAMSolution.Common.IConverterSplines GetConverterSpline()
@@ -112,7 +112,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                     // The two branches differ only by swapping InnerToOuter and OuterToInner in
                     // the edge checks. A profile that runs both ways needs correction whatever the
                     // edge or dressing direction.
-                    if (wheel.DressingDirection == DressingDirection.DressingLeft)
+                    if (wheel.DressingDirection == DressingDirection.Downwards)
                     {
                         if (!IsFormDresserSingleDresser(formDresserPanelItemCollection) && ((course == ContourCourse.InnerToOuterAndOuterToInner ||
                                                                                              (course == ContourCourse.InnerToOuter && !wheel.IsLeftEdge)) ||

@@ -44,7 +44,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             }
             // Any collision at all gives the same single error code. An empty curve list gives
             // None.
-            return hasCollision ? ProgramGenerationError.TcpOutsideBoundingBox : ProgramGenerationError.None;
+            return hasCollision ? ProgramGenerationError.CollisionDetected : ProgramGenerationError.NoError;
         }
 
         /// <summary>

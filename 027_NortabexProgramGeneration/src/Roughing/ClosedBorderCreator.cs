@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using Nortabex.Geometry.Common;
-using Nortabex.Geometry.Core.Enums;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;

@@ -175,7 +175,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         {
             if (quadrant < Quadrant.Q1 || quadrant > Quadrant.Q4)
             {
-                throw new ProgramGenerationException(ProgramGenerationError.LeftConnectionLineIsNull);
+                throw new ProgramGenerationException(ProgramGenerationError.CannotRough);
             }
         }
 

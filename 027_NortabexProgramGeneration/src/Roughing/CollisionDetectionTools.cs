@@ -108,7 +108,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 
         private static bool IsTypePotentialDanger(NcCurveType ncCurveType)
         {
-            return ncCurveType.HasFlag(NcCurveType.RapidTraverse)
+            return ncCurveType.HasFlag(NcCurveType.G0)
                    || ncCurveType.HasFlag(NcCurveType.MillTowardsLeft)
                    || ncCurveType.HasFlag(NcCurveType.T0017_TcpOnToProfile)
                    || ncCurveType.HasFlag(NcCurveType.MillTowardsRight)

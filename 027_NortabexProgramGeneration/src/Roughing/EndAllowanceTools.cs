@@ -10,7 +10,7 @@ using Nortabex.Geometry.Tools.Offset;
 using Nortabex.Geometry.Tools.Rounding;
 using Nortabex.Geometry.Tools.Roughing;
 using Nortabex.ProgramGeneration.Common.Exceptions;
-using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel.Edge;
+using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
 
 namespace Nortabex.ProgramGeneration.Roughing
 {
@@ -77,7 +77,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             // The sign of the allowance and the side of the compensation both come from the
             // dressing direction. Example: an allowance of 0.1 becomes -0.1 with right
             // compensation unless the direction is DressingDirectionZero.
-            var zeroIsDressingDirection = grindingWheelContainer.DressingDirection == DressingDirection.DressingDirectionZero;
+            var zeroIsDressingDirection = grindingWheelContainer.DressingDirection == DressingDirection.Upwards;
             var isCompensationRight = !zeroIsDressingDirection;
             var endAllowanceValue = zeroIsDressingDirection ? endAllowance : -endAllowance;
             return new EndAllowanceData(roughingCurves.IsStandardInitialProfile, isCompensationRight, endAllowanceValue, grindingWheel,
@@ -143,13 +143,13 @@ namespace Nortabex.ProgramGeneration.Roughing
             var roundedTargeCurves = new RoundCurves(targetCurves.OfType<ICurve>().ToList(),
                 endAllowanceValue,
                 compensationRight,
-                TypeOfContour.Standardzykluskontur);
+                TypeOfContour.Open);
 
             roundedTargeCurves.Round();
 
             if (roundedTargeCurves.Error != RoundingError.None)
             {
-                throw new TargetCurvesGenerationException(ProgramGenerationError.ExceptionDuringOffset);
+                throw new TargetCurvesGenerationException(ProgramGenerationError.CreatingOffsetContourForEndAllowanceFailed);
             }
 
             var offsetCurves =

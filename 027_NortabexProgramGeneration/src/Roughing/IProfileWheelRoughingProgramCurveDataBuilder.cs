@@ -1,3 +1,5 @@
+using Nortabex.ProgramGeneration.Common.Exceptions;
+using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
 using System.Collections.Generic;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Enums;

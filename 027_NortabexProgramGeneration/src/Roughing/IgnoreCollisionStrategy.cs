@@ -13,7 +13,7 @@ namespace Nortabex.ProgramGeneration.Roughing
     {
         public ProgramGenerationError CheckForCollision(List<INumericalControlCurve> curves, IProfilingTool profilingTool)
         {
-            return ProgramGenerationError.None;
+            return ProgramGenerationError.NoError;
         }
     }
 }

@@ -134,7 +134,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 				() => curves.FindIndex(y => y.IsEqual(curves
 					.First(x => x.IsPointOnCurve(intersection.IntersectionPoints.First(), 1e-8)), 1e-10)),
 				() => throw new ProgramGeneration.Common.Exceptions.ProgramGenerationException(
-					ProgramGeneration.Common.Exceptions.ProgramGenerationError.CurveNotPartOfProfile)
+					ProgramGeneration.Common.Exceptions.ProgramGenerationError.NoProfileForSecondaryDresser)
 			}.First(x => x() != -1)();
 		}
 	}

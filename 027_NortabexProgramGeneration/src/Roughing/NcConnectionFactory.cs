@@ -232,7 +232,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             // The -1 is passed to every curve built here and no value is set at this point.
             return PropertyCurveFactory.CreateNumericalControlCurve(
                 -1,
-                NcCurveType.ProfileWheelRoughingRetreat,
+                NcCurveType.LiftUp,
                 PropertyCurveFactory.CreateContourCurve(lastPurgePointToStartY));
         }
 
@@ -240,7 +240,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         {
             return PropertyCurveFactory.CreateNumericalControlCurve(
                 -1,
-                NcCurveType.ProfileWheelRoughingInfeed,
+                NcCurveType.Infeed,
                 PropertyCurveFactory.CreateContourCurve(singleDresserData.FeedInfeed, curve));
         }
 
@@ -248,7 +248,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         {
             return PropertyCurveFactory.CreateNumericalControlCurve(
                 -1,
-                NcCurveType.DiveInCurve,
+                NcCurveType.DiveIn,
                 PropertyCurveFactory.CreateContourCurve(feedInfeed, PropertyCurveFactory.CreateContourCurve(curve)));
         }
 
@@ -256,7 +256,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         {
             return PropertyCurveFactory.CreateNumericalControlCurve(
                 -1,
-                NcCurveType.SafetyCurve,
+                NcCurveType.Safety,
                 PropertyCurveFactory.CreateContourCurve(-1, PropertyCurveFactory.CreateContourCurve(curve)));
         }
 
@@ -264,7 +264,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         {
             return PropertyCurveFactory.CreateNumericalControlCurve(
                 -1,
-                NcCurveType.ProfileWheelRoughingCurve,
+                NcCurveType.Profile,
                 PropertyCurveFactory.CreateContourCurve(singleDresserData.Feed, currentCurve));
         }
     }

@@ -94,7 +94,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             // expects.
             var curves = geometryCreator.Create(tool.ContactGeometry).Reverse().ToList();
 
-            var sortCurves = new SortCurves(curves, TypeOfContour.Cutting);
+            var sortCurves = new SortCurves(curves, TypeOfContour.Open);
 
             var toStart = unprocessablePart.TrackParts.Curves.First().StartPoint;
             // Moves the tool outline so its TCP sits on the first point of the unreachable track

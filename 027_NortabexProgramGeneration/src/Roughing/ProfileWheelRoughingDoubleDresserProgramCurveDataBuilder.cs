@@ -415,7 +415,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             // The transition starts where the curve before the removed one ends, so the track has
             // no gap.
             var feedTransitionLine = new Line(programCurveDataSlave.NcTrack.Last().EndPoint, startPointSlave);
-            var feedTransitionNcLine = new NumericalControlLine(-1, NcCurveType.FeedTransition | NcCurveType.ChangingRollerSlave, -1, double.NaN, feedTransitionLine);
+            var feedTransitionNcLine = new NumericalControlLine(-1, NcCurveType.FeedTransition | NcCurveType.SlaveTool, -1, double.NaN, feedTransitionLine);
             programCurveDataSlave.NcTrack.Add(feedTransitionNcLine);
 
             // Tcp

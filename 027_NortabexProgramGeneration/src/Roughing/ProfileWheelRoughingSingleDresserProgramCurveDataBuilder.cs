@@ -70,7 +70,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             var profileCurves = curves;
             // For BA dressing the curves and tool are mirrored at the X axis so the rest works in
             // one direction, and the finished program is mirrored back.
-            if (SingleDresserTechnologyData.DressingDirection == DressingDirection.BA)
+            if (SingleDresserTechnologyData.DressingDirection == DressingDirection.Downwards)
             {
                 profileCurves =
                     UpwardsDownwardsTools.MirrorRoughingCurves(profileCurves);
@@ -81,7 +81,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 
             new RoughingParallelContourModifier().ModifyRoughingCurves(profileCurves, ProfilingTool, false);
             var programData = BuildProgramCurveDataMainMethod(profileCurves);
-            if (SingleDresserTechnologyData.DressingDirection == DressingDirection.BA)
+            if (SingleDresserTechnologyData.DressingDirection == DressingDirection.Downwards)
             {
                 ProgramCurveMirrorTools.MirrorAtXAxis(programData);
             }

@@ -1,3 +1,5 @@
+using Nortabex.ProgramGeneration.Common.Exceptions;
+using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Enums;
 using Nortabex.Geometry.Common;
@@ -17,7 +19,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 			RawTargetProfile = targetProfile;
 			TargetProfile = new List<IContourCurve>(targetProfile);
 			GrindingWheel = grindingWheel;
-			InitialProfileError = ProgramGenerationError.None;
+			InitialProfileError = ProgramGenerationError.NoError;
 			TypeOfModifiedStartEnd = TypeOfModifiedStartEnd.None;
 		}
 
@@ -34,7 +36,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 		/// <summary>
 		/// Either profile error marks the whole set as failed.
 		/// </summary>
-		public bool HasError => InitialProfileError != ProgramGenerationError.None || TargetProfileError != ProgramGenerationError.None;
+		public bool HasError => InitialProfileError != ProgramGenerationError.NoError || TargetProfileError != ProgramGenerationError.NoError;
 		public bool IsStandardInitialProfile { get; set; }
 		public TypeOfModifiedStartEnd TypeOfModifiedStartEnd { get; set; }
 	}

@@ -7,14 +7,13 @@ using Nortabex.Annotations;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Enums;
 using Nortabex.Geometry.Common;
-using Nortabex.Geometry.Common.Exceptions;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Tools.Roughing;
 using Nortabex.ProgramGeneration.Common.Exceptions;
-using OCC.TopoDS;
+using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
 
 #endregion
 
@@ -68,16 +67,16 @@ namespace Nortabex.ProgramGeneration.Roughing
 
 			// Curves are sorted before clipping so that the clip sees one ordered chain. The gap
 			// check comes after clipping but still tests the sorted input.
-			List<IContourCurve> preparedInitialProfile = ProfileCurvesBetweenProvider.GetProfileCurvesBetween(sortedInitialProfile.SortedCurves.OfType<IContourCurve>().ToList(), grindingWheel.XRawMin, grindingWheel.XRawMax, grindingWheel.Angle, grindingWheel.Angle, true, DressingDirection.XMINUS);
+			List<IContourCurve> preparedInitialProfile = ProfileCurvesBetweenProvider.GetProfileCurvesBetween(sortedInitialProfile.SortedCurves.OfType<IContourCurve>().ToList(), grindingWheel.XRawMin, grindingWheel.XRawMax, grindingWheel.Angle, grindingWheel.Angle, true, DressingDirection.Downwards);
 
 			if (sortedInitialProfile.HasGaps)
 			{
-				throw new InitialCurvesGenerationException(ProgramGenerationError.NotAllCurvesConnected);
+				throw new InitialCurvesGenerationException(ProgramGenerationError.ContourNotClosed);
 			}
 
 			if (preparedInitialProfile.Count == 0)
 			{
-				throw new InitialCurvesGenerationException(ProgramGenerationError.NoLinesLeftAfterFiltering);
+				throw new InitialCurvesGenerationException(ProgramGenerationError.CannotRough);
 			}
 
 			return preparedInitialProfile;
@@ -88,7 +87,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 		{
 			if (targetProfile.Count == 0)
 			{
-				throw new TargetCurvesGenerationException(ProgramGenerationError.NoTargetCurves);
+				throw new TargetCurvesGenerationException(ProgramGenerationError.CannotRough);
 			}
 
 			SortCurves sortedTargetProfile = new SortCurves(targetProfile);
@@ -97,7 +96,7 @@ namespace Nortabex.ProgramGeneration.Roughing
  
 			if (sortedTargetProfile.HasGaps)
 			{
-				throw new TargetCurvesGenerationException(ProgramGenerationError.NotAllCurvesConnected);
+				throw new TargetCurvesGenerationException(ProgramGenerationError.ContourNotClosed);
 			}
 
 			List<IContourCurve> preparedTargetProfile = sortedCurves.OfType<IContourCurve>().ToList();
@@ -108,14 +107,14 @@ namespace Nortabex.ProgramGeneration.Roughing
 			// is trimmed. A profile that is too short cannot be made to fit.
 			if (startPoint.X > grindingWheel.XMin + 1e-8 || endPoint.X < grindingWheel.XMax - 1e-8)
 			{
-				throw new TargetCurvesGenerationException(ProgramGenerationError.NoLinesLeftAfterFiltering);
+				throw new TargetCurvesGenerationException(ProgramGenerationError.CannotRough);
 			}
 
 			List<IContourCurve> cutOffCurves = CreateCutOffCurves(grindingWheel, preparedTargetProfile);
 
 			if (cutOffCurves.Count == 0)
 			{
-				throw new TargetCurvesGenerationException(ProgramGenerationError.NoLinesLeftAfterFiltering);
+				throw new TargetCurvesGenerationException(ProgramGenerationError.CannotRough);
 			}
 
 			// After trimming, the profile must still reach both wheel limits. It must also not
@@ -123,10 +122,10 @@ namespace Nortabex.ProgramGeneration.Roughing
 			// along X toward the edge side.
 			if (cutOffCurves.First().StartPoint.X > grindingWheel.XMin + 1e-8 ||
 			    cutOffCurves.Last().EndPoint.X < grindingWheel.XMax - 1e-8 ||
-			    RoughingTools.CheckIfLineIsOverstepped(cutOffCurves, new Point(0, 0, 0), new Vector(0, grindingWheel.DressingDirection == DressingDirection.XMINUS ? -1 : 1, 0)) ||
+			    RoughingTools.CheckIfLineIsOverstepped(cutOffCurves, new Point(0, 0, 0), new Vector(0, grindingWheel.DressingDirection == DressingDirection.Downwards ? -1 : 1, 0)) ||
 			    RoughingTools.CheckIfLineIsOverstepped(cutOffCurves, new Point(0, 0, 0), new Vector(grindingWheel.IsLeftEdge ? -1 : 1, 0, 0)))
 			{
-				throw new TargetCurvesGenerationException(ProgramGenerationError.NotAllCurvesWithinWheelRange);
+				throw new TargetCurvesGenerationException(ProgramGenerationError.RoughingCurvesNotInWheel);
 			}
 
 			// The result is cloned so that the later extension works on new curve objects and not
@@ -231,7 +230,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 				                                                                             grindingWheel.Angle,
 				                                                                             grindingWheel.Angle,
 				                                                                             false,
-				                                                                             DressingDirection.XMINUS);
+				                                                                             DressingDirection.Downwards);
 			}
 			return preparedTargetProfile;
 		}

@@ -69,11 +69,11 @@ public static class RoughingTools
             // curve's length. For example, a last curve 4 long ending 3 from the centre moves 2.
             if (halfDistanceLastToPre > distanceToCenter)
             {
-                curves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.HorizontalMovementBeforeLiftUp, PropertyCurveFactory.CreateContourCurve(feed, new Line(lastPoint, new Point(lastPoint.X + (overstepSignOfX * distanceToCenter), lastPoint.Y, lastPoint.Z)))));
+                curves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.LiftUp, PropertyCurveFactory.CreateContourCurve(feed, new Line(lastPoint, new Point(lastPoint.X + (overstepSignOfX * distanceToCenter), lastPoint.Y, lastPoint.Z)))));
             }
             else
             {
-                curves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.HorizontalMovementBeforeLiftUp, PropertyCurveFactory.CreateContourCurve(feed, new Line(lastPoint, new Point(lastPoint.X + (overstepSignOfX * halfDistanceLastToPre), lastPoint.Y, lastPoint.Z)))));
+                curves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.LiftUp, PropertyCurveFactory.CreateContourCurve(feed, new Line(lastPoint, new Point(lastPoint.X + (overstepSignOfX * halfDistanceLastToPre), lastPoint.Y, lastPoint.Z)))));
             }
         }
 
@@ -180,7 +180,7 @@ public static class RoughingTools
         Profiling.ProfilingWithToolOnRightSideOfProfile programProfiler = new(new Profiling.StartEndVerifierWithoutCheck(), new Profiling.RemoveStartEndCorner());
         var result = programProfiler.CreateTcpTrack(profilingTool, targetProfile);
 
-        if (programProfiler.Error == ProfilingError.Ok)
+        if (programProfiler.Error == ProfilingError.NoError)
         {
             return result;
         }
@@ -204,7 +204,7 @@ public static class RoughingTools
             numericalControlCurves.Add(
                 PropertyCurveFactory.CreateNumericalControlCurve(
                     -1,
-                    NcCurveType.RapidMovement,
+                    NcCurveType.G0,
                     PropertyCurveFactory.CreateContourCurve(
                         new Line(
                             numericalControlCurveLast,
@@ -225,7 +225,7 @@ public static class RoughingTools
                 numericalControlCurves.Add(
                     PropertyCurveFactory.CreateNumericalControlCurve(
                         -1,
-                        NcCurveType.RapidMovement,
+                        NcCurveType.G0,
                         PropertyCurveFactory.CreateContourCurve(
                             -1,
                             new Line(intermediateRapidMoveEndPoint, intermediateRapidMoveEndPointY))));
@@ -240,7 +240,7 @@ public static class RoughingTools
                         new Line(intermediateRapidMoveEndPointY, firstNumericalControlInfeed))));
         }
 
-        numericalControlCurves.AddRange(curves.Select(c => PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Profiling, PropertyCurveFactory.CreateContourCurve(feed, c))));
+        numericalControlCurves.AddRange(curves.Select(c => PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Profile, PropertyCurveFactory.CreateContourCurve(feed, c))));
 
         var lastNumericalControlRetraction = curves.Last().EndPoint;
 
@@ -251,7 +251,7 @@ public static class RoughingTools
             numericalControlCurves.Add(
                 PropertyCurveFactory.CreateNumericalControlCurve(
                     -1,
-                    NcCurveType.RetractBeforeRapidMovement,
+                    NcCurveType.LiftUp,
                     PropertyCurveFactory.CreateContourCurve(
                         new Line(
                             lastNumericalControlRetraction,
@@ -263,7 +263,7 @@ public static class RoughingTools
             numericalControlCurves.Add(
                 PropertyCurveFactory.CreateNumericalControlCurve(
                     -1,
-                    NcCurveType.RetractRapidMovement,
+                    NcCurveType.G0,
                     PropertyCurveFactory.CreateContourCurve(
                         new Line(
                             new Point(lastNumericalControlRetraction.X, numericalControlCurveLast.Y, numericalControlCurveLast.Z),

@@ -1,5 +1,6 @@
 using Nortabex.BLACKCAMSolution.Common.Enums;
 using Nortabex.Geometry.Core.Enumeration;
+using Nortabex.Geometry.Common;
 
 namespace Nortabex.ProgramGeneration.TechnologyData
 {

@@ -1,4 +1,4 @@
-using Nortabex.EvdaRix.Common.Programs;
+using Nortabex.BLACKCAMSolution.Common.Programs;
 
 namespace Nortabex.ProgramGeneration.TechnologyData
 {

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Geometry.Common;
-using Nortabex.Geometry.Common.Rounding;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Interfaces;
-using Nortabex.Geometry.Tools.Castor;
 using Nortabex.Geometry.Tools.Offset;
 using Nortabex.Geometry.Tools.Rounding;
 using Nortabex.ProgramGeneration.Common;
@@ -95,11 +93,11 @@ namespace Nortabex.ProgramGeneration.Tools
 			// If no curves survive arc deletion, the wheel cannot follow the profile, so
 			// generation stops with WheelsTooNarrow.
 			if (toolOffsetCurves.Count == 0)
-				throw new ProgramGenerationException(ProgramGenerationError.WheelsTooNarrow);
+				throw new ProgramGenerationException(ProgramGenerationError.ConfigurationNotSupported);
 
 			return new InverseProgramCurveData
 			{
-				NumericalControlCurves = ProgramGenerationTools.CreateINumericalControlCurves(toolOffsetCurves.OfType<IContourCurve>().ToList(), NcCurveType.ContourCorrectJobOffsetFixOffset),
+				NumericalControlCurves = ProgramGenerationTools.CreateINumericalControlCurves(toolOffsetCurves.OfType<IContourCurve>().ToList(), NcCurveType.Profile),
 				TcpTrack = trackCurves,
 				NcCurveCorrespondingTcpTrackCurveIndex = tmpCorrespondingIndex
 			};

@@ -24,11 +24,11 @@ namespace Nortabex.ProgramGeneration.Tools
                 {
                     // The replacement helper works on clockwise arcs, so ccw arcs are reversed
                     // before the call and reversed back afterwards.
-                    if (directionOfArc == Direction.ccw)
+                    if (directionOfArc == Direction.CounterClockWise)
                         arc = (ContourArc)arc.Reverse();
                     IContourCurve newCurve = new ReplaceTooStrongCurvaturesWithArcs().ReplaceArc(arc, minimalRadius) as IContourCurve;
 
-                    ncCurves[i] = directionOfArc != Direction.cw ? (ContourArc)newCurve.Reverse() : newCurve;
+                    ncCurves[i] = directionOfArc != Direction.ClockWise ? (ContourArc)newCurve.Reverse() : newCurve;
                 }
             }
             return ncCurves;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.SpecialProgramValue;
-using Nortabex.Geometry.Core.Extensions.SpecialProgramValue;
 using Nortabex.ProgramGeneration.Common.Data;
 
 namespace Nortabex.ProgramGeneration.Tools

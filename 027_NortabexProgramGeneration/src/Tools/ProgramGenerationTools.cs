@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Nortabex.Annotations;
 using Nortabex.Geometry.Common;
-using Nortabex.Geometry.Common.Rounding;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
@@ -113,9 +112,9 @@ namespace Nortabex.ProgramGeneration.Tools
             switch (profilingError)
             {
                 case ProfilingError.IndicesInContourData:
-                    return ProgramGenerationError.ProfilingErrorIndicesInContourData;
+                    return ProgramGenerationError.UnknownError;
                 case ProfilingError.ContourDataOutOfRange:
-                    return ProgramGenerationError.ProfilingErrorContourDataOutOfRange;
+                    return ProgramGenerationError.UnknownError;
                 default:
                     return ProgramGenerationError.NoError;
             }
@@ -144,13 +143,13 @@ namespace Nortabex.ProgramGeneration.Tools
 
         }
 
-        public static List<INumericalControlCurve> CreateINumericalControlCurves(List<IContourCurve> curves,NcCurveType type=NcCurveType.ContourCorrectJobOffsetFixOffset)
+        public static List<INumericalControlCurve> CreateINumericalControlCurves(List<IContourCurve> curves,NcCurveType type=NcCurveType.Profile)
         {
             NcCurveType GetType(IContourCurve curve)
             {
                 // A feed of 9999.99 marks the curve as Undefined, added as a flag to the given
                 // type.
-                return curve.Feed.Equals(9999.99) ? NcCurveType.Undefined | type : type;
+                return curve.Feed.Equals(9999.99) ? NcCurveType.NoFeed | type : type;
             }
 
             var numericalControlCurves = new List<INumericalControlCurve>();
@@ -179,11 +178,11 @@ namespace Nortabex.ProgramGeneration.Tools
 
         public static void CorrectTrackFeedAndBAnglesProfileWheel(IProgramCurveData programCurveData)
         {
-            CorrectTrackFeedAndBAngles(programCurveData, new List<NcCurveType>{NcCurveType.Undefined, NcCurveType.Fix});
+            CorrectTrackFeedAndBAngles(programCurveData, new List<NcCurveType>{NcCurveType.NoFeed, NcCurveType.Fix});
         }
         public static void CorrectTrackFeedAndBAnglesWorkpieceProfile(IProgramCurveData programCurveData)
         {
-            CorrectTrackFeedAndBAngles(programCurveData, new List<NcCurveType> {NcCurveType.Undefined, NcCurveType.Fix, NcCurveType.PositionOfAdditionalAxes});
+            CorrectTrackFeedAndBAngles(programCurveData, new List<NcCurveType> {NcCurveType.NoFeed, NcCurveType.Fix, NcCurveType.PositionOfAdditionalAxes});
         }
         /// <summary>
         /// Copies feed and B angle from the matching NC curve onto each TCP curve. Curves of the

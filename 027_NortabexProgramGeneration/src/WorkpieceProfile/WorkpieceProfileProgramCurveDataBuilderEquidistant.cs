@@ -15,7 +15,6 @@ using Nortabex.ProgramGeneration.Data;
 using Nortabex.ProgramGeneration.Factories;
 using Nortabex.ProgramGeneration.ProfileWheel;
 using Nortabex.ProgramGeneration.Tools;
-using Nortabex.ProgramGeneration.Common.Tools;
 
 namespace Nortabex.ProgramGeneration.WorkpieceProfile
 {
@@ -43,7 +42,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
             // Thus we mirror the curves and set the internal flags false
             if (TechnologyData.IsFrontalGrinding == TechnologyData.ExternalGrinding)
             {
-                profileCurves = profileCurves.MirrorInputCurves();
+                profileCurves = UpwardsDownwardsTools.MirrorInputCurves(profileCurves);
             }
 
             var inverseProgramCurveData = GetBaseInverseProgramCurveData(profileCurves.Curves);
@@ -287,10 +286,10 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
 
             programCurveData.NcTrack.Insert(
                 0,
-                PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Rapid, -1, double.NaN, preStartCurves[0]));
+                PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.G0, -1, double.NaN, preStartCurves[0]));
             programCurveData.NcTrack.Insert(
                 1,
-                PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Approach, technologyData.FeedRateInfeed, double.NaN, preStartCurves[1]));
+                PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.DiveIn, technologyData.FeedRateInfeed, double.NaN, preStartCurves[1]));
 
             // we move first to the mx extreme point, then we stop increasing the speed
             // thus the tc will in worst case get a little bit below that extreme and wherever the old zero point
@@ -302,7 +301,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
                 programCurveData.NcTrack.Add(
                     PropertyCurveFactory.CreateNumericalControlCurve(
                         -1,
-                        NcCurveType.Finish,
+                        NcCurveType.Profile,
                         PropertyCurveFactory.CreateContourCurve(new Line(currentLastPoint, p2))));
             }
 

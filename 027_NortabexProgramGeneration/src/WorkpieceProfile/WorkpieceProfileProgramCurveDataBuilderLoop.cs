@@ -13,7 +13,6 @@ using Nortabex.ProgramGeneration.Loop;
 using Nortabex.ProgramGeneration.ProfileWheel;
 using Nortabex.ProgramGeneration.Tools;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
-using Nortabex.ProgramGeneration.Common.Tools;
 
 namespace Nortabex.ProgramGeneration.WorkpieceProfile
 {
@@ -37,7 +36,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
             // Thus we mirror the curves and set the internal flags false
             if (TechnologyData.IsFrontalGrinding == TechnologyData.ExternalGrinding)
             {
-                profileCurves = profileCurves.MirrorInputCurves();
+                profileCurves = UpwardsDownwardsTools.MirrorInputCurves(profileCurves);
             }
 
             var inverseProgramCurveData = GetBaseInverseProgramCurveData(profileCurves.Curves);

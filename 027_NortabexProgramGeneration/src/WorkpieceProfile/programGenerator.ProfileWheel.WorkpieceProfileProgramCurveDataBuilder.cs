@@ -82,13 +82,13 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
             // is reported as the tool being larger than the workpiece.
             if (trackOffsetCurves.Count == 0)
             {
-                throw new ProgramGenerationException(ProgramGenerationError.ToolIsGreaterThanWorkpiece);
+                throw new ProgramGenerationException(ProgramGenerationError.GrindingWheelTooLarge);
             }
 
             var programData = new InverseProgramCurveData
             {
                 NumericalControlCurves = ProgramGenerationTools.CreateINumericalControlCurves(
-                                         trackOffsetCurves.OfType<IContourCurve>().ToList(), NcCurveType.PolyLineCurveCenterPoint),
+                                         trackOffsetCurves.OfType<IContourCurve>().ToList(), NcCurveType.Profile),
                 TcpTrack = trackCurves,
                 NcCurveCorrespondingTcpTrackCurveIndex = correspondingIndex
             };
@@ -105,7 +105,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
         {
             InverseProgramCurveData programData = new InverseProgramCurveData();
 
-            programData.NumericalControlCurves = ProgramGenerationTools.CreateINumericalControlCurves(trackCurves, NcCurveType.PolyLineCurveCenterPoint);
+            programData.NumericalControlCurves = ProgramGenerationTools.CreateINumericalControlCurves(trackCurves, NcCurveType.Profile);
             programData.TcpTrack = trackCurves;
             programData.NcCurveCorrespondingTcpTrackCurveIndex = new List<int>();
 
@@ -181,7 +181,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
             // track with no error still fails as tool greater than workpiece.
             if (trackCurves.Count == 0)
             {
-                throw new ProgramGenerationException(ProgramGenerationError.ToolIsGreaterThanWorkpiece);
+                throw new ProgramGenerationException(ProgramGenerationError.GrindingWheelTooLarge);
             }
 
             // A cutting radius of at most 1e-6 counts as zero, so the TCP track is emitted

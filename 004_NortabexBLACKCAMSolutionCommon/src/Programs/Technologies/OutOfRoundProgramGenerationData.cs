@@ -21,7 +21,7 @@ namespace Nortabex.BLACKCAMSolution.Common.Programs.Technologies
 			ExternalGrinding = externalGrinding;
 			RotationsPerMinute = rotationsPerMinute;
 			// The boolean flag is turned into a Direction here, so false always means clockwise.
-			RotationDirection = rotationDirectionCcw ? Direction.Ccw : Direction.Cw;
+			RotationDirection = rotationDirectionCcw ? Direction.CounterClockWise : Direction.ClockWise;
 			ConstantFeedType = constantFeedType;
 			WheelDiameter = wheelDiameter;
 			BehindCenter = behindCenter;

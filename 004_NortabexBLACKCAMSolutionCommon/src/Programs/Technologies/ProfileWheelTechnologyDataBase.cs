@@ -3,14 +3,6 @@ using Nortabex.Geometry.Common;
 namespace Nortabex.BLACKCAMSolution.Common.Programs.Technologies
 {
 	/// <summary>
-	/// Common view letting code reach the double dresser of either double-dresser technology type.
-	/// </summary>
-	public interface IDoubleDresserTechnologyData
-	{
-		IDoubleDresser ToolContainer { get; }
-
-	}
-	/// <summary>
 	/// Shared immutable settings for every profile-wheel technology; values are stored without
 	/// range checks.
 	/// </summary>

@@ -1,3 +1,4 @@
+using Nortabex.ProgramGeneration;
 using Nortabex.BLACKCAMSolution.Common.Enums;
 
 namespace Nortabex.BLACKCAMSolution.Common.Programs.Technologies
