@@ -13,6 +13,7 @@ using Nortabex.BLACKCAMSolution.Logging.Aspects;
 using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Localization;
 using Nortabex.Persistence;
+using Nortabex.ProgramGeneration.Tools;
 
 namespace Nortabex.BLACKCAMSolution
 {
@@ -34,6 +35,8 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<ArchiveStore>().As<IArchiveStore>().SingleInstance()
                 .OnActivated(e => e.Instance.Add<ValueStore>(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BLACKCAMSolution", "ValueStore.json"), "ValueStore.json"));
             builder.Register(c => c.Resolve<IArchiveStore>().Get<ValueStore>().Data).SingleInstance();
+            builder.RegisterType<ToolDefinitionReviser>().As<IToolDefinitionReviser>();
+            builder.RegisterType<NotificationManager>().As<INotificationManager>();
             return builder.Build();
         }
 
