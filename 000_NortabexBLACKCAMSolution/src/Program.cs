@@ -10,6 +10,9 @@ using Nortabex.BLACKCAMSolution.License;
 using Nortabex.BLACKCAMSolution.Logging;
 using Nortabex.BLACKCAMSolution.Logging.Aspects;
 using Nortabex.Localization;
+using Nortabex.PostProcessor.Classes;
+using Nortabex.PostProcessor.Classes.Converter;
+using Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue;
 
 namespace Nortabex.BLACKCAMSolution
 {
@@ -28,6 +31,12 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<Localizer>().As<ILocalizer>().SingleInstance();
             builder.RegisterGeneric(typeof(LoggerFactory<>)).As(typeof(ILoggerFactory<>));
             builder.RegisterType<FeatureAccessControl>().As<IFeatureAccessControl>();
+            builder.RegisterType<ValueConverterFactory>().AsSelf();
+            builder.RegisterType<NcConstantDictionaryFactory>().AsSelf();
+            builder.RegisterType<SpecialProgramValueOptimizer>().AsSelf();
+            builder.RegisterType<SpecialProgramValueConverterFactory>().AsSelf();
+            builder.RegisterType<IsoBuilderFactory>().AsSelf();
+            builder.RegisterType<PostProcessorFactory>().As<IPostProcessorFactory>();
             return builder.Build();
         }
 

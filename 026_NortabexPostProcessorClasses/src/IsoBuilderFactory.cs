@@ -38,9 +38,9 @@ namespace Nortabex.PostProcessor.Classes
         {
             switch (controlUnit)
             {
-                case ControlUnitType.HEIDENHAIN_iTNC530:
-                case ControlUnitType.HEIDENHAIN_TNC640:
-                case ControlUnitType.SIEMENS_828D:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                     // The "as" cast yields null, not an exception, when T does not match the
                     // builder's point type, so callers must pick T to suit the returned builder.
                     return new IsoBuilderHeidenhainOutOfRound(PostProcessorHelper.ControlUnitToString(controlUnit, Localizer),
@@ -48,9 +48,9 @@ namespace Nortabex.PostProcessor.Classes
                                                               ValueConverterFactory.CreateHeidenhainConverter(numberOfDigits, unitInch))
                            as IIsoBuilderXY<T>;
 
-                case ControlUnitType.FANUC_31i:
-                case ControlUnitType.FANUC_iHMI:
-                case ControlUnitType.FANUC_0i:
+                case ControlUnitType.Fanuc31i_300:
+                case ControlUnitType.Fanuc31i_400:
+                case ControlUnitType.Fanuc31i_600:
                     // Fanuc out-of-round ignores numberOfDigits and always formats with the fixed
                     // value 10 from the standard settings, unlike the other Fanuc jobs that use
                     // CreateFanucConverter.
@@ -76,19 +76,19 @@ namespace Nortabex.PostProcessor.Classes
 
             switch (controlUnit)
             {
-                case ControlUnitType.HEIDENHAIN_iTNC530:
-                case ControlUnitType.HEIDENHAIN_TNC640:
-                case ControlUnitType.SIEMENS_828D:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                     return new IsoBuilderHeidenhainWorkpieceProfileLoop(PostProcessorHelper.ControlUnitToString(controlUnit, Localizer),
                                                                         unitInch,
                                                                         ValueConverterFactory.CreateHeidenhainConverter(numberOfDigits, unitInch),
                                                                         specialProgramValueConverter)
                            as IIsoBuilderXZ<T>;
 
-                case ControlUnitType.FANUC_31i:
-                case ControlUnitType.FANUC_iHMI:
-                case ControlUnitType.FANUC_0i:
-                case ControlUnitType.MITSUBISHI_M8:
+                case ControlUnitType.Fanuc31i_300:
+                case ControlUnitType.Fanuc31i_400:
+                case ControlUnitType.Fanuc0i18i21i:
+                case ControlUnitType.Fanuc31i_600:
                     // Fanuc and Mitsubishi builders take no control-unit name and no
                     // numberOfDigits; precision comes from the converter chosen per control unit.
                     return new IsoBuilderFanucWorkpieceProfile(unitInch,
@@ -111,19 +111,19 @@ namespace Nortabex.PostProcessor.Classes
 
             switch (controlUnit)
             {
-                case ControlUnitType.HEIDENHAIN_iTNC530:
-                case ControlUnitType.HEIDENHAIN_TNC640:
-                case ControlUnitType.SIEMENS_828D:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                     return new IsoBuilderHeidenhainWorkpieceProfileEquidistant(PostProcessorHelper.ControlUnitToString(controlUnit, Localizer),
                                                                                unitInch,
                                                                                ValueConverterFactory.CreateHeidenhainConverter(numberOfDigits, unitInch),
                                                                                specialProgramValueConverter)
                            as IIsoBuilderXZ<T>;
 
-                case ControlUnitType.FANUC_31i:
-                case ControlUnitType.FANUC_iHMI:
-                case ControlUnitType.FANUC_0i:
-                case ControlUnitType.MITSUBISHI_M8:
+                case ControlUnitType.Fanuc31i_300:
+                case ControlUnitType.Fanuc31i_400:
+                case ControlUnitType.Fanuc0i18i21i:
+                case ControlUnitType.Fanuc31i_600:
                     return new IsoBuilderFanucWorkpieceProfile(unitInch,
                                                                ValueConverterFactory.CreateFanucConverter(controlUnit, unitInch),
                                                                specialProgramValueConverter)
@@ -142,15 +142,15 @@ namespace Nortabex.PostProcessor.Classes
             {
                 // Profile wheel is the one job where iTNC530 and TNC640 split into separate
                 // builders; Siemens 828D follows TNC640 here.
-                case ControlUnitType.HEIDENHAIN_iTNC530:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
                     return new IsoBuilderHeidenhainGrindPlusITProfileWheel(PostProcessorHelper.ControlUnitToString(controlUnit, Localizer),
                                                                            unitInch,
                                                                            ValueConverterFactory.CreateHeidenhainConverter(numberOfDigits, unitInch),
                                                                            specialProgramValueConverter)
                            as IIsoBuilderXZ<T>;
 
-                case ControlUnitType.HEIDENHAIN_TNC640:
-                case ControlUnitType.SIEMENS_828D:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                     return new IsoBuilderHeidenhainGrindPlus640ProfileWheel(PostProcessorHelper.ControlUnitToString(controlUnit, Localizer),
                                                                             unitInch,
                                                                             ValueConverterFactory.CreateHeidenhainConverter(numberOfDigits, unitInch),
@@ -159,10 +159,10 @@ namespace Nortabex.PostProcessor.Classes
 
                 // For the Fanuc family, numberOfDigits is not used, as with the workpiece profile
                 // jobs.
-                case ControlUnitType.FANUC_31i:
-                case ControlUnitType.FANUC_iHMI:
-                case ControlUnitType.FANUC_0i:
-                case ControlUnitType.MITSUBISHI_M8:
+                case ControlUnitType.Fanuc31i_300:
+                case ControlUnitType.Fanuc31i_400:
+                case ControlUnitType.Fanuc0i18i21i:
+                case ControlUnitType.Fanuc31i_600:
                     return new IsoBuilderFanucProfileWheel(unitInch,
                                                            ValueConverterFactory.CreateFanucConverter(controlUnit, unitInch),
                                                            specialProgramValueConverter)

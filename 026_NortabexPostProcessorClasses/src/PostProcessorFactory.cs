@@ -46,19 +46,19 @@ namespace Nortabex.PostProcessor.Classes
             IsoBuilderFanucOutOfRound GetIsoBuilderFanuc() => (IsoBuilderFanucOutOfRound) IsoBuilderFactory.CreateOutOfRoundIsoBuilder<IIsoBuilderFanucXY>(controlUnit, programSettings.NumberOfDigits, unitInch);
             switch (controlUnit)
             {
-                case ControlUnitType.GrindPlusIT1000:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
                     return new HeidenhainGrindPlusIT1000OutOfRound(curves, programSettings, GetIsoBuilderHeidenhain());
-                case ControlUnitType.GrindPlus640:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
                     // Both this unit and GrindPlus64017 use the Heidenhain XY out-of-round builder
                     // but map to separate generator classes.
                     return new HeidenhainGrindPlus6401OutOfRound(curves, programSettings, GetIsoBuilderHeidenhain());
-                case ControlUnitType.GrindPlus64017:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                     return new HeidenhainGrindPlus64017OutOfRound(curves, programSettings, GetIsoBuilderHeidenhain());
-                case ControlUnitType.Fanuc31i300:
+                case ControlUnitType.Fanuc31i_300:
                     return new Fanuc31i300OutOfRound(curves, programSettings, GetIsoBuilderFanuc());
-                case ControlUnitType.Fanuc31i400:
+                case ControlUnitType.Fanuc31i_400:
                     return new Fanuc31i400OutOfRound(curves, programSettings, GetIsoBuilderFanuc());
-                case ControlUnitType.Fanuc31i600:
+                case ControlUnitType.Fanuc31i_600:
                     return new Fanuc31i600OutOfRound(curves, programSettings, GetIsoBuilderFanuc());
                 default:
                     throw new NotImplementedException();
@@ -77,11 +77,11 @@ namespace Nortabex.PostProcessor.Classes
 
                 switch (controlUnit)
                 {
-                    case ControlUnitType.GrindPlusIT1000:
+                    case ControlUnitType.HeidenhainGRINDplusIT_1000:
                         return new HeidenhainGrindPlusIT1000WorkpieceProfile(curves, programSettings, GetIsoBuilderHeidenhain());
-                    case ControlUnitType.GrindPlus640:
+                    case ControlUnitType.HeidenhainGRINDplus_H640_1:
                         return new HeidenhainGrindPlus6401WorkpieceProfile(curves, programSettings, GetIsoBuilderHeidenhain());
-                    case ControlUnitType.GrindPlus64017:
+                    case ControlUnitType.HeidenhainGRINDplus_H640_17:
                         return new HeidenhainGrindPlus64017WorkpieceProfile(curves, programSettings, GetIsoBuilderHeidenhain());
                     default:
                         throw new NotImplementedException();
@@ -94,13 +94,13 @@ namespace Nortabex.PostProcessor.Classes
 
                 switch (controlUnit)
                 {
-                    case ControlUnitType.Fanuc31i300:
+                    case ControlUnitType.Fanuc31i_300:
                         return new Fanuc31i300WorkpieceProfile(curves, programSettings, GetIsoBuilderFanuc());
-                    case ControlUnitType.Fanuc31i400:
+                    case ControlUnitType.Fanuc31i_400:
                         return new Fanuc31i400WorkpieceProfile(curves, programSettings, GetIsoBuilderFanuc());
-                    case ControlUnitType.Fanuc31i600:
+                    case ControlUnitType.Fanuc31i_600:
                         return new Fanuc31i600WorkpieceProfile(curves, programSettings, GetIsoBuilderFanuc());
-                    case ControlUnitType.Fanuc0i:
+                    case ControlUnitType.Fanuc0i18i21i:
                         // Fanuc0i maps to the shared 0i/18i/21i generator. It is supported for
                         // workpiece profiles but not for out-of-round, where it falls to
                         // NotImplementedException.
@@ -116,13 +116,13 @@ namespace Nortabex.PostProcessor.Classes
             // NotImplementedException of the inner switches.
             return new Dictionary<ControlUnitType, Func<IPostProcessor>>
             {
-                {ControlUnitType.GrindPlusIT1000, GetHeidenhain},
-                {ControlUnitType.GrindPlus640, GetHeidenhain},
-                {ControlUnitType.GrindPlus64017, GetHeidenhain},
-                {ControlUnitType.Fanuc31i300, GetFanuc},
-                {ControlUnitType.Fanuc31i400, GetFanuc},
-                {ControlUnitType.Fanuc31i600, GetFanuc},
-                {ControlUnitType.Fanuc0i, GetFanuc}
+                {ControlUnitType.HeidenhainGRINDplusIT_1000, GetHeidenhain},
+                {ControlUnitType.HeidenhainGRINDplus_H640_1, GetHeidenhain},
+                {ControlUnitType.HeidenhainGRINDplus_H640_17, GetHeidenhain},
+                {ControlUnitType.Fanuc31i_300, GetFanuc},
+                {ControlUnitType.Fanuc31i_400, GetFanuc},
+                {ControlUnitType.Fanuc31i_600, GetFanuc},
+                {ControlUnitType.Fanuc0i18i21i, GetFanuc}
             }[controlUnit].Invoke();
         }
 
@@ -139,19 +139,19 @@ namespace Nortabex.PostProcessor.Classes
 
             switch (controlUnit)
             {
-                case ControlUnitType.GrindPlusIT1000:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
                     return new HeidenhainGrindPlusIT1000WorkpieceProfile(curves, programSettings, GetIsoBuilderHeidenhain());
-                case ControlUnitType.GrindPlus640:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
                     return new HeidenhainGrindPlus6401WorkpieceProfile(curves, programSettings, GetIsoBuilderHeidenhain());
-                case ControlUnitType.GrindPlus64017:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                     return new HeidenhainGrindPlus64017WorkpieceProfile(curves, programSettings, GetIsoBuilderHeidenhain());
-                case ControlUnitType.Fanuc31i300:
+                case ControlUnitType.Fanuc31i_300:
                     return new Fanuc31i300WorkpieceProfile(curves, programSettings, GetIsoBuilderFanuc());
-                case ControlUnitType.Fanuc31i400:
+                case ControlUnitType.Fanuc31i_400:
                     return new Fanuc31i400WorkpieceProfile(curves, programSettings, GetIsoBuilderFanuc());
-                case ControlUnitType.Fanuc31i600:
+                case ControlUnitType.Fanuc31i_600:
                     return new Fanuc31i600WorkpieceProfile(curves, programSettings, GetIsoBuilderFanuc());
-                case ControlUnitType.Fanuc0i:
+                case ControlUnitType.Fanuc0i18i21i:
                     return new Fanuc0i18i21iWorkpieceProfile(curves, programSettings, GetIsoBuilderFanuc());
                 default:
                     throw new NotImplementedException();
@@ -169,13 +169,13 @@ namespace Nortabex.PostProcessor.Classes
             // one must be added to the other.
             return new Dictionary<ControlUnitType, Func<object, object, IPostProcessor>>
             {
-                {ControlUnitType.GrindPlusIT1000, (builder, helper) => new HeidenhainGrindPlusIT1000ProfileWheel(curves, programSettings, (IsoBuilderHeidenhainGrindPlusITXZ) builder, (IDresserHelper<IIsoBuilderHeidenhainXZ>) helper)},
-                {ControlUnitType.GrindPlus640, (builder, helper) => new HeidenhainGrindPlus6401ProfileWheel(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) builder, (IDresserHelper<IIsoBuilderHeidenhainXZ>) helper)},
-                {ControlUnitType.GrindPlus64017, (builder, helper) => new HeidenhainGrindPlus64017ProfileWheel(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) builder, (IDresserHelper<IIsoBuilderHeidenhainXZ>) helper)},
-                {ControlUnitType.Fanuc31i300, (builder, helper) => new Fanuc31i300ProfileWheel(curves, programSettings, (IsoBuilderFanucProfileWheel) builder, (IDresserHelper<IIsoBuilderFanucXZ>) helper)},
-                {ControlUnitType.Fanuc31i400, (builder, helper) => new Fanuc31i400ProfileWheel(curves, programSettings, (IsoBuilderFanucProfileWheel) builder, (IDresserHelper<IIsoBuilderFanucXZ>) helper)},
-                {ControlUnitType.Fanuc31i600, (builder, helper) => new Fanuc31i600ProfileWheel(curves, programSettings, (IsoBuilderFanucProfileWheel) builder, (IDresserHelper<IIsoBuilderFanucXZ>) helper)},
-                {ControlUnitType.Fanuc0i, (builder, helper) => new Fanuc0i18i21iProfileWheel(curves, programSettings, (IsoBuilderFanucProfileWheel) builder, (IDresserHelper<IIsoBuilderFanucXZ>) helper)}
+                {ControlUnitType.HeidenhainGRINDplusIT_1000, (builder, helper) => new HeidenhainGrindPlusIT1000ProfileWheel(curves, programSettings, (IsoBuilderHeidenhainGrindPlusITXZ) builder, (IDresserHelper<IIsoBuilderHeidenhainXZ>) helper)},
+                {ControlUnitType.HeidenhainGRINDplus_H640_1, (builder, helper) => new HeidenhainGrindPlus6401ProfileWheel(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) builder, (IDresserHelper<IIsoBuilderHeidenhainXZ>) helper)},
+                {ControlUnitType.HeidenhainGRINDplus_H640_17, (builder, helper) => new HeidenhainGrindPlus64017ProfileWheel(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) builder, (IDresserHelper<IIsoBuilderHeidenhainXZ>) helper)},
+                {ControlUnitType.Fanuc31i_300, (builder, helper) => new Fanuc31i300ProfileWheel(curves, programSettings, (IsoBuilderFanucProfileWheel) builder, (IDresserHelper<IIsoBuilderFanucXZ>) helper)},
+                {ControlUnitType.Fanuc31i_400, (builder, helper) => new Fanuc31i400ProfileWheel(curves, programSettings, (IsoBuilderFanucProfileWheel) builder, (IDresserHelper<IIsoBuilderFanucXZ>) helper)},
+                {ControlUnitType.Fanuc31i_600, (builder, helper) => new Fanuc31i600ProfileWheel(curves, programSettings, (IsoBuilderFanucProfileWheel) builder, (IDresserHelper<IIsoBuilderFanucXZ>) helper)},
+                {ControlUnitType.Fanuc0i18i21i, (builder, helper) => new Fanuc0i18i21iProfileWheel(curves, programSettings, (IsoBuilderFanucProfileWheel) builder, (IDresserHelper<IIsoBuilderFanucXZ>) helper)}
             }[controlUnit].Invoke(isoBuilder, dresserHelper);
         }
 
@@ -189,14 +189,14 @@ namespace Nortabex.PostProcessor.Classes
 
                 switch (controlUnit)
                 {
-                    case ControlUnitType.GrindPlusIT1000:
+                    case ControlUnitType.HeidenhainGRINDplusIT_1000:
                         // The IT1000 generator needs the GrindPlusIT profile-wheel builder, while
                         // the 640 and 64017 units share the 640 builder class; this depends on
                         // what CreateProfileWheelIsoBuilder returns for each unit.
                         return new HeidenhainGrindPlusIT1000ProfileWheelDoubleDresser(curves, programSettings, (IsoBuilderHeidenhainGrindPlusITProfileWheel) isoBuilder, dresserHelper);
-                    case ControlUnitType.GrindPlus640:
+                    case ControlUnitType.HeidenhainGRINDplus_H640_1:
                         return new HeidenhainGrindPlus6401ProfileWheelDoubleDresser(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) isoBuilder, dresserHelper);
-                    case ControlUnitType.GrindPlus64017:
+                    case ControlUnitType.HeidenhainGRINDplus_H640_17:
                         return new HeidenhainGrindPlus64017ProfileWheelDoubleDresser(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) isoBuilder, dresserHelper);
                     default:
                         throw new NotImplementedException();
@@ -210,13 +210,13 @@ namespace Nortabex.PostProcessor.Classes
 
                 switch (controlUnit)
                 {
-                    case ControlUnitType.Fanuc31i300:
+                    case ControlUnitType.Fanuc31i_300:
                         return new Fanuc31i300ProfileWheelDoubleDresser(curves, programSettings, (IsoBuilderFanucProfileWheel) isoBuilder, dresserHelper);
-                    case ControlUnitType.Fanuc31i400:
+                    case ControlUnitType.Fanuc31i_400:
                         return new Fanuc31i400ProfileWheelDoubleDresser(curves, programSettings, (IsoBuilderFanucProfileWheel) isoBuilder, dresserHelper);
-                    case ControlUnitType.Fanuc31i600:
+                    case ControlUnitType.Fanuc31i_600:
                         return new Fanuc31i600ProfileWheelDoubleDresser(curves, programSettings, (IsoBuilderFanucProfileWheel) isoBuilder, dresserHelper);
-                    case ControlUnitType.Fanuc0i:
+                    case ControlUnitType.Fanuc0i18i21i:
                         // Only the 0i/18i/21i generator needs the concrete helper type, so the
                         // helper is downcast here. This assumes DresserHelperFactory returns that
                         // class for Fanuc0i; any other helper type throws InvalidCastException.
@@ -244,12 +244,12 @@ namespace Nortabex.PostProcessor.Classes
 
                 switch (controlUnit)
                 {
-                    case ControlUnitType.GrindPlusIT1000:
+                    case ControlUnitType.HeidenhainGRINDplusIT_1000:
                         return new HeidenhainGrindPlusIT1000ProfileWheelRoughing(curves, programSettings, (IsoBuilderHeidenhainGrindPlusITProfileWheel) isoBuilder,
                             (IDresserHelper<IIsoBuilderHeidenhainXZ>) dresserHelper);
-                    case ControlUnitType.GrindPlus640:
+                    case ControlUnitType.HeidenhainGRINDplus_H640_1:
                         return new HeidenhainGrindPlus6401ProfileWheelRoughing(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) isoBuilder, (IDresserHelper<IIsoBuilderHeidenhainXZ>) dresserHelper);
-                    case ControlUnitType.GrindPlus64017:
+                    case ControlUnitType.HeidenhainGRINDplus_H640_17:
                         return new HeidenhainGrindPlus64017ProfileWheelRoughing(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) isoBuilder, (IDresserHelper<IIsoBuilderHeidenhainXZ>) dresserHelper);
                     default:
                         throw new NotImplementedException();
@@ -262,13 +262,13 @@ namespace Nortabex.PostProcessor.Classes
 
                 switch (controlUnit)
                 {
-                    case ControlUnitType.Fanuc31i300:
+                    case ControlUnitType.Fanuc31i_300:
                         return new Fanuc31i300ProfileWheelRoughing(curves, programSettings, (IsoBuilderFanucProfileWheel) isoBuilder, (IDresserHelper<IIsoBuilderFanucXZ>) dresserHelper);
-                    case ControlUnitType.Fanuc31i400:
+                    case ControlUnitType.Fanuc31i_400:
                         return new Fanuc31i400ProfileWheelRoughing(curves, programSettings, (IsoBuilderFanucProfileWheel) isoBuilder, (IDresserHelper<IIsoBuilderFanucXZ>) dresserHelper);
-                    case ControlUnitType.Fanuc31i600:
+                    case ControlUnitType.Fanuc31i_600:
                         return new Fanuc31i600ProfileWheelRoughing(curves, programSettings, (IsoBuilderFanucProfileWheel) isoBuilder, (IDresserHelper<IIsoBuilderFanucXZ>) dresserHelper);
-                    case ControlUnitType.Fanuc0i:
+                    case ControlUnitType.Fanuc0i18i21i:
                         return new Fanuc0i18i21iProfileWheelRoughing(curves, programSettings, (IsoBuilderFanucProfileWheel) isoBuilder, (IDresserHelper<IIsoBuilderFanucXZ>) dresserHelper);
                     default:
                         throw new NotImplementedException();
@@ -288,11 +288,11 @@ namespace Nortabex.PostProcessor.Classes
 
                 switch (controlUnit)
                 {
-                    case ControlUnitType.GrindPlusIT1000:
+                    case ControlUnitType.HeidenhainGRINDplusIT_1000:
                         return new HeidenhainGrindPlusIT1000ProfileWheelDoubleDresserRoughing(curves, programSettings, (IsoBuilderHeidenhainGrindPlusITProfileWheel) isoBuilder, dresserHelper);
-                    case ControlUnitType.GrindPlus640:
+                    case ControlUnitType.HeidenhainGRINDplus_H640_1:
                         return new HeidenhainGrindPlus6401ProfileWheelDoubleDresserRoughing(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) isoBuilder, dresserHelper);
-                    case ControlUnitType.GrindPlus64017:
+                    case ControlUnitType.HeidenhainGRINDplus_H640_17:
                         return new HeidenhainGrindPlus64017ProfileWheelDoubleDresserRoughing(curves, programSettings, (IsoBuilderHeidenhainGrindPlus640ProfileWheel) isoBuilder, dresserHelper);
                     default:
                         throw new NotImplementedException();
@@ -306,16 +306,16 @@ namespace Nortabex.PostProcessor.Classes
 
                 switch (controlUnit)
                 {
-                    case ControlUnitType.Fanuc31i300:
+                    case ControlUnitType.Fanuc31i_300:
                         // The Fanuc roughing double-dresser generators take the builder as
                         // IIsoBuilderFanucXZ, not the concrete profile-wheel builder class, and
                         // take their arguments in a different order from the Heidenhain ones.
                         return new Fanuc31i300ProfileWheelDoubleDresserRoughing(programSettings, (IIsoBuilderFanucXZ) isoBuilder, curves, dresserHelper);
-                    case ControlUnitType.Fanuc31i400:
+                    case ControlUnitType.Fanuc31i_400:
                         return new Fanuc31i400ProfileWheelDoubleDresserRoughing(programSettings, (IIsoBuilderFanucXZ) isoBuilder, curves, dresserHelper);
-                    case ControlUnitType.Fanuc31i600:
+                    case ControlUnitType.Fanuc31i_600:
                         return new Fanuc31i600ProfileWheelDoubleDresserRoughing(programSettings, (IIsoBuilderFanucXZ) isoBuilder, curves, dresserHelper);
-                    case ControlUnitType.Fanuc0i:
+                    case ControlUnitType.Fanuc0i18i21i:
                         // Same concrete helper downcast as in the non-roughing double-dresser
                         // generator. The argument order differs from the other constructors here:
                         // settings, builder, curves, helper.
@@ -339,9 +339,9 @@ namespace Nortabex.PostProcessor.Classes
         {
             switch (controlUnit)
             {
-                case ControlUnitType.GrindPlusIT1000:
-                case ControlUnitType.GrindPlus640:
-                case ControlUnitType.GrindPlus64017:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                 {
                     IIsoBuilderXZ<IIsoBuilderHeidenhainXZ> isoBuilder = IsoBuilderFactory.CreateProfileWheelIsoBuilder<IIsoBuilderHeidenhainXZ>(controlUnit, programSettings.NumberOfDigits, unitInch);
                     // The helper is built from the same builder instance that goes to the
@@ -350,10 +350,10 @@ namespace Nortabex.PostProcessor.Classes
                     IDoubleDresserHelper<IIsoBuilderHeidenhainXZ> doubleDresserHelper = DresserHelperFactory.CreateDoubleDresserHelper(controlUnit, programSettings, isoBuilder);
                     return ((IIsoBuilderXZ<T>) isoBuilder, (IDoubleDresserHelper<T>) doubleDresserHelper);
                 }
-                case ControlUnitType.Fanuc31i300:
-                case ControlUnitType.Fanuc0i:
-                case ControlUnitType.Fanuc31i400:
-                case ControlUnitType.Fanuc31i600:
+                case ControlUnitType.Fanuc31i_300:
+                case ControlUnitType.Fanuc0i18i21i:
+                case ControlUnitType.Fanuc31i_400:
+                case ControlUnitType.Fanuc31i_600:
                 {
                     IIsoBuilderXZ<IIsoBuilderFanucXZ> isoBuilder = IsoBuilderFactory.CreateProfileWheelIsoBuilder<IIsoBuilderFanucXZ>(controlUnit, programSettings.NumberOfDigits, unitInch);
                     IDoubleDresserHelper<IIsoBuilderFanucXZ> doubleDresserHelper = DresserHelperFactory.CreateDoubleDresserHelper(controlUnit, programSettings, isoBuilder);

@@ -24,11 +24,11 @@ namespace Nortabex.PostProcessor.Classes.Converter
 		{
 			switch (controlUnit)
 			{
-				case ControlUnitType.Fanuc0i:
-				case ControlUnitType.Fanuc21i:
-				case ControlUnitType.Fanuc31i:
+				case ControlUnitType.Fanuc31i_300:
+				case ControlUnitType.Fanuc31i_400:
+				case ControlUnitType.Fanuc31i_600:
 					return new ValueConverterSignificantDigits(ValueConverterSettingsFactory.CreateStandardValueConverterSettingsFanuc(unitInch));
-				case ControlUnitType.Fanuc18i:
+				case ControlUnitType.Fanuc0i18i21i:
 					return new ValueConverterSignificantDigitsMinimized(ValueConverterSettingsFactory.CreateStandardValueConverterSettingsFanuc0i18i21i(unitInch));
 				default:
 					// Any other control unit cannot be built and throws.
@@ -40,10 +40,10 @@ namespace Nortabex.PostProcessor.Classes.Converter
 		{
 			switch (controlUnit)
 			{
-				case ControlUnitType.Fanuc0i:
-				case ControlUnitType.Fanuc18i:
-				case ControlUnitType.Fanuc21i:
-				case ControlUnitType.Fanuc31i:
+				case ControlUnitType.Fanuc31i_300:
+				case ControlUnitType.Fanuc0i18i21i:
+				case ControlUnitType.Fanuc31i_400:
+				case ControlUnitType.Fanuc31i_600:
 					// The minimized variant uses the 12-digit settings for all four Fanuc
 					// controls, including the 18i.
 					return new ValueConverterSignificantDigitsMinimized(ValueConverterSettingsFactory.CreateStandardValueConverterSettingsFanuc(unitInch));

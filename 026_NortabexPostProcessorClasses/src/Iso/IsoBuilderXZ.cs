@@ -94,7 +94,7 @@ namespace Nortabex.PostProcessor.Classes.Iso
         /// Builds text for the special values of a point, adding the root coordinate only when it
         /// is not near zero and scaling by the axis factor.
         /// </summary>
-        public (string XValueString, string ZValueString) GetSpecialProgramValueStrings(
+        public (string x, string z) GetSpecialProgramValueStrings(
             ISpecialProgramPoint specialProgramPoint)
         {
             string GetXValueString()

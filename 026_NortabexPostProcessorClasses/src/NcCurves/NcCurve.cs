@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Interfaces;
 
 namespace Nortabex.PostProcessor.Classes.NcCurves

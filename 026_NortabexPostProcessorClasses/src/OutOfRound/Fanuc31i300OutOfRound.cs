@@ -53,7 +53,7 @@ public class Fanuc31i300OutOfRound : PostProcessor
             if (currentCurve is ContourLine line)
                 ncCode.Append(Iso.G01_XY(line));
             else if (currentCurve is ContourArc arc)
-                ncCode.Append(arc.RotationDirection == Direction.Clockwise
+                ncCode.Append(arc.RotationDirection == Direction.ClockWise
                     ? Iso.G02_XY(arc)
                     : Iso.G03_XY(arc));
             else
@@ -133,7 +133,7 @@ public class Fanuc31i300OutOfRound : PostProcessor
     public string Dist()
     {
         return
-            $"$DIST={(ProgramSettings.FeedType == ConstFeed.Feed ? "CUT" : "RPM")}{Iso.LineFeed()}";
+            $"$DIST={(ProgramSettings.FeedType == ConstFeed.TrackFeed ? "CUT" : "RPM")}{Iso.LineFeed()}";
     }
 
     public string CommentLine()

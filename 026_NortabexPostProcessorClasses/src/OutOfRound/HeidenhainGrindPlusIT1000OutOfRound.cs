@@ -62,7 +62,7 @@ namespace Nortabex.PostProcessor.Classes.OutOfRound
                 }
                 else if (curve is ContourArc curveArc)
                 {
-                    if (curveArc.RotationDirection == Direction.Clockwise)
+                    if (curveArc.RotationDirection == Direction.ClockWise)
                     {
                         IsoBuilder.G02_XY(curveArc);
                     }
@@ -111,10 +111,10 @@ namespace Nortabex.PostProcessor.Classes.OutOfRound
 
             // Subclasses are checked most derived first, since the 64017 class is also a 6401.
             ControlUnitType controlUnitType = this is HeidenhainGrindPlus64017OutOfRound
-                ? ControlUnitType.HeidenhainGrindPlus64017
+                ? ControlUnitType.HeidenhainGRINDplus_H640_17
                 : this is HeidenhainGrindPlus6401OutOfRound
-                    ? ControlUnitType.HeidenhainGrindPlus6401Hsci
-                    : ControlUnitType.HeidenhainGrindPlus;
+                    ? ControlUnitType.HeidenhainGRINDplus_H640_1
+                    : ControlUnitType.HeidenhainGRINDplusIT_1000;
 
             StringBuilder returnString = new StringBuilder();
 
@@ -123,8 +123,8 @@ namespace Nortabex.PostProcessor.Classes.OutOfRound
 
             // Header lines counted ahead of the motion: 4 for 64017 with constant surface speed
             // feed, otherwise 3. The value adds up if HeaderCode runs more than once.
-            _additionalLineOffset += controlUnitType == ControlUnitType.HeidenhainGrindPlus64017 &&
-                                     ProgramSettings.FeedType == ConstFeed.ConstSurfaceSpeedFeed
+            _additionalLineOffset += controlUnitType == ControlUnitType.HeidenhainGRINDplus_H640_17 &&
+                                     ProgramSettings.FeedType == ConstFeed.SpeedOfContactPoint
                 ? 4
                 : 3;
 
@@ -146,7 +146,7 @@ namespace Nortabex.PostProcessor.Classes.OutOfRound
         /// </summary>
         protected string M109()
         {
-            if (ProgramSettings.FeedType == ConstFeed.ConstFeedrate)
+            if (ProgramSettings.FeedType == ConstFeed.TrackFeed)
             {
                 return IsoBuilder.LineNumber().M109().LineFeed();
             }

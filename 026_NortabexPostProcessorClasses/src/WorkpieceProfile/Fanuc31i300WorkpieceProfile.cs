@@ -40,14 +40,14 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
             int i = 0;
             // The list must not end during the rapid, engagement or dressing scan; these loops
             // check no bound, so a list with only rapids throws.
-            while (_curves[i].NcType.HasFlag(NcCurveType.RapidTraverses))
+            while (_curves[i].NcType.HasFlag(NcCurveType.G0))
             {
                 ncCode.Append(_isoBuilder.LineNumber().G00_ZX(_curves[i].EndPoint).LineFeed());
                 _curves[i].LineIndex = GetNcLineIndex();
                 i++;
             }
 
-            while (_curves[i].NcType.HasFlag(NcCurveType.EngagementContours))
+            while (_curves[i].NcType.HasFlag(NcCurveType.Infeed))
             {
                 oldFeed = ((IContourCurve)_curves[i]).Feed;
                 ncCode.Append(_isoBuilder.LineNumber().G01_ZX(_curves[i].EndPoint).F(oldFeed).LineFeed());
@@ -56,12 +56,12 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
             }
             // Compensation is turned on together with the first dressing move; G41 when
             // left-to-right matches clockwise dressing, otherwise G42.
-            if (_curves[i].NcType.HasFlag(NcCurveType.DressingContour))
+            if (_curves[i].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 dressingAxisWarningWasAdded = true;
                 // The builder accumulates words until LineFeed returns the finished line.
                 _isoBuilder.LineNumber().G01_ZX(_curves[i].EndPoint);
-                if (_programSettings.FromLeftToRight == (_programSettings.DressingDirection == DressingDirection.Cw))
+                if (_programSettings.FromLeftToRight == (_programSettings.DressingDirection == DressingDirection.Upwards))
                     _isoBuilder.G41();
                 else
                     _isoBuilder.G42();
@@ -75,7 +75,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
             if (_programSettings.RelativeProgram)
                 ncCode.Append(_isoBuilder.LineNumber().G91().LineFeed());
 
-            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.DressingOptimization) || _curves[i].NcType.HasFlag(NcCurveType.DressingContourMultiDresser)))
+            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.Profile) || _curves[i].NcType.HasFlag(NcCurveType.Profile)))
             {
                 var customNcCurveData = _curves[i];
                 // Feed is modal, so F is emitted only when it changes; 100,100,80 writes F100,
@@ -90,11 +90,11 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                     case Geometry.Core.Classes.PropertyCurves.ContourLine _:
                         // In relative mode a line writes its offset from its start, not its end
                         // point.
-                        var p = _programSettings.RelativeProgram ? customNcCurveData.GetRelativePoint() : customNcCurveData.EndPoint;
+                        var p = _programSettings.RelativeProgram ? IsoBuilderHelper.GetRelativePoint(customNcCurveData) : customNcCurveData.EndPoint;
                         _isoBuilder.G01_ZX(p);
                         break;
                     case Geometry.Core.Classes.PropertyCurves.ContourArc _:
-                        if (((Geometry.Core.Classes.Curves.Arc)customNcCurveData).RotationDirection == Direction.Cw)
+                        if (((Geometry.Core.Classes.Curves.Arc)customNcCurveData).RotationDirection == Direction.ClockWise)
                             _isoBuilder.G02_ZX(((Geometry.Core.Classes.PropertyCurves.ContourArc)customNcCurveData), _programSettings.RelativeProgram);
                         else
                             _isoBuilder.G03_ZX(((Geometry.Core.Classes.PropertyCurves.ContourArc)customNcCurveData), _programSettings.RelativeProgram);
@@ -116,7 +116,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 ncCode.Append(_isoBuilder.LineNumber().G40().LineFeed());
 
             // Either retract or rapid curves may follow; anything else stops output before M99.
-            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.RetractingToTheDate) || _curves[i].NcType.HasFlag(NcCurveType.RapidTraverses)))
+            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.LiftUp) || _curves[i].NcType.HasFlag(NcCurveType.G0)))
             {
                 ncCode.Append(_isoBuilder.LineNumber().G00_ZX(_curves[i].EndPoint).LineFeed());          // Rapid
                 _curves[i].LineIndex = GetNcLineIndex();

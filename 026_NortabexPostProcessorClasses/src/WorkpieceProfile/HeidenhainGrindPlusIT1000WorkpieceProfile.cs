@@ -38,7 +38,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
             // the end switches it off, so M145/M128 and M129/M144 stay paired.
             if (_programSettings.WithActiveBAxis)
             {
-                if (_curves.Count(c => c.NcType.HasFlag(NcCurveType.DressingContour)) <= 0)
+                if (_curves.Count(c => c.NcType.HasFlag(NcCurveType.RadiusCorrection)) <= 0)
                     ActivateBAxis(ncCode);
             }
 
@@ -46,7 +46,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
             ncCode.Append(_isoBuilder.LineNumber().G90().LineFeed());                          // Abs. positioning 
             int i = 0;
             var first = true;
-            while (_curves[i].NcType.HasFlag(NcCurveType.RapidTraverses))
+            while (_curves[i].NcType.HasFlag(NcCurveType.G0))
             {
                 _isoBuilder.LineNumber().G00_ZX(_curves[i].EndPoint);                          // Rapids
                 // Only the first rapid carries the B angle; later rapids keep it modally.
@@ -62,7 +62,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 i++;
             }
 
-            while (_curves[i].NcType.HasFlag(NcCurveType.EngagementContours))
+            while (_curves[i].NcType.HasFlag(NcCurveType.Infeed))
             {                                      // Engagement curves
                 oldFeed = ((IContourCurve) _curves[i]).Feed;
                 ncCode.Append(_isoBuilder.LineNumber().G01_ZX(_curves[i].EndPoint).F(oldFeed).LineFeed());
@@ -72,10 +72,10 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
             }
             // Here G41 or G42 is a line of its own, written before the first dressing move, unlike
             // the Fanuc output.
-            if (_curves[i].NcType.HasFlag(NcCurveType.DressingContour))
+            if (_curves[i].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {                                    // Dressing curve
                 dressingAxisWarningWasAdded = true;
-                if (_programSettings.FromLeftToRight == (_programSettings.DressingDirection == DressingDirection.Cw))
+                if (_programSettings.FromLeftToRight == (_programSettings.DressingDirection == DressingDirection.Upwards))
                     _isoBuilder.LineNumber().G41();
                 else
                     _isoBuilder.LineNumber().G42();
@@ -93,7 +93,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
 
             // -100 differs from any real angle, so the first non-NaN B angle is always written.
             double oldAngle = -100;
-            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.DressingOptimization) || _curves[i].NcType.HasFlag(NcCurveType.DressingContourMultiDresser)))
+            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.Profile) || _curves[i].NcType.HasFlag(NcCurveType.Profile)))
             {
                 var customNcCurveData = _curves[i];
                 // A feed of -1 means no feed of its own: F is skipped and the previous feed stays
@@ -109,11 +109,11 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 switch (customNcCurveData)
                 {
                     case Geometry.Core.Classes.PropertyCurves.ContourLine _:
-                        var p = _programSettings.RelativeProgram ? customNcCurveData.GetRelativePoint() : customNcCurveData.EndPoint;
+                        var p = _programSettings.RelativeProgram ? IsoBuilderHelper.GetRelativePoint(customNcCurveData) : customNcCurveData.EndPoint;
                         _isoBuilder.G01_ZX(p);
                         break;
                     case Geometry.Core.Classes.PropertyCurves.ContourArc _:
-                        if (((Geometry.Core.Classes.Curves.Arc)customNcCurveData).RotationDirection == Direction.Cw)
+                        if (((Geometry.Core.Classes.Curves.Arc)customNcCurveData).RotationDirection == Direction.ClockWise)
                             _isoBuilder.G02_ZX(((Geometry.Core.Classes.PropertyCurves.ContourArc)customNcCurveData), _programSettings.RelativeProgram);
                         else
                             _isoBuilder.G03_ZX(((Geometry.Core.Classes.PropertyCurves.ContourArc)customNcCurveData), _programSettings.RelativeProgram);
@@ -142,7 +142,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 ncCode.Append(_isoBuilder.LineNumber().G40().LineFeed());          // Cancel dresser offset
             }
 
-            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.RetractingToTheDate) || _curves[i].NcType.HasFlag(NcCurveType.RapidTraverses)))
+            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.LiftUp) || _curves[i].NcType.HasFlag(NcCurveType.G0)))
             {
                 _isoBuilder.LineNumber().G00_ZX(_curves[i].EndPoint);                          // Rapids
                 // Only the final retract writes the B angle, so the swivel returns to that curve's
@@ -159,7 +159,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
 
             if (_programSettings.WithActiveBAxis)
             {
-                if (_curves.Count(c=>c.NcType.HasFlag(NcCurveType.DressingContour))<=0)DeactivateBAxis(ncCode);
+                if (_curves.Count(c=>c.NcType.HasFlag(NcCurveType.RadiusCorrection))<=0)DeactivateBAxis(ncCode);
             }
 
             ncCode.Append(_isoBuilder.Footer(_programSettings.ProgramName));

@@ -1,7 +1,6 @@
 using Nortabex.Annotations;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
-using Nortabex.PostProcessor.Classes.CompositeGeometry.FourAxis;
 using System;
 using Arc = Nortabex.Geometry.Core.Classes.Curves.Arc;
 
@@ -32,7 +31,7 @@ namespace Nortabex.PostProcessor.Classes.Iso.Fanuc
 			// Normal at the arc midpoint, unit length.
 			IVector normal = arc.MiddlePointTangentNormal.Normal.Normalize();
 
-			h = arc.RotationDirection == Geometry.Common.Direction.Clockwise ? -h : h; // According to the fanuc ini programming manual: positive for left side (counter clockwise), negative for right side (clockwise)
+			h = arc.RotationDirection == Geometry.Common.Direction.ClockWise ? -h : h; // According to the fanuc ini programming manual: positive for left side (counter clockwise), negative for right side (clockwise)
 			return new IsoFanucOutOfRoundDataLine(
 				arc.EndPoint.X,
 				arc.EndPoint.Y,

@@ -13,5 +13,15 @@ namespace Nortabex.PostProcessor.Classes.Iso.Fanuc
 		public IsoBuilderFanucXY(Boolean unitInch, Double xFactor, Double yFactor, IValueConverter converter) : base(unitInch, "\r\n", xFactor, yFactor, converter)
 		{
 		}
+
+		public virtual IIsoBuilderFanucXY Header(string programName)
+		{
+			return AddString(IsoBuilderFanucHelper.ProgramHeaderString() + "\r\n:" + programName + " ");
+		}
+
+		public virtual IIsoBuilderFanucXY Footer(string programName)
+		{
+			return AddString(IsoBuilderFanucHelper.ProgramFooterString());
+		}
 	}
 }

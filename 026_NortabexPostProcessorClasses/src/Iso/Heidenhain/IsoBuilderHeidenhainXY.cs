@@ -119,8 +119,8 @@ namespace Nortabex.PostProcessor.Classes.Iso.Heidenhain
 
             // Q388 is written only for ITXZ with grind feed; on every other combination the block
             // ends after ";COR ".
-            if (controlUnitType == ControlUnitType.HeidenhainITXZ
-                && programSettings.FeedType == ConstFeed.Grind)
+            if (controlUnitType == ControlUnitType.HeidenhainGRINDplusIT_1000
+                && programSettings.FeedType == ConstFeed.SpeedOfContactPoint)
             {
                 // The tilde is added only here, so the preceding ";COR " line is continued only
                 // when a further parameter follows.

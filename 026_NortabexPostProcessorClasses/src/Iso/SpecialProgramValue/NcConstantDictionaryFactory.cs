@@ -15,9 +15,9 @@ namespace Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue
 		{
 			return new Dictionary<NcConstant, string>
 			{
-				{NcConstant.MachineAnswerAccepted, "#145"},
-				{NcConstant.MachineAnswerDeclined, "#135"},
-				{NcConstant.MachineLimitSwitch, "#140"}
+				{NcConstant.CuttingRadius, "#145"},
+				{NcConstant.GrindingWheelWidth, "#135"},
+				{NcConstant.SafetyYPosition, "#140"}
 			};
 		}
 
@@ -25,9 +25,9 @@ namespace Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue
 		{
 			return new Dictionary<NcConstant, string>
 			{
-				{NcConstant.MachineAnswerAccepted, "#104"},
-				{NcConstant.MachineAnswerDeclined, "#100"},
-				{NcConstant.MachineLimitSwitch, "#107"}
+				{NcConstant.CuttingRadius, "#104"},
+				{NcConstant.GrindingWheelWidth, "#100"},
+				{NcConstant.SafetyYPosition, "#107"}
 			};
 		}
 
@@ -36,9 +36,9 @@ namespace Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue
 			// This control uses Q parameters, not # variables.
 			return new Dictionary<NcConstant, string>
 			{
-				{NcConstant.MachineAnswerAccepted, "Q80"},
-				{NcConstant.MachineAnswerDeclined, "Q81"},
-				{NcConstant.MachineLimitSwitch, "Q90"}
+				{NcConstant.CuttingRadius, "Q80"},
+				{NcConstant.GrindingWheelWidth, "Q81"},
+				{NcConstant.SafetyYPosition, "Q90"}
 			};
 		}
 	}

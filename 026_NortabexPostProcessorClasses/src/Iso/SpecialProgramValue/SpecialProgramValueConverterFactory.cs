@@ -37,9 +37,9 @@ namespace Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue
                 // All Heidenhain controls share one setup: the minimized converter with the
                 // argument 16, round brackets around sub-expressions, and no brackets around
                 // negative values.
-                case ControlUnitType.HeidenhainITXZ:
-                case ControlUnitType.HeidenhainITXY:
-                case ControlUnitType.Heidenhain640:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                     return new SpecialProgramValueConverter(
                         ValueConverterFactory.CreateMinimizedHeidenhainConverter(16, unitInch: inchProgram),
                         NcConstantDictionaryFactory.NcConstantDictionaryHeidenhain(),
@@ -48,9 +48,9 @@ namespace Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue
                         SpecialProgramValueOptimizer);
                 // Fanuc controls use square brackets both around sub-expressions and around
                 // negative values.
-                case ControlUnitType.Fanuc31i:
-                case ControlUnitType.Fanuc31iXY:
-                case ControlUnitType.FanucIE23:
+                case ControlUnitType.Fanuc31i_300:
+                case ControlUnitType.Fanuc31i_400:
+                case ControlUnitType.Fanuc31i_600:
                     return new SpecialProgramValueConverter(
                         ValueConverterFactory.CreateMinimizedFanucConverter(controlUnit, unitInch: inchProgram),
                         NcConstantDictionaryFactory.NcConstantDictionaryFanuc31i(),

@@ -1,6 +1,5 @@
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes.SpecialProgramValue;
-using Nortabex.Geometry.Core.UserMachineVariables.Interfaces;
 using System;
 
 namespace Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue

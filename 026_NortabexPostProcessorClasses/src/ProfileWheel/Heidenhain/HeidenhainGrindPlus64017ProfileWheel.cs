@@ -5,7 +5,7 @@ using Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDresser;
 using Nortabex.PostProcessor.Classes.ProgramSettings;
 using Nortabex.PostProcessor.Interfaces;
 
-namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
+namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDresser
 {
     /// <summary>
     /// Only the constructor. All behaviour is inherited from HeidenhainGrindPlus6401ProfileWheel,

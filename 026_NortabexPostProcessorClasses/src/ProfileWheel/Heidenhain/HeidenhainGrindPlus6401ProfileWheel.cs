@@ -4,7 +4,7 @@ using Nortabex.PostProcessor.Classes.Iso.Heidenhain;
 using Nortabex.PostProcessor.Classes.ProgramSettings;
 using Nortabex.PostProcessor.Interfaces;
 
-namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
+namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDresser
 {
     /// <summary>
     /// Only the constructor. It fixes the builder to the GrindPlus 640 type, and everything else

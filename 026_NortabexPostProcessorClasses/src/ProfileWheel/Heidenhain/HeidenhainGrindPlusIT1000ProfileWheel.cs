@@ -8,7 +8,7 @@ using Nortabex.PostProcessor.Interfaces;
 
 #endregion
 
-namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
+namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDresser
 {
     /// <summary>
     /// Only the constructor. It takes the GrindPlus IT builder, and the program logic is inherited.

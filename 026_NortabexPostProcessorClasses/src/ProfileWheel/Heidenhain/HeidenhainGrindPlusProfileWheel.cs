@@ -15,7 +15,7 @@ using Nortabex.ProgramGeneration.Tools;
 
 #endregion
 
-namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
+namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDresser
 {
     /// <summary>
     /// Heidenhain variant of the dressing program. The feed is tracked as a double, and the footer
@@ -36,17 +36,17 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
         {
             // Counter-clockwise dressing is built on the curves mirrored at the X axis. Mirroring
             // again afterwards restores the caller's list, because the mirror is its own inverse.
-            if (ParsedSettings.DressingDirection == DressingDirection.CounterClockwise)
+            if (ParsedSettings.DressingDirection == DressingDirection.Downwards)
                 ProgramCurveMirrorTools.MirrorAtXAxis(Curves);
             var programCode = CreateNcProgramPrivate();            
-            if (ParsedSettings.DressingDirection == DressingDirection.CounterClockwise)
+            if (ParsedSettings.DressingDirection == DressingDirection.Downwards)
                 ProgramCurveMirrorTools.MirrorAtXAxis(Curves);
             return programCode;
         }
 
         private string CreateNcProgramPrivate()
         {
-            if (Curves.Count(x => x.NcType.HasFlag(NcCurveType.ProgramPointRadiusCorrection)) == 0)
+            if (Curves.Count(x => x.NcType.HasFlag(NcCurveType.RadiusCorrection)) == 0)
                 return CreateNcProgramWithoutRadiusCompensation();
 
             var code = new StringBuilder();
@@ -81,7 +81,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
         [ExcludedFromCodeAnalysis]
         public int AddProfileTrackAndReturnLastCurveIndex(StringBuilder ncCode, int currentIndex)
         {
-            while (currentIndex < Curves.Count && Curves[currentIndex].NcType.HasFlag(NcCurveType.ContourPoint))
+            while (currentIndex < Curves.Count && Curves[currentIndex].NcType.HasFlag(NcCurveType.Profile))
             {
                 INumericalControlCurve contourCurve = Curves[currentIndex];
                 IsoBuilder.LineNumber();
@@ -90,12 +90,12 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
                 {
                     case ContourLine _:
                         var segment = ParsedSettings.RelativeProgram ? IsoBuilderHelper.GetRelativePoint(contourCurve) : contourCurve.EndPoint;
-                        if (contourCurve.NcType.HasFlag(NcCurveType.ProgramPointRapidTraverse))
+                        if (contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
                             IsoBuilder.G00_ZX(segment);
                         else
                             IsoBuilder.G01_ZX(segment);
                         break;
-                    case ContourArc arcCurve when arcCurve.RotationDirection == Direction.Clockwise:
+                    case ContourArc arcCurve when arcCurve.RotationDirection == Direction.ClockWise:
                         IsoBuilder.G02_ZX(arcCurve, ParsedSettings.RelativeProgram);
                         break;
                     case ContourArc arcCurve:
@@ -104,7 +104,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
                 }
 
                 // F is written only on a change of feed and never on a rapid move.
-                if (LastFeed != ((IContourCurve)contourCurve).Feed && !contourCurve.NcType.HasFlag(NcCurveType.ProgramPointRapidTraverse))
+                if (LastFeed != ((IContourCurve)contourCurve).Feed && !contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
                     IsoBuilder.F(((IContourCurve)contourCurve).Feed);
 
                 // Set for rapid moves too, so a rapid between two cuts of equal feed does not
@@ -128,7 +128,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
                 return ProfileWheelHelper.IsG41(curves[currentIndex], ParsedSettings) ? IsoBuilder.G41().LineFeed() : IsoBuilder.G42().LineFeed();
             }
 
-            if (curves[currentIndex].NcType.HasFlag(NcCurveType.ProgramPointRadiusCorrection))
+            if (curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 // Starts the block number that G41 or G42 is written with.
                 IsoBuilder.LineNumber();
@@ -153,7 +153,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Heidenhain
                 IsRadiusCorrectionActive = false;
             }
 
-            if (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.ProgramPointRadiusCorrection))
+            if (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 DresserHelper.Add_G00_ZX(curves, currentIndex, ncCode);
                 curves[currentIndex].LineIndex = GetNcLineIndex();

@@ -86,6 +86,11 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
             DresserHelper.G0ToSafetyDiameter(ncCode);
         }
 
+        public void GoToSafetyPosition(StringBuilder ncCode)
+        {
+            DresserHelper.GoToSafetyPosition(ncCode);
+        }
+
         /// <summary>
         ///     Prüfung, ob die aktuelle Curve zum slaveTool gehört.
         /// </summary>
@@ -93,7 +98,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
         /// <returns>True, falls diese Kurve für das Slave Tool ist.</returns>
         protected bool IsSlaveToolActive(Geometry.Common.INumericalControlCurve currentCurve)
         {
-            return currentCurve.NcType.HasFlag(Geometry.Common.NcCurveType.DressingCurveDoubleDresser);
+            return currentCurve.NcType.HasFlag(Geometry.Common.NcCurveType.SlaveTool);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Text;
-using Nortabex.PostProcessor.Classes.Iso.Fanuc.Interpreter.Fanuc0i18i21i;
 using Nortabex.PostProcessor.Interfaces;
 namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
 {

@@ -17,9 +17,9 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
         {
             switch (controlUnit)
             {
-                case ControlUnitType.Heidenhain620:
-                case ControlUnitType.Heidenhain640:
-                case ControlUnitType.HeidenhainTnc:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                     return new DresserHelperHeidenhain(programSettings, isoBuilder);
                 default:
                     return null;
@@ -35,9 +35,9 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
         {
             switch (controlUnit)
             {
-                case ControlUnitType.Fanuc31i:
-                case ControlUnitType.Fanuc31il:
-                case ControlUnitType.Fanuc31s:
+                case ControlUnitType.Fanuc31i_300:
+                case ControlUnitType.Fanuc31i_400:
+                case ControlUnitType.Fanuc31i_600:
                     return new DresserHelperFanuc31i(programSettings, isoBuilder);
                 case ControlUnitType.Fanuc0i18i21i:
                     return new DresserHelperFanuc0i18i21i(programSettings, isoBuilder);
@@ -55,9 +55,9 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
 
             switch (controlUnit)
             {
-                case ControlUnitType.Heidenhain620:
-                case ControlUnitType.Heidenhain640:
-                case ControlUnitType.HeidenhainTnc:
+                case ControlUnitType.HeidenhainGRINDplusIT_1000:
+                case ControlUnitType.HeidenhainGRINDplus_H640_1:
+                case ControlUnitType.HeidenhainGRINDplus_H640_17:
                     return new DoubleDresserHelperHeidenhain(dresserHelper);
                 default:
                     return null;
@@ -73,9 +73,9 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
 
             switch (controlUnit)
             {
-                case ControlUnitType.Fanuc31i:
-                case ControlUnitType.Fanuc31il:
-                case ControlUnitType.Fanuc31s:
+                case ControlUnitType.Fanuc31i_300:
+                case ControlUnitType.Fanuc31i_400:
+                case ControlUnitType.Fanuc31i_600:
                     return new DoubleDresserHelperFanuc31i(dresserHelper);
                 case ControlUnitType.Fanuc0i18i21i:
                     return new DoubleDresserHelperFanuc0i18i21i(dresserHelper);

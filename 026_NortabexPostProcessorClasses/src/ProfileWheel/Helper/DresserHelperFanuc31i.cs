@@ -20,7 +20,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
             {
                 // A rapid curve with a positive feed gets the F136 feed word instead of its own
                 // value; a zero or negative feed falls back to the curve feed.
-                if (currentCurve.Feed > 0 && currentCurve.NcType.HasFlag(NcCurveType.Rapid))
+                if (currentCurve.Feed > 0 && currentCurve.NcType.HasFlag(NcCurveType.G0))
                 {
                     fanucIsoBuilder.F136();
                 }
@@ -49,7 +49,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
                 }
 
                 // Climb dressing selects the alternative form of the X140x2 word.
-                var isX100 = ProgramSettings.DressingDirection == DressingDirection.Climb;
+                var isX100 = ProgramSettings.DressingDirection == DressingDirection.Upwards;
                 ncCode.Append(fanucIsoBuilder.X140x2(isX100).LineFeed());
             }
         }
@@ -58,7 +58,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
         {
             if (IsoBuilder is IIsoBuilderFanucXZ fanucIsoBuilder)
             {
-                var isX100 = ProgramSettings.DressingDirection == DressingDirection.Climb;
+                var isX100 = ProgramSettings.DressingDirection == DressingDirection.Upwards;
                 ncCode.Append(fanucIsoBuilder.LineNumber().G00_X140x2(isX100).LineFeed());
             }
         }

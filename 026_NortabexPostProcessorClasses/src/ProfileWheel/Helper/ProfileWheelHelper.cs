@@ -25,8 +25,8 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
             where T : IIsoBuilderXZ<T>
         {
             // all safety tracks of a program
-            while (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.SafetyTrack)
-                                               && !curves[currentIndex].NcType.HasFlag(NcCurveType.OuterProgramRadius))
+            while (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.Safety)
+                                               && !curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 // Horizontal curves only need a Z rapid and vertical ones only an X rapid; any
                 // other slope moves both axes together.
@@ -62,7 +62,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
             // opposite side. The dressing direction then keeps or swaps that choice. Example:
             // inner radius, FromLeftToRight true, DressingDirection Negative gives G41; with
             // Positive it gives G42.
-            if (currentCurve.NcType.HasFlag(NcCurveType.InnerProgramRadius))
+            if (currentCurve.NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 isG41 = settings.FromLeftToRight;
             }
@@ -73,7 +73,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
 
             // DressingDirection: Negative: Diameter of tool is larger than wheel
             // Positive: Diameter of tool is smaller than wheel
-            return settings.DressingDirection == DressingDirection.Negative ? isG41 : !isG41;
+            return settings.DressingDirection == DressingDirection.Downwards ? isG41 : !isG41;
         }
 
         /// <summary>
@@ -87,8 +87,8 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
         {
             bool dressingHasSecurityTrack = false;
 
-            while (!curves[currentIndex].NcType.HasFlag(NcCurveType.OuterProgramRadius)
-                   && curves[currentIndex].NcType.HasFlag(NcCurveType.SafetyTrack))
+            while (!curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection)
+                   && curves[currentIndex].NcType.HasFlag(NcCurveType.Safety))
             {
                 dressingHasSecurityTrack = true;
 
@@ -101,7 +101,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
             // A start point is written only when no safety track moved the tool already and the
             // next curve opens the outer radius; a set SpecialStartPoint takes precedence over the
             // curve start.
-            if (!dressingHasSecurityTrack && curves[currentIndex].NcType.HasFlag(NcCurveType.OuterProgramRadius))
+            if (!dressingHasSecurityTrack && curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 if (curves[currentIndex].SpecialStartPoint != null)
                 {
@@ -125,14 +125,14 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
         public static int GoAfterDiveIn<T>(StringBuilder ncCode, List<INumericalControlCurve> curves, int currentIndex, Func<int> getNcLineIndex, IDresserHelper<T> dresserHelper) where T : IIsoBuilderXZ<T>
         {
             // after dive-in:
-            while (curves[currentIndex].NcType.HasFlag(NcCurveType.SecurityTrackBeforeMachinining))
+            while (curves[currentIndex].NcType.HasFlag(NcCurveType.G0))
             {
                 ncCode.Append(dresserHelper.IsoBuilder.LineNumber().G00_ZX(curves[currentIndex].EndPoint).LineFeed());
                 curves[currentIndex].LineIndex = getNcLineIndex();
                 currentIndex++;
             }
 
-            if (curves[currentIndex].NcType.HasFlag(NcCurveType.ProgramCurve))
+            if (curves[currentIndex].NcType.HasFlag(NcCurveType.DiveIn))
             {
                 // The feed is set after the G01 target so it lands on the same block before
                 // LineFeed closes it.
@@ -147,11 +147,33 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
             return currentIndex;
         }
 
+        /// <summary>
+        /// Writes the dive-in curves as feed moves; F is written only when the feed differs from
+        /// lastFeed. Returns the next index and the feed left active.
+        /// </summary>
+        public static (int, double) AddDiveIn<T>(StringBuilder ncCode, List<INumericalControlCurve> curves, int currentIndex,
+                                                 IIsoBuilderXZ<T> isoBuilder, Func<int> getNcLineIndex, double lastFeed = -1)
+            where T : IIsoBuilderXZ<T>
+        {
+            while (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.DiveIn))
+            {
+                isoBuilder.LineNumber().G01_ZX(curves[currentIndex].EndPoint);
+                if (curves[currentIndex].Feed != lastFeed)
+                    isoBuilder.F(curves[currentIndex].Feed);
+                ncCode.Append(isoBuilder.LineFeed());
+                lastFeed = curves[currentIndex].Feed;
+                curves[currentIndex].LineIndex = getNcLineIndex();
+                currentIndex++;
+            }
+
+            return (currentIndex, lastFeed);
+        }
+
         public static int AddLiftUp<T>(StringBuilder ncCode, List<INumericalControlCurve> curves, int currentIndex, Func<int> getNcLineIndex, IDresserHelper<T> dresserHelper) where T : IIsoBuilderXZ<T>
         {
             // Writes at most one lift-off curve as a fed G01; the bound check makes an exhausted
             // list a no-op.
-            if (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.RouteBackToToolChangePosition))
+            if (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.LiftUp))
             {
                 dresserHelper.IsoBuilder.LineNumber().G01_ZX(curves[currentIndex].EndPoint);
                 dresserHelper.SetFeed(curves[currentIndex]);
@@ -166,7 +188,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
 
         public static int AddLiftUpG0<T>(StringBuilder ncCode, List<INumericalControlCurve> curves, int currentIndex, Func<int> getNcLineIndex, IDresserHelper<T> dresserHelper) where T : IIsoBuilderXZ<T>
         {
-            if (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.RouteBackToToolChangePosition))
+            if (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.LiftUp))
             {
                 // Same as AddLiftUp but as a rapid on X only, taking the end point's Y coordinate
                 // as the X value.
@@ -188,10 +210,10 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
         {
             // Stops on the outer radius curve and on the safety-position lines so
             // AddRadiusCorrection and AddToolChangeTrack can handle those.
-            while (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.SecurityTrackBeforeMachinining)
-                                               && !curves[currentIndex].NcType.HasFlag(NcCurveType.OuterProgramRadius) 
-                                               && !curves[currentIndex].NcType.HasFlag(NcCurveType.HorLineSetSafetyPos)
-                                               && !curves[currentIndex].NcType.HasFlag(NcCurveType.VerLineSetSafetyPos))
+            while (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.G0)
+                                               && !curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection) 
+                                               && !curves[currentIndex].NcType.HasFlag(NcCurveType.ToolChangeSafetyHorizontal)
+                                               && !curves[currentIndex].NcType.HasFlag(NcCurveType.ToolChangeSafetyVertical))
             {
                 dresserHelper.Add_G00_ZX(curves, currentIndex, ncCode);
                 curves[currentIndex].LineIndex = getNcLineIndex();
@@ -205,7 +227,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
                                              int currentIndex, IIsoBuilderXZ<T> isoBuilder, Func<int> getNcLineIndex)
             where T : IIsoBuilderXZ<T>
         {
-            if (curves[currentIndex].NcType.HasFlag(NcCurveType.SecurityTrackBeforeMachinining))
+            if (curves[currentIndex].NcType.HasFlag(NcCurveType.G0))
             {
                 ncCode.Append(isoBuilder.LineNumber().G00().Z(curves[currentIndex].EndPoint.X).LineFeed());
                 // The index only advances when the track changes X; a track with no X change is
@@ -238,7 +260,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
         {
             // Every lift-off curve becomes the same safety diameter rapid; the curves' own end
             // points are not used.
-            while (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.RouteBackToToolChangePosition))
+            while (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.LiftUp))
             {
                 dresserHelper.G0ToSafetyDiameter(ncCode);
                 curves[currentIndex].LineIndex = getNcLineIndex();
@@ -255,11 +277,11 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
         {
             // Tracks with no X change end the loop, so a zero-length track in X stops the return
             // sequence. Wheel edge tracks move Z only; others go to the safety edge position.
-            while (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.SafetyTrack)
+            while (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.Safety)
                                                && Math.Abs(curves[currentIndex].StartPoint.X -
                                                            curves[currentIndex].EndPoint.X) > 1e-07)
             {
-                if (curves[currentIndex].NcType.HasFlag(NcCurveType.WheelEdge))
+                if (curves[currentIndex].NcType.HasFlag(NcCurveType.ToolChangeSafetyHorizontal))
                 {
                     ncCode.Append(dresserHelper.IsoBuilder.LineNumber().G00().Z(curves[currentIndex].EndPoint.X).LineFeed());
 
@@ -284,12 +306,12 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
             // Horizontal and vertical safety lines may interleave in any order; the loop runs
             // until neither flag is set or the list ends.
             bool IsCorrectChangeTrack() => currentIndex < curves.Count
-                                           && (curves[currentIndex].NcType.HasFlag(NcCurveType.HorLineSetSafetyPos) ||
-                                               curves[currentIndex].NcType.HasFlag(NcCurveType.VerLineSetSafetyPos));
+                                           && (curves[currentIndex].NcType.HasFlag(NcCurveType.ToolChangeSafetyHorizontal) ||
+                                               curves[currentIndex].NcType.HasFlag(NcCurveType.ToolChangeSafetyVertical));
 
             while (IsCorrectChangeTrack())
             {
-                currentIndex = curves[currentIndex].NcType.HasFlag(NcCurveType.HorLineSetSafetyPos)
+                currentIndex = curves[currentIndex].NcType.HasFlag(NcCurveType.ToolChangeSafetyHorizontal)
                                    ? AddHorizontalSafetyLine(ncCode, curves, currentIndex, getNcLineIndex, dresserHelper)
                                    : AddVerticalSafetyLine(ncCode, curves, currentIndex, getNcLineIndex, dresserHelper);
             }

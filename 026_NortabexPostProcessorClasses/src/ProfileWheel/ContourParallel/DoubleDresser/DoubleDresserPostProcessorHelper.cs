@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Nortabex.Annotations;
 using Nortabex.Geometry.Common;
-using Guard = Nortabex.Geometry.Core.Classes.Guard;
 
 namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.DoubleDresser;
 
@@ -15,7 +14,7 @@ public static class DoubleDresserPostProcessorHelper
     {
         // Splits at the first grey curve. If none exists FindIndex gives -1 and GetRange throws,
         // so the list must contain at least one grey curve.
-        var indexOfGrayCurves = curves.FindIndex(x => x.NcType.HasFlag(NcCurveType.GreyCurve));
+        var indexOfGrayCurves = curves.FindIndex(x => x.NcType.HasFlag(NcCurveType.SlaveTool));
 
         var mainCurves = curves.GetRange(0, indexOfGrayCurves);
         var restCurves = curves.GetRange(indexOfGrayCurves, curves.Count - indexOfGrayCurves);
@@ -23,9 +22,9 @@ public static class DoubleDresserPostProcessorHelper
         // The second block ends at the first non-grey curve flagged RampIn or AfterNcProgramm;
         // everything from there on is returned as the trailing curves.
         var firstIndexAfterProgramm =
-            restCurves.FindIndex(x => !x.NcType.HasFlag(NcCurveType.GreyCurve) &&
-                                      (x.NcType.HasFlag(NcCurveType.RampIn) ||
-                                       x.NcType.HasFlag(NcCurveType.AfterNcProgramm)));
+            restCurves.FindIndex(x => !x.NcType.HasFlag(NcCurveType.SlaveTool) &&
+                                      (x.NcType.HasFlag(NcCurveType.DiveIn) ||
+                                       x.NcType.HasFlag(NcCurveType.Safety)));
 
         // When no such curve is found, the whole input list is returned as the second block and
         // the trailing list is empty.

@@ -79,7 +79,7 @@ public class Fanuc0i18i21iProfileWheelDoubleDresser : FanucProfileWheelDoubleDre
 
         // Only a curve flagged PreRadiusCompensation gets the G41/G42 rapid move. That curve is
         // consumed and compensation is marked active; otherwise the index is returned unchanged.
-        if (curves[currentIndex].NcType.HasFlag(NcCurveType.PreRadiusCompensation))
+        if (curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection))
         {
             var isG41 = ProfileWheelHelper.IsG41(curves[currentIndex], ProgramSettings);
 

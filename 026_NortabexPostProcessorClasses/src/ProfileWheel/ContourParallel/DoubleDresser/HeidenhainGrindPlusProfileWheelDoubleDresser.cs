@@ -6,7 +6,6 @@ using Nortabex.PostProcessor.Classes.Iso.Heidenhain;
 using Nortabex.PostProcessor.Classes.ProfileWheel.Helper;
 using Nortabex.PostProcessor.Classes.ProgramSettings;
 using Nortabex.ProgramGeneration.Tools;
-using Guard = Nortabex.Geometry.Core.Classes.Guard;
 
 namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.DoubleDresser;
 
@@ -34,7 +33,7 @@ public class HeidenhainGrindPlusProfileWheelDoubleDresser : SingleDresser.Heiden
         // For tip-to-base, the curves are mirrored before output and mirrored again afterwards.
         // The second mirror relies on the mirror being its own inverse, and both are needed to
         // leave Curves as they were.
-        if (Settings.DressingDirection == DressingDirection.TipToBase)
+        if (Settings.DressingDirection == DressingDirection.Downwards)
         {
             ProgramCurveMirrorTools.MirrorAtXAxis(Curves);
         }
@@ -76,7 +75,7 @@ public class HeidenhainGrindPlusProfileWheelDoubleDresser : SingleDresser.Heiden
 
         sb.Append(IsoBuilder.Footer(Settings.ProgramName));
 
-        if (Settings.DressingDirection == DressingDirection.TipToBase)
+        if (Settings.DressingDirection == DressingDirection.Downwards)
         {
             ProgramCurveMirrorTools.MirrorAtXAxis(Curves);
         }
@@ -106,7 +105,7 @@ public class HeidenhainGrindPlusProfileWheelDoubleDresser : SingleDresser.Heiden
         {
             // Non-grey curves keep the same instances, so only grey curves are new objects in
             // Curves.
-            output.Add(curve.NcType.HasFlag(NcCurveType.GreyCurve)
+            output.Add(curve.NcType.HasFlag(NcCurveType.SlaveTool)
                 ? (INumericalControlCurve)curve.Translate(shiftVector)
                 : curve);
         }

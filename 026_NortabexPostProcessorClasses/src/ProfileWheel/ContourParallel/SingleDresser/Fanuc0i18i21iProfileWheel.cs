@@ -1,3 +1,4 @@
+using Nortabex.PostProcessor.Classes.ProfileWheel.Helper;
 using System.Collections.Generic;
 using System.Text;
 using Nortabex.Annotations;
@@ -27,7 +28,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
             base.AddProgramHead(ncCode);
             // The head passes SafetyTrack, which lacks the inner radius flag, so the start is
             // always treated as right to left.
-            AddG268(NcCurveType.SafetyTrack, ncCode);
+            AddG268(NcCurveType.Safety, ncCode);
         }
 
         /// <summary>
@@ -41,7 +42,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
             ncCode.Append(IsoBuilder.LineNumber().G268(0).LineFeed());
 
             // first curve must be always from the the right to the left ...
-            bool rToLStart = !currentCurveType.HasFlag(NcCurveType.InnerProgramRadius);
+            bool rToLStart = !currentCurveType.HasFlag(NcCurveType.RadiusCorrection);
 
             // check if the start point of the first curve equals the wanted dressing direction
             if (ProgramSettings.IsLeftWheelEdge == rToLStart)
@@ -69,7 +70,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
 
             // Only an outer radius curve switches compensation on; any other curve leaves the
             // index unchanged.
-            if (curves[currentIndex].NcType.HasFlag(NcCurveType.OuterProgramRadius))
+            if (curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 bool isG41 = ProfileWheelHelper.IsG41(curves[currentIndex], ProgramSettings);
                 ncCode.Append(IsoBuilder.LineNumber());

@@ -29,7 +29,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
         /// </summary>
         public override string CreateNcProgram()
         {
-            if (Curves.Count(x => x.NcType.HasFlag(NcCurveType.ProgramPointRadiusCorrection)) == 0)
+            if (Curves.Count(x => x.NcType.HasFlag(NcCurveType.RadiusCorrection)) == 0)
                 return CreateNcProgramWithoutRadiusCompensation();
 
             var ncCode = new StringBuilder();
@@ -114,7 +114,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
             }
 
 
-            if (curves[currentIndex].NcType.HasFlag(NcCurveType.ProgramPointRadiusCorrection))
+            if (curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 // G00 and G41 or G42 share one block with the approach target.
                 ncCode.Append(IsoBuilder.LineNumber().G00());
@@ -140,7 +140,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
         /// </summary>
         public int AddProfileTrackAndReturnLastCurveIndex(StringBuilder ncCode, int currentIndex)
         {
-            while (currentIndex < Curves.Count && Curves[currentIndex].NcType.HasFlag(NcCurveType.ContourPoint))
+            while (currentIndex < Curves.Count && Curves[currentIndex].NcType.HasFlag(NcCurveType.Profile))
             {
                 INumericalControlCurve contourCurve = Curves[currentIndex];
                 // Words are added to the builder's pending line, and LineFeed below appends it to
@@ -153,12 +153,12 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
                         // In relative mode a line's target is its offset from the previous point.
                         // Arcs get the relative flag passed directly.
                         var segment = ProgramSettings.RelativeProgram ? IsoBuilderHelper.GetRelativePoint(contourCurve) : contourCurve.EndPoint;
-                        if (contourCurve.NcType.HasFlag(NcCurveType.ProgramPointRapidTraverse))
+                        if (contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
                             IsoBuilder.G00_ZX(segment);
                         else
                             IsoBuilder.G01_ZX(segment);
                         break;
-                    case ContourArc arcCurve when arcCurve.RotationDirection == Direction.Clockwise:
+                    case ContourArc arcCurve when arcCurve.RotationDirection == Direction.ClockWise:
                         IsoBuilder.G02_ZX(arcCurve, ProgramSettings.RelativeProgram);
                         break;
                     case ContourArc arcCurve:
@@ -167,7 +167,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
                 }
 
                 // A feed is written only when it changes, and never on rapid moves.
-                if (LastFeed != ((IContourCurve)contourCurve).Feed.ToString("R") && !contourCurve.NcType.HasFlag(NcCurveType.ProgramPointRapidTraverse))
+                if (LastFeed != ((IContourCurve)contourCurve).Feed.ToString("R") && !contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
                     DresserHelper.SetFeed(contourCurve);
 
                 ncCode.Append(IsoBuilder.LineFeed());
@@ -192,7 +192,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
                 IsRadiusCorrectionActive = false;
             }
 
-            if (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.ProgramPointRadiusCorrection))
+            if (currentIndex < curves.Count && curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 var segmentPoint = IsoBuilderHelper.GetSpecialProgramPoint(curves, currentIndex);
                 ncCode.Append(segmentPoint != null

@@ -56,9 +56,9 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.DoubleDresser
             StringBuilder ncCode, List<INumericalControlCurve> curves, int currentIndex)
         {
             // Hinweis: Feedrate immer ganz am Ende setzen! Sonst wird sie nicht richtig gespeichert.
-            while (currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.ProfileCurve) ||
+            while (currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.Profile) ||
                                                    curves[currentIndex].NcType
-                                                       .HasFlag(NcCurveType.DressingCurve)))
+                                                       .HasFlag(NcCurveType.StandardFeed)))
             {
                 var currentCurve = curves[currentIndex];
 
@@ -74,7 +74,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.DoubleDresser
                     {
                         // Dressing lines are written as rapid G00 moves, and every other line as
                         // G01 at feed.
-                        if (currentCurve.NcType.HasFlag(NcCurveType.DressingLine))
+                        if (currentCurve.NcType.HasFlag(NcCurveType.G0))
                         {
                             IsoBuilder.G00_ZX(currentCurve.EndPoint);
                         }
@@ -88,7 +88,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.DoubleDresser
 
                     case ContourArc arc:
                     {
-                        if (arc.RotationDirection == Direction.Clockwise)
+                        if (arc.RotationDirection == Direction.ClockWise)
                         {
                             IsoBuilder.G02_ZX(arc);
                         }

@@ -39,7 +39,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.DoubleDresser
 
         public override string CreateNcProgram()
         {
-            if (Settings.DressingDirection == DressingDirection.OutsideIn)
+            if (Settings.DressingDirection == DressingDirection.Downwards)
             {
                 // For OutsideIn the curves are mirrored in place, and they are mirrored back after
                 // output. If output fails in between, they stay mirrored.
@@ -71,7 +71,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.DoubleDresser
             ncCode.Append(IsoBuilder.Footer(Settings.ProgramName));
 
             //Zurück in die Originalstellung spiegeln.
-            if (Settings.DressingDirection == DressingDirection.OutsideIn)
+            if (Settings.DressingDirection == DressingDirection.Downwards)
             {
                 // A second mirror at the X axis restores the original orientation.
                 ProgramCurveMirrorTools.MirrorAtXAxis(Curves);
@@ -97,7 +97,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.DoubleDresser
             {
                 // Only double-dresser curves are rebuilt. All others are the same instances as the
                 // input.
-                translatedCurves.Add(curve.NcType.HasFlag(NcCurveType.DressingCurveDoubleDresser)
+                translatedCurves.Add(curve.NcType.HasFlag(NcCurveType.SlaveTool)
                     ? PropertyCurveFactory.CreateNumericalControlCurve(curve, curve.Translate(translateVector))
                     : curve);
             }

@@ -122,8 +122,8 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
     {
       // Consumes curves while they carry Feed or Contour flags; returns the index of the first
       // curve that carries neither.
-      for (; currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.Feed) ||
-                                             curves[currentIndex].NcType.HasFlag(NcCurveType.Contour));
+      for (; currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.StandardFeed) ||
+                                             curves[currentIndex].NcType.HasFlag(NcCurveType.Profile));
         currentIndex++)
       {
         var curve = curves[currentIndex];

@@ -97,14 +97,14 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
     protected virtual int CreateProfileTrackAndReturnLastCurveIndex(StringBuilder ncCode,
       List<INumericalControlCurve> curves, int currentIndex)
     {
-      for (; currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.Feed) ||
-                                             curves[currentIndex].NcType.HasFlag(NcCurveType.Contour));
+      for (; currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.StandardFeed) ||
+                                             curves[currentIndex].NcType.HasFlag(NcCurveType.Profile));
         currentIndex++)
       {
         var curve = curves[currentIndex];
         // Curves at a contour end with a positive feed take the feed from #136 instead of a
         // literal value.
-        var feedString = curve.Feed > 0 && curve.NcType.HasFlag(NcCurveType.ContourEnd)
+        var feedString = curve.Feed > 0 && curve.NcType.HasFlag(NcCurveType.Infeed)
           ? "F#136"
           : curve.Feed.ToString("R");
         // LastFeed is updated before the move is written, so the comparison sees the previous

@@ -30,10 +30,10 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
       // For Dressing2 the curves are mirrored at the X axis in place, used, and then mirrored
       // back, so the caller's list ends up in its first state. If generation throws, the second
       // mirror is never run.
-      if (Settings.DressingDirection == DressingDirection.Dressing2)
+      if (Settings.DressingDirection == DressingDirection.Downwards)
         ProgramCurveMirrorTools.MirrorAtXAxis(Curves);
       var output = CreateNcProgramPrivate();
-      if (Settings.DressingDirection == DressingDirection.Dressing2)
+      if (Settings.DressingDirection == DressingDirection.Downwards)
         ProgramCurveMirrorTools.MirrorAtXAxis(Curves);
       return output;
     }
@@ -61,7 +61,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
       var ncCode = new StringBuilder();
       // For Dressing2 the offset is mirrored the same way as the curves, so the correction matches
       // the mirrored path.
-      var offset = Settings.DressingDirection == DressingDirection.Dressing1
+      var offset = Settings.DressingDirection == DressingDirection.Upwards
         ? Settings.OriginTransformation
         : Settings.OriginTransformation.Mirror(new SimpleAxis(new Vector(1, 0, 0)));
 
@@ -95,8 +95,8 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
       List<INumericalControlCurve> curves, int i1)
     {
       for (;
-        i1 < curves.Count && (curves[i1].NcType.HasFlag(NcCurveType.Feed) ||
-                              curves[i1].NcType.HasFlag(NcCurveType.Contour));
+        i1 < curves.Count && (curves[i1].NcType.HasFlag(NcCurveType.StandardFeed) ||
+                              curves[i1].NcType.HasFlag(NcCurveType.Profile));
         i1++)
       {
         var curve = curves[i1];
