@@ -14,6 +14,9 @@ using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Localization;
 using Nortabex.Persistence;
 using Nortabex.ProgramGeneration.Tools;
+using Nortabex.PostProcessor.Classes;
+using Nortabex.PostProcessor.Classes.Converter;
+using Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue;
 
 namespace Nortabex.BLACKCAMSolution
 {
@@ -37,6 +40,12 @@ namespace Nortabex.BLACKCAMSolution
             builder.Register(c => c.Resolve<IArchiveStore>().Get<ValueStore>().Data).SingleInstance();
             builder.RegisterType<ToolDefinitionReviser>().As<IToolDefinitionReviser>();
             builder.RegisterType<NotificationManager>().As<INotificationManager>();
+            builder.RegisterType<ValueConverterFactory>().AsSelf();
+            builder.RegisterType<NcConstantDictionaryFactory>().AsSelf();
+            builder.RegisterType<SpecialProgramValueOptimizer>().AsSelf();
+            builder.RegisterType<SpecialProgramValueConverterFactory>().AsSelf();
+            builder.RegisterType<IsoBuilderFactory>().AsSelf();
+            builder.RegisterType<PostProcessorFactory>().As<IPostProcessorFactory>();
             return builder.Build();
         }
 
