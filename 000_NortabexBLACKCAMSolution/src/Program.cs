@@ -10,6 +10,13 @@ using Nortabex.BLACKCAMSolution.License;
 using Nortabex.BLACKCAMSolution.Logging;
 using Nortabex.BLACKCAMSolution.Logging.Aspects;
 using Nortabex.Localization;
+using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
+using Nortabex.Geometry.Visualization;
+using Nortabex.Geometry.Visualization.Construction;
+using Nortabex.Input;
+using Nortabex.Visualization;
+using Nortabex.Visualization.Common;
+using System.Windows.Forms;
 
 namespace Nortabex.BLACKCAMSolution
 {
@@ -19,7 +26,7 @@ namespace Nortabex.BLACKCAMSolution
     {
         /// <summary>The commands of the program, each with its arguments and the job it runs.</summary>
         private static readonly Dictionary<string, (string Arguments, Func<IContainer, string[], int> Run)> Commands =
-            new Dictionary<string, (string, Func<IContainer, string[], int>)>();
+            new Dictionary<string, (string, Func<IContainer, string[], int>)> { ["show"] = ("PROJECT", Show) };
 
         /// <summary>Builds the container with the real classes of the parts, as the program uses them.</summary>
         public static IContainer BuildContainer()
@@ -28,7 +35,55 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<Localizer>().As<ILocalizer>().SingleInstance();
             builder.RegisterGeneric(typeof(LoggerFactory<>)).As(typeof(ILoggerFactory<>));
             builder.RegisterType<FeatureAccessControl>().As<IFeatureAccessControl>();
+            builder.RegisterType<ValueStore>().SingleInstance();
+            builder.RegisterType<DisplayableGraphBuilder>().As<IDisplayableGraphBuilder>();
+            builder.RegisterType<HelpGraphFactory>().As<IHelpGraphFactory>();
             return builder.Build();
+        }
+
+        /// <summary>
+        /// Opens the 3D view of a project: OCCControl in a window, drawn by OpenCASCADE into its X11 window,
+        /// zoom on the wheel, pan with the middle button, rotate with the right one, select with the left
+        /// one, F fits all. Project loading (issue 12) is not in yet: the diagram holds the principal axes.
+        /// </summary>
+        private static int Show(IContainer container, string[] args)
+        {
+            var graphs = container.Resolve<IHelpGraphFactory>().CreatePrincipalAxis().ToList();
+            var form = new Form { Text = args.FirstOrDefault() ?? "", Width = 800, Height = 600 };
+            var control = new OCCControl.OCCControl { Dock = DockStyle.Fill };
+            form.Controls.Add(control);
+            form.Show();
+            var display = new Aspect.Aspect_DisplayConnection();
+            var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
+            var view = new V3DView(viewer.CreateView());
+            view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
+            var context = viewer.CreateContext();
+            graphs.ForEach(x => context.Display(((DisplayableShape)x.Displayable).AisShape, true));
+            view.FitAll(0.01, true);
+            var mouse = new ObservableMouse();
+            control.MouseEnter += (s, e) => control.IsMouseOver = true;
+            control.MouseLeave += (s, e) => control.IsMouseOver = false;
+            control.MouseWheel += (s, e) => { view.SetZoom(e.Delta > 0 ? 1.25 : 0.8, true); view.Update(); };
+            control.MouseDown += (s, e) =>
+            {
+                mouse.OnMouseDown(e);
+                if (e.Button == MouseButtons.Right) view.StartRotation(e.X, e.Y);
+                if (e.Button == MouseButtons.Left) context.Select(true);
+            };
+            control.MouseUp += (s, e) => mouse.OnMouseUp(e);
+            control.MouseMove += (s, e) =>
+            {
+                int dx = e.X - mouse.LastX, dy = mouse.LastY - e.Y;
+                mouse.OnMouseMove(e);
+                if (e.Button == MouseButtons.Middle) view.View.Pan(dx, dy);
+                else if (e.Button == MouseButtons.Right) view.Rotation(e.X, e.Y);
+                else context.MoveTo(e.X, e.Y, view.View, true);
+            };
+            control.KeyDown += (s, e) => { if (e.KeyCode == Keys.F) view.FitAll(0.01, true); };
+            control.Resize += (s, e) => view.MustBeResized();
+            control.Paint += (s, e) => view.View.Redraw();
+            Application.Run(form);
+            return 0;
         }
 
         public static int Main(string[] args)

@@ -12,8 +12,9 @@ namespace Nortabex.Input
         {
             // The return value of GetCursorPos is ignored, so if the call fails the result is the
             // zeroed default point.
-            GetCursorPos(out CPoint l);
-            return (Point)l;
+            // user32 does not exist under Mono on Linux: WinForms' MousePosition reads the pointer there.
+            var position = System.Windows.Forms.Control.MousePosition;
+            return new Point(position.X, position.Y);
         }
 
         /// <summary>

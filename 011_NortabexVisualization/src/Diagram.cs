@@ -144,7 +144,7 @@ namespace Nortabex.Visualization
 
         public void Display(IDisplayableGraph graph)
         {
-            Context.Display(graph);
+            Context.Display(graph, true);
         }
 
         public void Display(IEnumerable<IDisplayableGraph> graphs)
@@ -165,7 +165,7 @@ namespace Nortabex.Visualization
             // This clear records no history and raises no graphs-changed notification.
             graphsToClear.ForEach(x => Graphs.Remove(x));
             // Graphs whose displayable is not a DisplayableShape pass null to Context.Remove.
-            graphsToClear.ForEach(x => Context.Remove((x.Displayable as DisplayableShape)?.AisShape));
+            graphsToClear.ForEach(x => Context.Remove((x.Displayable as DisplayableShape)?.AisShape, true));
         }
 
         public T GetMarkedCurve<T>() where T : ICurve

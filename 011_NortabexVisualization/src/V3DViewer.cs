@@ -8,6 +8,7 @@ using Nortabex.Visualization.Common;
 using Quantity;
 using System.Drawing;
 using V3d;
+using Point = Nortabex.Geometry.Core.Classes.Point;
 
 namespace Nortabex.Visualization
 {

@@ -112,7 +112,7 @@ namespace Nortabex.Geometry.Visualization
             return this;
         }
 
-        public IDisplayableGraphBuilder AnimationSetting(bool isMoving, bool isSelectable, double transparency = 0.0)
+        public IDisplayableGraphBuilder AnimationSetting(bool isMoving = false, bool isSelectable = false, double transparency = 0.0)
         {
             DisplayPriority = DisplayPriority.Contour;
             Transparency = transparency;

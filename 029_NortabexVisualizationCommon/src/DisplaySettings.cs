@@ -13,7 +13,24 @@ namespace Nortabex.Visualization.Common
 		Wire = 3,
 		Face = 4,
 		Shell = 5,
-		Solid = 6
+		Solid = 6,
+
+		// The names the callers use, each on the OpenCASCADE mode it stands for.
+		NotSelectable = Unselectable,
+		None = Unselectable,
+		Unselected = Unselectable,
+		Undefined = Shape,
+		Any = Shape,
+		All = Shape,
+		Free = Shape,
+		Normal = Shape,
+		Single = Shape,
+		OnlyOne = Shape,
+		OnlyThis = Shape,
+		Count = Shape,
+		DataGraph = Shape,
+		Curve = Edge,
+		ContourCurve = Edge
 	};
 
 	/// <summary>
@@ -29,6 +46,21 @@ namespace Nortabex.Visualization.Common
 		Label = 2,
 		Help = 3,
 		Animation = 4,
-		Temp = 5
+		Temp = 5,
+
+		// The names the callers use, on the rank of the kind above that they stand for.
+		Highest = Frame,
+		High = Frame,
+		Foreground = Frame,
+		Tool = Frame,
+		Contour = Label,
+		Element = Label,
+		Labels = Label,
+		SketchText = Label,
+		Capturing = Help,
+		Purge = Help,
+		TempHelp = Temp,
+		Low = Temp,
+		BelowLocatedInstance = Temp
 	}
 }

@@ -25,7 +25,7 @@ namespace Nortabex.Visualization.Common
 		/// <summary>
 		/// transparency defaults to 0.
 		/// </summary>
-		IDisplayableGraphBuilder AnimationSetting(bool isMoving, bool isSelectable, double transparency = 0);
+		IDisplayableGraphBuilder AnimationSetting(bool isMoving = false, bool isSelectable = false, double transparency = 0);
 		IDisplayableGraphBuilder OriginSettings();
 		IDisplayableGraphBuilder ErrorSettings();
 		IDisplayableGraphBuilder LabelSettings();

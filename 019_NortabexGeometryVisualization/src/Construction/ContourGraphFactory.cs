@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Geometry.Common;
-using Nortabex.Geometry.Common.PropertyShapes;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
-using Nortabex.Geometry.Core.Classes.PropertyShapes;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Visualization.DisplayableGraphs;
 using Nortabex.Visualization.Common;
-using Nortabex.Geometry.Visualization.PropertyDisplayableGraphs;
-using Nortabex.Visualization.Common.PropertyDisplayableGraphs;
 
 
 namespace Nortabex.Geometry.Visualization.Construction
@@ -29,14 +25,14 @@ namespace Nortabex.Geometry.Visualization.Construction
             // display settings differ between them.
             var contour = PropertyCurveFactory.CreateContourCurve(curve);
 
-            return DisplayableGraphBuilder.ContourCurveSettings(true,true).Create<ContourGraph>(contour);
+            return (IContourGraph)DisplayableGraphBuilder.ContourCurveSettings(true,true).Create<ContourGraph>(contour);
         }
 
         public IContourGraph CreateContourNotSelectableNotCapturing(ICurve curve)
         {
             var contour = PropertyCurveFactory.CreateContourCurve(curve);
 
-            return DisplayableGraphBuilder.ContourCurveSettings(false, false).Create<ContourGraph>(contour);
+            return (IContourGraph)DisplayableGraphBuilder.ContourCurveSettings(false, false).Create<ContourGraph>(contour);
         }
 
         public IContourGraph CreateContourCapturingOnly(ICurve curve)
@@ -45,7 +41,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
             // Arguments follow the same order as the other overloads: the first false and the
             // second true match the CapturingOnly name.
-            return DisplayableGraphBuilder.ContourCurveSettings(false,true).Create<ContourGraph>(contour);
+            return (IContourGraph)DisplayableGraphBuilder.ContourCurveSettings(false,true).Create<ContourGraph>(contour);
         }
 
         public IContourGraph CreateContourForAnimation(ICurve curve, bool isMoving)
@@ -54,7 +50,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
             // isMoving is the only caller-controlled setting here. The second flag and the last
             // value are always false and 0.
-            return DisplayableGraphBuilder.AnimationSetting(isMoving, false,0).Create<ContourGraph>(contour);
+            return (IContourGraph)DisplayableGraphBuilder.AnimationSetting(isMoving, false,0).Create<ContourGraph>(contour);
         }
 
         public IReadOnlyList<IContourGraph> CreateContour(IEnumerable<ICurve> curves)

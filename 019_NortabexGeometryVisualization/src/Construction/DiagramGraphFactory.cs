@@ -5,20 +5,15 @@ using Nortabex.Annotations;
 using Nortabex.Dimensioning.Common;
 using Nortabex.EnumerableExtensions;
 using Nortabex.Geometry.Common;
-using Nortabex.Geometry.Common.Interfaces;
-using Nortabex.Geometry.Common.ShapeGeneration;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.Shapes;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Frames;
-using Nortabex.Geometry.GeometryBuilding;
-using Nortabex.Geometry.GeometryBuilding.DataSets;
 using Nortabex.Geometry.Visualization.DisplayableGraphs;
 using Nortabex.Visualization.Common;
 using Nortabex.Geometry.Visualization.Construction;
-using Nortabex.Geometry.Visualization.DisplayableGraphs.DisplayableGraphSettings;
 using Nortabex.ToolCollection;
 
 
@@ -369,6 +364,12 @@ namespace Nortabex.Geometry.Visualization.Construction
         public IDimensionGraph CreateDimensionGraph(double baseScale, double displayScale, IDimension dimension)
         {
             return CreateDimensionGraphWithSameGuid(baseScale, displayScale, dimension, Guid.NewGuid());
+        }
+
+        public IDimensionGraph CreateDimensionGraphWithSameGuid(double baseScale, double displayScale, IDimension dimension, Guid guid)
+        {
+            // The factory rebuilds the dimension at the new scale and gives it as its curve list.
+            return CreateDimensionGraph((IDimension)ScalableCurveCollectionFactory.Create(baseScale, displayScale, dimension), guid);
         }
 
         public IContourLabelGraph CreateContourLabelGraph(IContourLabel contourLabel)

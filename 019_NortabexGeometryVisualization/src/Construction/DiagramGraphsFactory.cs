@@ -10,7 +10,6 @@ using Nortabex.Geometry.Core.Classes.Shapes;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Frames;
-using Nortabex.Geometry.Processing;
 using Nortabex.Geometry.Visualization.DisplayableGraphs;
 using Nortabex.Visualization.Common;
 using TopoDS;

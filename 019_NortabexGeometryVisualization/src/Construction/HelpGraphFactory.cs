@@ -1,16 +1,11 @@
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes.Curves;
-using Nortabex.Geometry.Geometries.ConstructionLines;
 using Nortabex.Geometry.Visualization.DisplayableGraphs;
 using Nortabex.Visualization.Common;
 using System.Collections.Generic;
 using System.Linq;
-using Nortabex.Geometry.Common.PropertyShapes;
 using Nortabex.Geometry.Core.Classes;
-using Nortabex.Geometry.Core.Classes.PropertyShapes;
 using Nortabex.Geometry.Tools;
-using Nortabex.Geometry.Visualization.PropertyDisplayableGraphs;
-using Nortabex.Visualization.Common.PropertyDisplayableGraphs;
 using Nortabex.Annotations;
 
 namespace Nortabex.Geometry.Visualization.Construction
@@ -29,7 +24,7 @@ namespace Nortabex.Geometry.Visualization.Construction
         { 
             // The two flags passed to HelpCurveSettings are true for this overload and false for
             // the NotSelectableNotCapturing overload, so keep the pair in sync with those names.
-            return DisplayableGraphBuilder.HelpCurveSettings(true, true).Create<HelpGraph>(curve);
+            return (IHelpGraph)DisplayableGraphBuilder.HelpCurveSettings(true, true).Create<HelpGraph>(curve);
         }
 
         public IReadOnlyList<IHelpGraph> CreateHelp(IEnumerable<ICurve> curves)
@@ -41,7 +36,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
         public IHelpGraph CreateHelpNotSelectableNotCapturing(ICurve curve)
         {
-            return DisplayableGraphBuilder.HelpCurveSettings(false, false).Create<HelpGraph>(curve);
+            return (IHelpGraph)DisplayableGraphBuilder.HelpCurveSettings(false, false).Create<HelpGraph>(curve);
         }
 
         public IEnumerable<IHelpGraph> CreatePrincipalAxis()

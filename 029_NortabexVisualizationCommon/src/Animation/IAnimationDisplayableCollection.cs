@@ -1,4 +1,3 @@
-using OCCCSharp;
 using System.Collections.Generic;
 
 namespace Nortabex.Visualization.Common.Animation {

@@ -1628,6 +1628,16 @@ public class AIS_InteractiveContext : Standard.Standard_Transient {
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public void Activate(int theMode) {
+    SWIG.OCCwrapCSharpPINVOKE.AIS_InteractiveContext_Activate__SWIG_3(swigCPtr, theMode);
+    if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void Deactivate() {
+    SWIG.OCCwrapCSharpPINVOKE.AIS_InteractiveContext_Deactivate__SWIG_2(swigCPtr);
+    if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+  }
+
   public void Deactivate(AIS_InteractiveObject anIObj) {
     SWIG.OCCwrapCSharpPINVOKE.AIS_InteractiveContext_Deactivate__SWIG_0(swigCPtr, AIS_InteractiveObject.getCPtr(anIObj));
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();

@@ -177,6 +177,18 @@ public class AIS_InteractiveObject : SelectMgr_SelectableObject {
     OCCwrapCSharpPINVOKE.AIS_InteractiveObject_SetDisplayMode(swigCPtr, aMode);
   }
 
+  public void SetDynamicHilightAttributes(Prs3d.Prs3d_Drawer theDrawer) {
+    OCCwrapCSharpPINVOKE.AIS_InteractiveObject_SetDynamicHilightAttributes(swigCPtr, Standard.Standard_Transient.getCPtr(theDrawer));
+  }
+
+  public Prs3d.Prs3d_Drawer DynamicHilightAttributes() {
+    return new Prs3d.Prs3d_Drawer(OCCwrapCSharpPINVOKE.AIS_InteractiveObject_DynamicHilightAttributes(swigCPtr), true);
+  }
+
+  public void ClearDynamicHighlight(PrsMgr.PrsMgr_PresentationManager theMgr) {
+    OCCwrapCSharpPINVOKE.AIS_InteractiveObject_ClearDynamicHighlight(swigCPtr, Standard.Standard_Transient.getCPtr(theMgr));
+  }
+
   public void UnsetDisplayMode() {
     OCCwrapCSharpPINVOKE.AIS_InteractiveObject_UnsetDisplayMode(swigCPtr);
   }

@@ -232,6 +232,10 @@ namespace Prs3d {
             return SWIG.OCCwrapCSharpPINVOKE.Prs3d_Drawer_PreviousHLRDeviationAngle(swigCPtr);
         }
 
+        public void SetColor(Quantity.Quantity_Color theColor) {
+            SWIG.OCCwrapCSharpPINVOKE.Prs3d_Drawer_SetColor(swigCPtr, Quantity.Quantity_Color.getCPtr(theColor));
+        }
+
         public void SetAutoTriangulation(bool theIsEnabled) {
             SWIG.OCCwrapCSharpPINVOKE.Prs3d_Drawer_SetAutoTriangulation(swigCPtr, theIsEnabled);
         }

@@ -182,6 +182,8 @@ class OCCwrapCSharpPINVOKE {
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveContext_Current")]public static extern IntPtr AIS_InteractiveContext_Current(H a);
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveContext_CurrentViewer")]public static extern IntPtr AIS_InteractiveContext_CurrentViewer(H a);
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveContext_DeactivateStandardMode")]public static extern void AIS_InteractiveContext_DeactivateStandardMode(H a,int b);
+[DllImport(L,EntryPoint="CSharp_AIS_InteractiveContext_Activate__SWIG_3")]public static extern void AIS_InteractiveContext_Activate__SWIG_3(H a,int b);
+[DllImport(L,EntryPoint="CSharp_AIS_InteractiveContext_Deactivate__SWIG_2")]public static extern void AIS_InteractiveContext_Deactivate__SWIG_2(H a);
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveContext_Deactivate__SWIG_0")]public static extern void AIS_InteractiveContext_Deactivate__SWIG_0(H a,H b);
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveContext_Deactivate__SWIG_1")]public static extern void AIS_InteractiveContext_Deactivate__SWIG_1(H a,H b,int c);
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveContext_DefaultColor")]public static extern int AIS_InteractiveContext_DefaultColor(H a);
@@ -483,6 +485,9 @@ class OCCwrapCSharpPINVOKE {
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveContext_get_type_name")]public static extern string AIS_InteractiveContext_get_type_name();
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveObject_AcceptDisplayMode")][return:MarshalAs(B)]public static extern bool AIS_InteractiveObject_AcceptDisplayMode(H a,int b);
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveObject_AcceptShapeDecomposition")][return:MarshalAs(B)]public static extern bool AIS_InteractiveObject_AcceptShapeDecomposition(H a);
+[DllImport(L,EntryPoint="CSharp_AIS_InteractiveObject_SetDynamicHilightAttributes")]public static extern void AIS_InteractiveObject_SetDynamicHilightAttributes(H a,H b);
+[DllImport(L,EntryPoint="CSharp_AIS_InteractiveObject_DynamicHilightAttributes")]public static extern IntPtr AIS_InteractiveObject_DynamicHilightAttributes(H a);
+[DllImport(L,EntryPoint="CSharp_AIS_InteractiveObject_ClearDynamicHighlight")]public static extern void AIS_InteractiveObject_ClearDynamicHighlight(H a,H b);
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveObject_BoundingBox")]public static extern void AIS_InteractiveObject_BoundingBox(H a,H b);
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveObject_ClearOwner")]public static extern void AIS_InteractiveObject_ClearOwner(H a);
 [DllImport(L,EntryPoint="CSharp_AIS_InteractiveObject_Color__SWIG_0")]public static extern int AIS_InteractiveObject_Color__SWIG_0(H a);
@@ -8863,6 +8868,7 @@ class OCCwrapCSharpPINVOKE {
 [DllImport(L,EntryPoint="CSharp_Prs3d_Drawer_SeenLineAspect")]public static extern IntPtr Prs3d_Drawer_SeenLineAspect(H a);
 [DllImport(L,EntryPoint="CSharp_Prs3d_Drawer_SelectionStyle")]public static extern IntPtr Prs3d_Drawer_SelectionStyle(H a);
 [DllImport(L,EntryPoint="CSharp_Prs3d_Drawer_SetArrowAspect")]public static extern void Prs3d_Drawer_SetArrowAspect(H a,H b);
+[DllImport(L,EntryPoint="CSharp_Prs3d_Drawer_SetColor")]public static extern void Prs3d_Drawer_SetColor(H a,H b);
 [DllImport(L,EntryPoint="CSharp_Prs3d_Drawer_SetAutoTriangulation")]public static extern void Prs3d_Drawer_SetAutoTriangulation(H a,[MarshalAs(B)]bool b);
 [DllImport(L,EntryPoint="CSharp_Prs3d_Drawer_SetDatumAspect")]public static extern void Prs3d_Drawer_SetDatumAspect(H a,H b);
 [DllImport(L,EntryPoint="CSharp_Prs3d_Drawer_SetDeviationAngle__SWIG_0")]public static extern void Prs3d_Drawer_SetDeviationAngle__SWIG_0(H a,double b);
@@ -15799,6 +15805,7 @@ class OCCwrapCSharpPINVOKE {
 [DllImport(L,EntryPoint="CSharp_new_V3d_View__SWIG_0")]public static extern IntPtr new_V3d_View__SWIG_0(H a,int b);
 [DllImport(L,EntryPoint="CSharp_new_V3d_View__SWIG_1")]public static extern IntPtr new_V3d_View__SWIG_1(H a);
 [DllImport(L,EntryPoint="CSharp_new_V3d_View__SWIG_2")]public static extern IntPtr new_V3d_View__SWIG_2(H a,H b);
+[DllImport(L,EntryPoint="CSharp_new_Xw_Window")]public static extern IntPtr new_Xw_Window(H a,IntPtr b);
 [DllImport(L,EntryPoint="CSharp_new_V3d_Viewer")]public static extern IntPtr new_V3d_Viewer(H a);
 [DllImport(L,EntryPoint="CSharp_new_VrmlAPI_Writer")]public static extern IntPtr new_VrmlAPI_Writer();
 [DllImport(L,EntryPoint="CSharp_new_Vrml_Material__SWIG_0")]public static extern IntPtr new_Vrml_Material__SWIG_0(H a,H b,H c,H d,H e,H f);

@@ -1,0 +1,6 @@
+namespace Nortabex.Visualization.Common
+{
+	public interface ITempHelpGraph : IDisplayableGraph
+	{
+	}
+}
