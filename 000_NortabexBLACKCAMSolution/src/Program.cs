@@ -7,6 +7,7 @@ using Autofac;
 using CommonServiceLocator;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Logging;
+using Nortabex.BLACKCAMSolution.Core;
 using Nortabex.BLACKCAMSolution.License;
 using Nortabex.BLACKCAMSolution.Logging;
 using Nortabex.BLACKCAMSolution.Logging.Aspects;
@@ -34,6 +35,8 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<ArchiveStore>().As<IArchiveStore>().SingleInstance()
                 .OnActivated(e => e.Instance.Add<ValueStore>(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BLACKCAMSolution", "ValueStore.json"), "ValueStore.json"));
             builder.Register(c => c.Resolve<IArchiveStore>().Get<ValueStore>().Data).SingleInstance();
+            builder.RegisterType<ObservableTree>().As<IObservableTree>().SingleInstance();
+            builder.RegisterType<NodeManager>().As<INodeManager>().SingleInstance();
             return builder.Build();
         }
 

@@ -1,0 +1,9 @@
+namespace Nortabex.Wpf.Common
+{
+    /// <summary>
+    /// The context menu of a node or a panel item.
+    /// </summary>
+    public interface IContextMenu
+    {
+    }
+}
