@@ -7,6 +7,7 @@ using Autofac;
 using CommonServiceLocator;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Logging;
+using Nortabex.BLACKCAMSolution.Core;
 using Nortabex.BLACKCAMSolution.License;
 using Nortabex.BLACKCAMSolution.Logging;
 using Nortabex.BLACKCAMSolution.Logging.Aspects;
@@ -54,6 +55,8 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<PostProcessorFactory>().As<IPostProcessorFactory>();
             builder.RegisterType<DisplayableGraphBuilder>().As<IDisplayableGraphBuilder>();
             builder.RegisterType<HelpGraphFactory>().As<IHelpGraphFactory>();
+            builder.RegisterType<ObservableTree>().As<IObservableTree>().SingleInstance();
+            builder.RegisterType<NodeManager>().As<INodeManager>().SingleInstance();
             return builder.Build();
         }
 
