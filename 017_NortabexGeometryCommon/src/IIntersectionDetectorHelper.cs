@@ -7,7 +7,7 @@ namespace Nortabex.Geometry.Common
         List<ICurve> GetCurveWithOriginal(
             ICurve originalCurve,
             ICurve secondaryCurve,
-            (IPoint firstPoint, IPoint secondPoint) points);
+            (IPoint first, IPoint second) points);
 
         /// <summary>
         /// Replaces arcs that are big relative to the factor with lines.

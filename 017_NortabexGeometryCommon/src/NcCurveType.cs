@@ -21,6 +21,9 @@ namespace Nortabex.Geometry.Common
         SlaveTool = 1024,
         ToolChangeSafetyHorizontal = 2048,
         ToolChangeSafetyVertical = 8192,
-        SmoothingCurve = 32768
+        SmoothingCurve = 32768,
+        ArcClamp = 2,
+        Engage = 4096,
+        LeadInEnd = 16384
     }
 }

@@ -51,7 +51,7 @@ namespace Nortabex.Geometry.Core
             if (Math.Abs(GrindingWheel.Angle) > 1E-08)
                 return GrindingWheel.LeftEdge;
 
-            if (DressingDirection != DressingDirection.Clockwise)
+            if (DressingDirection != DressingDirection.Upwards)
                 return !GrindingWheel.LeftEdge;
             else
                 return GrindingWheel.LeftEdge;
@@ -74,7 +74,7 @@ namespace Nortabex.Geometry.Core
             // Any non-clockwise direction mirrors the side. For example, a straight wheel with
             // LeftEdge true and no clockwise dressing gets leftEdge false, so the Left edge is
             // read.
-            if (DressingDirection == DressingDirection.Clockwise)
+            if (DressingDirection == DressingDirection.Upwards)
                 return GetRadiusFromEdge(GrindingWheel.GetEdge(leftEdge ? WheelTypes.Edge.EdgeSide.Left : WheelTypes.Edge.EdgeSide.Right));
             else
                 return GetRadiusFromEdge(GrindingWheel.GetEdge(leftEdge ? WheelTypes.Edge.EdgeSide.Right : WheelTypes.Edge.EdgeSide.Left));

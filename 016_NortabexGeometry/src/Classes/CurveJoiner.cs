@@ -29,8 +29,8 @@ namespace Nortabex.Geometry.Classes
         /// </summary>
         public static bool IsCurveBackwards(ICurve curve1, ICurve curve2)
         {
-            IDerivative endDerivative = curve1.EndDerivative;
-            IDerivative startDerivative = curve2.StartDerivative;
+            Derivative endDerivative = curve1.EndDerivative;
+            Derivative startDerivative = curve2.StartDerivative;
             return !endDerivative.Tangent.IsOppositeTo(startDerivative.Tangent);
         }
 

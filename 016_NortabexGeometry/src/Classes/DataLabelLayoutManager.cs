@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Interfaces;
 using Nortabex.Geometry.Interfaces;
 

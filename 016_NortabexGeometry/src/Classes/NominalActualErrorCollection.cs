@@ -5,6 +5,7 @@ using System.Linq;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Tools;
+using Nortabex.Geometry2D.Tools;
 using Nortabex.ToolCollection.TCMath.Algorithms;
 
 // ReSharper disable once CheckNamespace

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry2D.Tools.Profiling.Contact;
+using Nortabex.Geometry.Tools.Profiling.DataClasses;
 
 namespace Nortabex.Geometry.Extensions
 {

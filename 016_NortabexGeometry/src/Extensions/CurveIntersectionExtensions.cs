@@ -20,6 +20,11 @@ namespace Nortabex.Geometry.Extensions
             return curves.GetAllCombinations().Select(x => Intersect(x.Item1, x.Item2)).Flatten();
         }
 
+        public static IEnumerable<Intersection> Intersect(this ICurve curve, IEnumerable<ICurve> curves)
+        {
+            return curves.Select(x => Intersect(curve, x)).Flatten();
+        }
+
         [ExcludedFromCodeAnalysis]
         public static IEnumerable<Intersection> Intersect(this ICurve curve1, ICurve curve2)
         {

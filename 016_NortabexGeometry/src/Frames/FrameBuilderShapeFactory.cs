@@ -5,9 +5,15 @@ using Nortabex.Geometry.Core.Classes.Extrema;
 using Nortabex.Geometry.Core.Classes.Shapes;
 using Nortabex.Geometry.Core.Data;
 using Nortabex.Geometry.Core.Extensions;
+using Nortabex.Geometry.Core.Extensions.Extrema;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Extensions;
-using OCCCSharp;
+using BRep;
+using BRepAlgoAPI;
+using BRepBuilderAPI;
+using BRepPrimAPI;
+using gp;
+using TopoDS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,13 +55,13 @@ namespace Nortabex.Geometry.Frames
         {
             var translation = new Vector(0, 0, zCoordinate);
             var translatedCurves = shapes.SelectMany(shape => shape.Curves).Select(curve => curve.Translate(translation)).ToList();
-            var sorter = new SortCurves(translatedCurves.ConvertToIContourCurve(), TypeOfContour.ExternalContour);
+            var sorter = new SortCurves(translatedCurves.ConvertToIContourCurve(), TypeOfContour.Closed);
             translatedCurves = sorter.SortedCurves;
             if (translatedCurves.Count > 0 && !sorter.HasGaps)
             {
                 TopoDS_Face translatedFace;
                 var wire = new Wire(translatedCurves).Shape;
-                var wireMaker = new BRepBuilderAPI_MakeFace(TopoDS.ToWire(wire));
+                var wireMaker = new BRepBuilderAPI_MakeFace(TopoDS.TopoDS.ToWire(wire));
                 translatedFace = wireMaker.Face();
 
                 if (externalGrinding == false)
@@ -66,7 +72,7 @@ namespace Nortabex.Geometry.Frames
                     Arc arc = new Arc(new Axis(new Point(0, 0, zCoordinate), new Vector(0, 0, 1)), height);
                     // For internal grinding the profile face is subtracted from a full disc at the
                     // same Z, so the resulting face is the material around the profile.
-                    var cut = new BRepAlgoAPI_Cut(new BRepBuilderAPI_MakeFace(TopoDS.ToWire(new Wire(new List<ICurve> { arc }).Shape)).Face(), translatedFace);
+                    var cut = new BRepAlgoAPI_Cut(new BRepBuilderAPI_MakeFace(TopoDS.TopoDS.ToWire(new Wire(new List<ICurve> { arc }).Shape)).Face(), translatedFace);
                     cut.Build();
                     // If the boolean cut fails, control falls through and null is returned, the
                     // same as for empty or gapped input.
@@ -127,14 +133,14 @@ namespace Nortabex.Geometry.Frames
             // instead of discarding them with the half being removed.
             translatedCurves = contourOnPositiveSide ? translatedCurves.RemoveCurvesBelowY(rotationY - 0.0000000049) : translatedCurves.RemoveCurvesAboveY(rotationY + 0.0000000049);
 
-            var sorter = new SortCurves(translatedCurves.ConvertToIContourCurve(), TypeOfContour.InternalContour);
+            var sorter = new SortCurves(translatedCurves.ConvertToIContourCurve(), TypeOfContour.Closed);
             translatedCurves = sorter.SortedCurves.ToList();
             if (translatedCurves.Count > 0 && !sorter.HasGaps)
             {
                 // Clockwise orientation is required before closing, since the closing helpers
                 // assume the first curve's start and the last curve's end are the open profile
                 // ends in that order.
-                translatedCurves = translatedCurves.ConvertToIContourCurve().SetDirection(Direction.Clockwise).ToList();
+                translatedCurves = translatedCurves.ConvertToIContourCurve().SetDirection(Direction.ClockWise).ToList<ICurve>();
                 // Runs before closing so that a profile ending in a line with no X tangent gets a
                 // 0.001 horizontal stub, so the closing lines do not run collinear with or on top
                 // of it.

@@ -167,7 +167,7 @@ namespace Nortabex.Geometry.Frames
             Wire wire = new Wire(GetWheelHalfFrameCurves());
             // When dressing from the inside, the revolved solid is turned half a turn about Z so
             // that it faces the opposite dressing side.
-            if (GrindingWheelContainer.DressingDirection == DressingDirection.Outside)
+            if (GrindingWheelContainer.DressingDirection == DressingDirection.Upwards)
                 return new Shape(new BRepPrimAPI.BRepPrimAPI_MakeRevol(wire.Shape, Axis.ToGpAx1(), Math.PI * 2.0).Shape());
             return new Shape(new BRepPrimAPI.BRepPrimAPI_MakeRevol(wire.Shape, Axis.ToGpAx1(), Math.PI * 2.0).Shape())
                 .Rotate(new Axis(new Point(0.0, 0.0, 0.0), new Vector(0.0, 0.0, 1.0)), Math.PI);

@@ -7,7 +7,7 @@ namespace Nortabex.Geometry.Frames
 {
     public class GrindingWheelFrameBuilderDataFactory
     {
-        public GrindingWheelFrameBuilderData CalculateFrameBuilderData(IGrindingWheelContainer grindingWheelContainer, double zCoordinate)
+        public GrindingWheelFrameBuilderData CalculateFrameBuilderData(IGrindingWheelContainer grindingWheelContainer, double zCoordinate = 0)
         {
             // Angles with magnitude below 1e-6 count as unswivelled, so tiny rounding noise does
             // not pick a swivelled branch.

@@ -86,7 +86,7 @@ namespace Nortabex.Geometry.Frames
 
             if (this.Profile?.Count > 0)
             {
-                const TypeOfContour TypeOfContour = TypeOfContour.Outer;
+                const TypeOfContour TypeOfContour = TypeOfContour.Closed;
 
                 // Sorting is done against the outer contour so that the first curve's start and
                 // the last curve's end are the outermost profile points along X.
@@ -147,7 +147,7 @@ namespace Nortabex.Geometry.Frames
                 // The frame curves are converted to contour curves before sorting so that callers
                 // get them in connected order.
                 var sortedCurves =
-                    new SortCurves(curves.ToList().ConvertToIContourCurve()).SortedCurves;
+                    new SortCurves(curves.ToList().ConvertToIContourCurve(), TypeOfContour.Closed).SortedCurves;
                 return sortedCurves;
             }
 
@@ -172,11 +172,11 @@ namespace Nortabex.Geometry.Frames
 
                         var cuttingLine = new List<ICurve>();
                         var profile =
-                            new SortCurves(Profile.Select(PropertyCurveFactory.CreateContourCurve)).SortedCurves;
+                            new SortCurves(Profile.Select(PropertyCurveFactory.CreateContourCurve), TypeOfContour.Open).SortedCurves;
                         // With reversed dressing the profile is turned half a turn about Z and its
                         // order is reversed, so that it still runs from start to end after the
                         // turn.
-                        if (this.GrindingWheelContainer.DressingDirection == DressingDirection.Reversed)
+                        if (this.GrindingWheelContainer.DressingDirection == DressingDirection.Downwards)
                         {
                             profile = profile
                                 .Rotate(new SimpleAxis(new Vector(0, 0, 1)), Math.PI)

@@ -19,7 +19,7 @@ namespace Nortabex.Geometry.Frames
         public RadiusWheelFrameBuilder(
             double diameter, double width, double angle, double angleLeft, double radius, double angleRight, double radiusPosition,
             DressingPosition dressingPosition
-        ) : base(new Vector(0.0, 0.0, 0.0), dressingPosition)
+        ) : base(new Vector(0.0, 0.0, 0.0), (DressingDirection)dressingPosition)
         {
             this.Diameter = diameter;
             this.Width = width;

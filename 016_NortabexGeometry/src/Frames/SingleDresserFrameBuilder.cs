@@ -7,7 +7,6 @@ using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Enumeration;
-using Nortabex.Geometry2D.Classes.Dins;
 
 namespace Nortabex.Geometry.Frames
 {

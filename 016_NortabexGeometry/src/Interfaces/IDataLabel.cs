@@ -1,5 +1,6 @@
 using AIS;
 using Nortabex.Geometry.Classes;
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Interfaces;
 using Nortabex.Geometry.Enumeration;
 

@@ -1,4 +1,5 @@
 using Nortabex.Geometry.Classes;
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Interfaces;
 
 namespace Nortabex.Geometry.Interfaces

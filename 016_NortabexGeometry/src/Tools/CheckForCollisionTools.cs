@@ -35,7 +35,7 @@ namespace Nortabex.Geometry.Tools
 
                     // translatedTool and dresserBoxes are indexed together and must be the same
                     // length and order; the same holds for profileCurves and profileBoundingBoxes.
-                    var intersection = new AdvancedIntersection2D(translatedTool[indexTool], profileCurves[indexProfile], trimLines: true, contactTolerance: ContactTolerance);
+                    var intersection = new AdvancedIntersection2D(translatedTool[indexTool], profileCurves[indexProfile], contactTolerance: ContactTolerance);
                     if (intersection.IntersectionPoints.Any(x =>
                         CheckIntersectionForRealPenetration(translatedTool, indexTool, profileCurves, indexProfile, x)))
                     {

@@ -6,12 +6,9 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
-using Nortabex.Geometry.Core.Classes.SurfaceOfRevolution;
-using Nortabex.Geometry.Core.Enums;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry2D.Classes;
-using Nortabex.Geometry2D.Enums;
 using Nortabex.Geometry2D.Tools;
 using Nortabex.Annotations;
 

@@ -7,6 +7,7 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
+using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry2D.Classes;
 using Nortabex.Geometry2D.Tools;
 
@@ -69,7 +70,7 @@ namespace Nortabex.Geometry.Tools
             return null;
         }
 
-        public static List<Tuple<int, int>> GetStartEndIndexOfPolylineParts(List<ICurve> curves)
+        public static List<Tuple<int, int>> GetStartEndIndexOfPolylineParts(this List<ICurve> curves)
         {
             // Equal to 0.01 degrees in radians. Lines whose joint kink lies between the tolerance
             // and this value are merged; exactly collinear lines are not.
@@ -176,7 +177,7 @@ namespace Nortabex.Geometry.Tools
             return polylineParts;
         }
 
-        public static bool IsPointInClosedProfile(List<IContourCurve> closedProfile, IPoint point)
+        public static bool IsPointInClosedProfile(this List<IContourCurve> closedProfile, IPoint point)
         {
             if (closedProfile.Count > 0)
             {

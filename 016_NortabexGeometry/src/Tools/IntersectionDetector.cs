@@ -1,4 +1,3 @@
-using Nortabex.Annotations.Classes;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.EnumerableExtensions;
 using Nortabex.Geometry.Common;
@@ -28,7 +27,7 @@ namespace Nortabex.Geometry.Tools
         /// <summary>
         /// The third list holds the overlapping curve pieces from all pairs.
         /// </summary>
-        public (List<IPoint> commonIntersections, List<IPoint> overlapExtrema, List<ICurve>) GetIntersectionsAndOverlaps(List<ICurve> curves, double factor)
+        public (List<IPoint> intersections, List<IPoint> overlaps, List<ICurve> curvesToExtend) GetIntersectionsAndOverlaps(List<ICurve> curves, double factor)
         {
             var c = IntersectionDetectorHelper.ModifyBigArcsToLines(curves, factor);
             var overlapingCurveSections = GetOverlappingCurveSectionsAndExtrema1(c, factor);

@@ -21,7 +21,7 @@ namespace Nortabex.Geometry.Tools
             var orientedCurves = curves
                             .Select(x => x.Clone())
                             .ToList()
-                            .SetDirection(Direction.CCW)
+                            .SetDirection(Direction.CounterClockWise)
                             .ToList();
 
             IReadOnlyList<IPoint> possibleStartPoints = new OutOfRoundStartPoints(orientedCurves.OfType<IContourCurve>().ToList()).GetAllStartPoints();

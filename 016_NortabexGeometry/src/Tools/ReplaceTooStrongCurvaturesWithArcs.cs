@@ -108,7 +108,7 @@ namespace Nortabex.Geometry.Tools
             this.ModificationDone = false;
             this.Error = CurvatureReplacingError.NoError;
             // Only counter-clockwise arcs are handled; other arcs are returned unchanged.
-            if (arc.RotationDirection == Direction.CounterClockwise)
+            if (arc.RotationDirection == Direction.CounterClockWise)
             {
                 // Do not work on full circles.
                 double angle = arc.End - arc.Start;

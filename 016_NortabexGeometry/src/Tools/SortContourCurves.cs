@@ -1,6 +1,7 @@
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Interfaces;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Enumeration;
@@ -8,7 +9,7 @@ using Nortabex.Geometry.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Direction = Nortabex.Geometry.Enumeration.Direction;
+using Direction = Nortabex.Geometry.Common.Direction;
 
 namespace Nortabex.Geometry.Tools
 {

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
-using Nortabex.Geometry.Core.Classes.Vertices;
-using Nortabex.Geometry.Core.Classes.Vertices.Parameter;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Core;

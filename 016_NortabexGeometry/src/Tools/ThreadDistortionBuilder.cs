@@ -42,14 +42,14 @@ namespace Nortabex.Geometry.Tools
         /// </summary>
         public List<IPoint> GetDistortedProfile(List<ICurve> threadProfile)
         {
-            var sorted = new SortCurves(threadProfile, TypeOfContour.Contour);
+            var sorted = new SortCurves(threadProfile, TypeOfContour.Open);
             if (!sorted.HasGaps)
             {
                 var d = new Divide(sorted.SortedCurves.ToList(), _segmentHeight, _segmentWidth, true);
                 // The distortion takes the inverse flag, so external grinding is passed as false
                 // here.
                 var td = new ThreadDistortion(d.Points.Select(point => new Point2D(point.X, point.Y)).ToList(), RootDiameter, Pitch, WheelDiameter, !ExternalGrinding);
-                return td.GetDistoredProfile().Select(point => new Core.Classes.Point(point.X, point.Y, 0)).ToList<IPoint>();
+                return td.GetDistortedProfile().Select(point => new Core.Classes.Point(point.X, point.Y, 0)).ToList<IPoint>();
             }
             else
             {

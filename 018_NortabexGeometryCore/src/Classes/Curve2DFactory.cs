@@ -23,6 +23,6 @@ namespace Nortabex.Geometry.Core.Classes
             }
         }
 
-        public static List<ICurve2D> CreateCurves2D(IEnumerable<ICurve> curves) => curves.Select(CreateCurve2D).ToList();
+        public static List<ICurve2D> CreateCurves2D(this IEnumerable<ICurve> curves) => curves.Select(CreateCurve2D).ToList();
     }
 }

@@ -14,12 +14,12 @@ namespace Nortabex.Geometry.Core.Extensions
 
       private const double TwoPi = 2.0 * Math.PI;
 
-      public static QuadrantAndAngle CreateQuadrant(ICurve curve)
+      public static QuadrantAndAngle CreateQuadrant(this ICurve curve)
       {
          return CreateQuadrant<ICurve>(curve);
       }
 
-      public static QuadrantAndAngle CreateQuadrant(ICurve2D curve)
+      public static QuadrantAndAngle CreateQuadrant(this ICurve2D curve)
       {
          return CreateQuadrant<ICurve2D>(curve);
       }
@@ -58,7 +58,7 @@ namespace Nortabex.Geometry.Core.Extensions
       /// Angle is in [0, 2PI). Axis directions within 1e-8 are classified first, so the
       /// open-interval checks below only see off-axis angles.
       /// </summary>
-      public static QuadrantAndAngle CreateQuadrant(IVector vector)
+      public static QuadrantAndAngle CreateQuadrant(this IVector vector)
       {
          double GetTolerance()
          {

@@ -25,7 +25,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// Reverses the order and mirrors each index against the largest entry, keeping -1.
         /// Example: [0, 1, -1, 3] gives [-1, 0, 2, 3]. Throws on an empty list.
         /// </summary>
-        public static List<int> ChangeDirection(List<int> list)
+        public static List<int> ChangeDirection(this List<int> list)
         {
             List<int> newlist = new List<int>();
             var maxValue = list.Max();

@@ -133,7 +133,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// <summary>
         /// z is not read here; the result comes from the shape's own conversion.
         /// </summary>
-        public static ICurve CreateCurve(ICurve2D curve, double z = 0.0)
+        public static ICurve CreateCurve(this ICurve2D curve, double z = 0.0)
         {
             switch (curve)
             {

@@ -65,7 +65,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// <param name="point">The point to get the parameters for.</param>
         /// <param name="tolerance">The tolerance value for the gap between the points.</param>
         /// <returns>A collection of parameters at which the point of the arc has exactly the provided point as projection.</returns>
-        public static List<double> GetParametersForPointProjectionsOnCurve(Arc arc, IPoint point, double tolerance = 1e-10)
+        public static List<double> GetParametersForPointProjectionsOnCurve(this Arc arc, IPoint point, double tolerance = 1e-10)
         {
             // When the point sits on the arc centre every arc point is equally near, so start,
             // middle and end are returned instead of asking the projector.
@@ -85,7 +85,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// <param name="point">The point to get the parameters for.</param>
         /// <param name="tolerance">The tolerance value for the gap between the points.</param>
         /// <returns>A collection of parameters at which the point of the curve has exactly the provided point as projection.</returns>
-        public static List<double> GetParametersForPointProjectionsOnCurve(ICurve curve, IPoint point, double tolerance = 1e-10)
+        public static List<double> GetParametersForPointProjectionsOnCurve(this ICurve curve, IPoint point, double tolerance = 1e-10)
         {
             var list = new List<double>();
 
@@ -321,7 +321,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// <param name="curve">The curve.</param>
         /// <param name="points">The intersection point.</param>
         /// <returns>The parameter of the point on the curve.</returns>
-        public static List<double> GetDividingParameters(ICurve2D curve, List<IPoint2D> points)
+        public static List<double> GetDividingParameters(this ICurve2D curve, List<IPoint2D> points)
         {
             var result = new List<double>();
             foreach (var point in points)
@@ -356,7 +356,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// <param name="curve">The curve to divide.</param>
         /// <param name="parameters">The parameters to divide the curve with.</param>
         /// <returns>A collection of divided curves.</returns>
-        public static List<ICurve> DivideCurveWithParameters(ICurve curve, List<double> parameters)
+        public static List<ICurve> DivideCurveWithParameters(this ICurve curve, List<double> parameters)
         {
             double minimumDeltaParameter = 1e-07;
             List<ICurve> dividedCurves = new List<ICurve>();

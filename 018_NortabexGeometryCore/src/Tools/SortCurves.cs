@@ -57,9 +57,8 @@ namespace Nortabex.Geometry.Core.Tools
             // runs the whole sort, so results are ready once it returns.
             _curves = curves.ToList();
             _type = type;
-            // May be null; SortToRightDirection then calls through a null strategy whenever the
-            // contour is non-empty, so callers sorting one or more curves must pass a strategy.
-            _setDirectionStrategy = setDirectionStrategy;
+            // Without a strategy the default one is used, as RoundCurves does.
+            _setDirectionStrategy = setDirectionStrategy ?? new SetDirectionDefault();
             Sort();
         }
         #region public properties..

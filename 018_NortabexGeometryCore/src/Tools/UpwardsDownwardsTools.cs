@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.Geometry.Common;
+using IInputCurves = Nortabex.Geometry.Common.IInputCurves;
+using IRoughingCurves = Nortabex.Geometry.Common.IRoughingCurves;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Visualization.Common;
 
@@ -20,7 +22,7 @@ namespace Nortabex.Geometry.Core.Tools
             {
                 // A half turn about the y axis turns the profile over for downward dressing.
                 const double rotationAngle = Math.PI; // 180°
-                curves = curves.Select(x => x.Rotate<T>(Axes.YAxis, rotationAngle)).ToList();
+                curves = curves.Select(x => (T)x.Rotate(new SimpleAxis(new Vector(0, 1, 0)), rotationAngle)).ToList();
             }
             return curves;
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using Nortabex.BLACKCAMSolution.Logging.Aspects;
 using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes;
 using Nortabex.ToolCollection.TCMath.Algorithms;
 
 namespace Nortabex.Geometry.Classes.Deviation
@@ -30,7 +31,7 @@ namespace Nortabex.Geometry.Classes.Deviation
 			var errorIndexNominalIndex = errorCalculator.ErrorIndexNominalIndex;
 			// Each error's index is mapped through ErrorIndexNominalIndex to the nominal point it
 			// belongs to; a missing mapping or out-of-range index throws here.
-			_errors = errorCalculator.TotalErrors.ConvertAll( error => new NominalActualError( errorCalculator, error, _nominal[ errorIndexNominalIndex[ error.index ] ] ) );
+			_errors = errorCalculator.TotalErrors.ConvertAll( error => new NominalActualError( error.error, _nominal[ errorIndexNominalIndex[ error.index ] ], new Vector( errorCalculator.DirectionX[ error.index ], errorCalculator.DirectionY[ error.index ], 0 ).Multiply( error.error ), new Point( 0, 0, 0 ) ) );
 		}
 
 		public double AbsoluteMaxError => _absoluteMaxError;

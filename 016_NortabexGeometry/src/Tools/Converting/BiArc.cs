@@ -2,7 +2,6 @@ namespace Nortabex.Geometry.Tools.Converting
 {
     using System;
     using Classes;
-    using Classes.Curves;
     using Common;
     using Nortabex.Annotations;
     using Core.Classes;

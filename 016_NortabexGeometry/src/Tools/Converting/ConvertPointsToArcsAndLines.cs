@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using OCCCSharp;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Tools;
@@ -48,7 +47,7 @@ namespace Nortabex.Geometry.Tools.Converting
                     to--;
                     biArc = new BiArc(derivatives[from],derivatives[to]);
                 }
-                result.AddRange(biArc.GetBiArcGeometries(1e-06,1e5));
+                result.AddRange(biArc.GetBiArcGeometries(1e-06));
                 // The next piece starts at the end point of this piece, so the chain shares
                 // endpoints.
                 from = to;

@@ -14,7 +14,7 @@ namespace Nortabex.Geometry.Tools.Converting
     /// Turns BSpline curves into straight line pieces, while keeping track of which input curve
     /// each piece came from.
     /// </summary>
-    public class ConverterSplineToLines : BLACKCAMSolution.Common.IConverterSplines
+    public class ConverterSplineToLines : EvdaRix.Common.IConverterSplines
     {
         public ConverterSplineToLines(double tangentialDeflection = 0.0017)
         {
@@ -40,7 +40,7 @@ namespace Nortabex.Geometry.Tools.Converting
         }
 
         [ExcludedFromCodeAnalysis]
-        public (List<IContourCurve>, List<int>) ConvertBSplinesWithCorrespondingIndex(
+        public (List<IContourCurve> profile, List<int> correspondingIndex) ConvertBSplinesWithCorrespondingIndex(
             List<IContourCurve> curves,
             List<int> correspondingIndex)
         {

@@ -1,6 +1,7 @@
 using GCPnts;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Interfaces;
 using System;
 using System.Collections.Generic;

@@ -80,7 +80,7 @@ namespace Nortabex.Geometry.Tools.InterestingAnglesOutOfRound
 
 			if (startQuadrant == endQuadrant)
 			{
-				if (startQuadrant != Quadrant.First)
+				if (startQuadrant != Quadrant.FirstQuadrant)
 				{
 					if (startAngle >= endAngle)
 						return 7;

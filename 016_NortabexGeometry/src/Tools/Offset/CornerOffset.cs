@@ -87,8 +87,8 @@ namespace Nortabex.Geometry.Tools.Offset
 								// The points are ordered for the arc's direction, and a right turn
 								// reverses the trimmed arc.
 								arcOffset2 = angle > 0
-									? PropertyCurveFactory.CreateContourCurve(-1, double.NaN, CurveFactory.CreateCurve(arcOffset2, new[] { pBuffer1, pBuffer2 }))
-									: PropertyCurveFactory.CreateContourCurve(-1, double.NaN, CurveFactory.CreateCurve(arcOffset2, new[] { pBuffer2, pBuffer1 }).Reverse());
+									? PropertyCurveFactory.CreateContourCurve(-1, double.NaN, CurveFactory.CreateCurve(arcOffset2, pBuffer1, pBuffer2))
+									: PropertyCurveFactory.CreateContourCurve(-1, double.NaN, CurveFactory.CreateCurve(arcOffset2, pBuffer2, pBuffer1).Reverse());
 
 								ret.Connection = arcOffset2;
 							}
@@ -113,8 +113,8 @@ namespace Nortabex.Geometry.Tools.Offset
 					if (Math.Abs(LiftValue - 1) > 0.00000001)
 					{
 						arcOffset2 = angle > 0
-							? PropertyCurveFactory.CreateContourCurve(-1, double.NaN, CurveFactory.CreateCurve(arcOffset2, new[] { pBuffer1, pBuffer2 }))
-							: PropertyCurveFactory.CreateContourCurve(-1, double.NaN, CurveFactory.CreateCurve(arcOffset2, new[] { pBuffer2, pBuffer1 }).Reverse());
+							? PropertyCurveFactory.CreateContourCurve(-1, double.NaN, CurveFactory.CreateCurve(arcOffset2, pBuffer1, pBuffer2))
+							: PropertyCurveFactory.CreateContourCurve(-1, double.NaN, CurveFactory.CreateCurve(arcOffset2, pBuffer2, pBuffer1).Reverse());
 
 						ret.Connection = arcOffset2;
 					}

@@ -64,14 +64,14 @@ namespace Nortabex.Geometry.Tools.OutOfRoundGrindingAnalysis
         {
             var sortedNominalCurves = ArrangeNominalContour(NominalContour);
 
-            if (Error != GrindingAnalysisError.None)
+            if (Error != GrindingAnalysisError.NoError)
             {
                 return new List<ICurve>();
             }
 
             sortedNominalCurves = RotateNominalContourToTangentialStart(sortedNominalCurves);
 
-            if (Error != GrindingAnalysisError.None)
+            if (Error != GrindingAnalysisError.NoError)
             {
                 return new List<ICurve>();
             }
@@ -112,7 +112,7 @@ namespace Nortabex.Geometry.Tools.OutOfRoundGrindingAnalysis
             }
 
 
-            var sortedCurves = new SortCurves(contourCurves);
+            var sortedCurves = new SortCurves(contourCurves, TypeOfContour.Closed);
 
             var ccContourCurves = sortedCurves.SortedCurves.OfType<IContourCurve>().ToList();
 
@@ -122,7 +122,7 @@ namespace Nortabex.Geometry.Tools.OutOfRoundGrindingAnalysis
             }
 
             // Any sorting failure without gaps is reported as a self-intersection.
-            Error = sortedCurves.HasGaps ? GrindingAnalysisError.GapsInNominalGeometry : GrindingAnalysisError.Selfintersection;
+            Error = sortedCurves.HasGaps ? GrindingAnalysisError.ContourNotClose : GrindingAnalysisError.Selfintersection;
 
             return new List<ICurve>();
         }

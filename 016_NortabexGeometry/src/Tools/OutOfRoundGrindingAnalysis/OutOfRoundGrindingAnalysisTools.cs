@@ -17,9 +17,9 @@ namespace Nortabex.Geometry.Tools.OutOfRoundGrindingAnalysis
     /// </summary>
     public static bool HasInnerCorners(List<ICurve> curves, double toolRadius, bool externalGrinding)
     {
-      var rc = new RoundCurves(curves, toolRadius, externalGrinding);
+      var rc = new RoundCurves(curves, toolRadius, externalGrinding, TypeOfContour.Closed);
       rc.Round();
-      return (rc.ModificationDone || (rc.Error != RoundCurves.Exceptions.NoError));
+      return (rc.ModificationDone || (rc.Error != RoundingError.NoError));
     }
 
     /// <summary>

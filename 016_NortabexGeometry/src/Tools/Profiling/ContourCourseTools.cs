@@ -13,7 +13,7 @@ namespace Nortabex.Geometry.Tools.Profiling
         /// Finds whether a profile only rises, only falls, stays straight or does both, by the sign
         /// of tangent Y beyond 1e-8.
         /// </summary>
-        public static ContourCourse GetProfileCourse<T>(List<T> profileCurves) where T : ICurve
+        public static ContourCourse GetProfileCourse<T>(this List<T> profileCurves) where T : ICurve
         {
             double epsilon = 1e-8;
             var contourCourse = ContourCourse.Straight;

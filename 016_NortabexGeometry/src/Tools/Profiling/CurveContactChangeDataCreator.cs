@@ -18,9 +18,7 @@ using Nortabex.ToolCollection.TCMath.Geometry;
 
 using Arc = Nortabex.Geometry.Core.Classes.Curves.Arc;
 using ContourArc = Nortabex.Geometry.Core.Classes.PropertyCurves.ContourArc;
-using ContourBspline = Nortabex.Geometry.Core.Classes.PropertyCurves.ContourBspline;
 using ContourLine = Nortabex.Geometry.Core.Classes.PropertyCurves.ContourLine;
-using ContourLineNonWeight = Nortabex.Geometry.Core.Classes.PropertyCurves.ContourLineNonWeight;
 using SimpleContact = Nortabex.Geometry2D.Tools.Profiling.Contact.SimpleContact;
 using Vector2D = Nortabex.Geometry2D.Classes.Vector2D;
 

@@ -1,4 +1,3 @@
-using Nortabex.AOP.MrAdvice.LogService;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
@@ -8,8 +7,6 @@ using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
 using Nortabex.Geometry.Tools.Profiling.Interfaces;
-using Nortabex.Machining.Tools.Profiling.Classes.Extensions;
-using Nortabex.Math;
 using Nortabex.EnumerableExtensions;
 using System;
 using System.Collections.Generic;
@@ -277,7 +274,7 @@ namespace Nortabex.Geometry.Tools.Profiling
                 var verticalTestCurve = new Line(firstData.ContourCurve.StartPoint, new Point(firstData.ContourCurve.StartPoint.X, firstData.ContourCurve.StartPoint.Y - 50, 0));
                 var allIntersections = ProfileData.Select(x => x.ContourCurve).Select(x => new Intersection(verticalTestCurve, x).IntersectionPoints).Flatten().ToList();
                 return allIntersections.All(x => x.IsEqual(verticalTestCurve.StartPoint)) &&
-                       !IsContactError(ProfilingError.ContactError, tool, data);
+                       !IsContactError(ProfilingError.NoContactAtStartPoint, tool, data);
             }
 
             bool IsAngleValid(double angle)

@@ -1,6 +1,5 @@
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Enums;
-using Nortabex.BLACKCAMSolution.Common.Interfaces.MachineBase;
 using Nortabex.BLACKCAMSolution.Common.PanelItems;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;

@@ -23,7 +23,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             // Runs twice, first for UpperFront, then for LowerFront.
             for (int i = 1; i < 3; i++)
             {
-                var currentProfilingTag = (ProfilingTag)((i == 1) ? (int)ProfilingTag.UpperFront : (int)ProfilingTag.LowerFront);
+                var currentProfilingTag = (ProfilingTag)((i == 1) ? (int)ProfilingTag.Primary : (int)ProfilingTag.Secondary);
                 for (int j = 0; j < profilingDatas[currentProfilingTag].Count; j++)
                     CreateReplacements(currentProfilingTag, j);
             }
@@ -34,7 +34,7 @@ namespace Nortabex.Geometry.Tools.Profiling
 
                 // Entries with a tag beyond LowerFront or with no unprocessed part for this tag
                 // are left unchanged.
-                if (profilingData.ProfilingTag > ProfilingTag.LowerFront || profilingData.Unprocessed[currentProfilingTag].Count == 0)
+                if (profilingData.ProfilingTag > ProfilingTag.Secondary || profilingData.Unprocessed[currentProfilingTag].Count == 0)
                     return;
 
                 double start = profilingData.ContourCurve.Start;

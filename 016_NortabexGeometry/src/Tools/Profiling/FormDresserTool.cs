@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Geometry.Common;
+using IContactInformation = Nortabex.Geometry.Common.IContactInformation;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.BLACKCAMSolution.Common;
-using Nortabex.Geometry.Common.Builder;
 using Nortabex.Geometry.Tools.Profiling.Interfaces;
-using Nortabex.Geometry.Tools.Profiling.FormMap;
 
 namespace Nortabex.Geometry.Tools.Profiling
 {
@@ -103,14 +102,14 @@ namespace Nortabex.Geometry.Tools.Profiling
                     new Geometry2D.Tools.Profiling.Contact.ContactInformationEmpty()) is
                 Geometry2D.Tools.Profiling.Contact.ContactInformationEmpty)
             {
-                return ProfilingError.NoContactBeginning;
+                return ProfilingError.NoContactAtStartPoint;
             }
             // Reached only when contact at the beginning was found.
             if (getContactSolution(profile.Last(), profile.Last().End,
                     new Geometry2D.Tools.Profiling.Contact.ContactInformationEmpty()) is
                 Geometry2D.Tools.Profiling.Contact.ContactInformationEmpty)
             {
-                return ProfilingError.NoContactEnd;
+                return ProfilingError.NoContactAtEndPoint;
             }
             return ProfilingError.NoError;
         }

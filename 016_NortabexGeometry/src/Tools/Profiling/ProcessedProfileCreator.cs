@@ -239,7 +239,7 @@ namespace Nortabex.Geometry.Tools.Profiling
         /// <param name="data">The Data that has to be processed.</param>
         private List<ICurve> GetNominalCurves(IAdditionalProfileProgramData data)
         {
-            return new SortCurves(data.ProfileCurves?.ToList()).SortedCurves;
+            return new SortCurves(data.ProfileCurves?.ToList(), TypeOfContour.Open).SortedCurves;
         }
 
         /// <summary>

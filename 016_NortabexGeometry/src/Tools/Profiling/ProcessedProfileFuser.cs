@@ -99,7 +99,7 @@ namespace Nortabex.Geometry.Tools.Profiling
                     secondaryIndexOfEndPoint.Count > 0 ? secondaryCurves.First().StartPoint.ToPoint2D() : intersectionPoint,
                     secondaryIndexOfEndPoint.Count > 0 ? intersectionPoint : secondaryCurves.Last().EndPoint.ToPoint2D()));
 
-            return new SortCurves(combinedStartPoints, TypeOfContour.OpenContour).SortedCurves;
+            return new SortCurves(combinedStartPoints, TypeOfContour.Open).SortedCurves;
         }
 
         private IPoint GetFirstIntersectionBetweenCurves(List<ICurve> primaryCurves, List<ICurve> secondaryCurves)

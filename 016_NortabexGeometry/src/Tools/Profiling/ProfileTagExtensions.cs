@@ -1,4 +1,5 @@
 using JetBrains.Annotations;
+using Nortabex.Geometry.Tools.Profiling.DataClasses;
 
 namespace Nortabex.Geometry.Tools.Profiling
 {

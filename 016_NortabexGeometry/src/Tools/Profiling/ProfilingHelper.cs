@@ -6,6 +6,7 @@ namespace Nortabex.Geometry.Tools.Profiling {
     using Nortabex.Geometry.Core.Extensions;
     using Nortabex.Geometry.Core.Interfaces;
     using Nortabex.Geometry.Extensions;
+    using Nortabex.Geometry.Tools.Profiling.DataClasses;
     using Nortabex.Geometry2D.Classes;
     using Nortabex.Geometry2D.Tools.Profiling.Contact;
     using System;
@@ -40,7 +41,7 @@ namespace Nortabex.Geometry.Tools.Profiling {
                     // to the side the tool comes from.
                     IVector normalStart = workpieceIsOnLeftSide ? contactPointStart.Normal : contactPointStart.Normal.Multiply(-1);
                     IVector normalEnd = workpieceIsOnLeftSide ? contactPointEnd.Normal : contactPointEnd.Normal.Multiply(-1);
-                    bool rotationDirection = curveArc.RotationDirection == Direction.Clockwise ? true : false;
+                    bool rotationDirection = curveArc.RotationDirection == Direction.ClockWise ? true : false;
 
                     contactElements.Add(new ContactElementArc(curveArc.ToArc2D(),
                                                               tcp.ToPoint2D(),
@@ -62,7 +63,7 @@ namespace Nortabex.Geometry.Tools.Profiling {
 
                     IVector normalStart = workpieceIsOnLeftSide ? contactPointStart.Normal : contactPointStart.Normal.Multiply(-1);
                     IVector normalEnd = workpieceIsOnLeftSide ? contactPointEnd.Normal : contactPointEnd.Normal.Multiply(-1);
-                    bool rotationDirection = curveCorner.RotationDirection() == Direction.Clockwise ? true : false;
+                    bool rotationDirection = curveCorner.RotationDirection() == Direction.ClockWise ? true : false;
 
                     ContactElementCorner cec = new ContactElementCorner(curveCorner.StartPoint.ToPoint2D(),
                                                                         tcp.ToPoint2D(),
@@ -208,7 +209,7 @@ namespace Nortabex.Geometry.Tools.Profiling {
         /// <param name="profile">The profile the corner elements should be added on.</param>
         /// <param name="toolOnLeftSideOfProfile">Indicates wheter the tool goes on the left side of the profile or not.</param>
         /// <returns>Returns a profile, containing the old profile and corner elements between all curves  if they did not exist before.</returns>
-        public static List<T> AddCornerElementsOnOuterCorners<T>(List<T> profile, bool toolOnLeftSideOfProfile)
+        public static List<T> AddCornerElementsOnOuterCorners<T>(this List<T> profile, bool toolOnLeftSideOfProfile)
             where T : ICurve {
 
             List<T> profileWithCorners = new List<T>();
@@ -303,7 +304,7 @@ namespace Nortabex.Geometry.Tools.Profiling {
         /// fully on the new curve are kept unchanged. Works on a copy; the input list is not
         /// changed.
         /// </summary>
-        public static IList<ICurvePair<IContourCurve>> ShortUnprocessedPartsIntoCurve(IList<ICurvePair<IContourCurve>> unprocessed, ICurve newPartnerCurve) {
+        public static IList<ICurvePair<IContourCurve>> ShortUnprocessedPartsIntoCurve(this IList<ICurvePair<IContourCurve>> unprocessed, ICurve newPartnerCurve) {
             var shortenedUnprocessed = unprocessed.ToList();
 
             for (int i = 0; i < shortenedUnprocessed.Count; i++) {

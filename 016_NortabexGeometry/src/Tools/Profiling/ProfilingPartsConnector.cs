@@ -9,7 +9,6 @@ using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Interfaces;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
-using Nortabex.Geometry.Tools.Profiling.PostOptimization;
 using Nortabex.Geometry.Extensions;
 
 namespace Nortabex.Geometry.Tools.Profiling

@@ -4,6 +4,7 @@ using Nortabex.Annotations;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Programs;
 using Nortabex.Geometry.Common;
+using IContactInformation = Nortabex.Geometry.Common.IContactInformation;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Extensions;

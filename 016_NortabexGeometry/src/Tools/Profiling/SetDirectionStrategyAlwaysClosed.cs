@@ -30,9 +30,9 @@ namespace Nortabex.Geometry.Tools.Profiling
             {
                 return new Dictionary<VerticalDirection, Direction>
                 {
-                    {VerticalDirection.Up, Direction.CCW},
-                    {VerticalDirection.Down, Direction.CW },
-                    {VerticalDirection.Both, Direction.Both }
+                    {VerticalDirection.RightToLeft, Direction.CounterClockWise},
+                    {VerticalDirection.LeftToRight, Direction.ClockWise },
+                    {VerticalDirection.NoDirection, Direction.NoDirection }
                 };
             }
 
@@ -50,7 +50,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             Direction directionWithClosedProfile = GetDirectionWithClosedProfile();
 
             // An undecided rotation leaves the profile as it is.
-            if (directionWithClosedProfile == Direction.Both)
+            if (directionWithClosedProfile == Direction.NoDirection)
                 return profile;
 
             if (directionWithClosedProfile != testDirection)

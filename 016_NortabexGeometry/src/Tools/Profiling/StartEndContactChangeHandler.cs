@@ -5,6 +5,7 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry2D.Tools.Profiling.Contact;
+using Nortabex.Geometry.Tools.Profiling.DataClasses;
 
 namespace Nortabex.Geometry.Tools.Profiling
 {
@@ -41,7 +42,7 @@ namespace Nortabex.Geometry.Tools.Profiling
 
             // The first remaining entry is extended backwards when its current contact is empty.
             var firstIsContactToExtent = datas.First().Current.ContactAfterChange is ContactInformationEmpty;
-            System.Collections.Generic.List<ICurve> curves = new System.Collections.Generic.List<ICurve>();
+            System.Collections.Generic.List<IContourCurve> curves = new System.Collections.Generic.List<IContourCurve>();
             System.Collections.Generic.List<ICurveContactChangeData> newCurvesContactData = new System.Collections.Generic.List<ICurveContactChangeData>();
             contactToReplace.ForEach(x =>
             {
@@ -144,7 +145,7 @@ namespace Nortabex.Geometry.Tools.Profiling
 
             void ReplaceNoContact()
             {
-                System.Collections.Generic.List<ICurve> curves = new System.Collections.Generic.List<ICurve>();
+                System.Collections.Generic.List<IContourCurve> curves = new System.Collections.Generic.List<IContourCurve>();
                 contactToReplace.ForEach(x =>
                 {
                     if (!curves.Contains(x.CurrentCurve) && !(x.CurrentCurve is Corner))

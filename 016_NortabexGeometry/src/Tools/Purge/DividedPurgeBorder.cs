@@ -88,7 +88,7 @@ namespace Nortabex.Geometry.Tools.Purge
                     .DivideCurveWithParameters(parametersOnCurve[i]));
 
             // The pieces are put back into purge contour order after splitting.
-            contourCurves = new SortCurves(contourCurves, TypeOfContour.Purge).SortedCurves.OfType<IContourCurve>()
+            contourCurves = new SortCurves(contourCurves, TypeOfContour.Open).SortedCurves.OfType<IContourCurve>()
                 .ToList();
             return contourCurves;
         }

@@ -40,7 +40,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             
             // Each section is made clockwise, then sections are ordered by the X of their first
             // start point.
-            var directedBorderSections = orderedElementBorder.Select(x => SetDirectionTools.SetDirection(x, Direction.Clockwise)).ToList().OrderBy(x => x.First().StartPoint.X).ToList();
+            var directedBorderSections = orderedElementBorder.Select(x => SetDirectionTools.SetDirection(x, Direction.ClockWise)).ToList().OrderBy(x => x.First().StartPoint.X).ToList();
             // Only NonEmpty-tagged curves of the input are passed on as the target for the side
             // test.
             return SortOutNegativeBorders(directedBorderSections, profilingTool, border.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.NonEmpty).ToList<ICurve>());
@@ -97,12 +97,12 @@ namespace Nortabex.Geometry.Tools.Roughing
         {
             var targetCurves2D = Curve2DFactory.CreateCurves2D(curves.Where(x => x is ITaggedCurve {Tag: Tag.NonEmpty}).ToList());
             var nonContainedCurves2D = Curve2DFactory.CreateCurves2D(curves.Where(x => x is ITaggedCurve {Tag: Tag.NonContained}).ToList());
-            var notTaggedCurves2D = Curve2DFactory.CreateCurves2D(curves.Where(x => x is ITaggedCurve {Tag: Tag.None}).ToList());
+            var notTaggedCurves2D = Curve2DFactory.CreateCurves2D(curves.Where(x => x is ITaggedCurve {Tag: Tag.NoTag}).ToList());
 
             var tags = verticalLines.Select(x  => GetTag(x, targetCurves2D, nonContainedCurves2D, notTaggedCurves2D)).ToList();
             return (tags.Count(x => x == Tag.NonEmpty),
                 tags.Count(x => x == Tag.NonContained),
-                tags.Count(x => x == Tag.None));
+                tags.Count(x => x == Tag.NoTag));
         }
 
         private static Tag GetTag(Line2D curve2D, List<ICurve2D> targetCurves2D, List<ICurve2D> initialCurves2D, List<ICurve2D> notTaggedCurves2D)
@@ -114,7 +114,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             var allParameters = new List<(double,Tag)>
             {
                 (targetParameter, Tag.NonEmpty), (containedParameter, Tag.NonContained),
-                (notTaggedParameter, Tag.None)
+                (notTaggedParameter, Tag.NoTag)
             };
 
             // A tie within 1e-10 at the top gives ContainedLine, which is counted under none of

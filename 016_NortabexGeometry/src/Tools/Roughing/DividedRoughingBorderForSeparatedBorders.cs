@@ -4,13 +4,11 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
-using Nortabex.Geometry.Core.Variables;
 using Nortabex.Geometry.Enumeration;
 using Nortabex.Geometry2D.Classes;
 using Nortabex.Geometry2D.Tools;
 using Nortabex.Geometry.Core.Tools;
 using Quadrant = Nortabex.Geometry2D.Tools.Profiling.Quadrant;
-using ValueConstants = Nortabex.Geometry.Core.Variables.ValueConstants;
 
 namespace Nortabex.Geometry.Tools.Roughing
 {
@@ -142,11 +140,11 @@ namespace Nortabex.Geometry.Tools.Roughing
                         Quadrant quadrant = contourCurve.CreateQuadrant().Quadrant;
                         // Curves in quadrants other than those listed give no parameter, yet their
                         // point is still recorded for the duplicate test.
-                        if (quadrant == Quadrant.V || quadrant == Quadrant.VII || quadrant == Quadrant.VI)
+                        if (quadrant == Quadrant.ThirdQuadrant || quadrant == Quadrant.FourthQuadrant || quadrant == Quadrant.YNegative)
                         {
                             currentParameters.Add(new IntersectionParameter(intersection.Parameter1[i], EntryExit.Entry));
                         }
-                        else if (quadrant == Quadrant.I || quadrant == Quadrant.II || quadrant == Quadrant.III)
+                        else if (quadrant == Quadrant.FirstQuadrant || quadrant == Quadrant.YPositive || quadrant == Quadrant.SecondQuadrant)
                         {
                             currentParameters.Add(new IntersectionParameter(intersection.Parameter1[i], EntryExit.Exit));
                         }

@@ -5,7 +5,6 @@ using Nortabex.Geometry.Tools.OutOfRoundGrindingAnalysis;
 using Nortabex.Geometry.Tools.Profiling.Interfaces;
 using Nortabex.Geometry.Tools.Rounding;
 using Nortabex.Geometry2D.Classes;
-using OCCCSharp;
 using Math = System.Math;
 
 namespace Nortabex.Geometry.Tools.Roughing

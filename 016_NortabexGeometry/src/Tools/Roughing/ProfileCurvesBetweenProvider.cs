@@ -22,11 +22,11 @@ namespace Nortabex.Geometry.Tools.Roughing
         /// For mirrored dressing the profile is mirrored about the X axis, cut with negated angles,
         /// and the result is mirrored back, so the caller always gets unmirrored geometry.
         /// </summary>
-        public static List<IContourCurve> GetProfileCurvesBetween(List<IContourCurve> curves, double xMin, double xMax, double angleMin, double angleMax, bool doNotReturnTooShortProfiles = false, DressingDirection dressingDirection = DressingDirection.NoMirror)
+        public static List<IContourCurve> GetProfileCurvesBetween(List<IContourCurve> curves, double xMin, double xMax, double angleMin, double angleMax, bool doNotReturnTooShortProfiles = false, DressingDirection dressingDirection = DressingDirection.Upwards)
         {
             SimpleAxis mirrorAxis = new SimpleAxis(new Vector(1, 0, 0));
 
-            if (dressingDirection == DressingDirection.NoMirror)
+            if (dressingDirection == DressingDirection.Upwards)
             {
                 return GetProfileCurvesBetweenPrivate(curves, xMin, xMax, angleMin, angleMax, doNotReturnTooShortProfiles);
             }

@@ -2,7 +2,6 @@ using Nortabex.EnumerableExtensions;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
-using Nortabex.Geometry.Core.Functions;
 using Nortabex.Geometry.Core.Tools;
 using System.Collections.Generic;
 using System.Linq;

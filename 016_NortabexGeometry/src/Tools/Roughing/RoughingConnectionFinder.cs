@@ -1,6 +1,5 @@
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Extensions;
-using Nortabex.Geometry.Core.Functions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
@@ -134,14 +133,14 @@ namespace Nortabex.Geometry.Tools.Roughing
             {
                 ContourCourse courseOfDefaultRange = ranges.First().GetProfileCourse();
 
-                if (courseOfDefaultRange == ContourCourse.Falling || courseOfDefaultRange == ContourCourse.Concave)
+                if (courseOfDefaultRange == ContourCourse.Falling || courseOfDefaultRange == ContourCourse.Both)
                 {
                     return ranges.First();
                 }
 
                 ContourCourse courseOfOppositeRange = ranges.Last().GetProfileCourse();
 
-                return courseOfOppositeRange == ContourCourse.Falling || courseOfOppositeRange == ContourCourse.Concave ? ranges.Last() : new List<ICurve>();
+                return courseOfOppositeRange == ContourCourse.Falling || courseOfOppositeRange == ContourCourse.Both ? ranges.Last() : new List<ICurve>();
             }
 
             List<ICurve> GetDefaultRange()

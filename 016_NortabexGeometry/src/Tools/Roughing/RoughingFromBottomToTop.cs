@@ -3,6 +3,7 @@ using System.Linq;
 using Nortabex.Annotations;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.Geometry.Common;
+using IRoughingCurves = Nortabex.Geometry.Common.IRoughingCurves;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;

@@ -3,11 +3,10 @@ using System.Linq;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.EnumerableExtensions;
 using Nortabex.Geometry.Common;
+using IRoughingCurves = Nortabex.Geometry.Common.IRoughingCurves;
 using Nortabex.Geometry.Core.Tools;
-using Nortabex.Geometry.Tools.Common;
 using Nortabex.Geometry.Tools.Roughing.ABorder;
 using Nortabex.Geometry.Tools.Roughing.CollisionPrevention;
-using Nortabex.Geometry.Tools.Roughing.PurgeLine;
 using Nortabex.ProgramGeneration.Common.Exceptions;
 
 namespace Nortabex.Geometry.Tools.Roughing
@@ -42,7 +41,7 @@ namespace Nortabex.Geometry.Tools.Roughing
         public List<SectionalHorizontalRoughingLines3D> CreateTcpTrack(IRoughingCurves roughingCurves, List<ICurve> border)
         {
             ISectionalHorizontalRoughingLineCreator horizontalPurgeLineCreator;
-            if (RoughingStrategy == RoughingStrategy.Strategy1)
+            if (RoughingStrategy == RoughingStrategy.SectionStrategy)
             {
                 horizontalPurgeLineCreator = new SectionalHorizontalRoughingLineCreator(ABorderDataFactory);
             }
@@ -59,7 +58,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             if (!horizontalPurgeLines.Flatten().Any())
                 throw new ProgramGenerationException(ProgramGenerationError.CollisionWithProfile);
             
-            if(RoughingStrategy == RoughingStrategy.Strategy1)
+            if(RoughingStrategy == RoughingStrategy.SectionStrategy)
                 return EliminateCollisions(horizontalPurgeLines, roughingCurves.InitialProfile.OfType<ICurve>().ToList(), roughingCurves.TargetProfile.OfType<ICurve>().ToList());
             return horizontalPurgeLines;
         }

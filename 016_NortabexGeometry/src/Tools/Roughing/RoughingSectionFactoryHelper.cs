@@ -7,9 +7,7 @@ using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Enumeration;
-using Nortabex.Geometry.Tools.Roughing.ProfileClassification.EdgePairProfileClassification;
 using Nortabex.ProgramGeneration.Common.Exceptions;
-using Nortabex.Visualization.Common.Commands;
 
 namespace Nortabex.Geometry.Tools.Roughing
 {
@@ -57,8 +55,8 @@ namespace Nortabex.Geometry.Tools.Roughing
         {
             var initial = GetInitialProfileFromTaggedCurves(border.OfType<ITaggedCurve>().ToList());
             var target = GetTargetProfileFromTaggedCurves(border.OfType<ITaggedCurve>().ToList());
-            var sortedInitialCurves = new SortCurves(initial, TypeOfContour.Contour).SortedCurves.OfType<IContourCurve>().ToList();
-            var sortedTargetCurves = new SortCurves(target, TypeOfContour.Contour).SortedCurves.OfType<IContourCurve>().ToList();
+            var sortedInitialCurves = new SortCurves(initial, TypeOfContour.Open).SortedCurves.OfType<IContourCurve>().ToList();
+            var sortedTargetCurves = new SortCurves(target, TypeOfContour.Open).SortedCurves.OfType<IContourCurve>().ToList();
             return (sortedInitialCurves, sortedTargetCurves);
         }
 
@@ -72,12 +70,12 @@ namespace Nortabex.Geometry.Tools.Roughing
             {
                 return new List<IContourCurve>();
             }
-            var initialCurves = sortedBorder.Where(x => x.Tag == Tag.Initial).ToList();
+            var initialCurves = sortedBorder.Where(x => x.Tag == Tag.InitialProfile).ToList();
 
             List<IContourCurve> CreateInitialCurve()
             {
                 var initialCurve = sortedBorder.OrderByDescending(x => x.StartPoint.Y).ThenByDescending(x => x.EndPoint.Y).First();
-                initialCurve.Tag = Tag.Initial;
+                initialCurve.Tag = Tag.InitialProfile;
                 return new List<IContourCurve>() { initialCurve };
             }
 
@@ -102,13 +100,13 @@ namespace Nortabex.Geometry.Tools.Roughing
                 return new List<IContourCurve>();
             }
 
-            var targetCurves = sortedBorder.Where(x => x.Tag == Tag.Target).ToList();
+            var targetCurves = sortedBorder.Where(x => x.Tag == Tag.TargetProfile).ToList();
 
             List<IContourCurve> CreateTargetCurve()
             {
                 var targetCurve = sortedBorder.OrderBy(x => x.StartPoint.Y)
                     .ThenBy(x => x.EndPoint.Y).First();
-                targetCurve.Tag = Tag.Target;
+                targetCurve.Tag = Tag.TargetProfile;
                 return new List<IContourCurve>() { targetCurve };
             }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Collections;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;

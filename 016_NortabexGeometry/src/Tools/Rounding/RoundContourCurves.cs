@@ -5,6 +5,7 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Tools;
+using Nortabex.Geometry.Enumeration;
 using static Nortabex.Geometry.Core.Tools.MiscTools;
 using Nortabex.Annotations;
 
@@ -65,7 +66,7 @@ namespace Nortabex.Geometry.Tools.Rounding
                 .ReplaceTooStrongCurvatures(sorted.OfType<ICurve>().ToList(), RoundingRadius)
                 .OfType<IContourCurve>().ToList();
 
-            if (roughENew.Error != ReplacementOfCurvesWithArcsResult.Succeeded)
+            if (roughENew.Error != CurvatureReplacingError.NoError)
             {
                 Error = RoundingError.RoundingFailed;
                 return;
@@ -77,13 +78,13 @@ namespace Nortabex.Geometry.Tools.Rounding
 
             ModificationDone = roughENew.ModificationDone;
 
-            if (Error != RoundingError.Succeeded)
+            if (Error != RoundingError.NoError)
             {
                 return;
             }
 
             // Round inner corners
-            var rounder = TypeOfContour == TypeOfContour.OpenProfile ?
+            var rounder = TypeOfContour == TypeOfContour.Open ?
                 (RoundInnerCorners)new RoundInnerCornersInOpenProfile(RoundingRadius) :
                 new RoundInnerCornersInClosedProfile(RoundingRadius);
 
@@ -101,7 +102,7 @@ namespace Nortabex.Geometry.Tools.Rounding
 
             // Any non-Succeeded rounder error leaves RoundedCurves empty. Only RoundingFailed is
             // copied into Error.
-            if (rounder.Error != InnerCornerRoundingError.Succeeded)
+            if (rounder.Error != InnerCornerRoundingError.NoError)
             {
                 if (rounder.Error == InnerCornerRoundingError.RoundingFailed)
                 {
@@ -112,8 +113,8 @@ namespace Nortabex.Geometry.Tools.Rounding
             {
                 // Orients the output for the compensation side. Open contours are reversed for
                 // right compensation, closed contours for left.
-                RoundedCurves = TypeOfContour == TypeOfContour.OpenProfile && CompensationOnRightSide
-                    || TypeOfContour == TypeOfContour.ClosedProfile && !CompensationOnRightSide
+                RoundedCurves = TypeOfContour == TypeOfContour.Open && CompensationOnRightSide
+                    || TypeOfContour == TypeOfContour.Closed && !CompensationOnRightSide
                     ? rounder.RoundedProfile.ReverseList()
                     : rounder.RoundedProfile;
             }
@@ -137,7 +138,7 @@ namespace Nortabex.Geometry.Tools.Rounding
 
             // Closed profiles get their direction from the strategy: Positive for right
             // compensation, Negative for left. Open profiles are reversed for right compensation.
-            return TypeOfContour == TypeOfContour.ClosedProfile
+            return TypeOfContour == TypeOfContour.Closed
                 ? SetDirectionStrategy.SetDirection(sortedCurves, CompensationOnRightSide ? Direction.Positive : Direction.Negative).ToList()
                 : CompensationOnRightSide
                     ? sortedCurves.ReverseList()

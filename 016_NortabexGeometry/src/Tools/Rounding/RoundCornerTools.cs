@@ -33,7 +33,7 @@ namespace Nortabex.Geometry.Tools.Rounding {
 			const double  toleranceTriming = 1e-08;
 
 			// direction of curves is wrong. Don't rotate them
-			var sortCurves = new SortCurves(new List<ICurve> { curve1, curve2 });
+			var sortCurves = new SortCurves(new List<ICurve> { curve1, curve2 }, TypeOfContour.Open);
 			var reversedOneCurve = sortCurves.SortedCurves;
 			if (!sortCurves.HasGaps) {
 

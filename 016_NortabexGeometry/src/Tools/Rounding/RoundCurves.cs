@@ -6,6 +6,7 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Tools;
+using Nortabex.Geometry.Enumeration;
 
 namespace Nortabex.Geometry.Tools.Rounding {
 
@@ -49,7 +50,7 @@ namespace Nortabex.Geometry.Tools.Rounding {
 
 			// Reduced curvature comes first, because rounding inner corners relies on every curve
 			// being able to take the rounding radius.
-			if (roundHighCurvedCurves.Error != ReplaceError.Nothing) {
+			if (roundHighCurvedCurves.Error != CurvatureReplacingError.NoError) {
 				Error = RoundingError.RoundingFailed;
 				return;
 			}
@@ -60,7 +61,7 @@ namespace Nortabex.Geometry.Tools.Rounding {
 			// ReSharper disable once RedundantAssignment
 			ModificationDone = roundHighCurvedCurves.ModificationDone;
 
-			if (Error != RoundingError.Nothing) {
+			if (Error != RoundingError.NoError) {
 				return;
 			}
 
@@ -86,7 +87,7 @@ namespace Nortabex.Geometry.Tools.Rounding {
 			}
 
 			// Any other inner-corner error leaves RoundedCurves empty without setting Error.
-			if (roundInnerCorners.Error != InnerCornerRoundingError.Nothing) {
+			if (roundInnerCorners.Error != InnerCornerRoundingError.NoError) {
 				return;
 			}
 

@@ -19,7 +19,7 @@ namespace Nortabex.Geometry.Tools.Thread
         /// Point lists of two points become lines, longer lists become bi-arcs fitted through a
         /// spline; lists of zero or one point are skipped.
         /// </summary>
-        public static List<ICurve> ConvertPointsToCurves(List<List<IPoint>> pointLists, IConverterSplines splineConverter)
+        public static List<ICurve> ConvertPointsToCurves(this List<List<IPoint>> pointLists, IConverterSplines splineConverter)
         {
             var curves = new List<ICurve>();
 
@@ -58,7 +58,7 @@ namespace Nortabex.Geometry.Tools.Thread
         /// Splits the points into runs whose Y rises, falls or stays flat; flat runs keep only
         /// their two end points.
         /// </summary>
-        public static List<List<IPoint>> SplitAtHeightsAndLows(List<IPoint> threadProfile)
+        public static List<List<IPoint>> SplitAtHeightsAndLows(this List<IPoint> threadProfile)
         {
             // Profiles of two points or fewer are returned unsplit as a single part.
             var splitParts = (threadProfile.Count > 2) ? new List<List<IPoint>>() : new List<List<IPoint>> { threadProfile };

@@ -66,7 +66,7 @@ namespace Nortabex.Geometry.Tools.Thread
 
 			// Sections are cut from the sorted curves, so the profile order is decided here and
 			// not by the caller's list.
-			var sortCurves = new SortCurves(profileCurves, TypeOfContour.ExternalContour);
+			var sortCurves = new SortCurves(profileCurves, TypeOfContour.Open);
 
 			var toothProfileSections = ThreadTools.SplitProfileInToothSections(sortCurves.SortedCurves, ThreadProperties, 1e-07);
 			var toothProfiles = new List<GroundThreadProfile>();
@@ -165,7 +165,7 @@ namespace Nortabex.Geometry.Tools.Thread
 		{
 			// Profile Y is measured outward or inward from the wheel depending on the dressing
 			// position, so the sign flips before the wheel radius is applied.
-			var factor = WheelItems.DressingPosition.CurrentValue.Equals(DressingPosition.Out) ? 1 : -1;
+			var factor = WheelItems.DressingPosition.CurrentValue.Equals(DressingPosition.Front) ? 1 : -1;
 			// Uses the current wheel diameter here, while distortion uses WheelDiameter, so the
 			// two may differ.
 			return ThreadGrinding.GetGroundThreadProfile(distortedTooth.Select(x => new Point2D(x.X, CurrentWheelDiameter / 2f - x.Y * factor)).ToList(), ThreadProperties.ReferenceDiameter,

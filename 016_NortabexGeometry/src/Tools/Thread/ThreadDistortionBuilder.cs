@@ -58,7 +58,7 @@ namespace Nortabex.Geometry.Tools.Thread
 
         private List<IPoint> GetThreadProfilePoints(List<ICurve> threadProfile)
         {
-            var sortedContour = new SortCurves(threadProfile);
+            var sortedContour = new SortCurves(threadProfile, TypeOfContour.Open);
             // A contour with gaps yields no points, which makes every public result empty.
             return sortedContour.HasGaps
                 ? new List<IPoint>()
@@ -69,7 +69,7 @@ namespace Nortabex.Geometry.Tools.Thread
         {
             // The right side is mirrored in Y before distortion and mirrored back afterwards, so
             // one distortion routine serves both sides.
-            var factor = (dressingPosition == DressingPosition.LeftProfile) ? 1 : -1;
+            var factor = (dressingPosition == DressingPosition.Front) ? 1 : -1;
 
             // The last argument is the negation of ExternalGrinding; consecutive equal points are
             // removed after mirroring back.
@@ -77,7 +77,7 @@ namespace Nortabex.Geometry.Tools.Thread
                                                                          ThreadProperties.ReferenceDiameter,
                                                                          ThreadProperties.Pitch,
                                                                          WheelDiameter,
-                                                                         !ThreadProperties.ExternalGrinding).GetDistortedProfile().Select(point => new Point(point.X, (point.Y*factor), 0)).ToList().RemoveEqualFollowingPoints();
+                                                                         !ThreadProperties.ExternalGrinding).GetDistortedProfile().Select(point => new Point(point.X, (point.Y*factor), 0)).ToList<IPoint>().RemoveEqualFollowingPoints();
         }
     }
 }

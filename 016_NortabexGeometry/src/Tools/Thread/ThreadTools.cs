@@ -17,7 +17,7 @@ namespace Nortabex.Geometry.Tools.Thread
 		{
 			// A tooth may start only where the profile turns back toward this direction after
 			// running against it.
-			var directionToDetect = dressingPosition == DressingPosition.Out ? ProfileDirection.Up : ProfileDirection.Down;
+			var directionToDetect = dressingPosition == DressingPosition.Front ? ProfileDirection.Up : ProfileDirection.Down;
 			var directions = threadProfile.Select(GetDirection).ToList();
 			// If the first curve already runs in the detected direction, index 0 is a possible
 			// start.

@@ -21,6 +21,8 @@ namespace Nortabex.Geometry.Core.Classes.PropertyCurves {
     NoTag,
     InitialProfile, // semantic meaning: initial input profile
     TargetProfile, // semantic meaning: ground profile
-    Unknown // don't know what it is
+    Unknown, // don't know what it is
+    // roughing borders (016 Tools/Roughing)
+    Normal, ToBeCut, NonEmpty, NonContained, ContainedLine, Right, StartProfileAboveEndProfile, EndProfileBelowStartProfile, Isocurve, FuseLine
   }
 }

@@ -136,7 +136,7 @@ namespace Nortabex.Geometry.Core.Classes.PropertyCurves
         /// <param name="start">Start param.</param>
         /// <param name="end">End param.</param>
         /// <returns>A trimmed contour curve.</returns>
-        public static IContourCurve CreateContourCurve(IContourCurve curve, double start, double end)
+        public static IContourCurve CreateContourCurve(this IContourCurve curve, double start, double end)
         {
             // The new geometry is the base adaptor trimmed to the parameter range [start, end];
             // the parameters are in the base curve's own parameterization, not lengths.

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Interfaces;
 
 namespace Nortabex.Geometry.Classes.PropertyCurves.ContourCurveCollection

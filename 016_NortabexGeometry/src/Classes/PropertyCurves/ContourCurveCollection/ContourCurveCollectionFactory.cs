@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Interfaces;
 using Nortabex.Geometry.Enumeration;
 using Nortabex.Geometry.Tools;

@@ -9,6 +9,6 @@ namespace Nortabex.Geometry.Tools.Profiling.Interfaces
 	/// </summary>
 	public interface IProcessedProfileCreator
 	{
-		(List<ICurve> primaryProfiles, List<ICurve> secondaryProfiles) Create(IAdditionalProfileProgramData additionalProgramData);
+		(List<ICurve> nominalCurves, List<ICurve> actualProfile) Create(IAdditionalProfileProgramData additionalProgramData);
 	}
 }

@@ -10,10 +10,10 @@ namespace Nortabex.Geometry.Tools.Profiling.Interfaces
 	/// </summary>
 	public interface ITrackCreator
 	{
-		(List<IContourCurve> profile, List<TrackParts> additionalProfileParts) CreateOnLeftSide(
+		(List<IContourCurve> profile, List<TrackParts> Track) CreateOnLeftSide(
 			List<ICurveContactChangeData> curveContactChangeDatas, IProfilingTool tool, List<IContourCurve> profile);
 
-		(List<IContourCurve> profile, List<TrackParts> additionalProfileParts) CreateOnRightSide(
+		(List<IContourCurve> profile, List<TrackParts> Track) CreateOnRightSide(
 			List<ICurveContactChangeData> curveContactChangeDatas, IProfilingTool tool, List<IContourCurve> profile);
 	}
 }

@@ -4,7 +4,6 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
     using System.Linq;
     using Nortabex.Geometry.Common;
     using Nortabex.Geometry.Enumeration;
-    using Nortabex.Geometry.Points;
 
     /// <summary>
     /// This class is used to find neighbor ABorders for simulation.

@@ -60,9 +60,9 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 
             QuadrantAndAngle quadrant1 = firstSurroundingCurve.CreateQuadrant();
             if (quadrant1 != null &&
-                quadrant1.Quadrant != Quadrant.Forth &&
-                quadrant1.Quadrant != Quadrant.Fifth &&
-                quadrant1.Quadrant != Quadrant.Sixth)
+                quadrant1.Quadrant != Quadrant.XNegative &&
+                quadrant1.Quadrant != Quadrant.ThirdQuadrant &&
+                quadrant1.Quadrant != Quadrant.YNegative)
             {
                 quadrant1 = null;
             }
@@ -73,9 +73,9 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
                 surroundingCurves.FirstOrDefault(x => x.StartPoint.IsEqual(specialRoughingProfilePoint.Point, 1e-10))
                     .CreateQuadrant();
             if (quadrantAndAngle2 != null &&
-                quadrantAndAngle2.Quadrant != Quadrant.Second &&
-                quadrantAndAngle2.Quadrant != Quadrant.Third &&
-                quadrantAndAngle2.Quadrant != Quadrant.Forth)
+                quadrantAndAngle2.Quadrant != Quadrant.YPositive &&
+                quadrantAndAngle2.Quadrant != Quadrant.SecondQuadrant &&
+                quadrantAndAngle2.Quadrant != Quadrant.XNegative)
             {
                 quadrantAndAngle2 = null;
             }
@@ -85,17 +85,17 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
                 return null;
             }
 
-            if (quadrant1.Quadrant == Quadrant.Forth && quadrantAndAngle2.Quadrant == Quadrant.Forth)
+            if (quadrant1.Quadrant == Quadrant.XNegative && quadrantAndAngle2.Quadrant == Quadrant.XNegative)
             {
                 return null;
             }
 
-            if (quadrant1.Quadrant == Quadrant.Forth)
+            if (quadrant1.Quadrant == Quadrant.XNegative)
             {
                 return new DockablePoint(specialRoughingProfilePoint.Point, DockableSide.LeftSideMin);
             }
 
-            if (quadrantAndAngle2.Quadrant == Quadrant.Forth)
+            if (quadrantAndAngle2.Quadrant == Quadrant.XNegative)
             {
                 return new DockablePoint(specialRoughingProfilePoint.Point, DockableSide.RightSideMin);
             }
@@ -118,9 +118,9 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 
             QuadrantAndAngle quadrant1 = firstSurroundingCurve.CreateQuadrant();
             if (quadrant1 != null &&
-                quadrant1.Quadrant != Quadrant.Second &&
-                quadrant1.Quadrant != Quadrant.First &&
-                quadrant1.Quadrant != Quadrant.Zero)
+                quadrant1.Quadrant != Quadrant.YPositive &&
+                quadrant1.Quadrant != Quadrant.FirstQuadrant &&
+                quadrant1.Quadrant != Quadrant.XPositive)
             {
                 quadrant1 = null;
             }
@@ -129,9 +129,9 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
                 surroundingCurves.FirstOrDefault(x => x.StartPoint.IsEqual(specialRoughingProfilePoint.Point, 1e-10)).CreateQuadrant();
             
             if (quadrantAndAngle2 != null &&
-                quadrantAndAngle2.Quadrant != Quadrant.Zero &&
-                quadrantAndAngle2.Quadrant != Quadrant.Seventh &&
-                quadrantAndAngle2.Quadrant != Quadrant.Sixth)
+                quadrantAndAngle2.Quadrant != Quadrant.XPositive &&
+                quadrantAndAngle2.Quadrant != Quadrant.FourthQuadrant &&
+                quadrantAndAngle2.Quadrant != Quadrant.YNegative)
             {
                 quadrantAndAngle2 = null;
             }
@@ -141,19 +141,19 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
                 return null;
             }
 
-            if (quadrant1.Quadrant == Quadrant.Zero && quadrantAndAngle2.Quadrant == Quadrant.Zero)
+            if (quadrant1.Quadrant == Quadrant.XPositive && quadrantAndAngle2.Quadrant == Quadrant.XPositive)
             {
                 return null;
             }
 
             // Zero on the outgoing side means only left docking, Zero on the incoming side means
             // only right docking.
-            if (quadrantAndAngle2.Quadrant == Quadrant.Zero)
+            if (quadrantAndAngle2.Quadrant == Quadrant.XPositive)
             {
                 return new DockablePoint(specialRoughingProfilePoint.Point, DockableSide.LeftSideMax);
             }
 
-            if (quadrant1.Quadrant == Quadrant.Zero)
+            if (quadrant1.Quadrant == Quadrant.XPositive)
             {
                 return new DockablePoint(specialRoughingProfilePoint.Point, DockableSide.RightSideMax);
             }

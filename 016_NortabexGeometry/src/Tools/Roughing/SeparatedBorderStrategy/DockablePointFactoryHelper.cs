@@ -87,12 +87,12 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 
         private static (ICurve firstCurve, ICurve secondCurve) GetCurvesForMinRight(CurveWithQuadrant first, CurveWithQuadrant second)
         {
-            if ((first.QuadrantAndAngle.Quadrant == Quadrant.TwoHundredAndSeventy) || (first.QuadrantAndAngle.Quadrant == Quadrant.OneHundredAndEightyToTwoHundredAndSeventy))
+            if ((first.QuadrantAndAngle.Quadrant == Quadrant.YNegative) || (first.QuadrantAndAngle.Quadrant == Quadrant.ThirdQuadrant))
             {
                 // The second curve's middle must lie left of the joint, within the tolerance.
                 if (second.Curve.MiddlePoint.X - Tolerance < first.Curve.EndPoint.X)
                 {
-                    if ((second.QuadrantAndAngle.Quadrant == Quadrant.Ninety) || (second.QuadrantAndAngle.Quadrant == Quadrant.NinetyToOneHundredAndEighty) || (second.QuadrantAndAngle.Quadrant == Quadrant.OneHundredAndEighty))
+                    if ((second.QuadrantAndAngle.Quadrant == Quadrant.YPositive) || (second.QuadrantAndAngle.Quadrant == Quadrant.SecondQuadrant) || (second.QuadrantAndAngle.Quadrant == Quadrant.XNegative))
                     {
                         return (first.Curve, second.Curve);
                     }
@@ -104,13 +104,13 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 
         private static (ICurve firstCurve, ICurve secondCurve) GetCurvesForMinLeft(CurveWithQuadrant first, CurveWithQuadrant second)
         {
-            if ((second.QuadrantAndAngle.Quadrant == Quadrant.Ninety) || (second.QuadrantAndAngle.Quadrant == Quadrant.NinetyToOneHundredAndEighty))
+            if ((second.QuadrantAndAngle.Quadrant == Quadrant.YPositive) || (second.QuadrantAndAngle.Quadrant == Quadrant.SecondQuadrant))
             {
                 // The first curve's middle must lie right of the second curve's start, within the
                 // tolerance.
                 if (first.Curve.MiddlePoint.X + Tolerance > second.Curve.StartPoint.X)
                 {
-                    if ((first.QuadrantAndAngle.Quadrant == Quadrant.OneHundredAndEighty) || (first.QuadrantAndAngle.Quadrant == Quadrant.OneHundredAndEightyToTwoHundredAndSeventy) || (first.QuadrantAndAngle.Quadrant == Quadrant.TwoHundredAndSeventy))
+                    if ((first.QuadrantAndAngle.Quadrant == Quadrant.XNegative) || (first.QuadrantAndAngle.Quadrant == Quadrant.ThirdQuadrant) || (first.QuadrantAndAngle.Quadrant == Quadrant.YNegative))
                     {
                         return (first.Curve, second.Curve);
                     }
@@ -122,13 +122,13 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 
         private static (ICurve firstCurve, ICurve secondCurve) GetCurvesForMaxRight(CurveWithQuadrant first, CurveWithQuadrant second)
         {
-            if ((second.QuadrantAndAngle.Quadrant == Quadrant.TwoHundredAndSeventy) || (second.QuadrantAndAngle.Quadrant == Quadrant.TwoHundredAndSeventyToThreeHundredAndSixty))
+            if ((second.QuadrantAndAngle.Quadrant == Quadrant.YNegative) || (second.QuadrantAndAngle.Quadrant == Quadrant.FourthQuadrant))
             {
                 // The first curve's middle must lie left of the second curve's start, within the
                 // tolerance.
                 if (first.Curve.MiddlePoint.X - Tolerance < second.Curve.StartPoint.X)
                 {
-                    if ((first.QuadrantAndAngle.Quadrant == Quadrant.Zero) || (first.QuadrantAndAngle.Quadrant == Quadrant.ZeroToNinety) || (first.QuadrantAndAngle.Quadrant == Quadrant.Ninety))
+                    if ((first.QuadrantAndAngle.Quadrant == Quadrant.XPositive) || (first.QuadrantAndAngle.Quadrant == Quadrant.FirstQuadrant) || (first.QuadrantAndAngle.Quadrant == Quadrant.YPositive))
                     {
                         return (first.Curve, second.Curve);
                     }
@@ -140,12 +140,12 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 
         private static (ICurve firstCurve, ICurve secondCurve) GetCurvesForMaxLeft(CurveWithQuadrant first, CurveWithQuadrant second)
         {
-            if ((first.QuadrantAndAngle.Quadrant == Quadrant.Ninety) || (first.QuadrantAndAngle.Quadrant == Quadrant.ZeroToNinety))
+            if ((first.QuadrantAndAngle.Quadrant == Quadrant.YPositive) || (first.QuadrantAndAngle.Quadrant == Quadrant.FirstQuadrant))
             {
                 // The second curve's middle must lie right of the joint, within the tolerance.
                 if (second.Curve.MiddlePoint.X + Tolerance > first.Curve.EndPoint.X)
                 {
-                    if ((second.QuadrantAndAngle.Quadrant == Quadrant.TwoHundredAndSeventy) || (second.QuadrantAndAngle.Quadrant == Quadrant.TwoHundredAndSeventyToThreeHundredAndSixty) || (second.QuadrantAndAngle.Quadrant == Quadrant.Zero))
+                    if ((second.QuadrantAndAngle.Quadrant == Quadrant.YNegative) || (second.QuadrantAndAngle.Quadrant == Quadrant.FourthQuadrant) || (second.QuadrantAndAngle.Quadrant == Quadrant.XPositive))
                     {
                         return (first.Curve, second.Curve);
                     }

@@ -6,9 +6,7 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
-using Nortabex.Geometry.Core.Utilities;
 using Nortabex.Geometry.Tools.Profiling;
-using Nortabex.Geometry.Tools.Profiling.Legacy;
 using Nortabex.ToolCollection;
 
 namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy

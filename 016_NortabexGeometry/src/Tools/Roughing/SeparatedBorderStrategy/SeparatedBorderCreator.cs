@@ -1,12 +1,9 @@
 using Nortabex.Annotations;
-using Nortabex.Annotations.CaseAttributes.Base;
-using Nortabex.Annotations.CaseAttributes.Contracts;
 using Nortabex.EnumerableExtensions;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
-using Nortabex.Geometry.Core.Classes.Structs;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry2D;

@@ -1,0 +1,6 @@
+namespace Nortabex.Geometry.Common
+{
+    public interface IProfileWheelFrameBuilder : IGrindingWheelFrameBuilder
+    {
+    }
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Linq;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Core.Classes.PropertyCurves;
+using Nortabex.Geometry.Frames;
+using Nortabex.Geometry.Tools.Profiling;
+using Nortabex.Geometry.Tools.Roughing;
+using Nortabex.Geometry.Tools.Roughing.ABorder;
+using Nortabex.Geometry.Tools.Roughing.CollisionPrevention;
+using NUnit.Framework;
+
+namespace Nortabex.Tests.Geometry016
+{
+    // These need 004's InputCurves/RoughingCurves on 017's interfaces (018 UpwardsDownwardsTools).
+    public class BlockedJobTests
+    {
+        [Test]
+        public void DresserOutlineEndsInItsTipRadius()
+        {
+            var frame = new SingleDresserFrameBuilder(0.5, 60, 30, 5, DressingDirection.Upwards).GetCuttingFrameCurves();
+
+            Assert.That(frame.OfType<Arc>().Select(a => a.Radius), Has.Some.EqualTo(0.5).Within(1e-9));
+            Assert.That(frame.Zip(frame.Skip(1), (a, b) => a.EndPoint.Distance(b.StartPoint)), Is.All.LessThan(1e-7));
+        }
+
+        [Test]
+        public void RoughingLinesStayBetweenStockAndProfile()
+        {
+            var stock = new List<IContourCurve> { new Line(new Point(0, 10, 0), new Point(20, 10, 0)).CreateContourCurve() };
+            var target = new List<IContourCurve> { new Line(new Point(0, 10, 0), new Point(10, 0, 0)).CreateContourCurve(), new Line(new Point(10, 0, 0), new Point(20, 10, 0)).CreateContourCurve() };
+            var tool = new ProfilingTool(new List<ICurve> { new Arc(new Point(0, 0, 0), 1, 0, System.Math.PI), new Arc(new Point(0, 0, 0), 1, System.Math.PI, 2 * System.Math.PI) }, new List<ICurve>(), new Point(0, 0, 0), false, 1);
+            var lines = new RoughingFactory(new RoughingCollisionEliminationFactory(), new ABorderDataFactory()).CreateFromTopToBottom(tool, 2, RoughingStrategy.SectionStrategy)
+                .CreateTcpTrack(new RoughingCurves(stock, target), target.OfType<ICurve>().ToList()).SelectMany(x => x).ToList();
+
+            Assert.That(lines, Is.Not.Empty);
+            Assert.That(lines.Select(l => l.StartPoint.Y), Is.All.InRange(0.0, 11.0));
+        }
+    }
+}

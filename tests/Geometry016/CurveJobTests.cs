@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Nortabex.Geometry.Classes;
+using Nortabex.Geometry.Classes.Deviation;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Core.Classes.PropertyCurves;
+using Nortabex.Geometry.Core.Tools;
+using Nortabex.Geometry.Tools.Converting;
+using Nortabex.Geometry.Tools.Dividing;
+using Nortabex.Geometry.Tools.Offset;
+using Nortabex.Geometry.Tools.Rounding;
+using NUnit.Framework;
+
+namespace Nortabex.Tests.Geometry016
+{
+    public class CurveJobTests
+    {
+        private static ICurve L(double x1, double y1, double x2, double y2) => new Line(new Point(x1, y1, 0), new Point(x2, y2, 0));
+
+        [Test]
+        public void SplineOnCircleBecomesArcsAndLinesOnTheCircle()
+        {
+            var points = Enumerable.Range(0, 10).Select(i => (IPoint)new Point(10 * Math.Cos(i * 0.15), 10 * Math.Sin(i * 0.15), 0)).ToList();
+            var converted = new ConverterSplineToArcsAndLines().ConvertBSplines(new List<ICurve> { BSplineFactory.MakeSpline(points, false, false).CreateContourCurve() });
+
+            Assert.That(converted.Any() && converted.All(c => c is Line || c is Arc));
+            Assert.That(converted.Select(c => c.MiddlePoint.Distance(new Point(0, 0, 0))), Is.All.EqualTo(10).Within(1e-3));
+        }
+
+        [Test]
+        public void ToolOffsetOfOuterCornerRunsAtTheOffsetWithAnArc()
+        {
+            var offset = new ToolOffset(new List<ICurve> { L(0, 0, 10, 0), L(10, 0, 10, 10) }, 2, 0, new OffsetCurveFactory(new NoOffsetFeedScaling())).GetToolOffsetCurves();
+
+            Assert.That(offset.First().StartPoint.IsEqual(new Point(0, -2, 0), 1e-7) && offset.Last().EndPoint.IsEqual(new Point(12, 10, 0), 1e-7));
+            Assert.That(offset.OfType<Arc>().Single().Radius, Is.EqualTo(2).Within(1e-7));
+        }
+
+        [Test]
+        public void InnerCornerIsRoundedWithTheRadius()
+        {
+            var rounding = new RoundCurves(new List<ICurve> { L(0, 0, 10, 0), L(10, 0, 10, 10), L(10, 10, 20, 10) }, 2, false, TypeOfContour.Open);
+            rounding.Round();
+
+            Assert.That(rounding.Error, Is.EqualTo(RoundingError.NoError));
+            Assert.That(rounding.RoundedCurves.OfType<Arc>().Select(a => a.Radius).ToArray(), Is.EqualTo(new[] { 2.0 }).Within(1e-7));
+        }
+
+        [Test]
+        public void DividingKeepsSegmentLength()
+        {
+            var points = new DivideCurveToPointsRegular(new List<ICurve> { L(0, 0, 10, 0) }, 0.01, 1).Divide();
+
+            Assert.That(points.Count, Is.GreaterThanOrEqualTo(11));
+            Assert.That(points.Zip(points.Skip(1), (a, b) => a.Distance(b)), Is.All.LessThanOrEqualTo(1 + 1e-9));
+            Assert.That(points.Last().IsEqual(new Point(10, 0, 0), 1e-9));
+        }
+
+        [Test]
+        public void DeviationOfShiftedLineIsTheShift()
+        {
+            var errors = new DeviationCalculator().CalculateErrors(new List<ICurve> { L(0, 0, 10, 0) }, new List<ICurve> { L(-1, 0.1, 11, 0.1) });
+
+            Assert.That(errors.AbsoluteMaxError, Is.EqualTo(0.1).Within(1e-6));
+        }
+
+        [Test]
+        public void EnvelopeOfCircleAlongLineIsItsBand()
+        {
+            var circle = new List<ICurve> { new Arc(new Point(0, 0, 0), 5, 0, Math.PI), new Arc(new Point(0, 0, 0), 5, Math.PI, 2 * Math.PI) };
+            var ys = new EnvelopeCurvesCollection(circle, new List<ICurve> { L(0, 0, 10, 0) }).SelectMany(c => new[] { c.StartPoint, c.MiddlePoint, c.EndPoint }).Select(p => p.Y).ToList();
+
+            Assert.That(ys.Max(), Is.EqualTo(5).Within(1e-7));
+            Assert.That(ys.Min(), Is.EqualTo(-5).Within(1e-7));
+        }
+    }
+}
