@@ -69,10 +69,10 @@ namespace Nortabex.ProgramGeneration.Tools
                 if (multi.ValueLeft is SpecialProgramDoubleValue value)
                 {
                     if(Math.Abs(value.Value).Equals(1.0))
-                        return new SpecialProgramValueMultiplication(new SpecialProgramDoubleValue(value.Value * -1),multi.ValueRight);
+                        return new SpecialProgramValueMultiplication(new SpecialProgramDoubleValue(value.Value * -1, value.IsScaling),multi.ValueRight);
                 }
             }
-            return new SpecialProgramValueMultiplication(new SpecialProgramDoubleValue(-1), yValue);
+            return new SpecialProgramValueMultiplication(new SpecialProgramDoubleValue(-1, false), yValue);
         }
 
         /// <summary>
