@@ -52,7 +52,10 @@ namespace Nortabex.Geometry.Core.Classes
 
         public override string ToString() => ToString(8);
 
-        public string ToString(int digits) => $"Point: {Math.Round(X, digits).ToInvariantCultureString()} {Math.Round(Y, digits).ToInvariantCultureString()} {Math.Round(Z, digits).ToInvariantCultureString()}";
+        public string ToString(int digits) => $"Point: {Round(X, digits).ToInvariantCultureString()} {Round(Y, digits).ToInvariantCultureString()} {Round(Z, digits).ToInvariantCultureString()}";
+
+        /// <summary>Rounds to the digits; a negative number of digits keeps full precision.</summary>
+        private static double Round(double value, int digits) => digits < 0 ? value : Math.Round(value, digits);
 
         public IPoint Add(IPoint point) => new Point(X + point.X, Y + point.Y, Z + point.Z);
 

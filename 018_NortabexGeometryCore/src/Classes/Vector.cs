@@ -76,7 +76,10 @@ namespace Nortabex.Geometry.Core.Classes
 
         public override string ToString() => ToString(8);
 
-        public string ToString(int digits) => $"Vector: {Math.Round(X, digits).ToInvariantCultureString()} {Math.Round(Y, digits).ToInvariantCultureString()} {Math.Round(Z, digits).ToInvariantCultureString()}";
+        public string ToString(int digits) => $"Vector: {Round(X, digits).ToInvariantCultureString()} {Round(Y, digits).ToInvariantCultureString()} {Round(Z, digits).ToInvariantCultureString()}";
+
+        /// <summary>Rounds to the digits; a negative number of digits keeps full precision.</summary>
+        private static double Round(double value, int digits) => digits < 0 ? value : Math.Round(value, digits);
 
         public IVector Add(IVector vector) => new Vector(X + vector.X, Y + vector.Y, Z + vector.Z);
 
