@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Frames;
 using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using Nortabex.ToolCollection.TCMath.Algorithms;
 using Nortabex.ToolCollection.TCMath.Geometry;
@@ -25,6 +29,17 @@ namespace Nortabex.Tests.ToolCollection
             Assert.That((wheel.XMax, edge.Height), Is.EqualTo((10d, 5d)));
             wheel.RotationAxis(out var origin, out var direction);
             Assert.That((origin.X, origin.Y, direction.X), Is.EqualTo((0d, 50d, 1d)));
+        }
+
+        [Test]
+        public void FrameBuilderDrawsFacetteEdgeOfWheel()
+        {
+            var wheel = new GrindingWheel(100, 10, 0);
+            wheel.SetEdge(new EdgeFacette(2, 1, 0, Edge.EdgeSide.Left));
+            var builder = new GrindingWheelFrameBuilder(new GrindingWheelContainer(wheel, DressingDirection.Upwards, GrindingWheelType.StandardWheel),
+                new GrindingWheelFrameBuilderDataFactory(), new GrindingWheelEdgeFrameBuilderLeft(), new GrindingWheelEdgeFrameBuilderRight(), new Vector(0, 0, 0));
+            var outline = builder.GetCuttingFrameCurves().Select(curve => (Math.Round(curve.EndPoint.X, 9), Math.Round(curve.EndPoint.Y, 9)));
+            Assert.That(outline, Is.EqualTo(new[] { (0d, 1d), (2d, 0d), (10d, 0d), (10d, 50d) }));
         }
 
         [Test]

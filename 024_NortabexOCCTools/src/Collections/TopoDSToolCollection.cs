@@ -17,7 +17,6 @@ using BRepGProp;
 using GProp;
 using GCPnts;
 using Precision;
-using BinTools;
 
 using Nortabex.OCCTools.Tools;
 using Nortabex.OCCTools.Collections;
@@ -60,7 +59,7 @@ namespace Nortabex.OCCTools.Collections
             foreach (TopoDS_Shape shape in Shapes)
             {
                 // An empty list returns true.
-                if (shape.ShapeType() != TopAbs_ShapeEnum.EDGE)
+                if (shape.ShapeType() != TopAbs_ShapeEnum.TopAbs_EDGE)
                     return false;
             }
 

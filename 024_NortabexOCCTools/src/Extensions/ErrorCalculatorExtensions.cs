@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Geometry.Classes;
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Interfaces;
 using Nortabex.Geometry.Tools.Dividing;

@@ -59,8 +59,8 @@ namespace Nortabex.OCCTools.Graphic
             gp_Pnt p22 = new gp_Pnt();
             gp_Pnt p23 = new gp_Pnt();
             Geom_Circle circ;
-            Edge leftEdge = _grindingWheel.GetEdge(Edge.EdgeSide.LeftEdge);
-            Edge rightEdge = _grindingWheel.GetEdge(Edge.EdgeSide.RightEdge);
+            Edge leftEdge = _grindingWheel.GetEdge(Edge.EdgeSide.Left);
+            Edge rightEdge = _grindingWheel.GetEdge(Edge.EdgeSide.Right);
 
             double yOffset;
             double xOffsetLeft = 0;
@@ -110,7 +110,7 @@ namespace Nortabex.OCCTools.Graphic
                     {
                         // When tilted to negative, the right side is replaced by a plain zero
                         // corner. Only the left edge keeps its configured shape.
-                        rightEdge = new EdgeCorner(0, Edge.EdgeSide.RightEdge);
+                        rightEdge = new EdgeCorner(0, Edge.EdgeSide.Right);
                         yOffset = xWidth;
                         xOffsetLeft = xOffsetRight;
                         // The tilt rotates the top point by the angle about the origin, which is
@@ -122,7 +122,7 @@ namespace Nortabex.OCCTools.Graphic
                     {
                         // When tilted to positive, the left side is replaced by a plain zero
                         // corner. Only the right edge keeps its configured shape.
-                        leftEdge = new EdgeCorner(0, Edge.EdgeSide.LeftEdge);
+                        leftEdge = new EdgeCorner(0, Edge.EdgeSide.Left);
                         yOffset = xWidth - xOffsetRight;
                         xOffsetLeft = 0;
                         // p2 is set first from the right side, and p1 is then found by stepping
@@ -243,7 +243,7 @@ namespace Nortabex.OCCTools.Graphic
                         }
 
                         break;
-                    case Edge.EdgeType.Sternfacette:
+                    case Edge.EdgeType.Facette:
 
                         EdgeFacette ef = (EdgeFacette)leftEdge;
 
@@ -412,7 +412,7 @@ namespace Nortabex.OCCTools.Graphic
                             edges.Add(new BRepBuilderAPI_MakeEdge(p22, p2).Edge());
                         }
                         break;
-                    case Edge.EdgeType.Sternfacette:
+                    case Edge.EdgeType.Facette:
 
                         EdgeFacette ef = (EdgeFacette)rightEdge;
 

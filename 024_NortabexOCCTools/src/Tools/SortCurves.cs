@@ -6,15 +6,12 @@ using Nortabex.Geometry.Core;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Interfaces;
-using Nortabex.Geometry.Core.Interfaces.Enumeration;
 using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Interfaces;
-using Nortabex.Geometry.Si.Dimension;
-using Nortabex.Geometry.Si.Quantities;
 using Nortabex.Geometry.Tools;
 using Nortabex.OCCTools.Collections;
-using Nortabex.OCCTools.ExtensionsTools;
-using GeometryTypeOfContour = Nortabex.Geometry.Enumeration.TypeOfContour;
+using Nortabex.Geometry.Common;
+using GeometryTypeOfContour = Nortabex.Geometry.Common.TypeOfContour;
 
 namespace Nortabex.OCCTools.Tools {
     /// <summary>

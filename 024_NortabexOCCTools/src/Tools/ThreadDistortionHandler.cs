@@ -47,7 +47,7 @@ namespace Nortabex.OCCTools.Tools
 
             // Only X and Y are passed on; the profile is handled as a 2D curve in the XY plane.
             var distortion = new ThreadDistortion(divider.Points.Select(point => new Point2D(point.X, point.Y)).ToList(), _coreDiameter, _pitch, _wheelDiameter, _innerGrinding);
-            var distoredProfile = distortion.GetDistoredProfile();
+            var distoredProfile = distortion.GetDistortedProfile();
 
             return distoredProfile.Select(point => new gp_Pnt(point.X, point.Y, 0)).ToList();
         }

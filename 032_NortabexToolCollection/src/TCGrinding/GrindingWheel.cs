@@ -83,7 +83,7 @@ namespace Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel
     /// </summary>
     public abstract class Edge
     {
-        public enum EdgeSide { Left, Right, LeftEdge = Left, RightEdge = Right }
+        public enum EdgeSide { Left, Right }
 
         public enum EdgeType { Corner, Radius, Facette }
 
