@@ -3,6 +3,7 @@ using Autofac.Core;
 using FakeItEasy;
 using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.Profiling;
+using Nortabex.Geometry.Tools.Profiling.Interfaces;
 using Nortabex.ProgramGeneration.ProfileWheel;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Programs;
@@ -56,7 +57,7 @@ namespace Nortabex.Testing
                 (pi, ctx) => ctx.ResolveKeyed<T>(GetFakeName<T>()));
         }
 
-        private static void RegisterFake<T>(ContainerBuilder builder)
+        private static void RegisterFake<T>(ContainerBuilder builder) where T : class
         {
             // SingleInstance makes every keyed resolve in one container return the same fake, so
             // calls configured or verified on it match what the code under test received.

@@ -12,6 +12,7 @@ using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.Dividing;
 using Nortabex.Geometry.Tools.Offset;
 using Nortabex.Geometry.Tools.Rounding;
+using Nortabex.Testing.Tools;
 using NUnit.Framework;
 
 namespace Nortabex.Tests.Geometry016
@@ -35,7 +36,8 @@ namespace Nortabex.Tests.Geometry016
         {
             var offset = new ToolOffset(new List<ICurve> { L(0, 0, 10, 0), L(10, 0, 10, 10) }, 2, 0, new OffsetCurveFactory(new NoOffsetFeedScaling())).GetToolOffsetCurves();
 
-            Assert.That(offset.First().StartPoint.IsEqual(new Point(0, -2, 0), 1e-7) && offset.Last().EndPoint.IsEqual(new Point(12, 10, 0), 1e-7));
+            AssertTools.AssertThatPointsAreEqual(offset.First().StartPoint, new Point(0, -2, 0), 1e-7);
+            AssertTools.AssertThatPointsAreEqual(offset.Last().EndPoint, new Point(12, 10, 0), 1e-7);
             Assert.That(offset.OfType<Arc>().Single().Radius, Is.EqualTo(2).Within(1e-7));
         }
 

@@ -24,15 +24,15 @@ namespace Nortabex.Testing.Data
 				PointOfAction = new Geometry.Core.Classes.Point(1, 1, 0),
 				ContourCurves = new List<IContourCurve>
 				{
-					CreateContourCurve(
+					PropertyCurveFactory.CreateContourCurve(
 						new Line(
 							new Geometry.Core.Classes.Point(-30.2122347066167,-17.8526841448192, 0),
 							new Geometry.Core.Classes.Point(-8.23828173913422,-17.8526841448192, 0))),
-					CreateContourCurve(
+					PropertyCurveFactory.CreateContourCurve(
 						new Line(
 							new Geometry.Core.Classes.Point(-8.23828173913427,-17.8526841448192, 0),
 							new Geometry.Core.Classes.Point(8.88178419700125E-15,-29.3383270911363, 0))),
-					CreateContourCurve(
+					PropertyCurveFactory.CreateContourCurve(
 						new Line(
 							new Geometry.Core.Classes.Point(-1.77635683940025E-15,-29.3383270911363, 0),
 							new Geometry.Core.Classes.Point(30.2627491158566,-29.3383270911363, 0)))
@@ -97,23 +97,23 @@ namespace Nortabex.Testing.Data
 				},
 				NumericalControlCurves = new List<INumericalControlCurve>
 				{
-					CreateNumericalControlCurve( 3, NcCurveType.CuttingGeometry, new Line(
+					CreateNumericalControlCurve( 3, NcCurveType.G0, new Line(
 						new Geometry.Core.Classes.Point(0, 0, 0), new Geometry.Core.Classes.Point( 0, 10, 0 ) ) ),
-					CreateNumericalControlCurve( 4, NcCurveType.CuttingGeometry, new Line(
+					CreateNumericalControlCurve( 4, NcCurveType.G0, new Line(
 						new Geometry.Core.Classes.Point(0, 10, 0), new Geometry.Core.Classes.Point( -61.4749838224733, 10, 0 ) ) ),
-					CreateNumericalControlCurve( 5, NcCurveType.CuttingGeometry, new Line(
+					CreateNumericalControlCurve( 5, NcCurveType.G0, new Line(
 						new Geometry.Core.Classes.Point(-61.4749838224733, 10, 0), new Geometry.Core.Classes.Point( -61.4749838224733, 1, 0 ) ) ),
-					CreateNumericalControlCurve( 6, NcCurveType.Fix, new Line(
+					CreateNumericalControlCurve( 6, NcCurveType.DiveIn, new Line(
 						new Geometry.Core.Classes.Point(-61.4749838224733, 1, 0), new Geometry.Core.Classes.Point( -61.4749838224733, 0, 0 ) ) ),
-					CreateNumericalControlCurve( 7, NcCurveType.Draw, new Line(
+					CreateNumericalControlCurve( 7, NcCurveType.DiveIn, new Line(
 						new Geometry.Core.Classes.Point(-61.4749838224733, 0, 0), new Geometry.Core.Classes.Point( -60.4749838224733, 0, 0 ) ) ),
-					CreateNumericalControlCurve( 8, NcCurveType.Grinding, new Line(
+					CreateNumericalControlCurve( 8, NcCurveType.Profile, new Line(
 						new Geometry.Core.Classes.Point(-60.4749838224733, 0, 0), new Geometry.Core.Classes.Point( -38.5010308549908, 0, 0 ) ) ),
-					CreateNumericalControlCurve( 9, NcCurveType.Grinding, new Line(
+					CreateNumericalControlCurve( 9, NcCurveType.Profile, new Line(
 						new Geometry.Core.Classes.Point(-38.5010308549909, 1.1102230246251565E-16, 0 ), new Geometry.Core.Classes.Point(  -30.2627491158566,	-11.485642946317097, 0  ) ) ),
-					CreateNumericalControlCurve( 10, NcCurveType.Grinding, new Line(
+					CreateNumericalControlCurve( 10, NcCurveType.Profile, new Line(
 						new Geometry.Core.Classes.Point( -30.2627491158566,	-11.485642946317097, 0 ), new Geometry.Core.Classes.Point( -8.0000000000000195, -11.485642946317097, 0  ) ) ),
-					CreateNumericalControlCurve( 12, NcCurveType.Retract, new Line(
+					CreateNumericalControlCurve( 12, NcCurveType.LiftUp, new Line(
 						new Geometry.Core.Classes.Point(-8, -11.485642946317097, 0 ), new Geometry.Core.Classes.Point( 2.3092638912203256E-14,3.3750779948604785E-14, 0 ) ) )
 				},
 				NumericalControlIndices = new List<int>{ 0, 1, 2, 3, 5, -1, 6, 7, 8 }
@@ -141,21 +141,21 @@ namespace Nortabex.Testing.Data
 				PointOfAction = new Geometry.Core.Classes.Point(1, 1, 0),
 				ContourCurves = new List<IContourCurve>
 				{
-					CreateContourCurve(
+					PropertyCurveFactory.CreateContourCurve(
 						new Line(
 							new Geometry.Core.Classes.Point(-30.2122347066167,-17.8526841448192, 0),
 							new Geometry.Core.Classes.Point(-8.23828173913422,-17.8526841448192, 0))),
-					CreateContourCurve(
+					PropertyCurveFactory.CreateContourCurve(
 						new Line(
 							new Geometry.Core.Classes.Point(-8.23828173913427,-17.8526841448192, 0),
 							new Geometry.Core.Classes.Point(-0.149607138235583,-29.1297478962987, 0))),
-					CreateContourCurve(
+					PropertyCurveFactory.CreateContourCurve(
 						new Arc(
 							new Axis(
 								new Geometry.Core.Classes.Point(0.25668575404597925,-28.838327091136316, 0.0),
 								new Vector(0,0,1),
 								new Vector(1,0,0)), 0.5, 3.76381397392239, 3 * System.Math.PI / 2)),
-					CreateContourCurve(
+					PropertyCurveFactory.CreateContourCurve(
 						new Line(
 							new Geometry.Core.Classes.Point(0.256685754045979,-29.3383270911363, 0.0),
 							new Geometry.Core.Classes.Point(30.2627491158566,-29.3383270911363, 0)))
@@ -220,27 +220,27 @@ namespace Nortabex.Testing.Data
 				},
 				NumericalControlCurves = new List<INumericalControlCurve>
 				{
-					CreateNumericalControlCurve( 3, NcCurveType.CuttingGeometry, new Line(
+					CreateNumericalControlCurve( 3, NcCurveType.G0, new Line(
 						new Geometry.Core.Classes.Point(0, 0, 0), new Geometry.Core.Classes.Point( 0, 10, 0 ) ) ),
-					CreateNumericalControlCurve( 4, NcCurveType.CuttingGeometry, new Line(
+					CreateNumericalControlCurve( 4, NcCurveType.G0, new Line(
 						new Geometry.Core.Classes.Point(0, 10, 0), new Geometry.Core.Classes.Point( -61.4749838224733, 10, 0 ) ) ),
-					CreateNumericalControlCurve( 5, NcCurveType.CuttingGeometry, new Line(
+					CreateNumericalControlCurve( 5, NcCurveType.G0, new Line(
 						new Geometry.Core.Classes.Point(-61.4749838224733, 10, 0), new Geometry.Core.Classes.Point( -61.4749838224733, 1, 0 ) ) ),
-					CreateNumericalControlCurve( 6, NcCurveType.Fix, new Line(
+					CreateNumericalControlCurve( 6, NcCurveType.DiveIn, new Line(
 						new Geometry.Core.Classes.Point(-61.4749838224733, 1, 0), new Geometry.Core.Classes.Point( -61.4749838224733, 0, 0 ) ) ),
-					CreateNumericalControlCurve( 7, NcCurveType.Draw, new Line(
+					CreateNumericalControlCurve( 7, NcCurveType.DiveIn, new Line(
 						new Geometry.Core.Classes.Point(-61.4749838224733, 0, 0), new Geometry.Core.Classes.Point( -60.4749838224733, 0, 0 ) ) ),
-					CreateNumericalControlCurve( 8, NcCurveType.Grinding, new Line(
+					CreateNumericalControlCurve( 8, NcCurveType.Profile, new Line(
 						new Geometry.Core.Classes.Point(-60.4749838224733, 0, 0), new Geometry.Core.Classes.Point( -38.5010308549908, 0, 0 ) ) ),
-					CreateNumericalControlCurve( 9, NcCurveType.Grinding, new Line(
+					CreateNumericalControlCurve( 9, NcCurveType.Profile, new Line(
 						new Geometry.Core.Classes.Point(-38.5010308549909, 1.1102230246251565E-16, 0 ), new Geometry.Core.Classes.Point(  -30.5620459076044, -11.068369515540404, 0  ) ) ),
-					CreateNumericalControlCurve( 10, NcCurveType.Grinding, new Arc(new Axis(
+					CreateNumericalControlCurve( 10, NcCurveType.Profile, new Arc(new Axis(
 						new Geometry.Core.Classes.Point(-29.749326274674088,-10.485542947635087, 0 ),
 						new Vector ( 0, 0, 1  ),
 						new Vector ( 1 ,0, 0 )), 1.0001, 3.7637237472908579, 4.7123376401004845) ),
-					CreateNumericalControlCurve( 11, NcCurveType.Grinding, new Line(
+					CreateNumericalControlCurve( 11, NcCurveType.Profile, new Line(
 						new Geometry.Core.Classes.Point( -29.7493776200923, -11.485642946317097, 0 ), new Geometry.Core.Classes.Point( -8.00000000000004, -11.485642946317097, 0  ) ) ),
-					CreateNumericalControlCurve( 13, NcCurveType.Retract, new Line(
+					CreateNumericalControlCurve( 13, NcCurveType.LiftUp, new Line(
 						new Geometry.Core.Classes.Point(-8, -11.485642946317097, 0 ), new Geometry.Core.Classes.Point( 2.3092638912203256E-14,3.3750779948604785E-14, 0 ) ) )
 				},
 				NumericalControlIndices = new List<int>{ 0, 1, 2, 3, 5, -1, 6, 8, 9 }

@@ -73,14 +73,14 @@ namespace Nortabex.Testing.Data
                 },
                 NumericalControlCurves = new List<INumericalControlCurve>()
                 {
-                    PropertyCurveFactory.CreateNumericalControlCurve(3, NcCurveType.Trackin, 100, new Line(new Point(-22.2336615935542, -5, 0), new Point(-22.0336615935542, 15.5326768128917, 0))),
-                    PropertyCurveFactory.CreateNumericalControlCurve(5, NcCurveType.TrackinDisengage, new Line(new Point(-22.0336615935542, 15.5326768128917, 0), new Point(-22.2336615935542, 15.5326768128917, 0))),
-                    PropertyCurveFactory.CreateNumericalControlCurve(6, NcCurveType.ProfCut, new Line(new Point(-22.2336615935542, 15.5326768128917, 0), new Point(14.2025444268694, 15.5326768128917, 0))),
-                    PropertyCurveFactory.CreateNumericalControlCurve(7, NcCurveType.ProfCut, new Line(new Point(14.2025444268694, 15.5326768128917, 0), new Point(26.0215846890199, 3.71363655074113, 0))),
-                    PropertyCurveFactory.CreateNumericalControlCurve(8, NcCurveType.ProfCut, new Line(new Point(26.0215846890199, 3.71363655074119, 0), new Point(35.3105550813149, 13.0026069430362, 0))),
-                    PropertyCurveFactory.CreateNumericalControlCurve(9, NcCurveType.ProfCut, new Line(new Point(35.3105550813149, 13.0026069430362, 0), new Point(60.6587959830496, 13.0026069430362, 0))),
-                    PropertyCurveFactory.CreateNumericalControlCurve(11, NcCurveType.ComPost, new Line(new Point(60.6587959830496, 13.0026069430362, 0), new Point(60.6587959830496, -5.00000000000001, 0))),
-                    PropertyCurveFactory.CreateNumericalControlCurve(12, NcCurveType.TrackOut, new Line(new Point(60.6587959830496, -5, 0), new Point(-22.2336615935542, -5, 0)))
+                    PropertyCurveFactory.CreateNumericalControlCurve(3, NcCurveType.DiveIn, 100, new Line(new Point(-22.2336615935542, -5, 0), new Point(-22.0336615935542, 15.5326768128917, 0))),
+                    PropertyCurveFactory.CreateNumericalControlCurve(5, NcCurveType.DiveIn, new Line(new Point(-22.0336615935542, 15.5326768128917, 0), new Point(-22.2336615935542, 15.5326768128917, 0))),
+                    PropertyCurveFactory.CreateNumericalControlCurve(6, NcCurveType.Profile, new Line(new Point(-22.2336615935542, 15.5326768128917, 0), new Point(14.2025444268694, 15.5326768128917, 0))),
+                    PropertyCurveFactory.CreateNumericalControlCurve(7, NcCurveType.Profile, new Line(new Point(14.2025444268694, 15.5326768128917, 0), new Point(26.0215846890199, 3.71363655074113, 0))),
+                    PropertyCurveFactory.CreateNumericalControlCurve(8, NcCurveType.Profile, new Line(new Point(26.0215846890199, 3.71363655074119, 0), new Point(35.3105550813149, 13.0026069430362, 0))),
+                    PropertyCurveFactory.CreateNumericalControlCurve(9, NcCurveType.Profile, new Line(new Point(35.3105550813149, 13.0026069430362, 0), new Point(60.6587959830496, 13.0026069430362, 0))),
+                    PropertyCurveFactory.CreateNumericalControlCurve(11, NcCurveType.LiftUp, new Line(new Point(60.6587959830496, 13.0026069430362, 0), new Point(60.6587959830496, -5.00000000000001, 0))),
+                    PropertyCurveFactory.CreateNumericalControlCurve(12, NcCurveType.G0, new Line(new Point(60.6587959830496, -5, 0), new Point(-22.2336615935542, -5, 0)))
                 },
                 NumericalControlIndices = new List<int>() { 0, 2, 3, -1, 4, 5, 6, 7 }
             };

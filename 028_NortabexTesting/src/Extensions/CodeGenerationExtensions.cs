@@ -57,7 +57,7 @@ namespace Nortabex.Testing.Extensions
             foreach (var ncCurve in curves)
             {
                 // Called through the class name so that the ICurve overload is the one bound here.
-                Console.WriteLine(CurveExtensions.ToCode(ncCurve) + ",");
+                Console.WriteLine(Curve2dToCodeExtensions.ToCode(ncCurve) + ",");
             }
             Console.WriteLine("}");
         }
@@ -131,7 +131,7 @@ namespace Nortabex.Testing.Extensions
 
         public static string ToCode(this IAxis axis)
         {
-            return "new Axis(new Point(" + axis.Location.ToString(16) + "), new Vector(" + axis.NormalDirection.ToString(16) + "), new Vector(" + axis.XDirection.ToString(16) + "))";
+            return "new Axis(new Point(" + axis.Location.ToString(16) + "), new Vector(" + axis.Direction.ToString(16) + "), new Vector(" + axis.XDirection.ToString(16) + "))";
         }
 
         public static void ToCode(this IEnumerable<IContourCurve> curves)
