@@ -124,7 +124,7 @@ namespace Nortabex.Topology
                 //close
                 var isClosed = false;
 
-                curves = new SortCurves(curves, TypeOfContour.Outer).SortedCurves.ToList();
+                curves = new SortCurves(curves, TypeOfContour.Open).SortedCurves.ToList();
                 var points = new List<IPoint>();
 
 
@@ -160,7 +160,7 @@ namespace Nortabex.Topology
                             points.RemoveAt(points.Count - 1);
                         }
                         return (new BSpline(BSplineFactory.MakeSpline((from p in points
-                                                                       select new Point(p)).ToList(),
+                                                                       select new Point(p)).ToList<IPoint>(),
                                                                        isClosed, false)), newShapes);
                     }
                     

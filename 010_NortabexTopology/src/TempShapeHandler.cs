@@ -54,7 +54,7 @@ namespace Nortabex.Topology
                     // The stored graph is what Delete removes later, so it is set only when an AIS
                     // shape exists.
                     LastDisplayableGraph = new HelpGraph(displayable, newShape.ToCurves().Select(CurveFactory.CreateCurve).ToList());
-                    Context.Display(LastDisplayableGraph);
+                    Context.Display(LastDisplayableGraph, true);
                 }
             }
         }

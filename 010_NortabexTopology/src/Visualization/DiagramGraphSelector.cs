@@ -23,7 +23,7 @@ namespace Nortabex.Topology.Visualization
 		/// </summary>
 		public IEnumerable<IDisplayableGraph> GetSelected()
 		{
-			var selected = DiagramViewModel.Current?.GetMarkedSelectableGraphs() ?? new List<IDisplayableGraph>();
+			var selected = DiagramViewModel.Current?.GetMarkedGraphs<IDisplayableGraph>() ?? new List<IDisplayableGraph>();
 			Context.ClearSelected();
 			return selected;
 		}

@@ -1,4 +1,5 @@
 using System.Linq;
+using Nortabex.EnumerableExtensions;
 using Nortabex.Geometry.Common;
 using Nortabex.Localization;
 using Nortabex.Visualization.Common;

@@ -76,7 +76,7 @@ namespace Nortabex.Topology.Construction.Builder
             // yields is written back so Build can use it.
             if (this.Parameters.Current == this.Radius)
             {
-                this.PreviewCircles = CircleFromPointTangentTangentTools.CreateCircles(point, this.Curve1.Value, this.Curve2.Value);
+                this.PreviewCircles = CircleFromPointTangentTangentTools.CreateCircles(point, (ICurve)this.Curve1.Value, (ICurve)this.Curve2.Value);
                 // A radius at or below 1e-08 counts as degenerate, so the numerical solver is
                 // tried instead, seeded with the cursor and both pick points.
                 if (this.PreviewCircles.Any() && this.PreviewCircles.First().Radius > 1e-08)
@@ -91,7 +91,7 @@ namespace Nortabex.Topology.Construction.Builder
                     IPoint[] points = { point, this.PreviewPoint1, this.PreviewPoint2 };
                     this.PreviewCircles = new List<Arc>
                                     {
-                                         NumericalConstructionTools.CreateCircle(this.Curve1.Value, this.Curve2.Value, points)
+                                         NumericalConstructionTools.CreateCircle((ICurve)this.Curve1.Value, (ICurve)this.Curve2.Value, points)
                                     };
 
                     // The numerical solver may return null, which leaves the list holding one null
@@ -138,7 +138,7 @@ namespace Nortabex.Topology.Construction.Builder
                 this.Curve2.SetSelectedAs<CurveBase>();
 
                 // Picking the first curve again is ignored, so the step stays on the second curve.
-                if (this.Curve2.Value != null && !this.Curve1.Value.IsEqual(this.Curve2.Value))
+                if (this.Curve2.Value != null && !((ICurve)this.Curve1.Value).IsEqual((ICurve)this.Curve2.Value))
                 {
                     this.Parameters.SetCurrentToNext();
                     this.PreviewPoint2 = this.PreviewPoint;

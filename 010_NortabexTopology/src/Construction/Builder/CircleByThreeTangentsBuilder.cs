@@ -62,7 +62,7 @@ namespace Nortabex.Topology.Construction.Builder
                 this.Curve2.SetSelectedAs<CurveBase>();
 
                 // A curve equal to the first is rejected, so the same pick cannot serve twice.
-                if (this.Curve2.Value != null && !this.Curve1.Value.IsEqual(this.Curve2.Value))
+                if (this.Curve2.Value != null && !((ICurve)this.Curve1.Value).IsEqual((ICurve)this.Curve2.Value))
                 {
                     this.Parameters.SetCurrentToNext();
                     this.MouseClick2 = point;
@@ -72,7 +72,7 @@ namespace Nortabex.Topology.Construction.Builder
             {
                 this.Curve3.SetSelectedAs<CurveBase>();
                 // All three curves must differ pairwise before the third pick is accepted.
-                if (this.Curve3.Value != null && !this.Curve1.Value.IsEqual(this.Curve2.Value) && !this.Curve1.Value.IsEqual(this.Curve3.Value) && !this.Curve2.Value.IsEqual(this.Curve3.Value))
+                if (this.Curve3.Value != null && !((ICurve)this.Curve1.Value).IsEqual((ICurve)this.Curve2.Value) && !((ICurve)this.Curve1.Value).IsEqual((ICurve)this.Curve3.Value) && !((ICurve)this.Curve2.Value).IsEqual((ICurve)this.Curve3.Value))
                 {
                     this.Parameters.SetCurrentToNext();
                     this.MouseClick3 = point;
@@ -96,7 +96,7 @@ namespace Nortabex.Topology.Construction.Builder
                 // The three click points are start hints; each one seeds the tangent point on its
                 // own curve.
                 IPoint[] points = { this.MouseClick1, this.MouseClick2, this.MouseClick3 };
-                Arc arc = NumericalConstructionTools.CreateCircle(this.Curve1.Value, this.Curve2.Value, this.Curve3.Value, points);
+                Arc arc = NumericalConstructionTools.CreateCircle((ICurve)this.Curve1.Value, (ICurve)this.Curve2.Value, (ICurve)this.Curve3.Value, points);
                 // The solver may find no circle, and then nothing is previewed.
                 if (arc != null)
                 {

@@ -1,6 +1,7 @@
 namespace Nortabex.Topology.Construction.Builder {
     using System.Collections.Generic;
     using System.Linq;
+    using Nortabex.Geometry.Common;
     using Nortabex.Geometry.Construction.Common;
     using Nortabex.Geometry.Core.Classes.Curves;
     using Nortabex.Geometry.Tools;

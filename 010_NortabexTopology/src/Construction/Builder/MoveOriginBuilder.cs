@@ -1,5 +1,4 @@
 namespace Nortabex.Topology.Construction.Builder {
-    using Nortabex.BLACKCAMSolution.Core.ApplicationRunStateManager;
     using Nortabex.Geometry.Common;
     using Nortabex.Geometry.Construction.Common;
     using Nortabex.Geometry.Core.Classes;

@@ -6,6 +6,7 @@ using Nortabex.Geometry.Extensions;
 using Nortabex.Topology;
 using Nortabex.Visualization.Common;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Nortabex.Topology.Construction.Builder
@@ -49,7 +50,7 @@ namespace Nortabex.Topology.Construction.Builder
         {
             if (Parameters.AreValid())
             {
-                RaiseFinished(Selected.Value);
+                RaiseFinished((IEnumerable<IDisplayableGraph>)Selected.Value);
             }
         }
 
@@ -79,7 +80,7 @@ namespace Nortabex.Topology.Construction.Builder
         {
             if (Parameters.Current == Factor && Factor.Value != null)
             {
-                var newCurvesFlat = Selected.Value.Flatten();
+                var newCurvesFlat = ((IEnumerable<IDisplayableGraph>)Selected.Value).Flatten();
                 var factorAbs = (double)Factor.Value;
                 // Each flattened curve is multiplied by the factor; with a factor of 2 a line of
                 // length 5 previews with length 10.
@@ -96,8 +97,8 @@ namespace Nortabex.Topology.Construction.Builder
                 Selected.SetSelected();
                 // Help geometry is dropped from the selection. If nothing else remains, the
                 // builder stays on the selection step.
-                Selected.Value = Selected.Value?.Where(x => !(x is IHelpGraph)).ToList();
-                if (Selected.Value.Any())
+                Selected.Value = ((IEnumerable<IDisplayableGraph>)Selected.Value)?.Where(x => !(x is IHelpGraph)).ToList();
+                if (((IEnumerable<IDisplayableGraph>)Selected.Value).Any())
                 {
                     Parameters.SetCurrentToNext();
                 }
@@ -106,7 +107,7 @@ namespace Nortabex.Topology.Construction.Builder
             {
                 // Finishing passes the original selected curves as the objects to remove; the
                 // scaled copies exist only in the preview.
-                RaiseFinished(Selected.Value.Flatten());
+                RaiseFinished(((IEnumerable<IDisplayableGraph>)Selected.Value).Flatten());
             }
         }
     }

@@ -81,11 +81,11 @@ namespace Nortabex.Topology.Construction.Builder
                 // A help curve takes part in the intersection but is never split or replaced.
                 if (!Curve1.IsHelpCurve)
                 {
-                    result.AddRange(curve1.SplitAtParameters(intersection.Parameter1));
+                    result.AddRange(GeometryCoreTools.SplitAtParameters(curve1, intersection.Parameter1));
                 }
                 if (!Curve2.IsHelpCurve)
                 {
-                    result.AddRange(curve2.SplitAtParameters(intersection.Parameter2));
+                    result.AddRange(GeometryCoreTools.SplitAtParameters(curve2, intersection.Parameter2));
                 }
             }
             else

@@ -27,7 +27,7 @@ namespace Nortabex.Topology.Construction.Input
 		public void SetSelectedAs<T>()
 			where T : class, ICurve
 		{
-			Value = Selectable.GetSelected<T>();
+			Value = Selectable.GetMarkedCurve<T>();
 		}
 		protected override string GetDisplayValue(object value)
 		{

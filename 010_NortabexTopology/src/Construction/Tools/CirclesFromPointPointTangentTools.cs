@@ -96,8 +96,8 @@ namespace Nortabex.Topology.Construction.Tools
                     // The point lying on the line is put first, because the centre must lie on the
                     // perpendicular to the line at the touch point.
                     var d = p1.ProjectOnInfinite(line).Nearest.Distance > 1e-10 ? new[] { p2, p1 } : new[] { p1, p2 };
-                    var centerPerpendicular = temp.CreatePerpendicular(temp.MiddlePoint);
-                    var perp = line.CreatePerpendicular(d[0]);
+                    var centerPerpendicular = LineConstructionTools.CreatePerpendicular(temp, temp.MiddlePoint);
+                    var perp = LineConstructionTools.CreatePerpendicular(line, d[0]);
                     // The centre is where the perpendicular bisector of the two points meets the
                     // perpendicular to the line through the touch point.
                     var center = centerPerpendicular.Intersect(perp);
@@ -186,7 +186,7 @@ namespace Nortabex.Topology.Construction.Tools
 
             // When there is no radical centre, the touch points are taken where the perpendicular
             // bisector of the two points meets the arc.
-            var circle = new InfiniteLineArcIntersectionCollection(temp.CreatePerpendicular(midPt), arc);
+            var circle = new InfiniteLineArcIntersectionCollection(LineConstructionTools.CreatePerpendicular(temp, midPt), arc);
             var circles = circle.Select(x => ArcConstructionTools.CreateCircle(p1, p2, x)).Where(x => x != null).ToList();
             return circles;
         }
