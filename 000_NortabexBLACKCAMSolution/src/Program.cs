@@ -7,13 +7,22 @@ using Autofac;
 using CommonServiceLocator;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Logging;
+using Nortabex.BLACKCAMSolution.Common.Nodes;
 using Nortabex.BLACKCAMSolution.Core;
 using Nortabex.BLACKCAMSolution.License;
 using Nortabex.BLACKCAMSolution.Logging;
 using Nortabex.BLACKCAMSolution.Logging.Aspects;
+using Nortabex.BLACKCAMSolution.Persistence;
+using Nortabex.BLACKCAMSolution.Persistence.Common;
 using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
+using Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings;
+using Nortabex.BLACKCAMSolution.Persistence.LegacyXml;
+using Nortabex.BLACKCAMSolution.Persistence.VersionConversion;
+using Nortabex.Geometry.Core.Classes;
 using Nortabex.Localization;
 using Nortabex.Persistence;
+using Nortabex.Persistence.DataTransfer.Mappings;
+using Nortabex.Persistence.LegacyXml;
 using Nortabex.ProgramGeneration.Tools;
 using Nortabex.PostProcessor.Classes;
 using Nortabex.PostProcessor.Classes.Converter;
@@ -33,7 +42,12 @@ namespace Nortabex.BLACKCAMSolution
     {
         /// <summary>The commands of the program, each with its arguments and the job it runs.</summary>
         private static readonly Dictionary<string, (string Arguments, Func<IContainer, string[], int> Run)> Commands =
-            new Dictionary<string, (string, Func<IContainer, string[], int>)> { ["show"] = ("PROJECT", Show) };
+            new Dictionary<string, (string, Func<IContainer, string[], int>)> 
+            {
+                ["show"] = ("PROJECT", Show),
+                ["open"] = ("PROJECT", Open),
+                ["convert"] = ("OLD NEW", Convert)
+            };
 
         /// <summary>Builds the container with the real classes of the parts, as the program uses them.</summary>
         public static IContainer BuildContainer()
@@ -43,7 +57,7 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterGeneric(typeof(LoggerFactory<>)).As(typeof(ILoggerFactory<>));
             builder.RegisterType<FeatureAccessControl>().As<IFeatureAccessControl>();
             builder.RegisterType<ArchiveStore>().As<IArchiveStore>().SingleInstance()
-                .OnActivated(e => e.Instance.Add<ValueStore>(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BLACKCAMSolution", "ValueStore.json"), "ValueStore.json"));
+                .OnActivating(e => e.Instance.Add<ValueStore>(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BLACKCAMSolution", "ValueStore.json"), "ValueStore.json"));
             builder.Register(c => c.Resolve<IArchiveStore>().Get<ValueStore>().Data).SingleInstance();
             builder.RegisterType<ToolDefinitionReviser>().As<IToolDefinitionReviser>();
             builder.RegisterType<NotificationManager>().As<INotificationManager>();
@@ -57,6 +71,28 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<HelpGraphFactory>().As<IHelpGraphFactory>();
             builder.RegisterType<ObservableTree>().As<IObservableTree>().SingleInstance();
             builder.RegisterType<NodeManager>().As<INodeManager>().SingleInstance();
+            builder.RegisterType<ProjectSettings>().As<IProjectSettings>().SingleInstance();
+            builder.Register(c => new ObservableScalingFactor(c.Resolve<ValueStore>().GetScalingFactor())).SingleInstance();
+            builder.RegisterType<FileSystemManager>().As<IFileSystemManager>();
+            builder.RegisterType<FileZipper>().As<IFileZipper>();
+            builder.RegisterType<TempFileGenerator>().As<ITempFileGenerator>();
+            builder.RegisterType<TempDirectory>().As<ITempDirectory>().SingleInstance();
+            builder.RegisterType<TypedJsonCodec>().As<ICodec>();
+            builder.RegisterType<ProjectVersionConverter>().As<IProjectVersionConverter>();
+            builder.RegisterType<LastSelectedNodeManager>().As<ILastSelectedNodeManager>();
+            builder.RegisterType<LegacyDataCleanser>().As<ILegacyDataCleanser>();
+            builder.RegisterType<NoProgramToolXmlToDataMapper>().As<INoProgramToolXmlToDataMapper>();
+            builder.RegisterType<OutOfRoundXmlToDataMapper>().AsSelf();
+            builder.RegisterType<ProfileXmlToDataMapper>().AsSelf();
+            builder.RegisterType<ProfileWheelXmlToDataMapper>().AsSelf();
+            builder.RegisterType<ThreadWheelXmlToDataMapper>().AsSelf();
+            builder.Register(c => new LegacyXmlReader(c.Resolve<ObservableScalingFactor>(),
+                c.Resolve<OutOfRoundXmlToDataMapper>(), c.Resolve<ProfileXmlToDataMapper>(), c.Resolve<INoProgramToolXmlToDataMapper>(),
+                c.Resolve<ProfileWheelXmlToDataMapper>(), c.Resolve<ThreadWheelXmlToDataMapper>(), c.Resolve<ILegacyDataCleanser>())).As<ILegacyXmlReader>();
+            builder.RegisterType<PanelItemCollectionMapper>().As<IPanelItemCollectionMapper>();
+            builder.RegisterType<AnalysisNodeMapper>().As<IAnalysisNodeMapper>();
+            builder.RegisterType<ObservableNodeMapper>().As<IObservableNodeMapper>();
+            builder.RegisterType<ProjectSerializer>().As<IProjectSerializer>();
             return builder.Build();
         }
 
@@ -102,6 +138,34 @@ namespace Nortabex.BLACKCAMSolution
             control.Resize += (s, e) => view.MustBeResized();
             control.Paint += (s, e) => view.View.Redraw();
             Application.Run(form);
+            return 0;
+        }
+
+        /// <summary>Loads a project as the program does (licence check included) and prints its tree.</summary>
+        private static int Open(IContainer container, string[] args)
+        {
+            container.Resolve<IProjectSerializer>().Load(Path.GetFullPath(args[0]));
+            var tree = container.Resolve<IObservableTree>();
+            Print(tree.ToolsRoot, 0);
+            Print(tree.WorkpiecesRoot, 0);
+            return 0;
+
+            void Print(IObservableNode node, int depth)
+            {
+                Console.WriteLine(new string(' ', 2 * depth) + node.Label);
+                node.Children.ToList().ForEach(x => Print(x, depth + 1));
+            }
+        }
+
+        /// <summary>Opens an older project and saves it in the current format.</summary>
+        private static int Convert(IContainer container, string[] args)
+        {
+            var serializer = container.Resolve<IProjectSerializer>();
+            var options = serializer.Load(Path.GetFullPath(args[0]));
+            var tree = container.Resolve<IObservableTree>();
+            var target = Path.GetFullPath(args[1]);
+            serializer.Save(Path.GetDirectoryName(target), new Project(Path.GetFileName(target), options,
+                tree.DressersRoot.Children.ToList(), tree.WheelsRoot.Children.ToList(), tree.WorkpiecesRoot.Children.ToList()));
             return 0;
         }
 

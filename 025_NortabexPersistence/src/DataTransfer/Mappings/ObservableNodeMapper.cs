@@ -195,7 +195,7 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
                 var diagram = DiagramMapper.ToDiagram(data.DiagramData);
                 // The rebuilt diagram is cleared before the factory receives it. The saved diagram
                 // data only seeds the diagram object.
-                diagram.Clear();
+                diagram.ClearDisplayableGraphs();
 
                 var node = nodeFactory(data.Label, diagram);
 
@@ -235,7 +235,7 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
                 // The contour graphs are read, the roughing diagram is erased, and then only those
                 // graphs are added back, so any other graph from the saved diagram is dropped.
                 var graphs = roughingDiagram.GetGraphs<IContourGraph>().ToList();
-                roughingDiagram.Erase();
+                roughingDiagram.ClearDisplayableGraphs();
                 roughingDiagram.Add(graphs, new GraphOperationOptions(false, false));
                 var node = (IRoughingModeDesignerNode)nodeFactory(data.IsInRoughingMode, data.Label, diagram, roughingDiagram);
                 ((IMultipleProgramsNode) node).SelectedProgramIndex = data.SelectedProgramIndex;
