@@ -8,11 +8,10 @@ namespace Nortabex.Testing.WpfTesting
     {
         public TestWindow()
         {
-            TestGrid = new Grid();
-            Content = TestGrid;
+            Content = new Grid();
         }
 
-        public Grid TestGrid { get; }
+        public Grid TestGrid => (Grid)Content;
 
         /// <summary>Removes the elements of the last test.</summary>
         public void Cleanup()
