@@ -15,6 +15,9 @@ using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Localization;
 using Nortabex.Persistence;
 using Nortabex.ProgramGeneration.Tools;
+using Nortabex.ProgramGeneration.ProfileWheel;
+using Nortabex.Geometry.Tools.Profiling;
+using Nortabex.Geometry.Tools.Profiling.Interfaces;
 using Nortabex.PostProcessor.Classes;
 using Nortabex.PostProcessor.Classes.Converter;
 using Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue;
@@ -57,6 +60,16 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<HelpGraphFactory>().As<IHelpGraphFactory>();
             builder.RegisterType<ObservableTree>().As<IObservableTree>().SingleInstance();
             builder.RegisterType<NodeManager>().As<INodeManager>().SingleInstance();
+            builder.RegisterType<ToolArcsDeleter>().As<IToolArcsDeleter>();
+            builder.RegisterType<DoubleDresserProfilingDataFactory>().As<IDoubleDresserProfilingDataFactory>();
+            builder.RegisterType<DoubleDresserProfileEdgesOptimizer>().As<IDoubleDresserProfileEdgesOptimizer>();
+            builder.RegisterType<DoubleDresserEdgePointsOptimizer>().As<IDoubleDresserEdgePointsOptimizer>();
+            builder.RegisterType<DoubleDresserProfileOptimizer>().As<IDoubleDresserProfileOptimizer>();
+            builder.RegisterType<DoubleDresserProfileDoubleTaggedPartsReplacer>().As<IDoubleDresserProfileDoubleTaggedPartsReplacer>();
+            builder.RegisterType<DoubleDresserProfileSingleTaggedPartsSplitter>().As<IDoubleDresserProfileSingleTaggedPartsSplitter>();
+            builder.RegisterType<OptimizedDoubleDresserProfileFactory>().As<IOptimizedDoubleDresserProfileFactory>();
+            builder.RegisterType<SeparatedDoubleDresserProfilingDataFactory>().As<ISeparatedDoubleDresserProfilingDataFactory>();
+            builder.RegisterType<DoubleDresserTrackReplacementsFactory>().As<IDoubleDresserTrackReplacementsFactory>();
             return builder.Build();
         }
 

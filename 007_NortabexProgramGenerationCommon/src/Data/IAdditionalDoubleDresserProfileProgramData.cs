@@ -14,6 +14,6 @@ namespace Nortabex.ProgramGeneration.Common.Data
         /// Contains the human readable (json, xml) elements of the master and slave dresser paths.
         /// <para>E.g.: OrthogonalLine, Arc, OrthogonalLine</para>
         /// </summary>
-        SeparatedDoubleDresserProfilingData SeparatedDoubleDresserProfilingData { get; set; }
+        ISeparatedDoubleDresserProfilingData SeparatedDoubleDresserProfilingData { get; set; }
     }
 }

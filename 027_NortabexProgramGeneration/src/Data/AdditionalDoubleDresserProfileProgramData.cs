@@ -17,6 +17,6 @@ namespace Nortabex.ProgramGeneration.Data
 		/// <value>
 		/// The separated double <see cref="Dresser"/> profiling data.
 		/// </value>
-		public SeparatedDoubleDresserProfilingData SeparatedDoubleDresserProfilingData { get; set; }
+		public ISeparatedDoubleDresserProfilingData SeparatedDoubleDresserProfilingData { get; set; }
 	}
 }

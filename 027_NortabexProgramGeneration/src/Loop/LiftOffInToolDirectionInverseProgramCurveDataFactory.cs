@@ -124,7 +124,7 @@ namespace Nortabex.ProgramGeneration.Loop
       // rebuild it from its own CRAD value, e.g. 6 mm remaining with radius 3 gives factor 2.
       double vectorLengthFactor = securityPoint.Distance(safetyNcPosition) / CuttingRadius;
 
-      SpecialProgramValueMultiplication vectorLength = new SpecialProgramValueMultiplication(new SpecialProgramDoubleValue(vectorLengthFactor, false), new SpecialProgramMachineValue(Geometry.Core.Enumeration.NcConstant.CRAD, true));
+      SpecialProgramValueMultiplication vectorLength = new SpecialProgramValueMultiplication(new SpecialProgramDoubleValue(vectorLengthFactor, false), new SpecialProgramMachineValue(Geometry.Core.Enumeration.NcConstant.CuttingRadius, true));
 
       // The X and Y offsets are CRAD-scaled components of the inverted tool direction, so the
       // security point follows the radius the controller actually holds.

@@ -5,6 +5,7 @@ using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.ProgramGeneration.ProfileWheel;
+using PointTangentNormal = Nortabex.Geometry.Core.Classes.PointTangentNormal;
 
 namespace Nortabex.ProgramGeneration.Loop {
     public class LiftOffPositiveContactProgramCurveDataFactory {

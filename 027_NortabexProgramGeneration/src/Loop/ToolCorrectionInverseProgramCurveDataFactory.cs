@@ -9,6 +9,7 @@ using Nortabex.Geometry.Core.Enumeration;
 using Nortabex.Geometry.Common;
 
 using Nortabex.ProgramGeneration.ProfileWheel;
+using SpecialProgramValue = Nortabex.Geometry.Core.Classes.SpecialProgramValue;
 
 namespace Nortabex.ProgramGeneration.Loop
 {

@@ -1,4 +1,5 @@
 using Nortabex.Geometry.Tools.Profiling;
+using Nortabex.Geometry.Tools.Profiling.DataClasses;
 using Nortabex.BLACKCAMSolution.Common;
 
 namespace Nortabex.ProgramGeneration.ProfileWheel

@@ -8,6 +8,7 @@ using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
 using Nortabex.ProgramGeneration.Data;
 using Nortabex.ProgramGeneration.Tools;
+using SeparatedDoubleDresserProfilingData = Nortabex.Geometry.Tools.Profiling.SeparatedDoubleDresserProfilingData;
 
 namespace Nortabex.ProgramGeneration.ProfileWheel
 {
@@ -76,8 +77,8 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 TechnologyData.ProfileOriginOnLeftSide, TechnologyData.GrindingWheelWidth, doubleDresser,
                 TechnologyData.IsRelativeProgram, TechnologyData.ProgramName, reversedGrindingWheel,
                 TechnologyData.ConverterSplines);
-            var newBuilder = new ProfileWheelProgramCurveDataBuilder(primaryTechnologyData, new OptimizedDoubleDresserTrackFactory(ProfilingTag.Primary, OptimizedDoubleDresserProfile, doubleDresserTechnologyData), ToolArcsDeleter, ProgramStatus);
-            return newBuilder.BuildProgramCurveDataWithoutRawProfileCheck(OptimizedDoubleDresserProfile.PrimaryProfile.ToList(), true);
+            var reversedBuilder = new ProfileWheelProgramCurveDataBuilder(primaryTechnologyData, new OptimizedDoubleDresserTrackFactory(ProfilingTag.Primary, OptimizedDoubleDresserProfile, doubleDresserTechnologyData), ToolArcsDeleter, ProgramStatus);
+            return reversedBuilder.BuildProgramCurveDataWithoutRawProfileCheck(OptimizedDoubleDresserProfile.PrimaryProfile.ToList(), true);
         }
 
         /// <summary>
@@ -121,8 +122,8 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 TechnologyData.Feed, TechnologyData.FromLeftToRight, TechnologyData.ProfileOriginOnLeftSide,
                 TechnologyData.GrindingWheelWidth, separatedDoubleDresser, TechnologyData.IsRelativeProgram,
                 TechnologyData.ProgramName, reversedGrindingWheel, TechnologyData.ConverterSplines);
-            var newBuilder = new ProfileWheelProgramCurveDataBuilder(secondaryTechnologyData, new OptimizedDoubleDresserTrackFactory(ProfilingTag.Secondary, OptimizedDoubleDresserProfile, doubleDresserTechnologyData), ToolArcsDeleter, ProgramStatus);
-            return newBuilder.BuildProgramCurveDataWithoutRawProfileCheck(OptimizedDoubleDresserProfile.SecondaryProfile.ToList(), true);
+            var reversedBuilder = new ProfileWheelProgramCurveDataBuilder(secondaryTechnologyData, new OptimizedDoubleDresserTrackFactory(ProfilingTag.Secondary, OptimizedDoubleDresserProfile, doubleDresserTechnologyData), ToolArcsDeleter, ProgramStatus);
+            return reversedBuilder.BuildProgramCurveDataWithoutRawProfileCheck(OptimizedDoubleDresserProfile.SecondaryProfile.ToList(), true);
         }
     }
 }

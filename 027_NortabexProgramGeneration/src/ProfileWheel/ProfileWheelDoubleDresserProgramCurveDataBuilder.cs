@@ -60,7 +60,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             var randomDresserProgramCurveDataFinishing = CreateSecondaryProgramDataBuilder(profileCurves);
             // The secondary tool's NC curves are marked to run reversed. The |= keeps any type
             // flags the sub-builder already set.
-            randomDresserProgramCurveDataFinishing.NcTrack.ForEach(x => x.NcType |= NcCurveType.Reverse);
+            randomDresserProgramCurveDataFinishing.NcTrack.ForEach(x => x.NcType |= NcCurveType.SlaveTool);
 
             // The order of the two parts passed to the start-track generator depends on which side
             // the profile origin lies. With the origin on the left, the primary part comes first.
@@ -79,7 +79,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             // result is mirrored back at the X axis here.
             if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards)
             {
-                result.MirrorAtXAxis();
+                ProgramCurveMirrorTools.MirrorAtXAxis(result);
             }
 
             // The profile is set after the mirroring, so it always holds the caller's unmirrored

@@ -156,7 +156,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             // dressing direction; this flips it back into the frame of the profile.
             if (this.TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
-                programCurveData.MirrorAtXAxis();
+                ProgramCurveMirrorTools.MirrorAtXAxis(programCurveData);
             }
 
             // The profile is stored unmirrored, as passed in.

@@ -15,6 +15,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
     using Nortabex.Geometry.Extensions;
     using Nortabex.Geometry.Tools.Profiling.Interfaces;
     using Nortabex.ProgramGeneration.Tools;
+    using SeparatedDoubleDresserProfilingData = Nortabex.Geometry.Tools.Profiling.SeparatedDoubleDresserProfilingData;
 
     public class ProfileWheelProgramCurveDataBuilderFactory : IProfileWheelProgramCurveDataBuilderFactory
     {

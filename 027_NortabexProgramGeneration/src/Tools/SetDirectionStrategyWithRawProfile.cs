@@ -33,7 +33,7 @@ namespace Nortabex.ProgramGeneration.Tools
        public List<T> SetDirectionForOpen<T>(List<T> profile, VerticalDirection direction) where T : ICurve
        {
           var profileWithValues =
-             GetPointsAndValues(ProfileCurves.SetDirectionForOpenProfile(direction), profile);
+             GetPointsAndValues(SetDirectionTools.SetDirectionForOpenProfile(ProfileCurves, direction), profile);
 
           var firstPointOfProfile = profile.First().StartPoint;
 

@@ -74,7 +74,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
             {
                 // Undoes the mirroring from the start, so the track and profile are shown in the
                 // original orientation.
-                programCurveData.MirrorAtXAxis();
+                ProgramCurveMirrorTools.MirrorAtXAxis(programCurveData);
                 programCurveData.Profile =
                     programCurveData.Profile.Select(x => x.Mirror(new SimpleAxis(new Vector(1, 0, 0)))).ToList();
             }

@@ -97,7 +97,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
             // correct, that actually is worng, but needed for the visualization
             if (TechnologyData.IsFrontalGrinding == TechnologyData.ExternalGrinding)
             {
-                programCurveData.MirrorAtXAxis();
+                ProgramCurveMirrorTools.MirrorAtXAxis(programCurveData);
                 programCurveData.Profile =
                     programCurveData.Profile.Select(x => x.Mirror(new SimpleAxis(new Vector(1, 0, 0)))).ToList();
             }
