@@ -24,6 +24,9 @@ using Nortabex.Persistence;
 using Nortabex.Persistence.DataTransfer.Mappings;
 using Nortabex.Persistence.LegacyXml;
 using Nortabex.ProgramGeneration.Tools;
+using Nortabex.ProgramGeneration.ProfileWheel;
+using Nortabex.Geometry.Tools.Profiling;
+using Nortabex.Geometry.Tools.Profiling.Interfaces;
 using Nortabex.PostProcessor.Classes;
 using Nortabex.PostProcessor.Classes.Converter;
 using Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue;
@@ -93,6 +96,16 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<AnalysisNodeMapper>().As<IAnalysisNodeMapper>();
             builder.RegisterType<ObservableNodeMapper>().As<IObservableNodeMapper>();
             builder.RegisterType<ProjectSerializer>().As<IProjectSerializer>();
+            builder.RegisterType<ToolArcsDeleter>().As<IToolArcsDeleter>();
+            builder.RegisterType<DoubleDresserProfilingDataFactory>().As<IDoubleDresserProfilingDataFactory>();
+            builder.RegisterType<DoubleDresserProfileEdgesOptimizer>().As<IDoubleDresserProfileEdgesOptimizer>();
+            builder.RegisterType<DoubleDresserEdgePointsOptimizer>().As<IDoubleDresserEdgePointsOptimizer>();
+            builder.RegisterType<DoubleDresserProfileOptimizer>().As<IDoubleDresserProfileOptimizer>();
+            builder.RegisterType<DoubleDresserProfileDoubleTaggedPartsReplacer>().As<IDoubleDresserProfileDoubleTaggedPartsReplacer>();
+            builder.RegisterType<DoubleDresserProfileSingleTaggedPartsSplitter>().As<IDoubleDresserProfileSingleTaggedPartsSplitter>();
+            builder.RegisterType<OptimizedDoubleDresserProfileFactory>().As<IOptimizedDoubleDresserProfileFactory>();
+            builder.RegisterType<SeparatedDoubleDresserProfilingDataFactory>().As<ISeparatedDoubleDresserProfilingDataFactory>();
+            builder.RegisterType<DoubleDresserTrackReplacementsFactory>().As<IDoubleDresserTrackReplacementsFactory>();
             return builder.Build();
         }
 
