@@ -18,15 +18,6 @@ namespace Nortabex.Tests.Geometry016
     public class BlockedJobTests
     {
         [Test]
-        public void DresserOutlineEndsInItsTipRadius()
-        {
-            var frame = new SingleDresserFrameBuilder(0.5, 60, 30, 5, DressingDirection.Upwards).GetCuttingFrameCurves();
-
-            Assert.That(frame.OfType<Arc>().Select(a => a.Radius), Has.Some.EqualTo(0.5).Within(1e-9));
-            Assert.That(frame.Zip(frame.Skip(1), (a, b) => a.EndPoint.Distance(b.StartPoint)), Is.All.LessThan(1e-7));
-        }
-
-        [Test]
         public void RoughingLinesStayBetweenStockAndProfile()
         {
             var stock = new List<IContourCurve> { new Line(new Point(0, 10, 0), new Point(20, 10, 0)).CreateContourCurve() };

@@ -4,6 +4,7 @@ using System.Linq;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.OutOfRoundGrindingAnalysis;
 using Nortabex.Geometry.Tools.Thread;
@@ -27,10 +28,9 @@ namespace Nortabex.Tests.Geometry016
         }
 
         [Test]
-        [Ignore("Open fault (issue 8): the analysis reports ContourNotClose for a closed circle of two arcs.")]
         public void RoundWorkpieceIsGroundRound()
         {
-            var circle = new List<ICurve> { new Arc(new Point(0, 0, 0), 20, 0, Math.PI), new Arc(new Point(0, 0, 0), 20, Math.PI, 2 * Math.PI) };
+            var circle = new List<ICurve> { new ContourArc(new Arc(new Point(0, 0, 0), 20, 0, Math.PI)), new ContourArc(new Arc(new Point(0, 0, 0), 20, Math.PI, 2 * Math.PI)) };
             var analysis = new OutOfRoundGrindingAnalysisWithGeneratedToolTrack(400, true, false, 400, 0, 0, circle, 0, new Nortabex.Geometry.Tools.IntersectionDetector(new ConverterSplineToArcsAndLines(), new Nortabex.Geometry.Tools.IntersectionDetectorHelper()));
             var ground = analysis.GetGroundWorkpiece();
 

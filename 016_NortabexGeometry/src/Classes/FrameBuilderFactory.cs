@@ -92,7 +92,7 @@ namespace Nortabex.Geometry.Classes
                 // For a centre dressing position the values go in as entered. Otherwise left and
                 // right angles are swapped and the radius position is measured from the other
                 // side, e.g. width 20 and position 5 become 15, which mirrors the wheel.
-                return radItems.DressingPosition.CurrentValue == DressingPosition.Center
+                return radItems.DressingPosition.CurrentValue == DressingPosition.Front
                     ? new RadiusWheelFrameBuilder(radItems.Diameter.CurrentValue, radItems.Width.CurrentValue, radItems.BetaAngle.CurrentValue, radItems.AngleLeft.CurrentValue, radItems.Radius.CurrentValue, radItems.AngleRight.CurrentValue, radItems.RadiusPosition.CurrentValue, radItems.DressingPosition.CurrentValue)
                     : new RadiusWheelFrameBuilder(radItems.Diameter.CurrentValue, radItems.Width.CurrentValue, radItems.BetaAngle.CurrentValue, radItems.AngleRight.CurrentValue, radItems.Radius.CurrentValue, radItems.AngleLeft.CurrentValue, radItems.Width.CurrentValue - radItems.RadiusPosition.CurrentValue, radItems.DressingPosition.CurrentValue);
             }
@@ -105,22 +105,22 @@ namespace Nortabex.Geometry.Classes
 
         private static IDresserFrameBuilder CreateSingleDresserFrameBuilder(ISingleDresserPanelItemCollection items, double length)
         {
-            return new SingleDresserFrameBuilder(items.Radius.CurrentValue, items.AngleFront.CurrentValue, items.Angle.CurrentValue, items.Width.CurrentValue, items.Orientation.CurrentValue, length);
+            return new SingleDresserFrameBuilder(items.Radius.CurrentValue, items.AngleFront.CurrentValue, items.Angle.CurrentValue, items.Width.CurrentValue, (DressingDirection)items.Orientation.CurrentValue, length);
         }
 
         private static IDresserFrameBuilder CreateSingleDresserFirstFrameBuilder(IDoubleDresserPanelItemCollection items, double length = 50)
         {
-            return new SingleDresserFrameBuilder(items.RadiusDresser1.CurrentValue, items.AngleFrontDresser1.CurrentValue, items.AngleDresser1.CurrentValue, items.WidthDresser1.CurrentValue, items.Orientation.CurrentValue, length);
+            return new SingleDresserFrameBuilder(items.RadiusDresser1.CurrentValue, items.AngleFrontDresser1.CurrentValue, items.AngleDresser1.CurrentValue, items.WidthDresser1.CurrentValue, (DressingDirection)items.Orientation.CurrentValue, length);
         }
 
         private static IDresserFrameBuilder CreateSingleDresserSecondFrameBuilder(IDoubleDresserPanelItemCollection items, double length = 50)
         {
-            return new SingleDresserFrameBuilder(items.RadiusDresser2.CurrentValue, items.AngleFrontDresser2.CurrentValue, items.AngleDresser2.CurrentValue, items.WidthDresser2.CurrentValue, items.Orientation.CurrentValue, length);
+            return new SingleDresserFrameBuilder(items.RadiusDresser2.CurrentValue, items.AngleFrontDresser2.CurrentValue, items.AngleDresser2.CurrentValue, items.WidthDresser2.CurrentValue, (DressingDirection)items.Orientation.CurrentValue, length);
         }
 
         private static IDresserFrameBuilder CreateFormDresserFrameBuilder(IFormDresserPanelItemCollection items)
         {
-            return new FormDresserFrameBuilder(items.RadiusLeft.CurrentValue, items.FlatWidth.CurrentValue, items.RadiusRight.CurrentValue, items.AngleLeft.CurrentValue, items.AngleRight.CurrentValue, items.Width.CurrentValue, items.Orientation.CurrentValue);
+            return new FormDresserFrameBuilder(items.RadiusLeft.CurrentValue, items.FlatWidth.CurrentValue, items.RadiusRight.CurrentValue, items.AngleLeft.CurrentValue, items.AngleRight.CurrentValue, items.Width.CurrentValue, (DressingDirection)items.Orientation.CurrentValue);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Nortabex.Geometry.Frames
 
     #endregion
 
-    public class RadiusWheelFrameBuilder : FrameBuilder
+    public class RadiusWheelFrameBuilder : FrameBuilder, IGrindingToolFrameBuilder
     {
         public RadiusWheelFrameBuilder(
             double diameter, double width, double angle, double angleLeft, double radius, double angleRight, double radiusPosition,

@@ -32,7 +32,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// <summary>
         /// The length of a gap between two end points of curves, whereat a gap identification should be possible.
         /// </summary>
-        private readonly double _gapTolerance;
+        private readonly double _gapTolerance = 0.0000001;
         
         /// <summary>
         /// Determines the type of contour (open or closed the started profile is).

@@ -1,0 +1,20 @@
+using System.Linq;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Frames;
+using NUnit.Framework;
+
+namespace Nortabex.Tests.Geometry016
+{
+    public class FrameJobTests
+    {
+        [Test]
+        public void DresserOutlineEndsInItsTipRadius()
+        {
+            var frame = new SingleDresserFrameBuilder(0.5, 60, 30, 5, DressingDirection.Upwards).GetCuttingFrameCurves();
+
+            Assert.That(frame.OfType<Arc>().Select(a => a.Radius), Has.Some.EqualTo(0.5).Within(1e-9));
+            Assert.That(frame.Zip(frame.Skip(1), (a, b) => a.EndPoint.Distance(b.StartPoint)), Is.All.LessThan(1e-7));
+        }
+    }
+}
