@@ -58,7 +58,7 @@ namespace Nortabex.ProgramGeneration.Factories
         {
             // At the center dressing position the left and right panel edges map to the same wheel
             // sides. At any other position the two edges and the working side are mirrored.
-            if (panelItemCollection.DressingPosition.CurrentValue == DressingPosition.Center)
+            if (panelItemCollection.DressingPosition.CurrentValue == DressingPosition.Front)
             {
                 GrindingWheel wheel = new GrindingWheel(
                     panelItemCollection.Diameter.CurrentValue,
@@ -70,13 +70,13 @@ namespace Nortabex.ProgramGeneration.Factories
                         panelItemCollection.RadiusLeft.CurrentValue,
                         panelItemCollection.HeightLeft.CurrentValue -
                             panelItemCollection.RadiusLeft.CurrentValue,
-                        EdgeSide.LeftEdge));
+                        EdgeSide.Left));
                 wheel.SetEdge(
                     new EdgeRadius(
                         panelItemCollection.RadiusRight.CurrentValue,
                         panelItemCollection.HeightRight.CurrentValue -
                             panelItemCollection.RadiusRight.CurrentValue,
-                        EdgeSide.RightEdge));
+                        EdgeSide.Right));
 
                 // A tilt larger than 1e-6 degrees decides the side, with a negative tilt meaning
                 // the left edge. Below that threshold the tilt counts as zero and the caller's
@@ -104,13 +104,13 @@ namespace Nortabex.ProgramGeneration.Factories
                         panelItemCollection.RadiusLeft.CurrentValue,
                         panelItemCollection.HeightLeft.CurrentValue -
                             panelItemCollection.RadiusLeft.CurrentValue,
-                        EdgeSide.RightEdge));
+                        EdgeSide.Right));
                 wheel.SetEdge(
                     new EdgeRadius(
                         panelItemCollection.RadiusRight.CurrentValue,
                         panelItemCollection.HeightRight.CurrentValue -
                             panelItemCollection.RadiusRight.CurrentValue,
-                        EdgeSide.LeftEdge));
+                        EdgeSide.Left));
 
                 // This is the inverse of the center case: a tilt of zero or more gives the left
                 // edge, and a tilt of about zero falls back to the opposite of the origin side.
@@ -137,7 +137,7 @@ namespace Nortabex.ProgramGeneration.Factories
                 // used when the tilt is exactly 0.
                 bool wheelLeftEdge = items.BetaAngleValue.Equals(0d) ? items.Edges.CurrentValue == LeftRight.Left : items.BetaAngleValue < 0;
                 // Any dressing position other than center flips the chosen side.
-                return items.DressingPosition.CurrentValue != DressingPosition.Center ? !wheelLeftEdge : wheelLeftEdge;
+                return items.DressingPosition.CurrentValue != DressingPosition.Front ? !wheelLeftEdge : wheelLeftEdge;
             }
 
             GrindingWheel wheel = new GrindingWheel(
@@ -147,8 +147,8 @@ namespace Nortabex.ProgramGeneration.Factories
                                   {
                                       LeftEdge = IsWheelLeftEdge()
                                   };
-            wheel.SetEdge(new EdgeCorner(items.BevelHeightValue, EdgeSide.LeftEdge));
-            wheel.SetEdge(new EdgeCorner(items.BevelHeightValue, EdgeSide.RightEdge));
+            wheel.SetEdge(new EdgeCorner(items.BevelHeightValue, EdgeSide.Left));
+            wheel.SetEdge(new EdgeCorner(items.BevelHeightValue, EdgeSide.Right));
             return new GrindingWheelContainer(wheel, items.DressingPosition.CurrentValue, GrindingWheelType.ProfileWheel);
         }
 
@@ -157,7 +157,7 @@ namespace Nortabex.ProgramGeneration.Factories
             bool IsWheelLeftEdge()
             {
                 bool wheelLeftEdge = panelItemCollection.Edges.CurrentValue == LeftRight.Left;
-                return panelItemCollection.DressingPosition.CurrentValue != DressingPosition.Center ? !wheelLeftEdge : wheelLeftEdge;
+                return panelItemCollection.DressingPosition.CurrentValue != DressingPosition.Front ? !wheelLeftEdge : wheelLeftEdge;
             }
 
             // A thread wheel never has a tilt angle, and both its corners have zero height, so the
@@ -166,8 +166,8 @@ namespace Nortabex.ProgramGeneration.Factories
                 panelItemCollection.Diameter.CurrentValue,
                 panelItemCollection.Width.CurrentValue,
                 0);
-            wheel.SetEdge(new EdgeCorner(0, EdgeSide.LeftEdge));
-            wheel.SetEdge(new EdgeCorner(0, EdgeSide.RightEdge));
+            wheel.SetEdge(new EdgeCorner(0, EdgeSide.Left));
+            wheel.SetEdge(new EdgeCorner(0, EdgeSide.Right));
             wheel.LeftEdge = IsWheelLeftEdge();
             return new GrindingWheelContainer(wheel, panelItemCollection.DressingPosition.CurrentValue, GrindingWheelType.ThreadWheel);
         }
@@ -178,7 +178,7 @@ namespace Nortabex.ProgramGeneration.Factories
         {
             // Both branches build the same symmetric wheel with a radius and height equal to
             // Radius. Only the working side differs between them.
-            if (radiusWheelPanelItemCollection.DressingPosition.CurrentValue == DressingPosition.Center)
+            if (radiusWheelPanelItemCollection.DressingPosition.CurrentValue == DressingPosition.Front)
             {
                 GrindingWheel wheel = new GrindingWheel(
                     radiusWheelPanelItemCollection.Diameter.CurrentValue,
@@ -188,12 +188,12 @@ namespace Nortabex.ProgramGeneration.Factories
                     new EdgeRadius(
                         radiusWheelPanelItemCollection.Radius.CurrentValue,
                         radiusWheelPanelItemCollection.Radius.CurrentValue,
-                        EdgeSide.LeftEdge));
+                        EdgeSide.Left));
                 wheel.SetEdge(
                     new EdgeRadius(
                         radiusWheelPanelItemCollection.Radius.CurrentValue,
                         radiusWheelPanelItemCollection.Radius.CurrentValue,
-                        EdgeSide.RightEdge));
+                        EdgeSide.Right));
                 wheel.LeftEdge = originAtLeftSide;
 
                 return new GrindingWheelContainer(
@@ -211,12 +211,12 @@ namespace Nortabex.ProgramGeneration.Factories
                     new EdgeRadius(
                         radiusWheelPanelItemCollection.Radius.CurrentValue,
                         radiusWheelPanelItemCollection.Radius.CurrentValue,
-                        EdgeSide.LeftEdge));
+                        EdgeSide.Left));
                 wheel.SetEdge(
                     new EdgeRadius(
                         radiusWheelPanelItemCollection.Radius.CurrentValue,
                         radiusWheelPanelItemCollection.Radius.CurrentValue,
-                        EdgeSide.RightEdge));
+                        EdgeSide.Right));
                 // Away from center, the working side is the opposite of the origin side, as with
                 // the standard wheel.
                 wheel.LeftEdge = !originAtLeftSide;
