@@ -41,6 +41,9 @@ namespace Nortabex.Geometry.Common
             return double.IsInfinity(number);
         }
 
+        /// <summary>Rounds to the digits; a negative number of digits keeps full precision.</summary>
+        public static double RoundTo(this double value, int digits) => digits < 0 ? value : Math.Round(value, digits);
+
         /// <summary>
         /// Strict comparison: a difference exactly equal to precision counts as unequal, and NaN is
         /// never equal to anything. Example: 1.0 and 1.00000000005 are equal under the default

@@ -53,9 +53,7 @@ namespace Nortabex.Geometry.Core.Classes
                     return null;
             }
 
-            return curve is IContourCurve contourCurve
-                ? PropertyCurveFactory.CreateContourCurve(OffsetFeedScaling.ScaleFeed(contourCurve, offsetCurve), contourCurve.BAngle, offsetCurve)
-                : offsetCurve;
+            return WithContourPropertiesOf(curve, offsetCurve);
         }
 
         /// <summary>
@@ -64,7 +62,7 @@ namespace Nortabex.Geometry.Core.Classes
         /// </summary>
         public List<ICurve> GetPolylineOffsetCurves(List<ICurve> polyline, double offset)
         {
-            var normals = polyline.Select(c => c.StartDerivative.Tangent.CrossProduct(ZAxis).Normalize()).ToList();
+            var normals = polyline.Select(c => RightNormal(c.StartDerivative.Tangent)).ToList();
             var points = new List<IPoint> { polyline[0].StartPoint.Translate(normals[0].Multiply(offset)) };
             for (var i = 1; i < polyline.Count; i++)
             {
@@ -73,16 +71,24 @@ namespace Nortabex.Geometry.Core.Classes
             }
 
             points.Add(polyline.Last().EndPoint.Translate(normals.Last().Multiply(offset)));
-            return polyline.Select((c, i) =>
-            {
-                ICurve line = new Line(points[i], points[i + 1]);
-                return c is IContourCurve contourCurve ? PropertyCurveFactory.CreateContourCurve(OffsetFeedScaling.ScaleFeed(contourCurve, line), contourCurve.BAngle, line) : line;
-            }).ToList();
+            return polyline.Select((c, i) => WithContourPropertiesOf(c, new Line(points[i], points[i + 1]))).ToList();
         }
+
+        /// <summary>
+        /// A contour curve's offset keeps its B angle and gets its feed scaled; other curves are returned as they are.
+        /// </summary>
+        private ICurve WithContourPropertiesOf(ICurve curve, ICurve offsetCurve)
+        {
+            return curve is IContourCurve contourCurve
+                ? PropertyCurveFactory.CreateContourCurve(OffsetFeedScaling.ScaleFeed(contourCurve, offsetCurve), contourCurve.BAngle, offsetCurve)
+                : offsetCurve;
+        }
+
+        private static IVector RightNormal(IVector tangent) => tangent.CrossProduct(ZAxis).Normalize();
 
         private static IPoint OffsetPoint(IPoint point, IVector tangent, double offset)
         {
-            return point.Translate(tangent.CrossProduct(ZAxis).Normalize().Multiply(offset));
+            return point.Translate(RightNormal(tangent).Multiply(offset));
         }
     }
 }

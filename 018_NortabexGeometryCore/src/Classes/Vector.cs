@@ -76,10 +76,7 @@ namespace Nortabex.Geometry.Core.Classes
 
         public override string ToString() => ToString(8);
 
-        public string ToString(int digits) => $"Vector: {Round(X, digits).ToInvariantCultureString()} {Round(Y, digits).ToInvariantCultureString()} {Round(Z, digits).ToInvariantCultureString()}";
-
-        /// <summary>Rounds to the digits; a negative number of digits keeps full precision.</summary>
-        private static double Round(double value, int digits) => digits < 0 ? value : Math.Round(value, digits);
+        public string ToString(int digits) => $"Vector: {X.RoundTo(digits).ToInvariantCultureString()} {Y.RoundTo(digits).ToInvariantCultureString()} {Z.RoundTo(digits).ToInvariantCultureString()}";
 
         public IVector Add(IVector vector) => new Vector(X + vector.X, Y + vector.Y, Z + vector.Z);
 
