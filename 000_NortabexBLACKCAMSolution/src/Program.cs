@@ -9,6 +9,8 @@ using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Logging;
 using Nortabex.BLACKCAMSolution.Common.Nodes;
 using Nortabex.BLACKCAMSolution.Core;
+using Nortabex.BLACKCAMSolution.Core.NodeFactories;
+using Nortabex.BLACKCAMSolution.Common.Factories;
 using Nortabex.BLACKCAMSolution.License;
 using Nortabex.BLACKCAMSolution.Logging;
 using Nortabex.BLACKCAMSolution.Logging.Aspects;
@@ -84,6 +86,8 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<ProjectVersionConverter>().As<IProjectVersionConverter>();
             builder.RegisterType<LastSelectedNodeManager>().As<ILastSelectedNodeManager>();
             builder.RegisterType<LegacyDataCleanser>().As<ILegacyDataCleanser>();
+            builder.RegisterType<BasicObjectsMapper>().As<IBasicObjectsMapper>();
+            builder.RegisterType<DiagramXmlToDataMapper>().As<IDiagramXmlToDataMapper>();
             builder.RegisterType<NoProgramToolXmlToDataMapper>().As<INoProgramToolXmlToDataMapper>();
             builder.RegisterType<OutOfRoundXmlToDataMapper>().AsSelf();
             builder.RegisterType<ProfileXmlToDataMapper>().AsSelf();
@@ -93,6 +97,7 @@ namespace Nortabex.BLACKCAMSolution
                 c.Resolve<OutOfRoundXmlToDataMapper>(), c.Resolve<ProfileXmlToDataMapper>(), c.Resolve<INoProgramToolXmlToDataMapper>(),
                 c.Resolve<ProfileWheelXmlToDataMapper>(), c.Resolve<ThreadWheelXmlToDataMapper>(), c.Resolve<ILegacyDataCleanser>())).As<ILegacyXmlReader>();
             builder.RegisterType<PanelItemCollectionMapper>().As<IPanelItemCollectionMapper>();
+            builder.RegisterType<AnalysisNodeFactory>().As<IAnalysisNodeFactory>();
             builder.RegisterType<AnalysisNodeMapper>().As<IAnalysisNodeMapper>();
             builder.RegisterType<ObservableNodeMapper>().As<IObservableNodeMapper>();
             builder.RegisterType<ProjectSerializer>().As<IProjectSerializer>();
@@ -177,7 +182,8 @@ namespace Nortabex.BLACKCAMSolution
             var options = serializer.Load(Path.GetFullPath(args[0]));
             var tree = container.Resolve<IObservableTree>();
             var target = Path.GetFullPath(args[1]);
-            serializer.Save(Path.GetDirectoryName(target), new Project(Path.GetFileName(target), options,
+            serializer.Save(Path.GetDirectoryName(target), new Project(Path.GetFileName(target),
+                new ProjectOptions(options.ControlUnit, options.ScalingFactor, serializer.Version, options.LastSelectedNodePaths),
                 tree.DressersRoot.Children.ToList(), tree.WheelsRoot.Children.ToList(), tree.WorkpiecesRoot.Children.ToList()));
             return 0;
         }

@@ -53,7 +53,7 @@ namespace Nortabex.Persistence
         /// This string is a constant of this serializer and is not written into the archive by
         /// Save. The info entry holds only ProjectOptions.
         /// </summary>
-        public string Version => "3004";
+        public string Version => "3015";
 
         public string InfoFilename => "info.json";
 

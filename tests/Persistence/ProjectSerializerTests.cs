@@ -18,8 +18,6 @@ namespace Nortabex.Tests.Persistence
     [TestFixture]
     public class ProjectSerializerTests
     {
-        // The legacy XML reader and the analysis node mapper are left null: their DiagramXmlToDataMapper and
-        // IAnalysisNodeFactory are not built yet, and a JSON project whose designers the licence drops uses neither.
         [Test]
         public void SavedProjectLoadsBackWithoutTheDesignersTheLicenceRefuses()
         {
@@ -28,10 +26,7 @@ namespace Nortabex.Tests.Persistence
                 var tree = container.Resolve<IObservableTree>();
                 var codec = container.Resolve<ICodec>();
                 var zipper = container.Resolve<IFileZipper>();
-                var serializer = new ProjectSerializer(codec, zipper, container.Resolve<IObservableNodeMapper>(), null,
-                    container.Resolve<ITempDirectory>(), tree, null, container.Resolve<IProjectSettings>(),
-                    container.Resolve<IProjectVersionConverter>(), container.Resolve<IFeatureAccessControl>(),
-                    container.Resolve<INodeManager>(), container.Resolve<ObservableScalingFactor>(), container.Resolve<ILastSelectedNodeManager>());
+                var serializer = (ProjectSerializer)container.Resolve<IProjectSerializer>();
                 var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
                 Directory.CreateDirectory(folder);
                 var file = Path.Combine(folder, "Project.bcs");
@@ -47,6 +42,27 @@ namespace Nortabex.Tests.Persistence
 
                 Assert.That((options.ControlUnit, options.ScalingFactor), Is.EqualTo((1, 2.0)));
                 Assert.That(tree.WheelsRoot.Children, Is.Empty);
+            }
+        }
+
+        [Test]
+        public void TheConvertCommandSavesAnOldXmlProjectInTheCurrentFormat()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            var old = Path.Combine(folder, "old.kel");
+            var target = Path.Combine(folder, "new.bcs");
+            using (var container = Program.BuildContainer())
+                container.Resolve<IFileZipper>().Create(old, new List<ZipEntry> { new ZipEntry("EvdaRix.xml", "<Project Version=\"2000\" Inch=\"True\"><Machine><ControlUnit Type=\"1\"/></Machine>" +
+                    "<Tools><DefaultWheel Guid=\"7c7e2a52-5b55-4b8e-a1b4-0a0f3b3f6d22\" Label=\"W1\" Diameter=\"400\"/></Tools></Project>") });
+
+            Assert.That(Program.Main(new[] { "convert", old, target }), Is.EqualTo(0));
+            using (var container = Program.BuildContainer())
+            {
+                var serializer = container.Resolve<IProjectSerializer>();
+                var options = serializer.Load(target);
+
+                Assert.That((options.Version, options.ControlUnit, options.ScalingFactor), Is.EqualTo((serializer.Version, 2, 25.4)));
             }
         }
     }

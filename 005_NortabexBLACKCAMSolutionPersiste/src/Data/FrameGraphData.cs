@@ -1,6 +1,3 @@
-using Nortabex.BLACKCAMSolution.Common.Exceptions;
-using Nortabex.BLACKCAMSolution.Common.UndoRedo;
-using Nortabex.Geometry.Common.Graph;
 using System.Collections.Generic;
 
 namespace Nortabex.BLACKCAMSolution.Persistence.Common.Data

@@ -9,8 +9,7 @@ using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
-using Nortabex.Geometry.Core.Vectors;
-using Nortabex.Geometry.Core.Vectors.VectorMathExtensions;
+using Nortabex.BLACKCAMSolution.Persistence.Common;
 using Nortabex.Geometry.Common;
 using Nortabex.Visualization.Common;
 

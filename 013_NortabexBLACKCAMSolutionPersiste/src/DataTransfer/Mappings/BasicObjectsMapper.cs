@@ -5,12 +5,9 @@ using System.Xml.Linq;
 
 using GeomAdaptor;
 
-using Nortabex.Persistence.Extensions;
 
 using Nortabex.Annotations;
 
-using Nortabex.BLACKCAMSolution.Core.Classes;
-using Nortabex.BLACKCAMSolution.Core.Classes.Mappings;
 using Nortabex.BLACKCAMSolution.Persistence.Common;
 using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 
@@ -20,7 +17,6 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
-using Nortabex.Geometry.Core.Helpers;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Visualization;
 
@@ -211,7 +207,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
             // The first three values are the location and the next three the direction, matching
             // the order written by ToString(IPlane); fewer than six values throws.
             IPlane p = new Plane(new Point(c[0].ToDoubleForFileReading(), c[1].ToDoubleForFileReading(), c[2].ToDoubleForFileReading()),
-                new Point(c[3].ToDoubleForFileReading(), c[4].ToDoubleForFileReading(), c[5].ToDoubleForFileReading()));
+                new Vector(c[3].ToDoubleForFileReading(), c[4].ToDoubleForFileReading(), c[5].ToDoubleForFileReading()));
             return p;
         }
 
@@ -228,7 +224,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
             return shape1;
         }
 
-        public (IDisplayable displayable, IReadOnlyList<ICurve> curves) ToGraphCharacteristics(DisplayableGraphData displayableGraphData)
+        public (IDisplayable display, IReadOnlyList<ICurve> curves) ToGraphCharacteristics(DisplayableGraphData displayableGraphData)
         {
             var displayable = ToDisplayableShape(displayableGraphData.DisplayableShape);
             // Curves are rebuilt in stored order, so the list order matches the saved record.

@@ -57,7 +57,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
 
 				x => new TypeMapping<IDisplayableGraph, DisplayableGraphData>(x,
 					y => y is DimensionGraph,
-					y => DimensionGraphMapper.ToDisplayableGraphData((DimensionGraphUiModel) x)),	
+					y => DimensionGraphMapper.ToDimensionGraphData((IDimensionGraph) x)),	
 
 				x => new TypeMapping<IDisplayableGraph, DisplayableGraphData>(x,
 					y => y is ScalableCurveCollectionGraph,

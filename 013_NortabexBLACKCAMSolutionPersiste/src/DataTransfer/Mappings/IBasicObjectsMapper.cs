@@ -53,5 +53,5 @@ public interface IBasicObjectsMapper
 
     IPlane ToPlane(string s);
 
-    (IDisplayable displayable, IReadOnlyList<ICurve> supportCurves) ToGraphCharacteristics(DisplayableGraphData displayableGraphData);
+    (IDisplayable display, IReadOnlyList<ICurve> curves) ToGraphCharacteristics(DisplayableGraphData displayableGraphData);
 }

@@ -94,7 +94,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
 			// OfType drops any track curve the mapper does not return as TrackCurveData, and any
 			// NC curve it does not return as NumericalControlCurveData, without an error. This is
 			// the only program type that saves the Profile curves.
-			return new OutOfRoundWorkpieceProgramDataData(data.IsExternal, data.IsBehindCenter, data.RotationDirection == Direction.Ccw, data.FeedType, data.RotationsPerMinute, data.WheelDiameter,
+			return new OutOfRoundWorkpieceProgramDataData(data.IsExternal, data.IsBehindCenter, data.RotationDirection == Direction.CounterClockWise, data.FeedType, data.RotationsPerMinute, data.WheelDiameter,
 				data.ProgramName, data.NcCode, data.NcCodeComment, DisplayableGraphToDataMapper.ToDisplayableGraphData(data.AnimationGraphsOutOfRoundWorkpiece.Wheel2D), DisplayableGraphToDataMapper.ToDisplayableGraphData(data.AnimationGraphsOutOfRoundWorkpiece.Wheel3D), DisplayableGraphToDataMapper.ToDisplayableGraphData(data.AnimationGraphsOutOfRoundWorkpiece.Workpiece2D), DisplayableGraphToDataMapper.ToDisplayableGraphData(data.AnimationGraphsOutOfRoundWorkpiece.Workpiece3D), DisplayableGraphToDataMapper.ToDisplayableGraphData(data.AnimationGraphsOutOfRoundWorkpiece.WorkpieceSketch), DisplayableGraphToDataMapper.ToDisplayableGraphData(data.AnimationGraphsOutOfRoundWorkpiece.NcGraph), data.ProgramCurveData.Profile.Select(x => BasicObjectsMapper.ToCurveData(x)).ToList(), data.ProgramCurveData.TcpTrack.Select(x => BasicObjectsMapper.ToCurveData(x)).OfType<TrackCurveData>().ToList(), BasicObjectsMapper.ToSpatialDiagramPerspectiveData(data.SpatialDiagramPerspective), data.ProgramCurveData.NcTrack.Select(x => BasicObjectsMapper.ToCurveData(x)).OfType<NumericalControlCurveData>().ToList());
 		}
 
@@ -154,7 +154,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
 			// INumericalControlCurve, so a curve that maps to another type throws and is not
 			// skipped. The fourth ProgramCurveData argument is always null here, because no record
 			// stores it.
-			return new OutOfRoundWorkpieceProgramData(data.IsExternal, data.IsBehindCenter, data.IsRotationDirectionCcw? Direction.Ccw : Direction.Cw, data.FeedType, data.WheelDiameter, data.RotationsPerMinute, data.ProgramName, data.NcCode, data.NcCodeComment, new ProgramCurveData(data.Profile.Select(x => BasicObjectsMapper.ToCurve(x)).ToList(), data.Track.Select(x => (ITcpTrackCurve)BasicObjectsMapper.ToCurve(x)).ToList(), data.NcTrack.Select(x => (INumericalControlCurve)BasicObjectsMapper.ToCurve(x)).ToList(), null), BasicObjectsMapper.ToSpatialDiagramPerspective(data.SpatialDiagramPerspectiveData), animationGraphs);
+			return new OutOfRoundWorkpieceProgramData(data.IsExternal, data.IsBehindCenter, data.IsRotationDirectionCcw? Direction.CounterClockWise : Direction.ClockWise, data.FeedType, data.WheelDiameter, data.RotationsPerMinute, data.ProgramName, data.NcCode, data.NcCodeComment, new ProgramCurveData(data.Profile.Select(x => BasicObjectsMapper.ToCurve(x)).ToList(), data.Track.Select(x => (ITcpTrackCurve)BasicObjectsMapper.ToCurve(x)).ToList(), data.NcTrack.Select(x => (INumericalControlCurve)BasicObjectsMapper.ToCurve(x)).ToList(), null), BasicObjectsMapper.ToSpatialDiagramPerspective(data.SpatialDiagramPerspectiveData), animationGraphs);
 		}
 
 		private ProgramData CreateProfileWorkpieceProgramData(ProfileWorkpieceProgramDataData data)
