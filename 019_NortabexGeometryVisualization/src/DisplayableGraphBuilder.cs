@@ -156,6 +156,18 @@ namespace Nortabex.Geometry.Visualization
             return this;
         }
 
+        public DisplayableGraphBuilder SetSelectionMode(SelectionMode selectionMode)
+        {
+            SelectionMode = selectionMode;
+            return this;
+        }
+
+        public DisplayableGraphBuilder SetPriority(DisplayPriority displayPriority)
+        {
+            DisplayPriority = displayPriority;
+            return this;
+        }
+
         private IDisplayableGraph CreateGraph<T>(IDisplayable displayable, IReadOnlyList<ICurve> curves)
         {
             // Dimension graph types need their own constructors and cannot go through the generic

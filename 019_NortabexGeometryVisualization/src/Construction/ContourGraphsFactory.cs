@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Visualization.DisplayableGraphs;
 using Nortabex.Visualization.Common;
@@ -10,6 +11,13 @@ namespace Nortabex.Geometry.Visualization.Construction
 {
     public partial class ContourGraphsFactory : IContourGraphsFactory
     {
+        public IContourGraph CreateContour(ICurve curve, SelectionMode selectionMode = SelectionMode.Curve, bool isDeletable = true, bool isCapturing = true)
+        {
+            var displayable = new DisplayableShape(DisplayPriority.Contour, curve, selectionMode: selectionMode, isDeletable: isDeletable, isCapturing: isCapturing);
+
+            return new ContourGraph(displayable, PropertyCurveFactory.CreateContourCurve(curve));
+        }
+
         /// <summary>
         /// One contour graph per curve, all sharing the same selection, delete and capture options.
         /// </summary>

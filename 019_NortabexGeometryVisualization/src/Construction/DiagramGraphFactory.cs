@@ -161,7 +161,7 @@ namespace Nortabex.Geometry.Visualization.Construction
             // its diameter along Y, with the sign taken from the dressing direction. This shift
             // happens before the rotation, so changing the order moves the wheel elsewhere.
             var translation = new Vector((wheelContainer.IsLeftEdge ? -1 : 1) * wheelContainer.GrindingWheel.Width / 2,
-                (wheelContainer.DressingDirection == DressingDirection.Clockwise ? 1 : -1) *
+                (wheelContainer.DressingDirection == DressingDirection.Upwards ? 1 : -1) *
                 wheelContainer.GrindingWheel.Diameter / 2, 0);
             var translatedWheel = originalWheel.Translate(translation);
 

@@ -69,7 +69,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
             // Error outlines are drawn on top but cannot be selected, captured or recorded, so
             // they never become part of the edited model.
-            return builder.Unselectable().NotCapturing().NotRecordable().SetPriority(DisplayPriority.High).Create<ErrorGraph>(curves);
+            return builder.SetPriority(DisplayPriority.High).Create<ErrorGraph>(curves);
         }
 
         public INcGraph CreateCncProgram(double zOffset, IEnumerable<INumericalControlCurve> ncCurves, bool isDeletable = false)
@@ -108,7 +108,7 @@ namespace Nortabex.Geometry.Visualization.Construction
             // in the dressing direction; for example, width 20 and diameter 400 on the left edge
             // dressing up gives (-10, 200, 0).
             var translationVector = new Vector((wheelContainer.IsLeftEdge ? -1 : 1) * wheelContainer.GrindingWheel.Width / 2,
-                (wheelContainer.DressingDirection == DressingDirection.Up ? 1 : -1) *
+                (wheelContainer.DressingDirection == DressingDirection.Upwards ? 1 : -1) *
                 wheelContainer.GrindingWheel.Diameter / 2, 0);
             var translatedWheel = wheel3D.Translate(translationVector);
             var transformationAxis = new Axis(new Point(0, 0, 0), new Vector(0, 1, 0));
@@ -238,11 +238,11 @@ namespace Nortabex.Geometry.Visualization.Construction
         /// <returns>Dimension Graph</returns>
         public IDimensionGraph CreateDimensionGraph(int orientation, IPoint position, IDimension dimension)
         {
-            var scalableCurve = ScalableCurveCollectionFactory.Create(orientation, position, dimension);
+            var scalableCurve = ScalableCurveCollectionFactory.Create(dimension.Scale, orientation, position, dimension);
 
             // Dimensions draw at low priority and do not capture, so they never take snap input
             // from the geometry they annotate.
-            var displayable = new DisplayableShape(DisplayPriority.Low, scalableCurve.ToList(), selectionMode: SelectionMode.OnlyOne, capturing: false);
+            var displayable = new DisplayableShape(DisplayPriority.Low, scalableCurve.ToList(), selectionMode: SelectionMode.OnlyOne, isCapturing: false);
             // The temporary graph is built from only the selectable part of the scalable curves,
             // not from the full set being displayed.
             var tempDisplayable = TempGraphsFactory.CreateTempDimensionGraph(scalableCurve.Selectable);
@@ -257,7 +257,17 @@ namespace Nortabex.Geometry.Visualization.Construction
 
             var scalableCurve = ScalableCurveCollectionFactory.Create(decimalPlaces, dimension);
 
-            var displayable = new DisplayableShape(DisplayPriority.Low, scalableCurve.ToList(), selectionMode: SelectionMode.OnlyOne, capturing: false);
+            var displayable = new DisplayableShape(DisplayPriority.Low, scalableCurve.ToList(), selectionMode: SelectionMode.OnlyOne, isCapturing: false);
+            var tempDisplayable = TempGraphsFactory.CreateTempDimensionGraph(scalableCurve.Selectable);
+
+            return new DimensionGraph(displayable, scalableCurve, tempDisplayable);
+        }
+
+        public IDimensionGraph CreateDimensionGraph(double oldScale, double newScale, IDimension dimension)
+        {
+            var scalableCurve = (IDimension)ScalableCurveCollectionFactory.Create(oldScale, newScale, dimension);
+
+            var displayable = new DisplayableShape(DisplayPriority.Low, scalableCurve.ToList(), selectionMode: SelectionMode.OnlyOne, isCapturing: false);
             var tempDisplayable = TempGraphsFactory.CreateTempDimensionGraph(scalableCurve.Selectable);
 
             return new DimensionGraph(displayable, scalableCurve, tempDisplayable);
@@ -270,7 +280,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
         public ITempHelpGraph CreateUnsupportedContour(IReadOnlyList<ICurve> curves, SelectionMode selectionMode = SelectionMode.OnlyOne, bool isCapturing = false)
         {
-            return new TempHelpGraph(new DisplayableShape(DisplayPriority.High, curves, selectionMode: selectionMode, capturing: isCapturing), curves);
+            return new TempHelpGraph(new DisplayableShape(DisplayPriority.High, curves, selectionMode: selectionMode, isCapturing: isCapturing), curves);
         }
 
         #endregion //IDiagramGraphsFactory Members
@@ -281,7 +291,7 @@ namespace Nortabex.Geometry.Visualization.Construction
         {
             // Contour labels draw at low priority with free selection and no capture; the curves
             // are rebuilt again separately for the graph itself.
-            return new DisplayableShape(DisplayPriority.Low, contourLabel.Select(x => CurveFactory.CreateCurve(x)), selectionMode: SelectionMode.Free, capturing: false);
+            return new DisplayableShape(DisplayPriority.Low, contourLabel.Select(x => CurveFactory.CreateCurve(x)), selectionMode: SelectionMode.Free, isCapturing: false);
         }
 
         private NcGraph CreateNcGraph(IReadOnlyList<INumericalControlCurve> curves, bool isDeletable)

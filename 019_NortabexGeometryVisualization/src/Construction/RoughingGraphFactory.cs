@@ -39,7 +39,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
             // For inside dressing the axis is turned by pi about Z, which reverses its direction
             // in the XY plane.
-            if (items.DressingPosition.CurrentValue == DressingPosition.Inside)
+            if (items.DressingPosition.CurrentValue == DressingPosition.Rear)
             {
                 axis = axis.Rotate(new SimpleAxis(new Vector(0, 0, 1)), Math.PI);
             }
@@ -73,7 +73,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
             var axis = GrindingWheelFactory.CreateWheel(items).RotationAxis;
 
-            if (items.DressingPosition.CurrentValue == DressingPosition.Inside)
+            if (items.DressingPosition.CurrentValue == DressingPosition.Rear)
             {
                 axis = axis.Rotate(new SimpleAxis(new Vector(0, 0, 1)), Math.PI);
             }

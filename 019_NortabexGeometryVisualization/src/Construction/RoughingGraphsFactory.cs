@@ -47,7 +47,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
             // With lower dressing position the wheel axis is turned half a turn about Z so the
             // sweep uses the flipped axis.
-            if (items.DressingPosition.CurrentValue == DressingPosition.LOWER)
+            if (items.DressingPosition.CurrentValue == DressingPosition.Rear)
             {
                 wheelAxis = wheelAxis.Rotate(new SimpleAxis(new Vector(0, 0, 1)), System.Math.PI);
             }
@@ -85,7 +85,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
             var wheelAxis = GrindingWheelFactory.CreateWheel(items).RotationAxis;
 
-            if (items.DressingPosition.CurrentValue == DressingPosition.LOWER)
+            if (items.DressingPosition.CurrentValue == DressingPosition.Rear)
             {
                 wheelAxis = wheelAxis.Rotate(new SimpleAxis(new Vector(0, 0, 1)), System.Math.PI);
             }

@@ -1,3 +1,5 @@
+using Nortabex.BLACKCAMSolution.Common.PanelItems;
+
 namespace Nortabex.EvdaRix.Common.PanelItems
 {
     /// <summary>
