@@ -13,6 +13,7 @@
 #include <OpenGl_GraphicDriver.hxx>
 #include <Prs3d_Drawer.hxx>
 #include <Quantity_Color.hxx>
+#include <SelectMgr_Selection.hxx>
 #include <TopoDS_Shape.hxx>
 #include <V3d_View.hxx>
 #include <V3d_Viewer.hxx>
@@ -110,3 +111,11 @@ API void* CSharp_new_Graphic3d_MaterialAspect__SWIG_1(int a) { TRYR(New<Graphic3
 API void CSharp_delete_Graphic3d_MaterialAspect(void* a) { TRY(Del<Graphic3d_MaterialAspect>(a)) }
 API void* CSharp_new_Quantity_Color__SWIG_1(double a, double b, double c, int d) { TRYR(New<Quantity_Color>(a, b, c, (Quantity_TypeOfColor)d)) }
 API void CSharp_delete_Quantity_Color(void* a) { TRY(Del<Quantity_Color>(a)) }
+// A selection's sensitive entities and their owners, read by 011's DiagramContext (AddSelect, IsHighlighted).
+typedef NCollection_Vector<Handle(SelectMgr_SensitiveEntity)> SensitiveEntities;
+API void* CSharp_SelectMgr_Selection_Entities(void* a) { TRYR((void*)&S<SelectMgr_Selection>(a)->Entities()) }
+API void* CSharp_NCollection_Vector_SelectMgr_SensitiveEntity_SWIGUpcast(void* a) { return Up<SensitiveEntities, NCollection_BaseVector>(a); }
+API bool CSharp_NCollection_Vector_SelectMgr_SensitiveEntity_IsEmpty(void* a) { TRYR(S<SensitiveEntities>(a)->IsEmpty()) }
+API void* CSharp_NCollection_Vector_SelectMgr_SensitiveEntity_First(void* a) { TRYR(R(S<SensitiveEntities>(a)->First())) }
+API void* CSharp_SelectMgr_SensitiveEntity_BaseSensitive(void* a) { TRYR(R(S<SelectMgr_SensitiveEntity>(a)->BaseSensitive())) }
+API void* CSharp_Select3D_SensitiveEntity_OwnerId(void* a) { TRYR(R(S<Select3D_SensitiveEntity>(a)->OwnerId())) }

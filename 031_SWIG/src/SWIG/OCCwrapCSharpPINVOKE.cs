@@ -9236,6 +9236,7 @@ class OCCwrapCSharpPINVOKE {
 [DllImport(L,EntryPoint="CSharp_SelectMgr_Selection_Mode")]public static extern int SelectMgr_Selection_Mode(H a);
 [DllImport(L,EntryPoint="CSharp_SelectMgr_Selection_More")][return:MarshalAs(B)]public static extern bool SelectMgr_Selection_More(H a);
 [DllImport(L,EntryPoint="CSharp_SelectMgr_Selection_Next")]public static extern void SelectMgr_Selection_Next(H a);
+[DllImport(L,EntryPoint="CSharp_SelectMgr_Selection_Entities")]public static extern IntPtr SelectMgr_Selection_Entities(H a);
 [DllImport(L,EntryPoint="CSharp_SelectMgr_Selection_Sensitive")]public static extern IntPtr SelectMgr_Selection_Sensitive(H a);
 [DllImport(L,EntryPoint="CSharp_SelectMgr_Selection_Sensitivity")]public static extern int SelectMgr_Selection_Sensitivity(H a);
 [DllImport(L,EntryPoint="CSharp_SelectMgr_Selection_SetSelectionState")]public static extern void SelectMgr_Selection_SetSelectionState(H a,int b);

@@ -80,6 +80,12 @@ namespace SelectMgr {
         /// The wrapper is created with ownership false, so disposing it frees nothing. It points at
         /// native memory it does not manage.
         /// </summary>
+        public NCollection.NCollection_Vector_SelectMgr_SensitiveEntity Entities() {
+            NCollection.NCollection_Vector_SelectMgr_SensitiveEntity ret = new NCollection.NCollection_Vector_SelectMgr_SensitiveEntity(SWIG.OCCwrapCSharpPINVOKE.SelectMgr_Selection_Entities(swigCPtr), false);
+            if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+            return ret;
+        }
+
         public SWIG.SWIGTYPE_p_Handle_SelectMgr_SensitiveEntity Sensitive() {
             SWIG.SWIGTYPE_p_Handle_SelectMgr_SensitiveEntity ret = new SWIG.SWIGTYPE_p_Handle_SelectMgr_SensitiveEntity(SWIG.OCCwrapCSharpPINVOKE.SelectMgr_Selection_Sensitive(swigCPtr), false);
             return ret;
