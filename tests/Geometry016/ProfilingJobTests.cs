@@ -21,7 +21,6 @@ namespace Nortabex.Tests.Geometry016
             new ProfilingTool(new List<ICurve> { new Arc(new Point(x, 0, 0), 1, 0, Math.PI), new Arc(new Point(x, 0, 0), 1, Math.PI, 2 * Math.PI) }, new List<ICurve>(), new Point(x, 0, 0), workpieceIsOnLeftSide, 1);
 
         [Test]
-        [Ignore("Open fault (issue 8): since SortCurves has its gap tolerance, the tool collision offset is built and the round dresser collides with the profile.")]
         public void TcpTrackOfRoundDresserRunsAtItsRadius()
         {
             var profile = Profile(0, 0, 10, 0, 20, 5);
@@ -32,7 +31,6 @@ namespace Nortabex.Tests.Geometry016
         }
 
         [Test]
-        [Ignore("Open fault (issue 8): since SortCurves has its gap tolerance, the tool collision offset is built and the round dresser collides with the profile.")]
         public void DoubleDresserProfileIsSharedBetweenBothDressers()
         {
             var profile = Profile(0, 0, 5, -5, 10, -5, 15, 0);

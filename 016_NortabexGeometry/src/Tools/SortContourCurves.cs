@@ -94,7 +94,7 @@ namespace Nortabex.Geometry.Tools
             {
                 // Each curve adds two data sets, one for its start and one for its end. So the
                 // loop runs until only one curve's pair is left.
-                var curveDataSets = new SortedCurveDataSets(_curves).SortedSets;
+                var curveDataSets = new SortedCurveDataSets(_curves.Cast<ICurve>().ToList()).SortedSets;
                 var sortedSeries = new List<IContourCurve>();
                 int currentIndex = 0;
 
@@ -119,11 +119,11 @@ namespace Nortabex.Geometry.Tools
                     if (!startPointIsStart)
                     {
                         //Reverse curve
-                        var curve = curveDataSets[currentIndex].Curve;
+                        var curve = (IContourCurve)curveDataSets[currentIndex].Curve;
                         curveDataSets[currentIndex] = new CurveDataSet(PropertyCurveFactory.CreateContourCurve(curve.Feed, curve.BAngle, curve.Reverse()), curveDataSets[currentIndex].IndexInList, curveDataSets[currentIndex].IsStart);
                     }
 
-                    sortedSeries.Add(curveDataSets[currentIndex].Curve);
+                    sortedSeries.Add((IContourCurve)curveDataSets[currentIndex].Curve);
 
                     // If the neighbour is not within tolerance, the current series is closed and a
                     // new one starts. The break is turned into gap points later, in
@@ -149,7 +149,7 @@ namespace Nortabex.Geometry.Tools
                     {
                         //Add last curve to profile
                         IPoint lastEndPoint = sortedSeries.Count > 0 ? sortedSeries[sortedSeries.Count - 1].EndPoint : connecetedSeries[connecetedSeries.Count - 1][connecetedSeries[connecetedSeries.Count - 1].Count - 1].EndPoint;
-                        sortedSeries = AddLastCurveToConnectedSeries(sortedSeries, curveDataSets[0].Curve, lastEndPoint);
+                        sortedSeries = AddLastCurveToConnectedSeries(sortedSeries, (IContourCurve)curveDataSets[0].Curve, lastEndPoint);
                         break;
                     }
                 }
@@ -406,10 +406,7 @@ namespace Nortabex.Geometry.Tools
         {
             if (profile.Count > 0)
             {
-                // The reference point lies at the origin, at the height of the profile, and is
-                // used for the orientation check.
-                var dummy = new Point(0, 0, profile[0].StartPoint.Z);
-                profile = GeometryTools.SetDirection(new Classes.PropertyCurves.ContourCurveCollection.SortedContourCurveCollection(profile), dummy, Direction.CounterClockWise).Curves;
+                profile = profile.SetDirection(Direction.CounterClockWise);
             }
 
             return profile;

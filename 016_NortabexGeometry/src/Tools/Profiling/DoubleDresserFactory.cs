@@ -68,8 +68,8 @@ namespace Nortabex.Geometry.Tools.Profiling
                 : !direction;
 
             var layout = direction
-                ? DresserLayoutPosition.After
-                : DresserLayoutPosition.Before;
+                ? DresserLayoutPosition.B
+                : DresserLayoutPosition.A;
 
             return new DoubleDresser(
                 panelItemCollection.OffsetZ.CurrentValue,

@@ -41,7 +41,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             // from them.
             CuttingGeometry = cuttingGeometry.SplitArcsGreaterEqualPi();
             // The collision side is the opposite of the workpiece side, hence the negation.
-            CollisionGeometries = cuttingGeometry.Any() ? ProfilingHelper.CreateToolCollisionElements(CuttingGeometry, !workpieceIsOnLeftSide) : new List<ICurve>();
+            CollisionGeometries = cuttingGeometry.Any() ? ToolCollisionElementsFactory.CreateToolCollisionElements(CuttingGeometry, !workpieceIsOnLeftSide) : new List<ICurve>();
             _toolCurves2D = new List<ICurve2D>();
             // Cutting curves come first, then collision curves, and TranslateToolToLocation
             // returns them in that order.

@@ -308,7 +308,7 @@ namespace Nortabex.Geometry.Tools.Profiling
         {
             // A dresser working from above counts as the lower dresser. This flag is passed to the
             // tool as well as steering the reversal.
-            var lowerDresser = dressingDirection == DressingDirection.Above;
+            var lowerDresser = dressingDirection == DressingDirection.Upwards;
 
             var contactFrameList = frameBuilder.GetContactFrameCurvesForParallelDressing();
             var cuttingFrameList = frameBuilder.GetCuttingFrameCurves();
@@ -337,7 +337,7 @@ namespace Nortabex.Geometry.Tools.Profiling
         private IProfilingTool CreateRoughingSingleDresser(double radius, IDresserFrameBuilder frameBuilder, bool isWheelLeftEdge, double angle, DressingDirection dressingDirection)
         {
             // Dressing from above means the lower dresser, as in the contour-parallel variant.
-            var lowerDresser = dressingDirection == DressingDirection.Above;
+            var lowerDresser = dressingDirection == DressingDirection.Upwards;
 
             // create contact and cutting frame
             var contactFrameList = frameBuilder.GetContactFrameCurvesForRoughing();

@@ -61,7 +61,7 @@ namespace Nortabex.Geometry.Tools.Thread
 			WheelItems = wheelItems;
 			ThreadProperties = new ThreadProperties(AnalysisItems.Pitch.CurrentValue,
 													AnalysisItems.ReferenceDiameter.CurrentValue,
-													WheelItems.ExternalInternal.CurrentValue == ExternalInternal.External,
+													WheelItems.ExternalInternal.CurrentValue == ExternalInternal.external,
 													WheelItems.DressingPosition.CurrentValue);
 
 			// Sections are cut from the sorted curves, so the profile order is decided here and
