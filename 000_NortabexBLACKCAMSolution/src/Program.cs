@@ -27,6 +27,11 @@ using Nortabex.ProgramGeneration.Tools;
 using Nortabex.ProgramGeneration.ProfileWheel;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.Interfaces;
+using Nortabex.Geometry.Tools.Converting;
+using Nortabex.Geometry.Tools.Roughing;
+using Nortabex.Geometry.Tools.Roughing.ABorder;
+using Nortabex.Geometry.Tools.Roughing.CollisionPrevention;
+using Nortabex.ProgramGeneration.Roughing;
 using Nortabex.PostProcessor.Classes;
 using Nortabex.PostProcessor.Classes.Converter;
 using Nortabex.PostProcessor.Classes.Iso.SpecialProgramValue;
@@ -106,6 +111,15 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<OptimizedDoubleDresserProfileFactory>().As<IOptimizedDoubleDresserProfileFactory>();
             builder.RegisterType<SeparatedDoubleDresserProfilingDataFactory>().As<ISeparatedDoubleDresserProfilingDataFactory>();
             builder.RegisterType<DoubleDresserTrackReplacementsFactory>().As<IDoubleDresserTrackReplacementsFactory>();
+            builder.RegisterType<ConverterSplineToArcsAndLines>().As<IConverterSplines>();
+            builder.RegisterType<RoughingCurvesFactory>().As<IRoughingCurvesFactory>();
+            builder.RegisterType<ProfileWheelRoughingBuilderFactory>().As<IProfileWheelRoughingBuilderFactory>();
+            builder.RegisterType<CheckForCollisionStrategy>().As<ICheckForCollisionStrategy>();
+            builder.RegisterType<ClosedBorderCreator>().As<IClosedBorderCreator>();
+            builder.RegisterType<ClosedBorderCreatorHelper>().As<IClosedBorderCreatorHelper>();
+            builder.RegisterType<RoughingFactory>().AsSelf();
+            builder.RegisterType<RoughingCollisionEliminationFactory>().AsSelf();
+            builder.RegisterType<ABorderDataFactory>().AsSelf();
             return builder.Build();
         }
 

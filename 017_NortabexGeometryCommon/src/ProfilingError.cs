@@ -8,6 +8,8 @@ namespace Nortabex.Geometry.Common
         NoError = 0,
         NoContactAtStartPoint,
         NoContactAtEndPoint,
-        UnknowError
+        UnknowError,
+        NotAllCurvesCouldBeCorrectedDuringProfiling,
+        IntersectionPointsAreMissingBecauseOfLineAndCurveParallelCurve
     }
 }

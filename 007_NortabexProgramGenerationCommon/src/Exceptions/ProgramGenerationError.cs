@@ -241,6 +241,10 @@ namespace Nortabex.ProgramGeneration.Common.Exceptions
         /// </summary>
         NotTangentialWithIgnore,
 
-        NoPerpendicularIntersection
+        NoPerpendicularIntersection,
+
+        BorderPartCouldNotBeCorrected,
+
+        MissingIntersectionPointsBecauseOfLineAndCurve
 	}
 }

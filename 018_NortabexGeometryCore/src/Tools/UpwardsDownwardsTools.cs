@@ -59,7 +59,7 @@ namespace Nortabex.Geometry.Core.Tools
             return new InputCurves(inputCurves.Curves.Select(x => (IContourCurve)x.Mirror(xAxis)).ToList());
         }
 
-        public static IRoughingCurves MirrorRoughingCurves(IRoughingCurves roughingCurves)
+        public static IRoughingCurves MirrorRoughingCurves(this IRoughingCurves roughingCurves)
         {
             var xAxis = new SimpleAxis(new Vector(1, 0, 0));
 

@@ -52,11 +52,11 @@ namespace Nortabex.ProgramGeneration.Roughing
         /// </summary>
         private static bool CollisionRestriction(INumericalControlCurve x)
         {
-            return !x.NcType.HasFlag(NcCurveType.MillTowardsRight) &&
-                   !x.NcType.HasFlag(NcCurveType.MillTowardsLeft) && 
-                   !x.NcType.HasFlag(NcCurveType.T0017_TcpOnToProfile) &&
-                   !x.NcType.HasFlag(NcCurveType.T0022_TcpChangingLead) &
-                   !x.NcType.HasFlag(NcCurveType.T0038_Dummy2);
+            return !x.NcType.HasFlag(NcCurveType.Profile) &&
+                   !x.NcType.HasFlag(NcCurveType.Profile) && 
+                   !x.NcType.HasFlag(NcCurveType.DiveIn) &&
+                   !x.NcType.HasFlag(NcCurveType.SlaveTool) &
+                   !x.NcType.HasFlag(NcCurveType.Profile);
         }
 
 

@@ -30,8 +30,8 @@ namespace Nortabex.ProgramGeneration.Roughing
 
 		public List<ICurve> CreateBorder(IRoughingCurves roughingCurves, IProfilingTool profilingTool)
 		{
-            List<ICurve> initialProfile = roughingCurves.InitialProfile.ToList();
-            List<ICurve> targetProfile = roughingCurves.TargetProfile.ToList();
+            List<ICurve> initialProfile = roughingCurves.InitialProfile.ToList<ICurve>();
+            List<ICurve> targetProfile = roughingCurves.TargetProfile.ToList<ICurve>();
 
             (initialProfile, targetProfile) = ComplementInitialProfile(initialProfile, targetProfile);
 
@@ -72,9 +72,9 @@ namespace Nortabex.ProgramGeneration.Roughing
                 // A start corner is inserted only when the right-hand normal of the first tangent
                 // falls in quadrant I, II or VIII. It spans from 1.5π to that normal's angle at
                 // the start point, so the offset has an arc to sweep around.
-                if (quadrantAndAngle.Quadrant == Quadrant.I
-                    || quadrantAndAngle.Quadrant == Quadrant.II
-                    || quadrantAndAngle.Quadrant == Quadrant.VIII)
+                if (quadrantAndAngle.Quadrant == Quadrant.XPositive
+                    || quadrantAndAngle.Quadrant == Quadrant.FirstQuadrant
+                    || quadrantAndAngle.Quadrant == Quadrant.FourthQuadrant)
                 {
                     // The corner carries -1 and NaN in place of the values a real contour curve
                     // would hold.
@@ -92,9 +92,9 @@ namespace Nortabex.ProgramGeneration.Roughing
 
                 // This mirrors the start case for quadrants IV, V and VI. The corner runs from the
                 // end normal's angle to 1.5π at the end point.
-                if (quadrantAndAngle.Quadrant == Quadrant.IV
-                    || quadrantAndAngle.Quadrant == Quadrant.V
-                    || quadrantAndAngle.Quadrant == Quadrant.VI)
+                if (quadrantAndAngle.Quadrant == Quadrant.SecondQuadrant
+                    || quadrantAndAngle.Quadrant == Quadrant.XNegative
+                    || quadrantAndAngle.Quadrant == Quadrant.ThirdQuadrant)
                 {
                     ContourCorner corner = new ContourCorner(-1, double.NaN, new Corner(new Axis(lastCurve.EndPoint), quadrantAndAngle.Angle, Math.PI*1.5));
                     curves.Add(corner);
@@ -108,7 +108,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             // Only IContourCurve items are offset, and any other curve type is dropped. The target
             // profile keeps its start and end corners.
             return RoughingHelper.CreateParallelContour(targetProfile.OfType<IContourCurve>().ToList(), tool, new ProfilingWithToolOnRightSideOfProfile(new StartEndVerifierWithoutCheck(), new RemoveNothing()))
-                .Select((IContourCurve x) => PropertyCurveFactory.CreateTaggedCurve(Tag.TargetCurve, x))
+                .Select((IContourCurve x) => PropertyCurveFactory.CreateTaggedCurve(Tag.TargetProfile, x))
                 .ToList<ICurve>();
         }
 
@@ -118,7 +118,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             // The raw-stock offset uses the modified tool and strips the padding corners again
             // through RemoveStartEndCorner.
             return RoughingHelper.CreateParallelContour(initialProfile.OfType<IContourCurve>().ToList(), modifiedProfilingTool, new ProfilingWithToolOnRightSideOfProfile(new StartEndVerifierWithoutCheck(), new RemoveStartEndCorner()))
-                .Select((IContourCurve x) => PropertyCurveFactory.CreateTaggedCurve(Tag.InitialCurve, x))
+                .Select((IContourCurve x) => PropertyCurveFactory.CreateTaggedCurve(Tag.InitialProfile, x))
                 .ToList<ICurve>();
         }
 

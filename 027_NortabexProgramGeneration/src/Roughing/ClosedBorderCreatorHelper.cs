@@ -42,12 +42,12 @@ namespace Nortabex.ProgramGeneration.Roughing
                 // whichever side is being connected.
                 ThrowExceptionIfConnectionIsNotPossible(quadrantStart.Quadrant);
 
-                if (quadrantStart.Quadrant == Quadrant.Q1)
+                if (quadrantStart.Quadrant == Quadrant.FirstQuadrant)
                 {
                     var line = new Line(reversedInitial.Last().EndPoint, targetProfile.First().StartPoint);
                     // The connection line is appended so the outline runs on into the start of the
                     // profile.
-                    reversedInitial.Add(PropertyCurveFactory.CreateTaggedCurve(Tag.ConnectionCurve, line));
+                    reversedInitial.Add(PropertyCurveFactory.CreateTaggedCurve(Tag.NoTag, line));
                     return;
                 }
 
@@ -78,10 +78,10 @@ namespace Nortabex.ProgramGeneration.Roughing
 
                 // Q4 on this side gets a direct connection line, inserted at the front so it runs
                 // from the profile end into the outline start.
-                if (quadrantEnd.Quadrant == Quadrant.Q4)
+                if (quadrantEnd.Quadrant == Quadrant.SecondQuadrant)
                 {
                     var line = new Line(targetProfile.Last().EndPoint, reversedInitial.First().StartPoint);
-                    reversedInitial.Insert(0, PropertyCurveFactory.CreateTaggedCurve(Tag.ConnectionCurve, line));
+                    reversedInitial.Insert(0, PropertyCurveFactory.CreateTaggedCurve(Tag.NoTag, line));
                     return;
                 }
                 (reversedInitial, targetProfile) = CorrectWithHorizontalLineToRight(reversedInitial, targetProfile);
@@ -115,7 +115,7 @@ namespace Nortabex.ProgramGeneration.Roughing
                 if (!curves.Last().EndPoint.IsEqual(targetProfile.First().StartPoint))
                 {
                     var connectionLine = new Line(curves.Last().EndPoint, targetProfile.First().StartPoint);
-                    curves.Add(PropertyCurveFactory.CreateTaggedCurve(Tag.ConnectionCurve, connectionLine));
+                    curves.Add(PropertyCurveFactory.CreateTaggedCurve(Tag.NoTag, connectionLine));
                 }
                 return (curves, targetProfile);
             }
@@ -145,7 +145,7 @@ namespace Nortabex.ProgramGeneration.Roughing
                 if (!targetProfile.Last().EndPoint.IsEqual(curves.First().StartPoint))
                 {
                     var connectionLine = new Line(targetProfile.Last().EndPoint, curves.First().StartPoint);
-                    curves.Insert(0, PropertyCurveFactory.CreateTaggedCurve(Tag.ConnectionCurve, connectionLine));
+                    curves.Insert(0, PropertyCurveFactory.CreateTaggedCurve(Tag.NoTag, connectionLine));
                 }
                 return (curves, targetProfile);
             }
@@ -173,7 +173,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         private void ThrowExceptionIfConnectionIsNotPossible(
             Quadrant quadrant)
         {
-            if (quadrant < Quadrant.Q1 || quadrant > Quadrant.Q4)
+            if (quadrant < Quadrant.FirstQuadrant || quadrant > Quadrant.SecondQuadrant)
             {
                 throw new ProgramGenerationException(ProgramGenerationError.CannotRough);
             }

@@ -10,6 +10,7 @@ using Nortabex.Geometry.Tools.Offset;
 using Nortabex.Geometry.Tools.Rounding;
 using Nortabex.Geometry.Tools.Roughing;
 using Nortabex.ProgramGeneration.Common.Exceptions;
+using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
 
 namespace Nortabex.ProgramGeneration.Roughing
@@ -100,7 +101,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         private static List<IContourCurve> CutOffNotRaw(List<IContourCurve> targetCurves,
             EndAllowanceData endAllowanceData)
         {
-            var edgeSide = endAllowanceData.GrindingWheelContainer.IsLeftEdge ? EdgeSide.Left : EdgeSide.Right;
+            var edgeSide = endAllowanceData.GrindingWheelContainer.IsLeftEdge ? Edge.EdgeSide.Left : Edge.EdgeSide.Right;
             // Skipped when the chosen edge has no bevel or when the initial profile is not a
             // standard one.
             if (endAllowanceData.GrindingWheelContainer.GrindingWheel.GetEdge(edgeSide).Bevel == 0.0 ||
@@ -147,7 +148,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 
             roundedTargeCurves.Round();
 
-            if (roundedTargeCurves.Error != RoundingError.None)
+            if (roundedTargeCurves.Error != RoundingError.NoError)
             {
                 throw new TargetCurvesGenerationException(ProgramGenerationError.CreatingOffsetContourForEndAllowanceFailed);
             }

@@ -106,14 +106,14 @@ namespace Nortabex.ProgramGeneration.Roughing
 
 		private static bool IsEndChanged(SecondaryDresserCurves roughingCurves)
 		{
-			return roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.End) ||
-			       roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.EndCurveAdapted);
+			return roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.ModifiedEndDefault) ||
+			       roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.ModifiedEndIntersectionWithInitialProfile);
 		}
 
 		private static bool IsStartChanged(SecondaryDresserCurves roughingCurves)
 		{
-			return roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.Start) ||
-			       roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.StartCurveAdapted);
+			return roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.ModifiedStartDefault) ||
+			       roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.ModifiedStartIntersectionWithInitialProfile);
 		}
 
 		private static List<IContourCurve> GetEnvelopeTrimmed(UnprocessablePart unprocessablePart, 

@@ -101,7 +101,7 @@ namespace Nortabex.ProgramGeneration.Roughing
                 // if they are on the same x position we already have a startPoint
                 if (System.Math.Abs(potentialStartPoint.X - firstRoughingPoint.X) > 1e-8)
                 {
-                    ILine liftOffCurve = new Line(potentialStartPoint, new Point(firstRoughingPoint.X, potentialStartPoint.Y, 0));
+                    Line liftOffCurve = new Line(potentialStartPoint, new Point(firstRoughingPoint.X, potentialStartPoint.Y, 0));
                     curves.Insert(0, GetSafetyCurve(liftOffCurve));
                 }
             }
@@ -141,7 +141,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             if (System.Math.Abs(lastPurgePoint.X - potentialStartPoint.X) > 1e-8)
             {
                 // Starts at the retreat's end point, so the two end moves join without a gap.
-                ILine safetyPositionTravel = new Line(new Point(lastPurgePoint.X, potentialStartPoint.Y, 0), potentialStartPoint);
+                Line safetyPositionTravel = new Line(new Point(lastPurgePoint.X, potentialStartPoint.Y, 0), potentialStartPoint);
                 curves.Add(GetSafetyCurve(safetyPositionTravel));
             }
         }

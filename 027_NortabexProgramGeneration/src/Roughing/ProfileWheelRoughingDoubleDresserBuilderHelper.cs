@@ -36,7 +36,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             SafelyAddStartCurve();
             // Rotating the list to start at the start curve lets the end index be searched forward
             // from it, even when the end lies before the start in the original order.
-            list = list.CreateListWithStartAt(startIndex).ToList();
+            list = ListExtensions.CreateListWithStartAt(list, startIndex).ToList();
             endIndex = GetIndex(list, endPoint);
             // After rotation the start curve is at index 0, so the loop copies only the curves
             // strictly between the cut curves.

@@ -82,7 +82,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         /// </summary>
         public static void ReapplyCurvePreparing(IRoughingCurves roughingCurves, ProfileWheelRoughingTechnologyData data)
         {
-            if (roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.ModifiedStartPoint))
+            if (roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.ModifiedStartDefault))
             {
                 var first = roughingCurves.TargetProfile.First();
                 // The lead-in runs from OvertravelLeft to the left of the first start point at the
@@ -91,7 +91,7 @@ namespace Nortabex.ProgramGeneration.Roughing
                 roughingCurves.TargetProfile.Insert(0, new ContourLine(first.Feed, first.BAngle, new Line(new Point(first.StartPoint.X - data.OvertravelLeft, first.StartPoint.Y), first.StartPoint)));
             }
 
-            if (roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.ModifiedEndPoint))
+            if (roughingCurves.TypeOfModifiedStartEnd.HasFlag(TypeOfModifiedStartEnd.ModifiedEndDefault))
             {
                 var last = roughingCurves.TargetProfile.Last();
                 roughingCurves.TargetProfile.Add(new ContourLine(last.Feed, last.BAngle, new Line(new Point(last.EndPoint), new Point(last.EndPoint.X + data.OvertravelRight, last.EndPoint.Y))));
@@ -180,7 +180,7 @@ namespace Nortabex.ProgramGeneration.Roughing
                 var ret = CreateProfileWheelRoughingSingleDresserProgramCurveDataBuilderSlave(technologyData).BuildProgramCurveData(roughingCurvesMaster);
                 // Marks every NC curve of the fallback as InRoughing, the same flag the second
                 // tool's curves get in the normal path.
-                ret.NcTrack.ForEach(x => x.NcType |= NcCurveType.InRoughing);
+                ret.NcTrack.ForEach(x => x.NcType |= NcCurveType.SlaveTool);
                 return (ProgramCurveDataRoughing)ret;
             }
 
@@ -311,7 +311,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         {
             this.AddTransitionOutSlaveToStartSlaveToChangeSlave(programCurveDataSlave, startPointSlave);
 
-            programCurveDataSlave.NcTrack.ForEach(x => x.NcType = x.NcType | NcCurveType.InRoughing);
+            programCurveDataSlave.NcTrack.ForEach(x => x.NcType = x.NcType | NcCurveType.SlaveTool);
 
             // The side the profile origin is on decides which tool's track comes first. With the
             // origin on the left, the first tool starts.
@@ -415,7 +415,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             // The transition starts where the curve before the removed one ends, so the track has
             // no gap.
             var feedTransitionLine = new Line(programCurveDataSlave.NcTrack.Last().EndPoint, startPointSlave);
-            var feedTransitionNcLine = new NumericalControlLine(-1, NcCurveType.FeedTransition | NcCurveType.SlaveTool, -1, double.NaN, feedTransitionLine);
+            var feedTransitionNcLine = new NumericalControlLine(-1, NcCurveType.StandardFeed | NcCurveType.SlaveTool, -1, double.NaN, feedTransitionLine);
             programCurveDataSlave.NcTrack.Add(feedTransitionNcLine);
 
             // Tcp

@@ -70,7 +70,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             var profileCurves = curves;
             // For BA dressing the curves and tool are mirrored at the X axis so the rest works in
             // one direction, and the finished program is mirrored back.
-            if (SingleDresserTechnologyData.DressingDirection == DressingDirection.Downwards)
+            if (SingleDresserTechnologyData.DressingDirection == DressingDirection.Upwards)
             {
                 profileCurves =
                     UpwardsDownwardsTools.MirrorRoughingCurves(profileCurves);
@@ -81,7 +81,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 
             new RoughingParallelContourModifier().ModifyRoughingCurves(profileCurves, ProfilingTool, false);
             var programData = BuildProgramCurveDataMainMethod(profileCurves);
-            if (SingleDresserTechnologyData.DressingDirection == DressingDirection.Downwards)
+            if (SingleDresserTechnologyData.DressingDirection == DressingDirection.Upwards)
             {
                 ProgramCurveMirrorTools.MirrorAtXAxis(programData);
             }
@@ -114,7 +114,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             // Any strategy other than Default replaces the injected precedence strategy with a
             // keeper for this and every later call.
             var strategy = KeyDependentRoughingStrategy.ActiveStrategy;
-            if (strategy != RoughingStrategy.Default)
+            if (strategy != RoughingStrategy.SectionStrategy)
             {
                 PrecedenceStrategy = new PrecedenceKeeper();
             }

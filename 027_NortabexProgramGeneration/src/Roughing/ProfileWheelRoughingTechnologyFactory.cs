@@ -56,14 +56,14 @@ namespace  Nortabex.ProgramGeneration.Roughing
                 return new ProfileWheelRoughingDoubleDresserTechnologyData(endAllowance, infeedAmount, feed, feedInfeed,
                     1, isSmoothing, overTravelLeft, overTravelRight, isLeft,
                     doubleDresser, technologyItems.FeedSmoothing.CurrentValue,
-                    technologyItems.GetProgramName(), wheel, wheelItems.DressingPosition.CurrentValue);
+                    technologyItems.GetProgramName(), wheel, wheel.DressingDirection);
             }
 
             var tool = ProfilingToolFactory.CreateProfilingToolForRoughing(dresserData, wheel.IsLeftEdge);
             return new ProfileWheelRoughingTechnologyData(endAllowance, infeedAmount, feed, feedInfeed,
                 1, isSmoothing, overTravelLeft, overTravelRight, isLeft,
                 new SingleDresser(tool), technologyItems.FeedSmoothing.CurrentValue,
-                technologyItems.GetProgramName(), wheel, wheelItems.DressingPosition.CurrentValue);
+                technologyItems.GetProgramName(), wheel, wheel.DressingDirection);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 				return new List<IContourCurve> { PropertyCurveFactory.CreateContourCurve(line) };
 			}
 
-			SortCurves sortedInitialProfile = new SortCurves(initialProfile);
+			SortCurves sortedInitialProfile = new SortCurves(initialProfile, TypeOfContour.Open);
 
 			// Curves are sorted before clipping so that the clip sees one ordered chain. The gap
 			// check comes after clipping but still tests the sorted input.
@@ -90,7 +90,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 				throw new TargetCurvesGenerationException(ProgramGenerationError.CannotRough);
 			}
 
-			SortCurves sortedTargetProfile = new SortCurves(targetProfile);
+			SortCurves sortedTargetProfile = new SortCurves(targetProfile, TypeOfContour.Open);
 
 			List<ICurve> sortedCurves = sortedTargetProfile.SortedCurves;
  

@@ -173,6 +173,28 @@ public static class RoughingTools
     }
 
     /// <summary>
+    /// The curves before index, and the curve at index cut to end at the point.
+    /// </summary>
+    public static List<ICurve> GetCurvesUntilPoint(this List<ICurve> curves, int index, IPoint point)
+    {
+        var result = curves.Take(index).ToList();
+        if (!curves[index].StartPoint.IsEqual(point))
+            result.Add(curves[index].CreateCurve(curves[index].StartPoint, point));
+        return result;
+    }
+
+    /// <summary>
+    /// The curve at index cut to start at the point, and the curves after index.
+    /// </summary>
+    public static List<ICurve> GetCurvesFromPoint(this List<ICurve> curves, int index, IPoint point)
+    {
+        var result = curves.Skip(index + 1).ToList();
+        if (!curves[index].EndPoint.IsEqual(point))
+            result.Insert(0, curves[index].CreateCurve(point, curves[index].EndPoint));
+        return result;
+    }
+
+    /// <summary>
     /// Profiling errors give an empty track instead of a partial one.
     /// </summary>
     private static List<IContourCurve> GetSmoothingTrackCurves(List<IContourCurve> targetProfile, IProfilingTool profilingTool)
@@ -234,7 +256,7 @@ public static class RoughingTools
             numericalControlCurves.Add(
                 PropertyCurveFactory.CreateNumericalControlCurve(
                     -1,
-                    NcCurveType.XyTableMovementForProfiling,
+                    NcCurveType.DiveIn,
                     PropertyCurveFactory.CreateContourCurve(
                         feed,
                         new Line(intermediateRapidMoveEndPointY, firstNumericalControlInfeed))));

@@ -66,9 +66,9 @@ namespace Nortabex.Geometry.Tools.Profiling
 
             List<ICurve> MakeOffset(List<ICurve> roundedCurves)
             {
-                // Corners from rounding are dropped before offsetting; the negative value puts the
-                // offset on the side chosen by the mirroring above.
-                var toolOffset = new ToolOffset(roundedCurves.Where(x => !(x is Corner)).ToList(), -offsetValue, 0, new OffsetCurveFactory(new NoOffsetFeedScaling()));
+                // Corners from rounding are dropped before offsetting; RoundCurves returns the
+                // outline clockwise, so the positive value (right of travel) puts the offset inside the tool.
+                var toolOffset = new ToolOffset(roundedCurves.Where(x => !(x is Corner)).ToList(), offsetValue, 0, new OffsetCurveFactory(new NoOffsetFeedScaling()));
 
                 if (roundedCurves.Count > 0)
                     return toolOffset.GetToolOffsetCurves();

@@ -38,12 +38,12 @@ namespace Nortabex.Geometry.Tools.Roughing
                 throw new Exception();
             }
             
-            // Each section is made clockwise, then sections are ordered by the X of their first
+            // Each section is made counterclockwise (as the line trimming and section walks read it), then sections are ordered by the X of their first
             // start point.
-            var directedBorderSections = orderedElementBorder.Select(x => SetDirectionTools.SetDirection(x, Direction.ClockWise)).ToList().OrderBy(x => x.First().StartPoint.X).ToList();
+            var directedBorderSections = orderedElementBorder.Select(x => SetDirectionTools.SetDirection(x, Direction.CounterClockWise)).ToList().OrderBy(x => x.First().StartPoint.X).ToList();
             // Only NonEmpty-tagged curves of the input are passed on as the target for the side
             // test.
-            return SortOutNegativeBorders(directedBorderSections, profilingTool, border.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.NonEmpty).ToList<ICurve>());
+            return SortOutNegativeBorders(directedBorderSections, profilingTool, border.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.TargetProfile).ToList<ICurve>());
         }
 
         public static bool IsBorderPositive(List<ICurve> curves, List<ICurve> originalTarget, IProfilingTool profilingTool)
@@ -53,7 +53,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             var axis = new SimpleAxis(new Vector(0, 0, -1));
             // Only the section's NonContained curves are tested, together with every tagged curve
             // of the original target.
-            var tempCurves = curves.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.NonContained).ToList<ICurve>();
+            var tempCurves = curves.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.InitialProfile).ToList<ICurve>();
             tempCurves.AddRange(originalTarget.OfType<ITaggedCurve>().ToList());
             var angle = profilingTool.Angle * (Math.PI / 180);
             return IsBorderPositive(tempCurves.Rotate(axis, angle).ToList());
@@ -68,7 +68,7 @@ namespace Nortabex.Geometry.Tools.Roughing
 
             var extremaY = curves.GetExtrema(ExtremumSelectorStore.YSelector);
             
-            var extremaX = curves.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.NonContained).ToList().GetExtrema(ExtremumSelectorStore.XSelector);
+            var extremaX = curves.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.InitialProfile).ToList().GetExtrema(ExtremumSelectorStore.XSelector);
             var verticalLines = GetVerticalLines(extremaY, extremaX);
             var (numberTarget, numberNotContained, numberNotTagged) = GetNumbers(curves, verticalLines);
 
@@ -95,13 +95,13 @@ namespace Nortabex.Geometry.Tools.Roughing
 
         private static (int, int, int) GetNumbers(List<ICurve> curves, List<Line2D> verticalLines)
         {
-            var targetCurves2D = Curve2DFactory.CreateCurves2D(curves.Where(x => x is ITaggedCurve {Tag: Tag.NonEmpty}).ToList());
-            var nonContainedCurves2D = Curve2DFactory.CreateCurves2D(curves.Where(x => x is ITaggedCurve {Tag: Tag.NonContained}).ToList());
+            var targetCurves2D = Curve2DFactory.CreateCurves2D(curves.Where(x => x is ITaggedCurve {Tag: Tag.TargetProfile}).ToList());
+            var nonContainedCurves2D = Curve2DFactory.CreateCurves2D(curves.Where(x => x is ITaggedCurve {Tag: Tag.InitialProfile}).ToList());
             var notTaggedCurves2D = Curve2DFactory.CreateCurves2D(curves.Where(x => x is ITaggedCurve {Tag: Tag.NoTag}).ToList());
 
             var tags = verticalLines.Select(x  => GetTag(x, targetCurves2D, nonContainedCurves2D, notTaggedCurves2D)).ToList();
-            return (tags.Count(x => x == Tag.NonEmpty),
-                tags.Count(x => x == Tag.NonContained),
+            return (tags.Count(x => x == Tag.TargetProfile),
+                tags.Count(x => x == Tag.InitialProfile),
                 tags.Count(x => x == Tag.NoTag));
         }
 
@@ -113,7 +113,7 @@ namespace Nortabex.Geometry.Tools.Roughing
 
             var allParameters = new List<(double,Tag)>
             {
-                (targetParameter, Tag.NonEmpty), (containedParameter, Tag.NonContained),
+                (targetParameter, Tag.TargetProfile), (containedParameter, Tag.InitialProfile),
                 (notTaggedParameter, Tag.NoTag)
             };
 

@@ -33,7 +33,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             // Ends closer than 1e-08 count as joined and get no connecting line.
             if (initialProfile.Last().EndPoint.Distance(targetProfile.Last().EndPoint) > 1e-08)
             {
-                T curveToAdd = (T)PropertyCurveFactory.CreateTaggedCurve(-1, double.NaN, PropertyCurves.Tag.Curve, new Line(initialProfile.Last().EndPoint, targetProfile.Last().EndPoint));
+                T curveToAdd = (T)PropertyCurveFactory.CreateTaggedCurve(-1, double.NaN, Tag.NoTag, new Line(initialProfile.Last().EndPoint, targetProfile.Last().EndPoint));
 
                 // Only curves of the stock profile are tested, never the target profile.
                 var intersections = initialProfile.Select(x => new Intersection(x, curveToAdd)).Where(x => x.IntersectionPoints.Any());
@@ -80,7 +80,7 @@ namespace Nortabex.Geometry.Tools.Roughing
         {
             if (initialProfile.First().StartPoint.Distance(targetProfile.First().StartPoint) > 1e-08)
             {
-                T curveToAdd = (T)PropertyCurveFactory.CreateTaggedCurve(-1, double.NaN, PropertyCurves.Tag.Curve, new Line(targetProfile.First().StartPoint, initialProfile.First().StartPoint));
+                T curveToAdd = (T)PropertyCurveFactory.CreateTaggedCurve(-1, double.NaN, Tag.NoTag, new Line(targetProfile.First().StartPoint, initialProfile.First().StartPoint));
 
                 var intersections = initialProfile.Select(x => new Intersection(x, curveToAdd)).Where(x => x.IntersectionPoints.Any());
 

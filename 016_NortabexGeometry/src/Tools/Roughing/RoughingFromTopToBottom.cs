@@ -56,7 +56,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             // An empty pass set across all sections is reported as a collision with the profile,
             // since no pass fits between the profiles.
             if (!horizontalPurgeLines.Flatten().Any())
-                throw new ProgramGenerationException(ProgramGenerationError.CollisionWithProfile);
+                throw new ProgramGenerationException(ProgramGenerationError.CollisionDetected);
             
             if(RoughingStrategy == RoughingStrategy.SectionStrategy)
                 return EliminateCollisions(horizontalPurgeLines, roughingCurves.InitialProfile.OfType<ICurve>().ToList(), roughingCurves.TargetProfile.OfType<ICurve>().ToList());

@@ -55,7 +55,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             this.ModifierHelper = new RoughingParallelContourModifierHelper(modificationStartingDataCreator, this.RoughingCurves, this.Tool, this.SubstitutionStartEndPointProvider);
             // Corner elements on outer corners are added before the reachability search so a sharp
             // corner can be the contact element; they are stripped again in RemoveRedundantData.
-            this.RoughingCurves.TargetProfile = this.RoughingCurves.TargetProfile.AddCornerElementsOnOuterCorners();
+            this.RoughingCurves.TargetProfile = this.RoughingCurves.TargetProfile.AddCornerElementsOnOuterCorners(this.IsToolOnLeftSide);
 
             // Start must be handled before end: ModifyStart removes leading curves and may insert
             // a corner, which shifts the indices GetEndIndex would see.
@@ -78,7 +78,7 @@ namespace Nortabex.Geometry.Tools.Roughing
                 // path exists.
                 if (indexStart == -1)
                 {
-                    throw new TargetCurvesGenerationException(ProgramGenerationError.ModifiedFlagNo);
+                    throw new TargetCurvesGenerationException(ProgramGenerationError.NoContactAtStartPoint);
                 }
 
                 // Nothing is replaced only when the first curve is reachable right at its start
@@ -95,7 +95,7 @@ namespace Nortabex.Geometry.Tools.Roughing
 
                 if (indexEnd == -1)
                 {
-                    throw new TargetCurvesGenerationException(ProgramGenerationError.ModifiedFlagNo);
+                    throw new TargetCurvesGenerationException(ProgramGenerationError.NoContactAtEndPoint);
                 }
 
                 var lastIndex = this.RoughingCurves.TargetProfile.Count - 1;

@@ -194,7 +194,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             // Sections from other points that start higher and further right block end maxima
             // beyond their start X.
             List<RoughingSection> sectionWithHigherEndInFront = sections.Where(
-                                                                             x => x.Type != TypeOfSection.EndMaximum &&
+                                                                             x => x.Type == RoughingSectionType.MaximumStartProfile &&
                                                                                   x.Start.Point.X >
                                                                                   currentEndMaximum.Point.X +
                                                                                   1e-08

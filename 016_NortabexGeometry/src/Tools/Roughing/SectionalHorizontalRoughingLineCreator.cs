@@ -35,8 +35,8 @@ namespace Nortabex.Geometry.Tools.Roughing
             {
                 // These tagged profile lists are read by MakeHorizontalLines, so they must be
                 // filled before Create runs.
-                StartProfileAboveEndProfile = border.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.StartProfileAboveEndProfile).ToList<IContourCurve>();
-                EndProfileBelowStartProfile = border.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.EndProfileBelowStartProfile).ToList<IContourCurve>();
+                StartProfileAboveEndProfile = border.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.InitialProfile).ToList<IContourCurve>();
+                EndProfileBelowStartProfile = border.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.TargetProfile).ToList<IContourCurve>();
 
                 return Create(border, infeedAmount, tool);
             }
@@ -44,7 +44,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             {
                 // Any failure while building lines, including an empty tagged profile list, is
                 // reported as one NoValidRoughingBorder error.
-                throw new ProgramGenerationException(ProgramGenerationError.NoValidRoughingBorder);
+                throw new ProgramGenerationException(ProgramGenerationError.CannotRough);
             }
         }
 
@@ -87,12 +87,12 @@ namespace Nortabex.Geometry.Tools.Roughing
         private List<ICurve> GetStartProfile(DividedRoughingBorder border)
         {
             // The cast assumes every curve in the divided border carries a tag.
-            return new SortCurves(border.RoughingBorder.Where(x => ((ITaggedCurve)x).Tag == Tag.StartProfileAboveEndProfile).ToList(), TypeOfContour.Open).SortedCurves;
+            return new SortCurves(border.RoughingBorder.Where(x => ((ITaggedCurve)x).Tag == Tag.InitialProfile).ToList(), TypeOfContour.Open).SortedCurves;
         }
 
         private List<ICurve> GetEndProfile(DividedRoughingBorder border)
         {
-            return new SortCurves(border.RoughingBorder.Where(x => ((ITaggedCurve)x).Tag == Tag.EndProfileBelowStartProfile).ToList(), TypeOfContour.Open).SortedCurves;
+            return new SortCurves(border.RoughingBorder.Where(x => ((ITaggedCurve)x).Tag == Tag.TargetProfile).ToList(), TypeOfContour.Open).SortedCurves;
         }
 
         private static List<DividedRoughingBorder> CreateDividedRoughingBorders(List<List<ICurve>> borders, List<ICurve> horizontalLines)

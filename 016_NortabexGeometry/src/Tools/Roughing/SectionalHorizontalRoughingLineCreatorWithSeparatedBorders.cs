@@ -28,7 +28,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             }
             catch (Exception)
             {
-                throw new ProgramGenerationException(ProgramGenerationError.CreateSectionalHorizontalRoughingLinesWithSeparatedBordersFailed);
+                throw new ProgramGenerationException(ProgramGenerationError.CannotRough);
             }
         }
 
@@ -36,7 +36,7 @@ namespace Nortabex.Geometry.Tools.Roughing
         {
             // Only isocurve-tagged curves are passed on to guide the ordering of the separated
             // borders.
-            var contourCurves = border.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.Isocurve).ToList<IContourCurve>();
+            var contourCurves = border.OfType<ITaggedCurve>().Where(x => x.Tag == Tag.TargetProfile).ToList<IContourCurve>();
 
             var cleansedBorders = CleanBorderCreator.CreateBorders(border, tool);
 
@@ -110,7 +110,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             }).Where(x => x.Length > 1e-08).ToList();
 
 
-            var newCurves = curves.JoinCurvesCircular(1e-08, innerCurveTypes: new List<Type>{typeof(Arc)});
+            var newCurves = curves.JoinCurvesCircular(1e-08, notProcessedType: new List<Type>{typeof(Arc)});
 
             return new SeparatedBorder(newCurves, border.OriginalBorderCurves);
         }

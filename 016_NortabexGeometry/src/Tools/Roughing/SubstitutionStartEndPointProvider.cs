@@ -50,7 +50,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             if((testLine1 = CreateLineWithIntersection(testLine)) != null)
                 return testLine1;
             
-            throw new ProgramGenerationException(ProgramGenerationError.CollisionWithProfile);
+            throw new ProgramGenerationException(ProgramGenerationError.CollisionDetected);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             if ((testLine1 = CreateLineWithIntersection(testLine)) != null)
                 return testLine1;
 
-            throw new ProgramGenerationException(ProgramGenerationError.CollisionWithProfile);
+            throw new ProgramGenerationException(ProgramGenerationError.CollisionDetected);
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
                 var section = roughingSection;
                 // Only these two section types walk the border backwards by curve end points;
                 // every other type walks forwards by start points.
-                if (section.Type == RoughingSectionType.MaximumEndProfileLeft || section.Type == RoughingSectionType.MinimumStartProfileLeftCcw)
+                if (section.Type == RoughingSectionType.MaximumEndProfileLeft || section.Type == RoughingSectionType.MaximumStartProfile)
                 {
                     return this.ProcessCw(section, dividedRoughingBorderCurves);
                 }

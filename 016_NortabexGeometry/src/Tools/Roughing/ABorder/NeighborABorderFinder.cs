@@ -87,7 +87,7 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
 
             // Picks the end or start border part list by the point's profile type and matches the
             // part by its start point.
-            return pointOfInterest.TypeOfProfile == TypeOfProfile.Maximum ? ABorderData.EndBorderParts.FirstOrDefault(x => x.StartPoint.Equals(pointOfInterest)) : ABorderData.StartBorderParts.FirstOrDefault(x => x.StartPoint.Equals(pointOfInterest));
+            return pointOfInterest.TypeOfProfile == TypeOfRoughingProfile.EndProfile ? ABorderData.EndBorderParts.FirstOrDefault(x => x.StartPoint.Equals(pointOfInterest)) : ABorderData.StartBorderParts.FirstOrDefault(x => x.StartPoint.Equals(pointOfInterest));
         }
 
         private ABorderPart GetNeighborForEndMaximumLeft(IPoint currentPoint, IPoint sectionStart)
@@ -117,7 +117,7 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
 
             var pointOfInterest = list.OrderBy(x => x.Point.X).Last();
 
-            return pointOfInterest.TypeOfProfile == TypeOfProfile.Maximum ? ABorderData.EndBorderParts.FirstOrDefault(x => x.StartPoint.Equals(pointOfInterest)) : ABorderData.StartBorderParts.FirstOrDefault(x => x.StartPoint.Equals(pointOfInterest));
+            return pointOfInterest.TypeOfProfile == TypeOfRoughingProfile.EndProfile ? ABorderData.EndBorderParts.FirstOrDefault(x => x.StartPoint.Equals(pointOfInterest)) : ABorderData.StartBorderParts.FirstOrDefault(x => x.StartPoint.Equals(pointOfInterest));
         }
 
         private ABorderPart GetNeighborForEndMaximumRight(IPoint currentPoint, IPoint sectionStart)
@@ -148,7 +148,7 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
             var pointOfInterest = list.OrderBy(x => x.Point.X).First();
 
             // Unlike the other cases, the border part is matched by its end point.
-            return pointOfInterest.TypeOfProfile == TypeOfProfile.Maximum ? ABorderData.EndBorderParts.FirstOrDefault(x => x.EndPoint.Equals(pointOfInterest)) : ABorderData.StartBorderParts.FirstOrDefault(x => x.EndPoint.Equals(pointOfInterest));
+            return pointOfInterest.TypeOfProfile == TypeOfRoughingProfile.EndProfile ? ABorderData.EndBorderParts.FirstOrDefault(x => x.EndPoint.Equals(pointOfInterest)) : ABorderData.StartBorderParts.FirstOrDefault(x => x.EndPoint.Equals(pointOfInterest));
         }
     }
 }

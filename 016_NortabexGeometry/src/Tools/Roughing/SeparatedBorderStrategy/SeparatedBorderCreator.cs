@@ -187,8 +187,8 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 			// Each half is closed by a line from its last end point back to its first start point;
 			// the lower closing line references the upper one, and only the upper is flagged with
 			// borderPartStrategy.
-			var referencedLine1 = new ReferencedLine(new List<ReferencedLine>(), new Line(profileBundle.Upper.Last().EndPoint, profileBundle.Upper.First().StartPoint), borderPartStrategy: true);
-			var referencedLine2 = new ReferencedLine(new List<ReferencedLine> { referencedLine1 }, new Line(profileBundle.Lower.Last().EndPoint, profileBundle.Lower.First().StartPoint));
+			var referencedLine1 = new ReferencedLine(new List<ReferencedLine>(), new Line(profileBundle.Upper.Last().EndPoint, profileBundle.Upper.First().StartPoint), Tag.NoTag, true);
+			var referencedLine2 = new ReferencedLine(new List<ReferencedLine> { referencedLine1 }, new Line(profileBundle.Lower.Last().EndPoint, profileBundle.Lower.First().StartPoint), Tag.NoTag, false);
 
 			profileBundle.Upper.Add(referencedLine1);
 			profileBundle.Lower.Add(referencedLine2);
@@ -236,8 +236,8 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 	{
 		protected override SeparatedBorderBundle CreateBorders(ProfileBundle profileBundle, SeparatedBorder activeSeparatedBorder)
 		{
-			var referencedLine1 = new ReferencedLine(new List<ReferencedLine>(), new Line(profileBundle.Upper.Last().EndPoint, profileBundle.Upper.First().StartPoint), borderPartStrategy: true);
-			var referencedLine2 = new ReferencedLine(new List<ReferencedLine> { referencedLine1 }, new Line(profileBundle.Lower.Last().EndPoint, profileBundle.Lower.First().StartPoint));
+			var referencedLine1 = new ReferencedLine(new List<ReferencedLine>(), new Line(profileBundle.Upper.Last().EndPoint, profileBundle.Upper.First().StartPoint), Tag.NoTag, true);
+			var referencedLine2 = new ReferencedLine(new List<ReferencedLine> { referencedLine1 }, new Line(profileBundle.Lower.Last().EndPoint, profileBundle.Lower.First().StartPoint), Tag.NoTag, false);
 
 			profileBundle.Upper.Add(referencedLine1);
 			profileBundle.Lower.Add(referencedLine2);

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Autofac;
+using Nortabex.BLACKCAMSolution;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.BLACKCAMSolution.Common.Programs;
+using Nortabex.BLACKCAMSolution.Common.Programs.Technologies;
+using Nortabex.EventHandling;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Core.Classes.PropertyCurves;
+using Nortabex.Geometry.Tools.Profiling;
+using Nortabex.Geometry.Tools.Profiling.DataClasses;
+using Nortabex.Localization;
+using Nortabex.ProgramGeneration.Common.Data;
+using Nortabex.ProgramGeneration.Roughing;
+using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
+using NUnit.Framework;
+
+namespace Nortabex.Tests.Roughing
+{
+    public class RoughingTests
+    {
+        /// <summary>The strategy the licence would choose; nothing in the program implements it yet.</summary>
+        private class Strategy : Observable, IKeyDependentRoughingStrategy
+        {
+            public RoughingStrategy ActiveStrategy => RoughingStrategy.SectionStrategy;
+        }
+
+        private class ProgramStatus : IProgramStatus
+        {
+            public ProgramStatusEnum Status { get; set; }
+            public string NcCodeComment { get; set; }
+            public INotificationManager NotificationManager => null;
+            public void AddNotificationWithLocalizer(string message) => LocalizedMsgString = message;
+            public string LocalizedMsgString { get; set; }
+            public void ResetStrings() => LocalizedMsgString = null;
+            public ILocalizer Localizer => null;
+            public void AddExpectedProfilingTimeMessage(IProgramCurveData programCurve) { }
+            public IProfilingPositionValidator ProfilingPositionValidator => null;
+        }
+
+        private static IProfilingTool Dresser(double x) => new ProfilingTool(new List<ICurve> { new Arc(new Point(x, 0, 0), 1, 0, Math.PI), new Arc(new Point(x, 0, 0), 1, Math.PI, 2 * Math.PI) },
+            new List<ICurve>(), new Point(x, 0, 0), false, 1);
+
+        /// <summary>
+        /// Roughs a 20 wide straight wheel (stock at Y 0) down to a flat profile at Y 4 with a round dresser of radius 1
+        /// and an infeed of 1, and returns the horizontal passes of the NC track.
+        /// </summary>
+        private static List<INumericalControlCurve> Passes(Func<IGrindingWheelContainer, ProfileWheelRoughingTechnologyData> technologyData)
+        {
+            var wheel = new GrindingWheelContainer(new GrindingWheel(100, 20, 0) { LeftEdge = false }, DressingDirection.Downwards, GrindingWheelType.ProfileWheel);
+            var target = new List<IContourCurve> { new Line(new Point(0, 4, 0), new Point(20, 4, 0)).CreateContourCurve() };
+            using (var container = Program.BuildContainer())
+            {
+                var curves = container.Resolve<IRoughingCurvesFactory>().CreateRoughingCurves(new List<IContourCurve>(), target, wheel);
+                var result = container.Resolve<IProfileWheelRoughingBuilderFactory>(TypedParameter.From<IKeyDependentRoughingStrategy>(new Strategy()))
+                    .CreateBuilder(technologyData(wheel), new ProgramStatus()).BuildProgramCurveData(curves);
+                return result.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).ToList();
+            }
+        }
+
+        private static void AssertPassesBetweenStockAndProfile(List<INumericalControlCurve> passes)
+        {
+            // The dresser centre stays within the raw part widened by its radius, at or below the profile less its radius.
+            Assert.That(passes.Count, Is.GreaterThan(1));
+            Assert.That(passes.Select(c => c.EndPoint.Y - c.StartPoint.Y), Is.All.EqualTo(0).Within(1e-6));
+            Assert.That(passes.Select(c => c.StartPoint.Y), Is.All.InRange(-1 - 1e-6, 3 + 1e-6));
+            Assert.That(passes.SelectMany(c => new[] { c.StartPoint.X, c.EndPoint.X }), Is.All.InRange(-1 - 1e-6, 21 + 1e-6));
+            Assert.That(passes.Max(c => c.StartPoint.Y), Is.EqualTo(3).Within(1e-6));
+        }
+
+        [Test]
+        public void RoughingWithOneDresserStaysInRawPartAndAboveProfile()
+        {
+            AssertPassesBetweenStockAndProfile(Passes(wheel => new ProfileWheelRoughingTechnologyData(0, 1, 100, 50, 2, false, 2, 2, true,
+                new SingleDresser(Dresser(0)), 0, "R", wheel, DressingDirection.Downwards)));
+        }
+
+        [Test]
+        public void RoughingWithTwoDressersStaysInRawPartAndAboveProfile()
+        {
+            AssertPassesBetweenStockAndProfile(Passes(wheel => new ProfileWheelRoughingDoubleDresserTechnologyData(0, 1, 100, 50, 2, false, 2, 2, true,
+                new DoubleDresser(3, 0, 3, 0, DresserLayoutPosition.A, Dresser(0), Dresser(0)), 0, "R", wheel, DressingDirection.Downwards)));
+        }
+    }
+}
