@@ -69,6 +69,7 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<Localizer>().As<ILocalizer>().SingleInstance();
             builder.RegisterGeneric(typeof(LoggerFactory<>)).As(typeof(ILoggerFactory<>));
             builder.RegisterType<FeatureAccessControl>().As<IFeatureAccessControl>();
+            builder.RegisterType<KeyDependentRoughingStrategy>().As<IKeyDependentRoughingStrategy>();
             builder.RegisterType<ArchiveStore>().As<IArchiveStore>().SingleInstance()
                 .OnActivating(e => e.Instance.Add<ValueStore>(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BLACKCAMSolution", "ValueStore.json"), "ValueStore.json"));
             builder.Register(c => c.Resolve<IArchiveStore>().Get<ValueStore>().Data).SingleInstance();

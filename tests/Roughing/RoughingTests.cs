@@ -25,12 +25,6 @@ namespace Nortabex.Tests.Roughing
 {
     public class RoughingTests
     {
-        /// <summary>The strategy the licence would choose; nothing in the program implements it yet.</summary>
-        private class Strategy : Observable, IKeyDependentRoughingStrategy
-        {
-            public RoughingStrategy ActiveStrategy => RoughingStrategy.SectionStrategy;
-        }
-
         private class ProgramStatus : IProgramStatus
         {
             public ProgramStatusEnum Status { get; set; }
@@ -58,7 +52,7 @@ namespace Nortabex.Tests.Roughing
             using (var container = Program.BuildContainer())
             {
                 var curves = container.Resolve<IRoughingCurvesFactory>().CreateRoughingCurves(new List<IContourCurve>(), target, wheel);
-                var result = container.Resolve<IProfileWheelRoughingBuilderFactory>(TypedParameter.From<IKeyDependentRoughingStrategy>(new Strategy()))
+                var result = container.Resolve<IProfileWheelRoughingBuilderFactory>()
                     .CreateBuilder(technologyData(wheel), new ProgramStatus()).BuildProgramCurveData(curves);
                 return result.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).ToList();
             }
