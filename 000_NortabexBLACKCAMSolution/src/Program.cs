@@ -25,6 +25,11 @@ using Nortabex.Persistence.DataTransfer.Mappings;
 using Nortabex.Persistence.LegacyXml;
 using Nortabex.ProgramGeneration.Tools;
 using Nortabex.ProgramGeneration.ProfileWheel;
+using Nortabex.ProgramGeneration.Animation;
+using Nortabex.BLACKCAMSolution.Common.Programs;
+using Nortabex.ProgramGeneration.OutOfRound;
+using Nortabex.ProgramGeneration.WorkpieceProfile;
+using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.Interfaces;
 using Nortabex.PostProcessor.Classes;
@@ -106,6 +111,21 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<OptimizedDoubleDresserProfileFactory>().As<IOptimizedDoubleDresserProfileFactory>();
             builder.RegisterType<SeparatedDoubleDresserProfilingDataFactory>().As<ISeparatedDoubleDresserProfilingDataFactory>();
             builder.RegisterType<DoubleDresserTrackReplacementsFactory>().As<IDoubleDresserTrackReplacementsFactory>();
+            builder.RegisterType<ConverterSplineToArcsAndLines>().As<IConverterSplines>();
+            builder.RegisterType<ProfileWheelProgramCurveDataBuilderFactory>().As<IProfileWheelProgramCurveDataBuilderFactory>();
+            builder.RegisterType<ProfileWheelProgramDataFactory>().As<IProfileWheelProgramDataFactory>();
+            builder.RegisterType<ProfileWheelTechnologyDataFactory>().As<IProfileWheelTechnologyDataFactory>();
+            builder.RegisterType<DiameterThreadValidator>().As<IDiameterThreadValidator>();
+            builder.RegisterType<AnimationToolDisplayableCollectionFactory>().As<IAnimationToolDisplayableCollectionFactory>();
+            builder.RegisterType<AnimationWorkpieceDisplayableCollectionFactory>().As<IAnimationWorkpieceDisplayableCollectionFactory>();
+            builder.RegisterType<WorkpieceProfileProgramCurveDataBuilderLoop>().AsSelf();
+            builder.RegisterType<WorkpieceProfileProgramCurveDataBuilderEquidistant>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhain>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhainToolOffset>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhain64017>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhain64017ToolOffset>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderFanuc31ix300>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderFanuc31ib400>().AsSelf();
             return builder.Build();
         }
 

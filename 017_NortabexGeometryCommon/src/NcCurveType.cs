@@ -24,6 +24,10 @@ namespace Nortabex.Geometry.Common
         SmoothingCurve = 32768,
         ArcClamp = 2,
         Engage = 4096,
-        LeadInEnd = 16384
+        LeadInEnd = 16384,
+        StartTrack = 65536,
+        Mirrored = 131072,
+        ToolOffsetNo5 = 262144,
+        ToolOffsetNo6 = 524288
     }
 }

@@ -193,7 +193,7 @@ namespace Nortabex.ProgramGeneration
             new List<NcCurveType> {NcCurveType.G0, NcCurveType.NoFeed});
       }
 
-      public static void CorrectTrackFeedAndBAnglesWorkpieceProfile(Nortabex.ProgramGeneration.Data.ProgramCurveData programCurveData)
+      public static void CorrectTrackFeedAndBAnglesWorkpieceProfile(this Nortabex.ProgramGeneration.Data.ProgramCurveData programCurveData)
       {
          CorrectTrackFeedAndBAngles(programCurveData,
             new List<NcCurveType> {NcCurveType.G0, NcCurveType.NoFeed, NcCurveType.RadiusCorrection});

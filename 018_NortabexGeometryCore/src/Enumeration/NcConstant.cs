@@ -5,6 +5,9 @@ namespace Nortabex.Geometry.Core.Enumeration {
   public enum NcConstant {
     CuttingRadius,
     GrindingWheelWidth,
-    SafetyYPosition
+    SafetyYPosition,
+    SystemMachinePositionZ,
+    UnitVelocityFactor,
+    CuttingRadiusOverCurveRadius
   }
 }

@@ -43,7 +43,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// Builds the reverse mapping: position i holds the first index in list whose value is i,
         /// or -1. Duplicates keep only their first occurrence.
         /// </summary>
-        public static List<int> Invert(List<int> list, int numberOfRelatedCurves)
+        public static List<int> Invert(this List<int> list, int numberOfRelatedCurves)
         {
             List<int> newlist = new List<int>();
             for(int i = 0; i < numberOfRelatedCurves; i++)

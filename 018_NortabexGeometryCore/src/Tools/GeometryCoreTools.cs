@@ -539,7 +539,7 @@ namespace Nortabex.Geometry.Core.Tools
         /// <param name="contour">The contour.</param>
         /// <param name="tolerance">The tolerance.</param>
         /// <returns>Parameters for intersections.</returns>
-        public static List<double> GetParametersForCurveIntersectionsWithContour(ICurve curve, List<ICurve> contour, double tolerance = 1e-10)
+        public static List<double> GetParametersForCurveIntersectionsWithContour(this ICurve curve, List<ICurve> contour, double tolerance = 1e-10)
         {
             List<double> parameters = new List<double>();
             foreach (var c in contour)

@@ -33,7 +33,7 @@ namespace Nortabex.Geometry.Core.Tools
             return startEndDirection != direction ? CurvesDirectionExtensions.ReverseDirection(profile) : profile;
         }
 
-        public static Direction GetRotationDirection<T>(List<T> sortedCurves) where T : ICurve
+        public static Direction GetRotationDirection<T>(this List<T> sortedCurves) where T : ICurve
         {
             // Samples up to ten curves and votes on rotation, so one ambiguous curve does not
             // decide the result.

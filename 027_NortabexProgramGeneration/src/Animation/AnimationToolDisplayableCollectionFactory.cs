@@ -58,15 +58,15 @@ namespace Nortabex.ProgramGeneration.Animation
             // Single-dresser views pass 50 to the frame builder, whereas the double-dresser path
             // passes 5.
             var frameBuilder = FrameBuilderFactory.CreateDresser(DresserItemsUpdater(), 50);
-            var dresserGraphPair = new DisplayableGraphPair(DiagramGraphFactory.CreateDresser2D(frameBuilder), DiagramGraphFactory.CreateDresser(frameBuilder));
+            var dresserGraphPair = new DisplayableGraphPair(DiagramGraphFactory.CreateDresser2D(frameBuilder, true), DiagramGraphFactory.CreateDresser(frameBuilder, true));
             var wheelGraphPair = CreateWheelPair(programCurveData.Profile.OfType<IContourCurve>().ToList());
-            var iNcGraph = DiagramGraphFactory.CreateCncProgram(0, programCurveData.NcTrack);
+            var iNcGraph = DiagramGraphFactory.CreateCncProgram(0, programCurveData.NcTrack, false);
             // The marker edge is the negation of ProfileOriginOnLeftSide, so a profile origin on
             // the left puts the marker on the right edge of the dresser.
             var toolFrame = DiagramGraphFactory.CreateAnimationTcpMarker(GetMarkerLocation(DresserItemsUpdater(),!singleDresserContourParallelTechnologyData.ProfileOriginOnLeftSide));
             // Shifting each profile curve by -0.001 in Z places the reference profile just behind
             // the animated wheel, so the two do not render at the same depth and flicker.
-            var defaultProfileGraphs = programCurveData.Profile.Select(x => DiagramGraphFactory.CreateContourGraphForAnimation(x.Translate(new Vector(0, 0, -0.001)))).ToList();
+            var defaultProfileGraphs = programCurveData.Profile.Select(x => DiagramGraphFactory.CreateContourGraphForAnimation(x.Translate(new Vector(0, 0, -0.001)), false)).ToList();
             return new AnimationGraphsProfileWheel(iNcGraph, wheelGraphPair, defaultProfileGraphs, dresserGraphPair, toolFrame);
         }
 
@@ -75,11 +75,11 @@ namespace Nortabex.ProgramGeneration.Animation
         {
             var roughingCurves = programCurveData.RoughingCurves;
             var dresserFrameBuilder = FrameBuilderFactory.CreateDresser(DresserItemsUpdater(), 50);
-            var dresserGraphPair = new DisplayableGraphPair(DiagramGraphFactory.CreateDresser2D(dresserFrameBuilder), DiagramGraphFactory.CreateDresser(dresserFrameBuilder));
+            var dresserGraphPair = new DisplayableGraphPair(DiagramGraphFactory.CreateDresser2D(dresserFrameBuilder, true), DiagramGraphFactory.CreateDresser(dresserFrameBuilder, true));
             // The wheel is drawn from the raw target profile, moved by the same translation vector
             // as the roughing faces so that both line up.
             var wheelGraphPair = CreateWheelPair(roughingCurves.RawTargetProfile, translationVector);
-            var iNcGraph = DiagramGraphFactory.CreateCncProgram(0, programCurveData.NcTrack);
+            var iNcGraph = DiagramGraphFactory.CreateCncProgram(0, programCurveData.NcTrack, false);
             var toolFrame = DiagramGraphFactory.CreateAnimationTcpMarker(GetMarkerLocation(DresserItemsUpdater(), !singleDresserTechnologyData.ProfileOriginOnLeftSide));
 
             // The single-dresser path takes the dressing direction from the technology data, while
@@ -102,11 +102,11 @@ namespace Nortabex.ProgramGeneration.Animation
             var roughingCurves = programCurveData.RoughingCurves;
             var (dresser1Pair, dresser2Pair, dresser1InactivePair, dresser2InactivePair, marker1, marker2) =
                 CreateDoubleDresserAnimationGraphs(technologyData);
-            var iNcGraph = DiagramGraphFactory.CreateCncProgram(0, programCurveData.NcTrack);
+            var iNcGraph = DiagramGraphFactory.CreateCncProgram(0, programCurveData.NcTrack, false);
             var wheelGraphPair = CreateWheelPair(roughingCurves.RawTargetProfile, translationVector);
             // The dressing direction comes from the wheel panel's current value here, not from the
             // technology data.
-            var defaultProfileGraphs = DesignerNodeGraphFactory.BuildInitialRoughingProfileSketch(roughingCurves, grindingWheel.DressingPosition.CurrentValue).Select(s => new Shape(s)).ToList();
+            var defaultProfileGraphs = DesignerNodeGraphFactory.BuildInitialRoughingProfileSketch(roughingCurves, technologyData.GrindingWheel.DressingDirection).Select(s => new Shape(s)).ToList();
             var roughingFaceGraphPair2D = RoughingGraphFactory.CreateRoughingFaceGraphForWheel2D(defaultProfileGraphs, grindingWheel, translationVector);
             var roughingFaceGraphPair = RoughingGraphFactory.CreateRoughingFaceGraphForWheel(defaultProfileGraphs, grindingWheel, translationVector);
             // The constructor takes the inactive pairs in the order dresser 2, then dresser 1,
@@ -122,10 +122,10 @@ namespace Nortabex.ProgramGeneration.Animation
                 CreateDoubleDresserAnimationGraphs(contourParallelTechnologyData);
 
             var wheelGraphPair = CreateWheelPair(programCurveData.Profile.OfType<IContourCurve>().ToList());
-            var iNcGraph = DiagramGraphFactory.CreateCncProgram(0, programCurveData.NcTrack);
+            var iNcGraph = DiagramGraphFactory.CreateCncProgram(0, programCurveData.NcTrack, false);
             // Same -0.001 Z offset as the single-dresser view, keeping the reference profile
             // behind the wheel.
-            var defaultProfileGraphs = programCurveData.Profile.Select(x => DiagramGraphFactory.CreateContourGraphForAnimation(x.Translate(new Vector(0, 0, -0.001)))).ToList();
+            var defaultProfileGraphs = programCurveData.Profile.Select(x => DiagramGraphFactory.CreateContourGraphForAnimation(x.Translate(new Vector(0, 0, -0.001)), false)).ToList();
             return new AnimationGraphsProfileWheelDoubleDresser(iNcGraph, wheelGraphPair, defaultProfileGraphs, dresser1Pair, dresser2Pair,
                 marker1, marker2, dresser2InactivePair, dresser1InactivePair);
         }
@@ -228,10 +228,10 @@ namespace Nortabex.ProgramGeneration.Animation
             var dresserOffset = new Vector(technologyData.ToolContainer.OffsetXRadiusCenter,
                 technologyData.ToolContainer.OffsetYRadiusCenter, 0.0);
 
-            var dresser1Pair = new DisplayableGraphPair(DiagramGraphFactory.CreateDresser2D(frameBuilder1),
-                DiagramGraphFactory.CreateDresser(frameBuilder1));
-            var dresser2Pair = new DisplayableGraphPair(DiagramGraphFactory.CreateDresser2D(frameBuilder2),
-                DiagramGraphFactory.CreateDresser(frameBuilder2));
+            var dresser1Pair = new DisplayableGraphPair(DiagramGraphFactory.CreateDresser2D(frameBuilder1, true),
+                DiagramGraphFactory.CreateDresser(frameBuilder1, true));
+            var dresser2Pair = new DisplayableGraphPair(DiagramGraphFactory.CreateDresser2D(frameBuilder2, true),
+                DiagramGraphFactory.CreateDresser(frameBuilder2, true));
 
             var dresser1InactivePair = new DisplayableGraphPair(DiagramGraphFactory.CreateInactiveDresser(dresser1Pair.Graph2D, dresserOffset.Multiply(-1)),
                 DiagramGraphFactory.CreateInactiveDresser(dresser1Pair.Graph3D, dresserOffset.Multiply(-1)));

@@ -42,7 +42,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
         {
             // Curves are brought into one common orientation first, so a constant direction always
             // shows as non-negative angle steps.
-            var ncCurves = Orientate(programCurveData.NcTrack.ToList(), technology, projectSettings);
+            var ncCurves = Orientate(programCurveData.NcTrack.ToList<ICurve>(), technology, projectSettings);
 
             var cAxisAngles = AngleChangeTools.GetChangeAngles(
                     ncCurves.ToList(),

@@ -67,7 +67,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
                 // angles are checked on the profile with splines converted, not on the NC track.
                 if (projectSettings.IsHeidenhain() && technology.IsToolOffset)
                 {
-                    new SortCurves(programCurveData.Profile);
+                    new SortCurves(programCurveData.Profile, TypeOfContour.Closed);
                     return ConverterSplines.ConvertBSplines(programCurveData.Profile.ToList());
                 }
 

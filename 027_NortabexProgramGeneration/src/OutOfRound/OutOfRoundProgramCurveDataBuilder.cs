@@ -19,6 +19,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
     using ProgramGeneration.Data;
     using ProgramGeneration.Factories;
     using ProgramGeneration.Tools;
+    using ProgramGenerationError = Nortabex.ProgramGeneration.Common.Exceptions.ProgramGenerationError;
 
     #endregion
 

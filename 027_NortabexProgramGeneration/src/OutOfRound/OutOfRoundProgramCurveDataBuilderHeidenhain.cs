@@ -3,6 +3,7 @@ using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Programs.Technologies;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Interfaces;
 using Nortabex.Geometry.Tools.Offset;
 using Nortabex.ProgramGeneration.Common;

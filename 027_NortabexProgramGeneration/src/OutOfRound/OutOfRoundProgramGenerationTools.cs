@@ -80,9 +80,9 @@ namespace Nortabex.ProgramGeneration.OutOfRound {
         /// any modification or rounding error is reported as an inner corner.
         /// </summary>
         public static bool HasInnerCorner(List<ICurve> profile, double toolRadius, bool externalGrinding) {
-            var round = new RoundCurves(profile, toolRadius, externalGrinding);
+            var round = new RoundCurves(profile, toolRadius, externalGrinding, TypeOfContour.Closed);
             round.Round(true);
-            return round.ModificationDone || round.Error != Error.NoError;
+            return round.ModificationDone || round.Error != RoundingError.NoError;
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Tools;
-using Nortabex.Geometry2D;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +17,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
         /// Overload for callers with no related-curve indices; a list of zeros is passed along and
         /// only the rotated profile is returned.
         /// </summary>
-        public static List<ICurve> SortToRightStartPoint(List<ICurve> profile, IPoint startPoint)
+        public static List<ICurve> SortToRightStartPoint(this List<ICurve> profile, IPoint startPoint)
         {
             return SortToRightStartPoint(profile, new int[profile.Count].ToList(), startPoint).Item1;
         }
@@ -28,7 +27,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
         /// with the curves. Returns two empty lists when the point lies on no curve or on more than
         /// two.
         /// </summary>
-        public static (List<ICurve>, List<int>) SortToRightStartPoint(List<ICurve> profile, List<int> relatedCurveIndex, IPoint startPoint)
+        public static (List<ICurve>, List<int>) SortToRightStartPoint(this List<ICurve> profile, List<int> relatedCurveIndex, IPoint startPoint)
         {
             var tmpProfile = new List<ICurve>(profile);
             var tmpRelatedCurveIndex = new List<int>(relatedCurveIndex);
@@ -80,7 +79,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
         }
 
         [ExcludedFromCodeAnalysis]
-        public static Derivative GetCurrentStartDerivative(List<ICurve> profile, bool startIsOnRightSide)
+        public static Derivative GetCurrentStartDerivative(this List<ICurve> profile, bool startIsOnRightSide)
         {
             var xAxis = new Line(new Point(0, 0, 0), new Vector(1, 0, 0));
             var intersectionPoints = xAxis.GetParametersForCurveIntersectionsWithContour(profile, 1e-10)

@@ -21,7 +21,7 @@ public class DiameterThreadValidator : IDiameterThreadValidator
     {
         var inputCurves = this.DirectCurves(curvesAndDirection);
         // Dressing position is fixed to left here, whatever the panel holds.
-        ThreadProperties threadProperties = new(threadWheelItems.Pitch.CurrentValue, threadWheelItems.ReferenceDiameter.CurrentValue, threadWheelItems.ExternalInternal.CurrentValue == ExternalInternal.External, DressingPosition.Left);
+        ThreadProperties threadProperties = new(threadWheelItems.Pitch.CurrentValue, threadWheelItems.ReferenceDiameter.CurrentValue, threadWheelItems.ExternalInternal.CurrentValue == ExternalInternal.external, DressingPosition.Front);
         return this.IsWheelDiameterValid(threadWheelItems, inputCurves, threadProperties);
     }
 
@@ -51,7 +51,7 @@ public class DiameterThreadValidator : IDiameterThreadValidator
     private static List<List<ICurve>> GetToothCurves(IInputCurves inputCurves, IThreadProperties threadProperties)
     {
         var result = new List<List<ICurve>>();
-        var toothSection = ThreadTools.SplitProfileInToothSections(inputCurves.Curves.ToList(), threadProperties);
+        var toothSection = ThreadTools.SplitProfileInToothSections(inputCurves.Curves.ToList<ICurve>(), threadProperties, 1e-07);
         foreach (var curves in toothSection)
         {
             var toothProfile = new FindRepeatingTooth(curves, threadProperties).CreateToothProfile();

@@ -14,6 +14,8 @@ using Nortabex.Geometry.Tools.Profiling.Interfaces;
 
 namespace Nortabex.ProgramGeneration.ProfileWheel
 {
+    using ContourCourse = Nortabex.Geometry.Tools.Profiling.DataClasses.ContourCourse;
+
     public class ProfileWheelTechnologyDataFactory : IProfileWheelTechnologyDataFactory
     {
         public ProfileWheelTechnologyDataFactory(BLACKCAMSolution.Common.PanelItemCollections.IEdgedWheelPanelItemCollection wheelPanelItemCollection,
@@ -114,9 +116,9 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                     // edge or dressing direction.
                     if (wheel.DressingDirection == DressingDirection.Downwards)
                     {
-                        if (!IsFormDresserSingleDresser(formDresserPanelItemCollection) && ((course == ContourCourse.InnerToOuterAndOuterToInner ||
-                                                                                             (course == ContourCourse.InnerToOuter && !wheel.IsLeftEdge)) ||
-                             (course == ContourCourse.OuterToInner && wheel.IsLeftEdge)))
+                        if (!IsFormDresserSingleDresser(formDresserPanelItemCollection) && ((course == ContourCourse.Both ||
+                                                                                             (course == ContourCourse.Rising && !wheel.IsLeftEdge)) ||
+                             (course == ContourCourse.Falling && wheel.IsLeftEdge)))
                         {
                             return true;
                         }
@@ -124,9 +126,9 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                         return false;
                     }
 
-                    if (!IsFormDresserSingleDresser(formDresserPanelItemCollection) && ((course == ContourCourse.InnerToOuterAndOuterToInner ||
-                                                                                         (course == ContourCourse.OuterToInner && !wheel.IsLeftEdge)) ||
-                         (course == ContourCourse.InnerToOuter && wheel.IsLeftEdge)))
+                    if (!IsFormDresserSingleDresser(formDresserPanelItemCollection) && ((course == ContourCourse.Both ||
+                                                                                         (course == ContourCourse.Falling && !wheel.IsLeftEdge)) ||
+                         (course == ContourCourse.Rising && wheel.IsLeftEdge)))
                     {
                         return true;
                     }

@@ -109,11 +109,11 @@ namespace Nortabex.ProgramGeneration.Roughing
         private static bool IsTypePotentialDanger(NcCurveType ncCurveType)
         {
             return ncCurveType.HasFlag(NcCurveType.G0)
-                   || ncCurveType.HasFlag(NcCurveType.MillTowardsLeft)
-                   || ncCurveType.HasFlag(NcCurveType.T0017_TcpOnToProfile)
-                   || ncCurveType.HasFlag(NcCurveType.MillTowardsRight)
-                   || ncCurveType.HasFlag(NcCurveType.T0012_FirstApproachToToolSetter)
-                   || ncCurveType.HasFlag(NcCurveType.T0007)
+                   || ncCurveType.HasFlag(NcCurveType.Profile)
+                   || ncCurveType.HasFlag(NcCurveType.DiveIn)
+                   || ncCurveType.HasFlag(NcCurveType.Profile)
+                   || ncCurveType.HasFlag(NcCurveType.G0)
+                   || ncCurveType.HasFlag(NcCurveType.G0)
                 ;
         }
     }

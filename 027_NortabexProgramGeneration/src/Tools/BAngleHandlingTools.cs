@@ -15,7 +15,7 @@ namespace Nortabex.ProgramGeneration.Tools
 		/// Walks backwards so each curve takes the B angle of the nearest earlier curve whose feed
 		/// is not skipFeed; index 0 is never a target and ends as NaN.
 		/// </summary>
-		public static List<INumericalControlCurve> ShiftBAngles(List<INumericalControlCurve> curves, double skipFeed = -3.0)
+		public static List<INumericalControlCurve> ShiftBAngles(this List<INumericalControlCurve> curves, double skipFeed = -3.0)
 		{
 			for (int i = curves.Count - 1; i > 0; i--)
 			{
@@ -79,7 +79,7 @@ namespace Nortabex.ProgramGeneration.Tools
 		/// Keeps a B angle only where it differs from the last kept one by more than 1e-6, so each
 		/// angle is emitted once per change; a NaN reference accepts the next valued angle.
 		/// </summary>
-		public static void CleanBAngles(List<INumericalControlCurve> curves)
+		public static void CleanBAngles(this List<INumericalControlCurve> curves)
 		{
 			if (curves.Count > 0)
 			{
@@ -106,7 +106,7 @@ namespace Nortabex.ProgramGeneration.Tools
 		/// Returns the closest index before the first valued B angle (or after the last, when
 		/// reversed) that is NaN and whose feed is not ignoreFeedIndex, or -1.
 		/// </summary>
-		public static int GetPreviousIndexOfFirstValuedBAngle(List<INumericalControlCurve> ncCurves, double ignoreFeedIndex = -1, bool reverseDirection = false)
+		public static int GetPreviousIndexOfFirstValuedBAngle(this List<INumericalControlCurve> ncCurves, double ignoreFeedIndex = -1, bool reverseDirection = false)
 		{
 			if (!reverseDirection)
 			{

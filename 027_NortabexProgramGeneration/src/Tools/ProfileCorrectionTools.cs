@@ -38,7 +38,7 @@ namespace Nortabex.ProgramGeneration.Tools
         /// Sets feed on every curve whose feed equals oldFeed within 1e-6; with the default of -1,
         /// only curves marked with feed -1 are changed.
         /// </summary>
-        public static List<T> ReplaceFeed<T>(List<T> curves, double feed, double oldFeed=-1)
+        public static List<T> ReplaceFeed<T>(this List<T> curves, double feed, double oldFeed=-1)
             where T : IContourCurve
 
         {

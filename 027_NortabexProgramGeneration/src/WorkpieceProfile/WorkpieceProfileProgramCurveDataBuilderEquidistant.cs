@@ -15,6 +15,8 @@ using Nortabex.ProgramGeneration.Data;
 using Nortabex.ProgramGeneration.Factories;
 using Nortabex.ProgramGeneration.ProfileWheel;
 using Nortabex.ProgramGeneration.Tools;
+using Nortabex.Geometry.Core.Data;
+using Nortabex.ToolCollection.TCMath;
 
 namespace Nortabex.ProgramGeneration.WorkpieceProfile
 {
@@ -376,7 +378,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
         {
             var curveFactory = new EquidistantCurveFactory();
             var equidistantCurves = curveFactory.GetEquidistantCurves(baseTcpTrack, EquidistantTechnologyData);
-            return CreateProgramCurveData(equidistantCurves.ncCurvesRoughing, equidistantCurves.ncCurvesSmoothing, equidistantCurves.ncCurvesSparkingOut);
+            return CreateProgramCurveData(equidistantCurves.roughingCurves, equidistantCurves.smoothingCurves, equidistantCurves.sparkingOutCurves);
         }
     }
 }

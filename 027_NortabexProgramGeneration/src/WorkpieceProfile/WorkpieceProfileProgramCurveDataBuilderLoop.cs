@@ -12,6 +12,7 @@ using Nortabex.ProgramGeneration.Data;
 using Nortabex.ProgramGeneration.Loop;
 using Nortabex.ProgramGeneration.ProfileWheel;
 using Nortabex.ProgramGeneration.Tools;
+using Nortabex.ToolCollection.TCMath;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 
 namespace Nortabex.ProgramGeneration.WorkpieceProfile

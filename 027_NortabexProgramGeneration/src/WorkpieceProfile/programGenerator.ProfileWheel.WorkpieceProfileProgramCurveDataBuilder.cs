@@ -65,7 +65,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
         {
             // - round track curves before consitently to profiling tool
             // - roundings can be introduced by the control unit because of its algortihm steps
-            var trackRounder = new RoundCurves(trackCurves.OfType<ICurve>().ToList(), this.TechnologyData.CuttingRadius);
+            var trackRounder = new RoundCurves(trackCurves.OfType<ICurve>().ToList(), this.TechnologyData.CuttingRadius, false, TypeOfContour.Open);
             trackRounder.Round();
             var toolOffset = new ToolOffset(
                 trackRounder.RoundedCurves, this.TechnologyData.CuttingRadius, 0, new OffsetCurveFactory(new NoOffsetFeedScaling()));
@@ -158,7 +158,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
 
             // Curves are sorted after the feed and B angle changes, and the profiling strategy
             // receives the sorted list.
-            var sortedProfileCurves = new SortCurves(translatedProfileCurves).SortedCurves;
+            var sortedProfileCurves = new SortCurves(translatedProfileCurves, TypeOfContour.Open).SortedCurves;
 
             var profilingStrategy = new ProfilingWithToolOnLeftSideOfProfile(new StartEndVerifier(), new RemoveStartEndCorner());
 

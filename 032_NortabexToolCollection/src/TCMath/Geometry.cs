@@ -7,6 +7,8 @@ namespace Nortabex.ToolCollection.TCMath
 {
     public static class MathHelper
     {
+        public const double RAD_TO_GRAD = 180 / Math.PI;
+
         public static double DegreeToRad(double degree) => degree * Math.PI / 180;
     }
 }
