@@ -28,9 +28,13 @@ using Nortabex.Persistence.DataTransfer.Mappings;
 using Nortabex.Persistence.LegacyXml;
 using Nortabex.ProgramGeneration.Tools;
 using Nortabex.ProgramGeneration.ProfileWheel;
+using Nortabex.ProgramGeneration.Animation;
+using Nortabex.BLACKCAMSolution.Common.Programs;
+using Nortabex.ProgramGeneration.OutOfRound;
+using Nortabex.ProgramGeneration.WorkpieceProfile;
+using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.Interfaces;
-using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.Roughing;
 using Nortabex.Geometry.Tools.Roughing.ABorder;
 using Nortabex.Geometry.Tools.Roughing.CollisionPrevention;
@@ -146,6 +150,20 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<RoughingFactory>().AsSelf();
             builder.RegisterType<RoughingCollisionEliminationFactory>().AsSelf();
             builder.RegisterType<ABorderDataFactory>().AsSelf();
+            builder.RegisterType<ProfileWheelProgramCurveDataBuilderFactory>().As<IProfileWheelProgramCurveDataBuilderFactory>();
+            builder.RegisterType<ProfileWheelProgramDataFactory>().As<IProfileWheelProgramDataFactory>();
+            builder.RegisterType<ProfileWheelTechnologyDataFactory>().As<IProfileWheelTechnologyDataFactory>();
+            builder.RegisterType<DiameterThreadValidator>().As<IDiameterThreadValidator>();
+            builder.RegisterType<AnimationToolDisplayableCollectionFactory>().As<IAnimationToolDisplayableCollectionFactory>();
+            builder.RegisterType<AnimationWorkpieceDisplayableCollectionFactory>().As<IAnimationWorkpieceDisplayableCollectionFactory>();
+            builder.RegisterType<WorkpieceProfileProgramCurveDataBuilderLoop>().AsSelf();
+            builder.RegisterType<WorkpieceProfileProgramCurveDataBuilderEquidistant>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhain>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhainToolOffset>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhain64017>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhain64017ToolOffset>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderFanuc31ix300>().AsSelf();
+            builder.RegisterType<OutOfRoundProgramCurveDataBuilderFanuc31ib400>().AsSelf();
             return builder.Build();
         }
 
