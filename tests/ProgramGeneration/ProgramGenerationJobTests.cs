@@ -46,7 +46,6 @@ namespace Nortabex.Tests.ProgramGeneration
             curves.SelectMany(c => new[] { c.StartPoint, c.MiddlePoint, c.EndPoint }).Select(p => profile.Min(c => p.ProjectOn(c).Nearest?.Distance ?? Math.Min(p.Distance(c.StartPoint), p.Distance(c.EndPoint))));
 
         [Test]
-        [Ignore("Waits for the 016 fix of issue 8 (ToolCollisionElementsFactory offset side, worktree b016): without it the dresser collides and the track is empty; passes with it")]
         public void ProfileWheelWithSingleDresser()
         {
             using (var container = Program.BuildContainer())
@@ -63,7 +62,6 @@ namespace Nortabex.Tests.ProgramGeneration
         }
 
         [Test]
-        [Ignore("Waits for the 016 fix of issue 8 (ToolCollisionElementsFactory offset side, worktree b016): without it the dresser collides and the track is empty; passes with it")]
         public void ProfileWheelWithDoubleDresser()
         {
             using (var container = Program.BuildContainer())
@@ -86,7 +84,6 @@ namespace Nortabex.Tests.ProgramGeneration
         }
 
         [Test]
-        [Ignore("Waits for the 016 fix of issue 8 (ToolCollisionElementsFactory offset side, worktree b016): without it the tool collides and the track is empty; passes with it")]
         public void WorkpieceProfileAsLoop()
         {
             using (var container = Program.BuildContainer())

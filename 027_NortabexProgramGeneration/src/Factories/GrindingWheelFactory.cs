@@ -21,6 +21,13 @@ namespace Nortabex.ProgramGeneration.Factories
         /// </summary>
         private const double DegreesToRadians = 0.017453292519943295;
 
+        /// <summary>
+        /// The container mirrors the working side unless dressing is upwards, as the panel's rear
+        /// position does: the front position is upwards, the rear one downwards.
+        /// </summary>
+        private static DressingDirection ToDressingDirection(DressingPosition position) =>
+            position == DressingPosition.Front ? DressingDirection.Upwards : DressingDirection.Downwards;
+
         public IGrindingWheelContainer CreateWheel(IWheelPanelItemCollection panelItemCollection)
         {
             // Only profile and thread wheels are handled here. Any other wheel type throws
@@ -87,7 +94,7 @@ namespace Nortabex.ProgramGeneration.Factories
 
                 return new GrindingWheelContainer(
                     wheel,
-                    panelItemCollection.DressingPosition.CurrentValue,
+                    ToDressingDirection(panelItemCollection.DressingPosition.CurrentValue),
                     GrindingWheelType.StandardWheel);
             }
             else
@@ -120,7 +127,7 @@ namespace Nortabex.ProgramGeneration.Factories
 
                 return new GrindingWheelContainer(
                     wheel,
-                    panelItemCollection.DressingPosition.CurrentValue,
+                    ToDressingDirection(panelItemCollection.DressingPosition.CurrentValue),
                     GrindingWheelType.StandardWheel);
             }
         }
@@ -149,7 +156,7 @@ namespace Nortabex.ProgramGeneration.Factories
                                   };
             wheel.SetEdge(new EdgeCorner(items.BevelHeightValue, EdgeSide.Left));
             wheel.SetEdge(new EdgeCorner(items.BevelHeightValue, EdgeSide.Right));
-            return new GrindingWheelContainer(wheel, items.DressingPosition.CurrentValue, GrindingWheelType.ProfileWheel);
+            return new GrindingWheelContainer(wheel, ToDressingDirection(items.DressingPosition.CurrentValue), GrindingWheelType.ProfileWheel);
         }
 
         private static IGrindingWheelContainer CreateThreadWheel(IThreadWheelPanelItemCollection panelItemCollection)
@@ -169,7 +176,7 @@ namespace Nortabex.ProgramGeneration.Factories
             wheel.SetEdge(new EdgeCorner(0, EdgeSide.Left));
             wheel.SetEdge(new EdgeCorner(0, EdgeSide.Right));
             wheel.LeftEdge = IsWheelLeftEdge();
-            return new GrindingWheelContainer(wheel, panelItemCollection.DressingPosition.CurrentValue, GrindingWheelType.ThreadWheel);
+            return new GrindingWheelContainer(wheel, ToDressingDirection(panelItemCollection.DressingPosition.CurrentValue), GrindingWheelType.ThreadWheel);
         }
 
         private static IGrindingWheelContainer CreateRadiusWheel(
@@ -198,7 +205,7 @@ namespace Nortabex.ProgramGeneration.Factories
 
                 return new GrindingWheelContainer(
                     wheel,
-                    radiusWheelPanelItemCollection.DressingPosition.CurrentValue,
+                    ToDressingDirection(radiusWheelPanelItemCollection.DressingPosition.CurrentValue),
                     GrindingWheelType.RadiusWheel);
             }
             else
@@ -223,7 +230,7 @@ namespace Nortabex.ProgramGeneration.Factories
 
                 return new GrindingWheelContainer(
                     wheel,
-                    radiusWheelPanelItemCollection.DressingPosition.CurrentValue,
+                    ToDressingDirection(radiusWheelPanelItemCollection.DressingPosition.CurrentValue),
                     GrindingWheelType.RadiusWheel);
             }
         }
