@@ -21,9 +21,10 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.OCCTools.Tools;
-using Nortabex.Geometry.Utils;
 using Nortabex.Geometry.Common;
 
+using SortCurves = Nortabex.OCCTools.Tools.SortCurves;
+using Intersection = Nortabex.OCCTools.Tools.Intersection;
 namespace Nortabex.OCCTools
 {
   /// <summary>
@@ -329,14 +330,14 @@ namespace Nortabex.OCCTools
 
               GeomAdaptor_Curve curve2
                 = new GeomAdaptor_Curve(curve1.Curve(), curve1.FirstParameter(), OnCurve.Parameter(j));
-              ret[i].Curve.GaCurve = curve2;
+              ret[i].Curve = (CurveBase)CurveFactory.CreateCurve(ret[i].Curve, curve2);
 
               curve2
                 = new GeomAdaptor_Curve(curve1.Curve(), OnCurve.Parameter(j), curve1.LastParameter());
 
               // The clone of the shortened curve carries its attributes over to the second half.
               ret.Insert(i + 1, ret[i].Clone());
-              ret[i + 1].Curve.GaCurve = curve2;
+              ret[i + 1].Curve = (CurveBase)CurveFactory.CreateCurve(ret[i + 1].Curve, curve2);
 
               lok = true;
               break;
@@ -378,13 +379,13 @@ namespace Nortabex.OCCTools
                           = new GeomAdaptor_Curve(curve.Curve.GaCurve.Curve(), curve.Curve.Start, onCurve.Parameter(j));
 
               ret.Add(curve.Clone());
-              ret[ret.Count - 1].Curve.GaCurve = curve2;
+              ret[ret.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(ret[ret.Count - 1].Curve, curve2);
 
               curve2
                           = new GeomAdaptor_Curve(curve.Curve.GaCurve.Curve(), onCurve.Parameter(j), curve.Curve.End);
 
               ret.Add(curve.Clone());
-              ret[ret.Count - 1].Curve.GaCurve = curve2;
+              ret[ret.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(ret[ret.Count - 1].Curve, curve2);
 
               break;
             }
@@ -449,7 +450,7 @@ namespace Nortabex.OCCTools
         trimmedCurve.Rotate(new gp_Ax1(new gp_Pnt(0, 0, 0), new gp_Dir(0, 0, 1)), angle);
         ret.Add(curve.Clone());
         // The new adaptor spans the trimmed curve's own parameter range.
-        ret[ret.Count - 1].Curve.GaCurve = new GeomAdaptor_Curve(trimmedCurve, trimmedCurve.FirstParameter(), trimmedCurve.LastParameter());
+        ret[ret.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(ret[ret.Count - 1].Curve, new GeomAdaptor_Curve(trimmedCurve, trimmedCurve.FirstParameter(), trimmedCurve.LastParameter()));
       }
       return ret;
     }
@@ -481,7 +482,7 @@ namespace Nortabex.OCCTools
       if (typeOfContour == TypeOfContour.Open)
       {
         //Equalize end/start Points
-        currentCurves = new List<ContourCurve>(GeometryCoreTools.CloseOpenContourForAlgorithms(currentCurves.ConvertToIContourCurves()).Select(c => new ContourCurve((CurveBase)c, c.Feed, c.BAngle)));
+        currentCurves = new List<ContourCurve>(GeometryCoreTools.CloseOpenContourForAlgorithms(currentCurves.ConvertToIContourCurves(), out _).Select(c => new ContourCurve((CurveBase)c, c.Feed, c.BAngle)));
       }
       var pointList = new List<gp_Pnt>();
       var slaveSort = new List<object>();
@@ -505,7 +506,7 @@ namespace Nortabex.OCCTools
       var closed = true;
       // failurePoints is replaced by a new list, not appended to.
       failurePoints = new List<gp_Pnt>();
-      var sort = new Algorithms.Sort(nrList) { SlaveDatas = { slaveSort } };
+      var sort = new ToolCollection.TCMath.Algorithms.Sort(nrList) { SlaveDatas = { slaveSort } };
       sort.QuickSort();
       nrList = sort.SortedDatas;
       slaveSort = sort.SortedSlaveDatas[0];
@@ -592,18 +593,18 @@ namespace Nortabex.OCCTools
           // A line with no Y component is lengthened along its own parameter. For a line the
           // parameter runs in length units, so Start - startLength adds startLength.
           contourCurves[0] = contourCurves[0].Clone();
-          contourCurves[0].Curve.GaCurve = new GeomAdaptor_Curve(contourCurves[0].Curve.GaCurve.Curve(),
+          contourCurves[0].Curve = (CurveBase)CurveFactory.CreateCurve(contourCurves[0].Curve, new GeomAdaptor_Curve(contourCurves[0].Curve.GaCurve.Curve(),
                                               contourCurves[0].Curve.Start - startLength,
-                                              contourCurves[0].Curve.End);
+                                              contourCurves[0].Curve.End));
         }
         else
         {
           contourCurves.Insert(0, contourCurves[0].Clone());
           // Any other first curve gets a new line approaching along +X, whatever the tangent.
           // Example: start (5,2,0) with startLength 3 gives (2,2,0) to (5,2,0).
-          contourCurves[0].Curve.GaCurve = new BRepAdaptor_Curve(
+          contourCurves[0].Curve = (CurveBase)CurveFactory.CreateCurve(contourCurves[0].Curve, new BRepAdaptor_Curve(
                             new BRepBuilderAPI_MakeEdge(
-                              new gp_Pnt(p.X() - startLength, p.Y(), p.Z()), p).Edge()).Curve();
+                              new gp_Pnt(p.X() - startLength, p.Y(), p.Z()), p).Edge()).Curve());
 
         }
       }
@@ -616,17 +617,17 @@ namespace Nortabex.OCCTools
         if (contourCurves[lastIndex].Curve.GaCurve.GetCurveType() == GeomAbs_CurveType.GeomAbs_Line && Math.Abs(v.Y()) < 0.000001)
         {
           contourCurves[lastIndex] = contourCurves[lastIndex].Clone();
-          contourCurves[lastIndex].Curve.GaCurve = new GeomAdaptor_Curve(contourCurves[lastIndex].Curve.GaCurve.Curve(),
+          contourCurves[lastIndex].Curve = (CurveBase)CurveFactory.CreateCurve(contourCurves[lastIndex].Curve, new GeomAdaptor_Curve(contourCurves[lastIndex].Curve.GaCurve.Curve(),
                                               contourCurves[lastIndex].Curve.Start,
-                                              contourCurves[lastIndex].Curve.End + endLength);
+                                              contourCurves[lastIndex].Curve.End + endLength));
         }
         else
         {
           contourCurves.Add(contourCurves[lastIndex].Clone());
           // The added line always leaves the end point along +X, with length endLength.
-          contourCurves[lastIndex + 1].Curve.GaCurve = new BRepAdaptor_Curve(
+          contourCurves[lastIndex + 1].Curve = (CurveBase)CurveFactory.CreateCurve(contourCurves[lastIndex + 1].Curve, new BRepAdaptor_Curve(
                             new BRepBuilderAPI_MakeEdge(p,
-                              new gp_Pnt(p.X() + endLength, p.Y(), p.Z())).Edge()).Curve();
+                              new gp_Pnt(p.X() + endLength, p.Y(), p.Z())).Edge()).Curve());
 
         }
       }
@@ -719,9 +720,9 @@ namespace Nortabex.OCCTools
                       sortedRoundCurves = ChangeDirection(sortedRoundCurves);
                     }
                     curvesToAdd.Add(contourCurves[i].Clone());
-                    curvesToAdd[curvesToAdd.Count - 1].Curve.GaCurve = new BRepAdaptor_Curve(
+                    curvesToAdd[curvesToAdd.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(curvesToAdd[curvesToAdd.Count - 1].Curve, new BRepAdaptor_Curve(
                         new BRepBuilderAPI_MakeEdge(
-                          contourCurves[i].Curve.GaCurve.Curve(), p1, ((Point)sortedRoundCurves[0].Curve.EndPoint).GpPoint).Edge()).Curve();
+                          contourCurves[i].Curve.GaCurve.Curve(), p1, ((Point)sortedRoundCurves[0].Curve.EndPoint).GpPoint).Edge()).Curve());
                     curvesToAdd.Add(sortedRoundCurves[1]);
 
                     // For a line first, the replacements cover curves i to i+2; for an arc first,
@@ -729,9 +730,9 @@ namespace Nortabex.OCCTools
                     if (i + 2 < contourCurves.Count)
                     {
                       curvesToAdd.Add(contourCurves[i + 2].Clone());
-                      curvesToAdd[curvesToAdd.Count - 1].Curve.GaCurve = new BRepAdaptor_Curve(
+                      curvesToAdd[curvesToAdd.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(curvesToAdd[curvesToAdd.Count - 1].Curve, new BRepAdaptor_Curve(
                           new BRepBuilderAPI_MakeEdge(
-                            contourCurves[i + 2].Curve.GaCurve.Curve(), ((Point)sortedRoundCurves[2].Curve.StartPoint).GpPoint, ((Point)contourCurves[i + 2].Curve.EndPoint).GpPoint).Edge()).Curve();
+                            contourCurves[i + 2].Curve.GaCurve.Curve(), ((Point)sortedRoundCurves[2].Curve.StartPoint).GpPoint, ((Point)contourCurves[i + 2].Curve.EndPoint).GpPoint).Edge()).Curve());
                     }
                   }
                   if (contourCurves[i].Curve.GaCurve.GetCurveType() == GeomAbs_CurveType.GeomAbs_Circle)
@@ -745,15 +746,15 @@ namespace Nortabex.OCCTools
                     if (i > 0)
                     {
                       curvesToAdd.Add(contourCurves[i - 1].Clone());
-                      curvesToAdd[curvesToAdd.Count - 1].Curve.GaCurve = new BRepAdaptor_Curve(
+                      curvesToAdd[curvesToAdd.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(curvesToAdd[curvesToAdd.Count - 1].Curve, new BRepAdaptor_Curve(
                           new BRepBuilderAPI_MakeEdge(
-                            contourCurves[i - 1].Curve.GaCurve.Curve(), ((Point)contourCurves[i - 1].Curve.StartPoint).GpPoint, ((Point)sortedRoundCurves[0].Curve.EndPoint).GpPoint).Edge()).Curve();
+                            contourCurves[i - 1].Curve.GaCurve.Curve(), ((Point)contourCurves[i - 1].Curve.StartPoint).GpPoint, ((Point)sortedRoundCurves[0].Curve.EndPoint).GpPoint).Edge()).Curve());
                     }
                     curvesToAdd.Add(sortedRoundCurves[1]);
                     curvesToAdd.Add(contourCurves[i + 1].Clone());
-                    curvesToAdd[curvesToAdd.Count - 1].Curve.GaCurve = new BRepAdaptor_Curve(
+                    curvesToAdd[curvesToAdd.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(curvesToAdd[curvesToAdd.Count - 1].Curve, new BRepAdaptor_Curve(
                           new BRepBuilderAPI_MakeEdge(
-                            contourCurves[i + 1].Curve.GaCurve.Curve(), ((Point)corner.RoundedContour[2].Curve.StartPoint).GpPoint, ((Point)contourCurves[i + 1].Curve.EndPoint).GpPoint).Edge()).Curve();
+                            contourCurves[i + 1].Curve.GaCurve.Curve(), ((Point)corner.RoundedContour[2].Curve.StartPoint).GpPoint, ((Point)contourCurves[i + 1].Curve.EndPoint).GpPoint).Edge()).Curve());
                   }
 
                   // Replacements are written back only when each keeps its start and end within
@@ -822,7 +823,7 @@ namespace Nortabex.OCCTools
               {
                 var edge = new BRepBuilderAPI_MakeEdge(((Point)currentcurves[i].Curve.StartPoint).GpPoint, ((Point)currentcurves[i + 1].Curve.EndPoint).GpPoint).Edge();
 
-                currentcurves[i].Curve.GaCurve = new BRepAdaptor_Curve(edge).Curve();
+                currentcurves[i].Curve = (CurveBase)CurveFactory.CreateCurve(currentcurves[i].Curve, new BRepAdaptor_Curve(edge).Curve());
                 currentcurves.RemoveAt(i + 1);
                 // Stepping back retries the merged curve against its new neighbour, so runs of
                 // three or more collapse into one curve.
@@ -836,7 +837,7 @@ namespace Nortabex.OCCTools
               {
                 var edge = new BRepBuilderAPI_MakeEdge(currentcurves[i].Curve.GaCurve.Curve(), ((Point)currentcurves[i].Curve.StartPoint).GpPoint, ((Point)currentcurves[i + 1].Curve.EndPoint).GpPoint).Edge();
 
-                currentcurves[i].Curve.GaCurve = new BRepAdaptor_Curve(edge).Curve();
+                currentcurves[i].Curve = (CurveBase)CurveFactory.CreateCurve(currentcurves[i].Curve, new BRepAdaptor_Curve(edge).Curve());
                 currentcurves.RemoveAt(i + 1);
                 i--;
               }
@@ -947,7 +948,7 @@ namespace Nortabex.OCCTools
           if (Math.Abs(min - max) > 0.00000001)
           {
             var c = curves[maxCurveNr].Clone();
-            c.Curve.GaCurve = new GeomAdaptor_Curve(curves[maxCurveNr].Curve.GaCurve.Curve(), min, max);
+            c.Curve = (CurveBase)CurveFactory.CreateCurve(c.Curve, new GeomAdaptor_Curve(curves[maxCurveNr].Curve.GaCurve.Curve(), min, max));
             ret.Add(c);
             return ret;
           }
@@ -961,7 +962,7 @@ namespace Nortabex.OCCTools
         if (Math.Abs(curves[maxCurveNr].Curve.End - maxParam) > 0.000001)
         {
           var c = curves[maxCurveNr].Clone();
-          c.Curve.GaCurve = new GeomAdaptor_Curve(curves[maxCurveNr].Curve.GaCurve.Curve(), maxParam, curves[maxCurveNr].Curve.End);
+          c.Curve = (CurveBase)CurveFactory.CreateCurve(c.Curve, new GeomAdaptor_Curve(curves[maxCurveNr].Curve.GaCurve.Curve(), maxParam, curves[maxCurveNr].Curve.End));
           ret.Add(c);
         }
       }
@@ -989,7 +990,7 @@ namespace Nortabex.OCCTools
         if (Math.Abs(curves[minCurveNr].Curve.Start - minParam) > 0.00000001 && maxCurveNr < minCurveNr)
         {
           var c = curves[maxCurveNr].Clone();
-          c.Curve.GaCurve = new GeomAdaptor_Curve(curves[minCurveNr].Curve.GaCurve.Curve(), curves[minCurveNr].Curve.Start, minParam);
+          c.Curve = (CurveBase)CurveFactory.CreateCurve(c.Curve, new GeomAdaptor_Curve(curves[minCurveNr].Curve.GaCurve.Curve(), curves[minCurveNr].Curve.Start, minParam));
           ret.Add(c);
         }
       }
@@ -1022,7 +1023,7 @@ namespace Nortabex.OCCTools
       foreach (ContourCurve cc in curves)
       {
         var newCc = cc.Clone();
-        newCc.Curve.GaCurve = cc.Curve.GaCurve.Mirror(axis);
+        newCc.Curve = (CurveBase)CurveFactory.CreateCurve(newCc.Curve, cc.Curve.GaCurve.Mirror(axis));
         ret.Add(newCc);
       }
       return ret;

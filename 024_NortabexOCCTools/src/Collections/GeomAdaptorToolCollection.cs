@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Core.Classes.Curves;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -423,15 +424,15 @@ namespace Nortabex.OCCTools.Collections
         {
             // The fixed 1e-10 is the intersection tolerance passed to the geometry library,
             // independent of Settings.Tolerance.
-            return Geometry.Tools.GeometryTools.GetParametersForCurveIntersectionsWithContour(Geometry.Core.Tools.CurveFactory.NewCurve(curve), contour.ToICurve(), 1e-10);
+            return Geometry.Core.Tools.GeometryCoreTools.GetParametersForCurveIntersectionsWithContour((CurveBase)Geometry.Core.Tools.CurveFactory.CreateCurve(curve), contour.ToICurve(), 1e-10);
         }
 
         public List<double> GetParametersForCurveIntersectionsWithContour(GeomAdaptor.GeomAdaptor_Curve curve,
             List<GeomAdaptor.GeomAdaptor_Curve> contour, out List<gp_Pnt> points)
         {
-            var curveNew = Geometry.Core.Tools.CurveFactory.NewCurve(curve);
+            var curveNew = (CurveBase)Geometry.Core.Tools.CurveFactory.CreateCurve(curve);
             var contourNew = contour.ToICurve();
-            var parameters = Geometry.Tools.GeometryTools.GetParametersForCurveIntersectionsWithContour(curveNew, contourNew, 1e-10);
+            var parameters = Geometry.Core.Tools.GeometryCoreTools.GetParametersForCurveIntersectionsWithContour(curveNew, contourNew, 1e-10);
             points = new List<gp_Pnt>();
             foreach (var parameter in parameters)
             {
@@ -602,14 +603,8 @@ namespace Nortabex.OCCTools.Collections
 
         public List<GeomAdaptor_Curve> SetDirection(List<GeomAdaptor_Curve> GeomAdaptorList, gp_Pnt Point, Direction Direction)
         {
-            return Geometry.Tools.GeometryTools.SetDirection(
-                    new Geometry.Classes.PropertyCurves.ContourCurveCollection.SortedContourCurveCollection(
-                        Geometry.Extensions.CurveExtensions.ConvertToIContourCurve(GeomAdaptorList.ToICurve())),
-                    new Geometry.Core.Classes.Point(Point), Direction == Direction.CounterClockWise
-                    ? Geometry.Enumeration.Direction.CounterClockWise
-                    : Geometry.Enumeration.Direction.ClockWise)
-                .ToList().Select(cc => (Geometry.Core.Classes.Curves.CurveBase)cc)
-                .Select(c => c.GaCurve).ToList();
+            return Geometry.Core.Tools.SetDirectionTools.SetDirection(GeomAdaptorList.ToICurve(), Direction)
+                .Select(c => ((CurveBase)c).GaCurve).ToList();
         }
 
         public List<GeomAdaptor_Curve> SetFirstElementWithStartPoint(List<GeomAdaptor_Curve> GeomAdaptorList, gp_Pnt StartPoint)
@@ -1306,7 +1301,7 @@ namespace Nortabex.OCCTools.Collections
 
         public Geometry.Core.Classes.Extrema.ExtremumCollection GetXMaxMinPoint(GeomAdaptor_Curve curve)
         {
-            return Geometry.Core.Tools.CurveFactory.NewCurve(curve).GetExtrema(Geometry.Core.Data.ExtremumSelectorStore.XSelector);
+            return Geometry.Core.Tools.CurveFactory.CreateCurve(curve).GetExtrema(Geometry.Core.Data.ExtremumSelectorStore.XSelector);
         }
 
         public Geometry.Core.Classes.Extrema.ExtremumCollection GetYMaxMinPoint(List<GeomAdaptor_Curve> curves)
@@ -1316,7 +1311,7 @@ namespace Nortabex.OCCTools.Collections
 
         public Geometry.Core.Classes.Extrema.ExtremumCollection GetYMaxMinPoint(GeomAdaptor_Curve curve)
         {
-            return Geometry.Core.Tools.CurveFactory.NewCurve(curve).GetExtrema(Geometry.Core.Data.ExtremumSelectorStore.YSelector);
+            return Geometry.Core.Tools.CurveFactory.CreateCurve(curve).GetExtrema(Geometry.Core.Data.ExtremumSelectorStore.YSelector);
         }
 
         public gp_Pnt GetXMinimum(List<GeomAdaptor_Curve> curves)
@@ -1594,7 +1589,7 @@ namespace Nortabex.OCCTools.Collections
 
         public List<GeomAdaptor_Curve> GetShapesBetween(List<GeomAdaptor_Curve> curves, double xMin, double xMax, double angleMin, double angleMax, bool doNotReturnTooShortProfiles = false)
         {
-            return ContourCurveTools.Instance.GetShapesBetween(curves.Select(c => new Geometry.Classes.ContourCurve(Geometry.Core.Tools.CurveFactory.NewCurve(c))).ToList(),
+            return ContourCurveTools.Instance.GetShapesBetween(curves.Select(c => new Geometry.Classes.ContourCurve((CurveBase)Geometry.Core.Tools.CurveFactory.CreateCurve(c))).ToList(),
                 xMin, xMax, angleMin, angleMax, doNotReturnTooShortProfiles).Select(c => c.Curve.GaCurve).ToList();
         }
 

@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using System;
 using System.Collections.Generic;
 using Nortabex.OCCTools.Collections;

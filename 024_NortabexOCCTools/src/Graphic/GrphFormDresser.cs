@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using gp;
 
 using BRepBuilderAPI;
-using BRepLib;
-using BRepClass3d;
 using TopExp;
 using BRepTools;
 using BRepOffsetAPI;
@@ -17,7 +15,6 @@ using Approx;
 using BRep;
 using Geom;
 using GC;
-using Approx2d;
 using GeomAdaptor;
 
 namespace Nortabex.OCCTools.Graphic

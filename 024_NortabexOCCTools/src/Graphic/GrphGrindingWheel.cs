@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using Adaptor3d;
 using BRepAlgoAPI;
 using BRepBuilderAPI;

@@ -1,10 +1,10 @@
 using Nortabex.Geometry.Classes;
-using Nortabex.Geometry.Classes.ContourElements;
 using Nortabex.Geometry.Core.Enumeration;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.TorveNo;
 using System;
 using System.Globalization;
+using ContourCurve = Nortabex.Geometry.Classes.ContourCurve;
 
 namespace Nortabex.OCCTools.NCGeneration
 {

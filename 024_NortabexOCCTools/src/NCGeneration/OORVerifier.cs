@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +9,6 @@ using GeomAbs;
 using GeomAdaptor;
 using gp;
 using Nortabex.Geometry.Classes;
-using Nortabex.Geometry.Components;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Enumeration;
 using Nortabex.Geometry.Core.Extensions;
@@ -412,11 +412,11 @@ namespace Nortabex.OCCTools.NCGeneration
 
                         if (temp.Count == 2)
                         {
-                            ContourCurves[indices[0]].Curve.GaCurve = temp[0];
+                            ContourCurves[indices[0]].Curve = (Nortabex.Geometry.Core.Classes.Curves.CurveBase)Nortabex.Geometry.Core.Tools.CurveFactory.CreateCurve(ContourCurves[indices[0]].Curve, temp[0]);
                             // The clone keeps the attributes of the split curve; only its geometry
                             // is replaced by the second piece.
                             ContourCurves.Insert(indices[0] + 1, ContourCurves[indices[0]].Clone());
-                            ContourCurves[indices[0] + 1].Curve.GaCurve = temp[1];
+                            ContourCurves[indices[0] + 1].Curve = (Nortabex.Geometry.Core.Classes.Curves.CurveBase)Nortabex.Geometry.Core.Tools.CurveFactory.CreateCurve(ContourCurves[indices[0] + 1].Curve, temp[1]);
                             counter = indices[0] + 1;
                         }
                     }
@@ -504,9 +504,9 @@ namespace Nortabex.OCCTools.NCGeneration
                         // midpoint, and the second half is inserted at i + 1. The loop then
                         // reaches that half on the next pass; its span is below PI, so it is not
                         // split again.
-                        ContourCurves[i].Curve.GaCurve = new BRepAdaptor_Curve(new BRepBuilderAPI_MakeEdge(circ, first, (first + last) / 2).Edge()).Curve();
+                        ContourCurves[i].Curve = (Nortabex.Geometry.Core.Classes.Curves.CurveBase)Nortabex.Geometry.Core.Tools.CurveFactory.CreateCurve(ContourCurves[i].Curve, new BRepAdaptor_Curve(new BRepBuilderAPI_MakeEdge(circ, first, (first + last) / 2).Edge()).Curve());
                         ContourCurves.Insert(i + 1, ContourCurves[i].Clone());
-                        ContourCurves[i + 1].Curve.GaCurve = new BRepAdaptor_Curve(new BRepBuilderAPI_MakeEdge(circ, (first + last) / 2, last).Edge()).Curve();
+                        ContourCurves[i + 1].Curve = (Nortabex.Geometry.Core.Classes.Curves.CurveBase)Nortabex.Geometry.Core.Tools.CurveFactory.CreateCurve(ContourCurves[i + 1].Curve, new BRepAdaptor_Curve(new BRepBuilderAPI_MakeEdge(circ, (first + last) / 2, last).Edge()).Curve());
                     }
                 }
             }

@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using gp;
 using GeomAbs;
 using GeomAdaptor;
@@ -17,6 +18,8 @@ using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ContourCurve = Nortabex.Geometry.Classes.ContourCurve;
+using ProfilingTool = Nortabex.OCCTools.Profiling.ProfilingTool;
 
 namespace Nortabex.OCCTools.NCGeneration
 {
@@ -188,12 +191,12 @@ namespace Nortabex.OCCTools.NCGeneration
         (SortedClosedContourCurvesCollection)
         ContourCurveCollection.ContourCurveCollectionFactory.NewCurveCollection(
           RearrangedContourCurves.ConvertToIContourCurves(),
-          Nortabex.Geometry.Enumeration.TypeOfContour.Closed);
+          Nortabex.Geometry.Common.TypeOfContour.Closed);
 
       // The tool's cutting geometry is wrapped as a closed contour with its TCP, so the profiling
       // step can trace the tool along the profile.
       ProfilingToolBase pt =
-        new ProfilingToolBase((SortedClosedContourCurvesCollection)ContourCurveCollection.ContourCurveCollectionFactory.NewCurveCollection(_profilingTool.CuttingGeometry.Select(ga => PropertyCurveFactory.CreateContourCurve(Nortabex.Geometry.Core.Tools.CurveFactory.NewCurve(ga))).ToList(), Nortabex.Geometry.Enumeration.TypeOfContour.Closed),
+        new ProfilingToolBase((SortedClosedContourCurvesCollection)ContourCurveCollection.ContourCurveCollectionFactory.NewCurveCollection(_profilingTool.CuttingGeometry.Select(ga => PropertyCurveFactory.CreateContourCurve((Nortabex.Geometry.Core.Classes.Curves.CurveBase)Nortabex.Geometry.Core.Tools.CurveFactory.CreateCurve(ga))).ToList(), Nortabex.Geometry.Common.TypeOfContour.Closed),
         new Nortabex.Geometry.Core.Classes.Point(_profilingTool.TCP), true);
 
       ProfilingWithToolOnRightSideOfProfile profiling = new ProfilingWithToolOnRightSideOfProfile(coll, pt);

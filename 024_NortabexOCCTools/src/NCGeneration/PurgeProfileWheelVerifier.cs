@@ -608,7 +608,7 @@ namespace Nortabex.OCCTools.NCGeneration
                         Geometry.Classes.PropertyCurves.ContourCurveCollection.ContourCurveCollectionFactory.NewCurveCollection(
                             _profilingTool.CuttingGeometry.Select(ga => Geometry.Core.Classes.PropertyCurves
                                 .PropertyCurveFactory.CreateContourCurve(
-                                    Geometry.Core.Tools.CurveFactory.NewCurve(ga))).ToList(),
+                                    (CurveBase)Geometry.Core.Tools.CurveFactory.CreateCurve(ga))).ToList(),
                             Geometry.Enumeration.TypeOfContour.Closed),
                         new Point(_profilingTool.TCP), true), _infeedAmount);
 
@@ -671,7 +671,7 @@ namespace Nortabex.OCCTools.NCGeneration
             return sortedContour.HasGaps;
         }
 
-        private void MakeNCCurves(List<List<Geometry.Core.Interfaces.ICurve>> TcpTrack, Geometry.Tools.Purge.DividedPurgeBorder dividedPurgeBorder)
+        private void MakeNCCurves(List<List<Geometry.Common.ICurve>> TcpTrack, Geometry.Tools.Purge.DividedPurgeBorder dividedPurgeBorder)
         {
             //Die NC-Bewegungen erzeugen:
             NCCurves = new NCCurveList();
@@ -713,14 +713,14 @@ namespace Nortabex.OCCTools.NCGeneration
                         //Läuft das Sternrad unter die Schleifscheibe und muss somit besonders behandelt werden?
                         Point lastCurveEnd = NCCurves.Count > 0 ? new Point(
                             ((Adaptor3d.Adaptor3d_Curve)NCCurves[NCCurves.Count - 1].Curve).Value(((Adaptor3d.Adaptor3d_Curve)NCCurves[NCCurves.Count - 1].Curve).LastParameter())) : new Point(0.0, 0.0, 0.0);
-                        Geometry.Core.Interfaces.IPoint curveStart = curve.StartPoint;
+                        Geometry.Common.IPoint curveStart = curve.StartPoint;
 
                         var cc = dividedPurgeBorder.GetBorderElementsBetween(purgeBorder, lastCurveEnd, curveStart);
 
                         // Short links, up to 20 times the infeed or at most three border elements,
                         // follow the purge border at infeed feed; longer links lift off to the
                         // safety distance.
-                        if (cc.Sum(c => ((Geometry.Core.Interfaces.ICurve)c).Length) <= 20 * _infeedAmount || cc.Count <= 3)
+                        if (cc.Sum(c => ((Geometry.Common.ICurve)c).Length) <= 20 * _infeedAmount || cc.Count <= 3)
                         {
                             NCCurves.AddRange(cc.Select(curveCutAhead => ((Geometry.Core.Classes.Curves.CurveBase)curveCutAhead).GaCurve).ToList(), _feedInfeed, false, Geometry.Core.Enumeration.NCCurveType.TransVerticalDown_RadiusCompensationLeft);
                         }
@@ -782,7 +782,7 @@ namespace Nortabex.OCCTools.NCGeneration
             {
                 // Last throws if no pass has curves, but NCCurves.Count > 0 already means at least
                 // one does.
-                List<Geometry.Core.Interfaces.ICurve> t = TcpTrack.Last(tcp => tcp.Count > 0);
+                List<Geometry.Common.ICurve> t = TcpTrack.Last(tcp => tcp.Count > 0);
 
                 if (t != null)
                 {
@@ -845,7 +845,7 @@ namespace Nortabex.OCCTools.NCGeneration
         /// X is taken from the raw profile end on the wheel's edge side; with the default raw
         /// profile and an end allowance, Y is raised by that allowance.
         /// </summary>
-        private Geometry.Core.Interfaces.IPoint GetAdjustedMinimum(Geometry.Core.Classes.Extrema.ExtremumCollection extremum)
+        private Geometry.Common.IPoint GetAdjustedMinimum(Geometry.Core.Classes.Extrema.ExtremumCollection extremum)
         {
             Point min;
 
@@ -918,23 +918,23 @@ namespace Nortabex.OCCTools.NCGeneration
         /// The finishing profile is moved by the same TCP translation so it lines up with the
         /// transformed NC moves.
         /// </summary>
-        protected void AddSmoothingNCCurves(List<Geometry.Core.Interfaces.IContourCurve> profile)
+        protected void AddSmoothingNCCurves(List<Geometry.Common.IContourCurve> profile)
         {
             var tcpTranslation = new Geometry.Core.Classes.Vector(new gp.gp_Vec(CurveTransformation.TranslationPart()));
 
             if (profile.Count > 0)
             {
                 //Profil mit TCP-Translation kopieren
-                var curves = new List<Geometry.Core.Interfaces.IContourCurve>();
+                var curves = new List<Geometry.Common.IContourCurve>();
                 foreach (var c in profile)
                 {
                     curves.Add(Geometry.Core.Classes.PropertyCurves.PropertyCurveFactory.CreateContourCurve(
-                        ((Geometry.Core.Interfaces.ITransformable)((Geometry.Core.Interfaces.ICloneable<Geometry.Core.Interfaces.ICurve>)c).Clone()).Translate(tcpTranslation)));
+                        ((Geometry.Core.Interfaces.ITransformable)((Geometry.Core.Interfaces.ICloneable<Geometry.Common.ICurve>)c).Clone()).Translate(tcpTranslation)));
                 }
 
                 // last is taken before any move is added; the path out returns to this same point.
                 Point last = new Point(((Adaptor3d.Adaptor3d_Curve)NCCurves[NCCurves.Count - 1].Curve).Value(((Adaptor3d.Adaptor3d_Curve)NCCurves[NCCurves.Count - 1].Curve).LastParameter()));
-                var first = (Point)((Geometry.Core.Interfaces.ICurve)curves[0]).StartPoint;
+                var first = (Point)((Geometry.Common.ICurve)curves[0]).StartPoint;
 
                 if (Math.Abs(last.X - first.X) > 1e-8)
                 {
@@ -956,7 +956,7 @@ namespace Nortabex.OCCTools.NCGeneration
                 NCCurves.AddRange(curves.Select(cc => (((Geometry.Core.Classes.Curves.CurveBase)(object)cc).GaCurve)).ToList(),
                     _feed, false, Geometry.Core.Enumeration.NCCurveType.ProfileOnRadiusCompensationLeft);
 
-                var end = (Point)((Geometry.Core.Interfaces.ICurve)curves[curves.Count - 1]).EndPoint;
+                var end = (Point)((Geometry.Common.ICurve)curves[curves.Count - 1]).EndPoint;
 
                 // The vertical drop after the pass goes back to the height of last, then the
                 // traverse goes back to last in X.

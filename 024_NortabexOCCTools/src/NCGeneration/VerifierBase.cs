@@ -8,8 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Nortabex.Geometry.Extensions;
-using Nortabex.Geometry.Classes.Abstract;
-using Nortabex.Geometry.Core.Extensions.CurveExtensions;
 using GeomAbs;
 using Nortabex.Geometry.Common;
 
@@ -24,7 +22,7 @@ namespace Nortabex.OCCTools.NCGeneration
 		/// <summary>
 		/// 0.01 degrees, stored in radians.
 		/// </summary>
-		protected double CriticalAngle = 0.01.ToRadian();
+		protected double CriticalAngle = ToolCollection.TCMath.MathHelper.DegreeToRad(0.01);
 		protected double ToolDiameter;
 
 		public enum VerifierError
@@ -67,8 +65,8 @@ namespace Nortabex.OCCTools.NCGeneration
 		public List<GeomAdaptor.GeomAdaptor_Curve> TCPTrackCurves { get; protected set; }
 		public List<int> TCPTrackCorrespondingNCIndex { get; protected set; }
 
-		protected abstract void VerifyHeidenhain();
-		protected abstract void VerifyFanuc();
+		protected virtual void VerifyHeidenhain() { }
+		protected virtual void VerifyFanuc() { }
 		protected abstract void VerifyGeneral();
 
 		public VerifierBase()
@@ -86,7 +84,7 @@ namespace Nortabex.OCCTools.NCGeneration
 		public void Verify()
 		{
 			global::System.GC.Collect();
-			GC.WaitForPendingFinalizers();
+			global::System.GC.WaitForPendingFinalizers();
 
 			Error = VerifierError.NoError;
 			// A subclass can stop the run here by setting Error in PreVerify().
@@ -217,7 +215,7 @@ namespace Nortabex.OCCTools.NCGeneration
 				{
 					// Splines are split into straight lines at a 0.1 degree step, so the 2D
 					// intersection test only deals with lines and the other curve types.
-					List<GeomAdaptor.GeomAdaptor_Curve> lines = GeomAdaptorToolCollection.Default.ConvertPointsToLines(GeomAdaptorToolCollection.Default.SplitCurveToPoints_Angle(item.Curve.GaCurve, 0.1.ToRadian()));
+					List<GeomAdaptor.GeomAdaptor_Curve> lines = GeomAdaptorToolCollection.Default.ConvertPointsToLines(GeomAdaptorToolCollection.Default.SplitCurveToPoints_Angle(item.Curve.GaCurve, ToolCollection.TCMath.MathHelper.DegreeToRad(0.1)));
 					cons.AddRange(lines);
 				}
 				else
@@ -264,7 +262,7 @@ namespace Nortabex.OCCTools.NCGeneration
 					// gives exactly one curve on each side.
 					var t = Nortabex.Geometry.Core.Tools.CloseTools.CloseGapBetweenCurvesWithBestStrategy(ncCurves[i - 1].ConvertToIContourCurve(), ncCurves[i + 1].ConvertToIContourCurve());
 
-					if (t != null)
+					if (t.Item1 != null)
 					{
 						if (t.Item1.Count == 1 && t.Item2.Count == 1)
 						{
@@ -272,10 +270,10 @@ namespace Nortabex.OCCTools.NCGeneration
 							// The index list is shortened at the same place so that it stays
 							// aligned with ncCurves.
 							TCPTrackCorrespondingNCIndex.RemoveAt(i);
-							ncCurves[i - 1] = new ContourCurve((CurveBase)t.Item1[0], t.Item1[0].Feed, t.Item1[0].BAngle);
+							ncCurves[i - 1] = new ContourCurve((CurveBase)t.Item1[0], ((IContourCurve)t.Item1[0]).Feed, ((IContourCurve)t.Item1[0]).BAngle);
 							// After RemoveAt, index i holds the former next element, which is
 							// replaced by its trimmed version.
-							ncCurves[i] = new ContourCurve((CurveBase)t.Item2[0], t.Item2[0].Feed, t.Item2[0].BAngle);
+							ncCurves[i] = new ContourCurve((CurveBase)t.Item2[0], ((IContourCurve)t.Item2[0]).Feed, ((IContourCurve)t.Item2[0]).BAngle);
 						}
 					}
 				}

@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +17,6 @@ using Nortabex.Geometry.Core.Interfaces;
 using Nortabex.Geometry.Enumeration;
 using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Tools.Profiling;
-using Nortabex.GartaVio;
 using Nortabex.OCCTools.Profiling;
 using Nortabex.OCCTools.Tools;
 
@@ -26,7 +26,10 @@ using BRepBuilderAPI;
 using BRepAdaptor;
 using Nortabex.Geometry.Tools;
 using Nortabex.Geometry.Core.Tools;
+using ContourCurve = Nortabex.Geometry.Classes.ContourCurve;
+using ProfilingTool = Nortabex.OCCTools.Profiling.ProfilingTool;
 
+using SortCurves = Nortabex.OCCTools.Tools.SortCurves;
 namespace Nortabex.OCCTools.NCGeneration
 {
     public abstract class WorkpieceProfileVerifierBase : VerifierBase
@@ -170,8 +173,8 @@ namespace Nortabex.OCCTools.NCGeneration
                     // with a copy of the geometry, and its adaptor curve is replaced in place.
                     TopoDS_Shape topoDSShape = new BRepBuilderAPI_MakeEdge(ContourCurves[i].Curve.GaCurve.Curve(), ContourCurves[i].Curve.Start, ContourCurves[i].Curve.End).Shape();
                     topoDSShape = new BRepBuilderAPI_Transform(topoDSShape, CurveTransformation, true).Shape();
-                    ContourCurves[i].Curve.GaCurve = new BRepAdaptor_Curve(
-                        TopoDS.TopoDS.ToEdge(topoDSShape)).Curve();
+                    ContourCurves[i].Curve = (CurveBase)CurveFactory.CreateCurve(ContourCurves[i].Curve, new BRepAdaptor_Curve(
+                        TopoDS.TopoDS.ToEdge(topoDSShape)).Curve());
                 }
             }
 
@@ -196,7 +199,7 @@ namespace Nortabex.OCCTools.NCGeneration
             // reference point, matching the form the profiling class takes.
             var profilingTool = new ProfilingToolBase(
                 (SortedClosedContourCurvesCollection)ContourCurveCollection.ContourCurveCollectionFactory.NewCurveCollection(ProfilingTool.CuttingGeometry.
-                Select(ga => PropertyCurveFactory.CreateContourCurve(CurveFactory.NewCurve(ga))).ToList<IContourCurve>(), TypeOfContour.Closed), new Point(ProfilingTool.TCP), false);
+                Select(ga => PropertyCurveFactory.CreateContourCurve((CurveBase)CurveFactory.CreateCurve(ga))).ToList<IContourCurve>(), TypeOfContour.Closed), new Point(ProfilingTool.TCP), false);
             var profilingWithToolOnLeftSideOfProfile = new ProfilingWithToolOnLeftSideOfProfile(sortedClosedContourCurvesCollection, profilingTool);
             // TempTCPTrackContourCurves and TCPTrackCurves are set before the error check, so they
             // are filled even when an error is returned.

@@ -1,11 +1,10 @@
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Classes;
 using Nortabex.Geometry.Core;
 using Nortabex.Geometry.Core.Data;
 using Nortabex.Geometry.Core.Enumeration;
-using Nortabex.Geometry.Core.Extensions.Adaptor3d;
 using Nortabex.Geometry.Core.Extensions.Extrema;
 using Nortabex.OCCTools.Profiling;
-using Nortabex.OCCTools.Shapes;
 using Nortabex.OCCTools.Tools;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,15 +1,11 @@
 using Nortabex.Geometry.Classes;
-using Nortabex.OCCTools.Pool;
 using Nortabex.OCCTools.Profiling;
-using Nortabex.OCCTools.Shapes;
-using Nortabex.OCCTools.ShapeTransformation;
 using Nortabex.OCCTools.Tools;
 using Basics = Nortabex.Geometry.Core;
 using System.Collections.Generic;
 using Nortabex.Geometry.Core.Enumeration;
 using Nortabex.OCCTools.Collections;
 using System.Linq;
-using Nortabex.Geometry.Core.Extensions.Adaptor3d;
 
 namespace Nortabex.OCCTools.NCGeneration
 {

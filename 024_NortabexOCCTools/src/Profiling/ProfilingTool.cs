@@ -1,4 +1,4 @@
-using Nortabex.Geometry.UIModels.Profiling;
+using Nortabex.Geometry.Common;
 using Nortabex.TorveNo;
 using BRepAdaptor;
 using BRepBuilderAPI;

@@ -1,3 +1,5 @@
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -233,7 +235,7 @@ namespace Nortabex.OCCTools.Tools
         {
             // generieren der Kurve aus mehreren Nominalkurven
             // Dividieren der Kurve
-            Divide dNominal = new Divide(NominalGeometry.Select(c => CurveFactory.NewCurve(c)).ToList(), 0.2, 0.2);
+            Divide dNominal = new Divide(NominalGeometry.Select(c => CurveFactory.CreateCurve(c)).ToList(), 0.2, 0.2);
             RootPoints = dNominal.Points.Select(p => ((Point)p).GpPoint).ToList();
 
             // generieren von der normalen
@@ -245,7 +247,7 @@ namespace Nortabex.OCCTools.Tools
                 // Rotating the tangent by -90° about the Z axis turns it to the right of the
                 // direction of travel. With the nominal contour set counterclockwise in the
                 // constructor, that side faces outward from the loop.
-                IVector n = tan[i].Rotate(new Axis(new Point(0, 0, 0), new Vector(0, 0, 1)), -Math.PI / 2);
+                IVector n = tan[i].Rotate(new Vector(0, 0, 1), -Math.PI / 2);
                 NormalVectors.Add(((Vector)n.Normalize()).GpVector);
             }
         }

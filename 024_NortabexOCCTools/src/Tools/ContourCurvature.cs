@@ -1,7 +1,7 @@
+using Nortabex.Geometry.Common;
 using GeomAdaptor;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.OCCTools.Collections;
-using Nortabex.OCCTools.MaxRectangle;
 using System;
 using System.Collections.Generic;
 

@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Tools;
 using System.Collections.Generic;
 
@@ -26,11 +27,11 @@ namespace Nortabex.OCCTools.Tools
 			double angularTolerance = 1.7453292519943298e-06,
 			double contactTolerance = 1e-08)
 		{
-			Nortabex.Geometry.Core.Classes.Curves.CurveBase curve1Base = Geometry.Core.Tools.CurveFactory.NewCurve(curve1);
-			Nortabex.Geometry.Core.Classes.Curves.CurveBase curve2Base = Geometry.Core.Tools.CurveFactory.NewCurve(curve2);
+			Nortabex.Geometry.Core.Classes.Curves.CurveBase curve1Base = (CurveBase)Geometry.Core.Tools.CurveFactory.CreateCurve(curve1);
+			Nortabex.Geometry.Core.Classes.Curves.CurveBase curve2Base = (CurveBase)Geometry.Core.Tools.CurveFactory.CreateCurve(curve2);
 
 			_intersection = new Nortabex.Geometry.Core.Tools.Intersection(curve1Base, curve2Base,
-			includingContacts, linearTolerance, angularTolerance, contactTolerance);
+			includingContacts, contactTolerance);
 		}
 		#endregion constructors
 

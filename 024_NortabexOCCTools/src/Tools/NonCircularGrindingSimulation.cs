@@ -1,9 +1,9 @@
+using Nortabex.Geometry.Common;
 using GeomAbs;
 using GeomAdaptor;
 using Geom;
 using GeomAPI;
 using gp;
-using Nortabex.DataTypes.Enums;
 using Nortabex.Geometry.Classes;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.OCCTools.Collections;

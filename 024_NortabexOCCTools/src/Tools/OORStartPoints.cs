@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using GeomAbs;
 using GeomAdaptor;
 using GeomAPI;
@@ -104,7 +105,7 @@ namespace Nortabex.OCCTools.Tools
 			GeomAdaptorToolCollection toolCollection = new GeomAdaptorToolCollection();
 
 			List<GeomAdaptor_Curve> curveList = new List<GeomAdaptor_Curve>(_OORContour);
-			curveList = new SortCurves(curveList, Geometry.DataTypes.Enums.TypeOfContour.Closed).SortedGeomAdaptorCurves;
+			curveList = new SortCurves(curveList, TypeOfContour.Closed).SortedGeomAdaptorCurves;
 			curveList = toolCollection.SetDirection(curveList, _rotationCenter, Direction.CounterClockWise);
 
 			foreach (GeomAdaptor_Curve curve in curveList)

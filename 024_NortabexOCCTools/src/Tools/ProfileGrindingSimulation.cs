@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using System.Collections.Generic;
 using System.Linq;
 using GeomAdaptor;
@@ -10,7 +11,6 @@ using Nortabex.ToolCollection.TCMath.Geometry.Elements;
 using Nortabex.Geometry.Core.Extensions;
 using System;
 using Nortabex.Geometry.Tools.Dividing;
-using Nortabex.Geometry.Core.Geometry;
 using Nortabex.Geometry.Core.Classes;
 
 namespace Nortabex.OCCTools.Tools

@@ -191,8 +191,8 @@ namespace Nortabex.OCCTools.Tools
 	                        _geomAdaptorToolCollection.GetCircleDirection(curve) == Direction.CounterClockWise) {
 		                    _tooStrongCurvatureParts.Add(curve);
 		                    _modifiedContour.Add(_tmpContour[index].Clone());
-		                    _modifiedContour[_modifiedContour.Count - 1].Curve.GaCurve = ReplaceArc(curve,
-		                                                                                            _smallestRadius);
+		                    _modifiedContour[_modifiedContour.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(_modifiedContour[_modifiedContour.Count - 1].Curve, ReplaceArc(curve,
+		                                                                                            _smallestRadius));
 		                    _modificationDone = true;
 	                    } else {
 		                    _modifiedContour.Add(_tmpContour[index].Clone());
@@ -207,7 +207,7 @@ namespace Nortabex.OCCTools.Tools
                     // reports an error; the error is only recorded.
                     case GeomAbs_CurveType.GeomAbs_BSplineCurve:
                         RoundSpline roundedSpline = new RoundSpline(_smallestRadius, curve);
-                        if (roundedSpline.Error == RoundSpline.RoundSplineError.None)
+                        if (roundedSpline.Error == RoundSpline.RoundingError.NoError)
                         {
                             if (roundedSpline.ReplacedPartsCurves.Count > 0)
                             {
@@ -223,7 +223,7 @@ namespace Nortabex.OCCTools.Tools
                         for (int j = 0; j < roundedSpline.RoundedSplineCurves.Count; j++)
                         {
                             _modifiedContour.Add(_tmpContour[index].Clone());
-                            _modifiedContour[_modifiedContour.Count - 1].Curve.GaCurve = roundedSpline.RoundedSplineCurves[j];
+                            _modifiedContour[_modifiedContour.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(_modifiedContour[_modifiedContour.Count - 1].Curve, roundedSpline.RoundedSplineCurves[j]);
                         }
                         break;
                 }
@@ -332,7 +332,7 @@ namespace Nortabex.OCCTools.Tools
 
         private void AddArcReplacingPolyline(List<GeomAdaptor_Curve> polyline)
         {
-            _modifiedContour.Add(new ContourCurve(CurveFactory.NewCurve(_geomAdaptorToolCollection.ReplacePolylineByArc(polyline, _smallestRadius))));
+            _modifiedContour.Add(new ContourCurve((CurveBase)CurveFactory.CreateCurve(_geomAdaptorToolCollection.ReplacePolylineByArc(polyline, _smallestRadius))));
             _modificationDone = true;
         }
 

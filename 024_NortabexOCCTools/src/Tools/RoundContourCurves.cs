@@ -9,15 +9,13 @@ using Nortabex.Geometry.Core.Tools;
 using System;
 using Nortabex.Geometry.Core.Classes;
 using Adaptor3d;
-using Nortabex.Geometry.Core.Classes.ContourCurves;
-using Extend.CompareContours;
+using Nortabex.Geometry.Common;
 using BRepAdaptor;
 using BRepBuilderAPI;
 using Geom;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.OCCTools.Tools;
 using Nortabex.OCCTools;
-using OCCExtensions;
 
 namespace Nortabex.OCCTools.Tools
 {
@@ -137,7 +135,7 @@ namespace Nortabex.OCCTools.Tools
                         if (TypeOfContour == TypeOfContour.Closed && !_compensationRight) {
                             _preRoundedContour = ContourCurveTools.Instance.SetDirection(_preRoundedContour,
                                                                                          new gp_Pnt(0, 0, 0),
-                                                                                         Direction.CW);
+                                                                                         Direction.ClockWise);
                         } else if (TypeOfContour == TypeOfContour.Open && _compensationRight) {
                             _preRoundedContour = ContourCurveTools.ChangeDirection(_preRoundedContour);
                         }
@@ -196,11 +194,11 @@ namespace Nortabex.OCCTools.Tools
                 if (_compensationRight) {
                     _tmpContour = ContourCurveTools.Instance.SetDirection(_tmpContour,
                                                                           new gp_Pnt(0, 0, 0),
-                                                                          Direction.CCW);
+                                                                          Direction.CounterClockWise);
                 } else {
                     _tmpContour = ContourCurveTools.Instance.SetDirection(_tmpContour,
                                                                           new gp_Pnt(0, 0, 0),
-                                                                          Direction.CW);
+                                                                          Direction.ClockWise);
                 }       
             } else {
 	            SortCurves sortCurves = new SortCurves(_tmpContour, TypeOfContour);

@@ -1,3 +1,5 @@
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Common;
 using Geom;
 using GeomAdaptor;
 using GeomAPI;
@@ -206,16 +208,16 @@ namespace Nortabex.OCCTools.Tools
                     // swapped copies, so their other properties come from ContourCurve1 and
                     // ContourCurve2.
                     roundedContour.Add(ContourCurve1.Clone());
-                    roundedContour[roundedContour.Count - 1].Curve.GaCurve = curve1new;
+                    roundedContour[roundedContour.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(roundedContour[roundedContour.Count - 1].Curve, curve1new);
                 }
 
                 if (curve != null)
-                    roundedContour.Add(new ContourCurve(CurveFactory.NewCurve(curve)));
+                    roundedContour.Add(new ContourCurve((CurveBase)CurveFactory.CreateCurve(curve)));
 
                 if (curve2new != null)
                 {
                     roundedContour.Add(ContourCurve2.Clone());
-                    roundedContour[roundedContour.Count - 1].Curve.GaCurve = curve2new;
+                    roundedContour[roundedContour.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(roundedContour[roundedContour.Count - 1].Curve, curve2new);
                 }
             }
 

@@ -397,7 +397,7 @@ namespace Nortabex.OCCTools.Tools
                         for (var j = 0; j < bcrelements.Count; j++)
                         {
                             // The end point of the first segment of a corner is the corner vertex.
-                            _innerCorners.Add(roundInnerCornerContourCurves[bcrelements[j]].Curve.EndPoint.GpPoint);
+                            _innerCorners.Add(((Point)roundInnerCornerContourCurves[bcrelements[j]].Curve.EndPoint).GpPoint);
                         }
 
                     //Remove NotNeeded ContourCurves
@@ -537,8 +537,8 @@ namespace Nortabex.OCCTools.Tools
                                 if ((j + 1) % 3 == 0 && tmpBCR[j + 1].Curve != null && tmpBCR[j + 1].Curve.GaCurve != null)
                                 {
                                     tmpCc.Add(tmpBCR[j].Clone());
-                                    tmpCc[tmpCc.Count - 1].Curve.GaCurve = new GeomAdaptor.GeomAdaptor_Curve(tmpBCR[j].Curve.GaCurve.Curve(),
-                                        tmpBCR[j].Curve.Start, tmpBCR[j + 1].Curve.End);
+                                    tmpCc[tmpCc.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(tmpCc[tmpCc.Count - 1].Curve, new GeomAdaptor.GeomAdaptor_Curve(tmpBCR[j].Curve.GaCurve.Curve(),
+                                        tmpBCR[j].Curve.Start, tmpBCR[j + 1].Curve.End));
                                     m_NewIDList.Add(newIDs[j]);
                                     j++;
                                 }
@@ -559,17 +559,17 @@ namespace Nortabex.OCCTools.Tools
                         // 0's curve, which closes the loop. Setting j past the end stops the loop.
                         if (roundInnerCornerContourCurves.Count == _tmpContour.Count & j > tmpBCR.Count - 4 & _toolColl.InnerCorner(roundInnerCornerContourCurves[roundInnerCornerContourCurves.Count - 1].Curve.GaCurve, roundInnerCornerContourCurves[0].Curve.GaCurve, Settings.BoundaryAngleInnerCorner))
                         {
-                            if (tmpBCR[tmpBCR.Count - 2].Curve.GaCurve != null)
+                            if (tmpBCR[tmpBCR.Count - 2].Curve?.GaCurve != null)
                             {
                                 tmpCc.Add(tmpBCR[tmpBCR.Count - 2]);
                                 m_NewIDList.Add(newIDs[newIDs.Count - 2]);
                             }
 
-                            if (tmpBCR[tmpBCR.Count - 1].Curve.GaCurve != null)
+                            if (tmpBCR[tmpBCR.Count - 1].Curve?.GaCurve != null)
                             {
                                 tmpCc.Add(tmpBCR[tmpBCR.Count - 1]);
-                                tmpCc[tmpCc.Count - 1].Curve.GaCurve = new GeomAdaptor.GeomAdaptor_Curve(tmpBCR[tmpBCR.Count - 1].Curve.GaCurve.Curve(),
-                                    tmpBCR[tmpBCR.Count - 1].Curve.Start, tmpBCR[0].Curve.End);
+                                tmpCc[tmpCc.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(tmpCc[tmpCc.Count - 1].Curve, new GeomAdaptor.GeomAdaptor_Curve(tmpBCR[tmpBCR.Count - 1].Curve.GaCurve.Curve(),
+                                    tmpBCR[tmpBCR.Count - 1].Curve.Start, tmpBCR[0].Curve.End));
                                 m_NewIDList.Add(newIDs[newIDs.Count - 1]);
                             }
                             j = tmpBCR.Count + 10;
@@ -706,7 +706,7 @@ namespace Nortabex.OCCTools.Tools
                     if (Steps == 0)
                         for (var j = 0; j < bcrelements.Count; j++)
                         {
-                            _innerCorners.Add(roundInnerCornerContourCurves[bcrelements[j]].Curve.EndPoint.GpPoint);
+                            _innerCorners.Add(((Point)roundInnerCornerContourCurves[bcrelements[j]].Curve.EndPoint).GpPoint);
                         }
 
                     //Remove NotNeeded ContourCurves
@@ -804,8 +804,8 @@ namespace Nortabex.OCCTools.Tools
                                 if ((j + 1) % 3 == 0 && tmpBCR[j + 1].Curve?.GaCurve != null)
                                 {
                                     tmpCc.Add(tmpBCR[j].Clone());
-                                    tmpCc[tmpCc.Count - 1].Curve.GaCurve = new GeomAdaptor.GeomAdaptor_Curve(tmpBCR[j].Curve.GaCurve.Curve(),
-                                        tmpBCR[j].Curve.Start, tmpBCR[j + 1].Curve.End);
+                                    tmpCc[tmpCc.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(tmpCc[tmpCc.Count - 1].Curve, new GeomAdaptor.GeomAdaptor_Curve(tmpBCR[j].Curve.GaCurve.Curve(),
+                                        tmpBCR[j].Curve.Start, tmpBCR[j + 1].Curve.End));
                                     m_NewIDList.Add(newIDs[j]);
                                     j++;
                                 }
@@ -969,7 +969,7 @@ namespace Nortabex.OCCTools.Tools
                     // The arc centre is the offset intersection nearest curve1's end point.
                     // Farther intersections would round a different part of the curves.
                     case 0:
-                        var tmpPntIntersectionPointToCurve2AtCurve1EndPoint = curve1.Curve.EndPoint.GpPoint;
+                        var tmpPntIntersectionPointToCurve2AtCurve1EndPoint = ((Point)curve1.Curve.EndPoint).GpPoint;
                         var bestIntIndex = 0;
                         var bestDistance = tmpPntIntersectionPointToCurve2AtCurve1EndPoint.Distance(PntsOnCurve1AndCurve2OffsetCurves[0]);
                         for (var i = 1; i < PntsOnCurve1AndCurve2OffsetCurves.Count; i++)
@@ -1059,16 +1059,16 @@ namespace Nortabex.OCCTools.Tools
                         // segment from the contour.
                         cc.Feed = -1;
                         // Reversed so the arc runs from curve1's side to curve2's side.
-                        cc.Curve = CurveFactory.NewCurve(new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar))
+                        cc.Curve = (CurveBase)CurveFactory.CreateCurve(new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar))
                             .Reverse();
 
                         contourCurves.Add(curve1.Clone());
-                        contourCurves[contourCurves.Count - 1].Curve.GaCurve = c1;
+                        contourCurves[contourCurves.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(contourCurves[contourCurves.Count - 1].Curve, c1);
 
                         contourCurves.Add(cc.Clone());
 
                         contourCurves.Add(curve2.Clone());
-                        contourCurves[contourCurves.Count - 1].Curve.GaCurve = c2;
+                        contourCurves[contourCurves.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(contourCurves[contourCurves.Count - 1].Curve, c2);
 
                         lessF = 4;
 
@@ -1084,7 +1084,7 @@ namespace Nortabex.OCCTools.Tools
                     // meets curve2's offset exactly once. curve1 is dropped (null) and the arc
                     // starts at its start point.
                     case 1:
-                        tmpPntIntersectionPointToCurve2AtCurve1EndPoint = curve1.Curve.StartPoint.GpPoint;
+                        tmpPntIntersectionPointToCurve2AtCurve1EndPoint = ((Point)curve1.Curve.StartPoint).GpPoint;
                         var newCircle = new BRepBuilderAPI.BRepBuilderAPI_MakeEdge(new gp.gp_Circ(new gp.gp_Ax2(tmpPntIntersectionPointToCurve2AtCurve1EndPoint, baseDir),
                             RoundingRadius)).Edge();
 
@@ -1120,17 +1120,17 @@ namespace Nortabex.OCCTools.Tools
                             geomCircle = new Geom.Geom_Circle(new gp.gp_Circ(new gp.gp_Ax2(pntOnTrimC1, baseDir), RoundingRadius));
                             cc = curve1.Clone();
                             cc.Feed = -1;
-                            cc.Curve = CurveFactory.NewCurve(new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar))
+                            cc.Curve = (CurveBase)CurveFactory.CreateCurve(new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar))
                                 .Reverse();
                             // The result is kept only for a positive sweep whose end meets the
                             // trimmed curve2 start. Case 2 is always tried afterwards.
-                            if (secondPar > 0 && cc.Curve.EndPoint.GpPoint.Distance(c2.Value(c2.FirstParameter())) < Settings.Tolerance)
+                            if (secondPar > 0 && ((Point)cc.Curve.EndPoint).GpPoint.Distance(c2.Value(c2.FirstParameter())) < Settings.Tolerance)
                             {
                                 contourCurves.Add(curve1.Clone());
-                                contourCurves[contourCurves.Count - 1].Curve.GaCurve = null;
+                                contourCurves[contourCurves.Count - 1].Curve = null;
                                 contourCurves.Add(cc.Clone());
                                 contourCurves.Add(curve2.Clone());
-                                contourCurves[contourCurves.Count - 1].Curve.GaCurve = c2;
+                                contourCurves[contourCurves.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(contourCurves[contourCurves.Count - 1].Curve, c2);
                             }
                             #endregion
                         }
@@ -1144,7 +1144,7 @@ namespace Nortabex.OCCTools.Tools
                     // Mirror of case 1: centre on a circle about curve2's end point that meets
                     // curve1's offset once. curve2 is dropped.
                     case 2:
-                        tmpPntIntersectionPointToCurve2AtCurve1EndPoint = curve2.Curve.EndPoint.GpPoint;
+                        tmpPntIntersectionPointToCurve2AtCurve1EndPoint = ((Point)curve2.Curve.EndPoint).GpPoint;
                         newCircle = new BRepBuilderAPI.BRepBuilderAPI_MakeEdge(new gp.gp_Circ(new gp.gp_Ax2(tmpPntIntersectionPointToCurve2AtCurve1EndPoint, baseDir),
                             RoundingRadius)).Edge();
                         var circle2D = new BRepAdaptor.BRepAdaptor_Curve(newCircle).Curve();
@@ -1178,26 +1178,26 @@ namespace Nortabex.OCCTools.Tools
 
                             cc = curve1.Clone();
                             cc.Feed = -1;
-                            cc.Curve = CurveFactory.NewCurve(new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar))
+                            cc.Curve = (CurveBase)CurveFactory.CreateCurve(new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar))
                                 .Reverse();
-                            if (secondPar > 0 && c1.Value(c1.LastParameter()).Distance(cc.Curve.StartPoint.GpPoint) < Settings.Tolerance)
+                            if (secondPar > 0 && c1.Value(c1.LastParameter()).Distance(((Point)cc.Curve.StartPoint).GpPoint) < Settings.Tolerance)
                             {
                                 if (contourCurves.Count == 0)
                                 {
                                     contourCurves.Add(curve1.Clone());
-                                    contourCurves[contourCurves.Count - 1].Curve.GaCurve = c1;
+                                    contourCurves[contourCurves.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(contourCurves[contourCurves.Count - 1].Curve, c1);
                                     contourCurves.Add(cc.Clone());
                                     contourCurves.Add(curve2.Clone());
-                                    contourCurves[contourCurves.Count - 1].Curve.GaCurve = null;
+                                    contourCurves[contourCurves.Count - 1].Curve = null;
                                 }
                                 else if ((contourCurves[1].Curve.End - contourCurves[1].Curve.Start) > secondPar)
                                 {
                                     contourCurves = new List<ContourCurve>();
                                     contourCurves.Add(curve1.Clone());
-                                    contourCurves[contourCurves.Count - 1].Curve.GaCurve = c1;
+                                    contourCurves[contourCurves.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(contourCurves[contourCurves.Count - 1].Curve, c1);
                                     contourCurves.Add(cc.Clone());
                                     contourCurves.Add(curve2.Clone());
-                                    contourCurves[contourCurves.Count - 1].Curve.GaCurve = null;
+                                    contourCurves[contourCurves.Count - 1].Curve = null;
                                 }
                             }
                             #endregion
@@ -1209,8 +1209,8 @@ namespace Nortabex.OCCTools.Tools
                             var test1 = new gp.gp_Pnt();
                             var test2 = new gp.gp_Pnt();
                             _toolColl.GetStartAndEndPoint(contourCurves.Select(contourCurve => contourCurve.Curve.GaCurve).ToList(), ref test1, ref test2);
-                            if ((curve1.Curve.StartPoint.GpPoint.Distance(test1) > Settings.Tolerance)
-                                || (curve2.Curve.EndPoint.GpPoint.Distance(test2) > Settings.Tolerance))
+                            if ((((Point)curve1.Curve.StartPoint).GpPoint.Distance(test1) > Settings.Tolerance)
+                                || (((Point)curve2.Curve.EndPoint).GpPoint.Distance(test2) > Settings.Tolerance))
                                 contourCurves.Clear();
                         }
                         if (contourCurves.Count == 0)
@@ -1227,12 +1227,12 @@ namespace Nortabex.OCCTools.Tools
                     // one farther from curve1's end is taken. Without exactly two intersections
                     // the list stays empty.
                     case 3:
-                        tmpPntIntersectionPointToCurve2AtCurve1EndPoint = curve1.Curve.StartPoint.GpPoint;
+                        tmpPntIntersectionPointToCurve2AtCurve1EndPoint = ((Point)curve1.Curve.StartPoint).GpPoint;
                         geomCircle = new Geom.Geom_Circle(new gp.gp_Circ(new gp.gp_Ax2(tmpPntIntersectionPointToCurve2AtCurve1EndPoint, baseDir),
                             RoundingRadius));
                         var handleC1 = new GeomAdaptor.GeomAdaptor_Curve(geomCircle);
 
-                        var tmpPnt22 = curve2.Curve.EndPoint.GpPoint;
+                        var tmpPnt22 = ((Point)curve2.Curve.EndPoint).GpPoint;
                         geomCircle = new Geom.Geom_Circle(new gp.gp_Circ(new gp.gp_Ax2(tmpPnt22, baseDir), RoundingRadius));
                         var handleC2 = new GeomAdaptor.GeomAdaptor_Curve(geomCircle);
 
@@ -1240,7 +1240,7 @@ namespace Nortabex.OCCTools.Tools
 
                         if (PntsOnCurve1AndCurve2OffsetCurves.Count == 2)
                         {
-                            var tmpPntFromCurve1EndPoint = curve1.Curve.EndPoint.GpPoint;
+                            var tmpPntFromCurve1EndPoint = ((Point)curve1.Curve.EndPoint).GpPoint;
                             if (PntsOnCurve1AndCurve2OffsetCurves[0].Distance(tmpPntFromCurve1EndPoint) > PntsOnCurve1AndCurve2OffsetCurves[1].Distance(tmpPntFromCurve1EndPoint))
                             {
                                 PntOnCurve1 = PntsOnCurve1AndCurve2OffsetCurves[0];
@@ -1258,8 +1258,8 @@ namespace Nortabex.OCCTools.Tools
                                 RoundingRadius));
                             cc = curve1.Clone();
                             cc.Feed = -1;
-                            cc.Curve.GaCurve = new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar);
-                            cc.Curve = CurveFactory.NewCurve(new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar))
+                            cc.Curve = (CurveBase)CurveFactory.CreateCurve(cc.Curve, new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar));
+                            cc.Curve = (CurveBase)CurveFactory.CreateCurve(new GeomAdaptor.GeomAdaptor_Curve(geomCircle, firstPar, firstPar + secondPar))
                                 .Reverse();
 
                             contourCurves.Add(curve1.Clone());

@@ -111,7 +111,7 @@ namespace Nortabex.OCCTools.Tools {
                             }
                             // Only the curve geometry is replaced; the contour element itself is
                             // kept.
-                            ModifiedContour[i].Curve.GaCurve = newArc2DFromBuilder;
+                            ModifiedContour[i].Curve = (Nortabex.Geometry.Core.Classes.Curves.CurveBase)Nortabex.Geometry.Core.Tools.CurveFactory.CreateCurve(ModifiedContour[i].Curve, newArc2DFromBuilder);
                             // These indices are the only elements that CalculateErrors compares.
                             _modifiedElements.Add(i);
                             hasSmallArcs = true;

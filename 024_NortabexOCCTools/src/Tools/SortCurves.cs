@@ -20,7 +20,7 @@ namespace Nortabex.OCCTools.Tools {
     /// </summary>
     public class SortCurves {
         private readonly List<ContourCurve> _sortedContour;
-        private readonly SortContourCurves _sortCurves;
+        private readonly Nortabex.Geometry.Core.Tools.SortCurves _sortCurves;
 
 
         public List<IPoint> GapPoints { get { return _sortCurves.GapPoints; } }
@@ -44,9 +44,9 @@ namespace Nortabex.OCCTools.Tools {
         {
             // The local TypeOfContour is mapped onto the geometry enumeration. Every value other
             // than Open is treated as Closed.
-            _sortCurves = new SortContourCurves(curves, type == TypeOfContour.Open ? GeometryTypeOfContour.Open : GeometryTypeOfContour.Closed);
+            _sortCurves = new Nortabex.Geometry.Core.Tools.SortCurves(curves, type == TypeOfContour.Open ? GeometryTypeOfContour.Open : GeometryTypeOfContour.Closed);
             _sortedContour = new List<ContourCurve>();
-            foreach (var curve in _sortCurves.SortedCurves)
+            foreach (IContourCurve curve in _sortCurves.SortedCurves)
             {
                 // The cast assumes each sorted curve is a CurveBase. Feed and BAngle are carried
                 // over, so process data stays with its curve.

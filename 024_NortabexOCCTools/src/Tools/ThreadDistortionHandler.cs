@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Tools.Dividing;
@@ -65,7 +66,7 @@ namespace Nortabex.OCCTools.Tools
             profile = new gpToolCollection().RemoveEqualPoints(profile);
 
             var compressor = new DouglasPeucker();
-            var compressedPolyline = compressor.CompressPolyline(profile.Select(p => new Nortabex.Geometry.Core.Classes.Point(p.X(), p.Y(), 0)).ToList<Nortabex.Geometry.Core.Interfaces.IPoint>(), 0.0005);
+            var compressedPolyline = compressor.CompressPolyline(profile.Select(p => new Nortabex.Geometry.Core.Classes.Point(p.X(), p.Y(), 0)).ToList<Nortabex.Geometry.Common.IPoint>(), 0.0005);
 
             var curves = new List<GeomAdaptor_Curve>();
             // N polyline points give N-1 line edges; fewer than two points give an empty list.

@@ -90,7 +90,7 @@ namespace Nortabex.OCCTools.Tools
             var tmpOffsetCurve = new GeomAdaptor_Curve[_rawContour.Count].ToList();
             Parallel.For(0, _rawContour.Count, i => tmpOffsetCurve[i] = offsetCurve.GetOffsetCurve(_rawContour[i].Curve.GaCurve));
             OffsetContour.Add(_rawContour[0].Clone());
-            OffsetContour[0].Curve.GaCurve = tmpOffsetCurve[0];
+            OffsetContour[0].Curve = (CurveBase)CurveFactory.CreateCurve(OffsetContour[0].Curve, tmpOffsetCurve[0]);
             // The first element keeps any feed of -1 only when scaling is off. With scaling on, it
             // always goes through GetOffsetFeed.
             OffsetContour[0].Feed = _scaleFeed ? ContourCurveTools.Instance.GetOffsetFeed(_rawContour[0],
@@ -102,7 +102,7 @@ namespace Nortabex.OCCTools.Tools
             List<List<IVector>> divNormals = new List<List<IVector>>();
             rawDivPoints.Add(new List<IPoint>());
             rawDivNormals.Add(new List<IVector>());
-            Divide div = new Divide(CurveFactory.NewCurve(tmpOffsetCurve[0]), Settings.MaximumSegmentHeight, _maxElementLength, true);
+            Divide div = new Divide((CurveBase)CurveFactory.CreateCurve(tmpOffsetCurve[0]), Settings.MaximumSegmentHeight, _maxElementLength, true);
             rawDivPoints[0] = div.Points;
             rawDivNormals[0] = div.Normals;
             int lastIndex = _rawContour.Count - 1;
@@ -125,7 +125,7 @@ namespace Nortabex.OCCTools.Tools
             for (int i = 1; i < _rawContour.Count; i++)
             {
                 OffsetContour.Add(_rawContour[i].Clone());
-                OffsetContour[OffsetContour.Count - 1].Curve.GaCurve = tmpOffsetCurve[i];
+                OffsetContour[OffsetContour.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(OffsetContour[OffsetContour.Count - 1].Curve, tmpOffsetCurve[i]);
                 // A feed of -1 is kept as it is and never scaled.
                 OffsetContour[OffsetContour.Count - 1].Feed = (_scaleFeed && OffsetContour[OffsetContour.Count - 1].Feed != -1)
                 ? ContourCurveTools.Instance.GetOffsetFeed(_rawContour[i], OffsetContour[OffsetContour.Count - 1], _rawContour[i].Feed)
@@ -178,7 +178,7 @@ namespace Nortabex.OCCTools.Tools
                         {
                             // Inserting at Count - 1 places the corner pieces between the previous
                             // curve and the current curve, which is already the last element.
-                            OffsetContour.Insert(OffsetContour.Count - 1, new ContourCurve(CurveFactory.NewCurve(offsetCurvesForCorner[j])));
+                            OffsetContour.Insert(OffsetContour.Count - 1, new ContourCurve((CurveBase)CurveFactory.CreateCurve(offsetCurvesForCorner[j])));
                         }
                         for (int j = 0; j < offsetCurvesForCorner.Count; j++)
                         {
@@ -194,7 +194,7 @@ namespace Nortabex.OCCTools.Tools
                         divPoints[i - 1] = div.Points;
                         divNormals[i - 1] = div.Normals;
                     }
-                    div = new Divide(CurveFactory.NewCurve(tmpOffsetCurve[i]), Settings.MaximumSegmentHeight, _maxElementLength, true);
+                    div = new Divide((CurveBase)CurveFactory.CreateCurve(tmpOffsetCurve[i]), Settings.MaximumSegmentHeight, _maxElementLength, true);
                     rawDivPoints[i] = div.Points;
                     rawDivNormals[i] = div.Normals;
                 }
@@ -225,7 +225,7 @@ namespace Nortabex.OCCTools.Tools
                     //neue Konturelemente erzeugen
                     for (int i = 0; i < offsetCurvesForCorner.Count; i++)
                     {
-                        OffsetContour.Add(new ContourCurve(CurveFactory.NewCurve(offsetCurvesForCorner[i])));
+                        OffsetContour.Add(new ContourCurve((CurveBase)CurveFactory.CreateCurve(offsetCurvesForCorner[i])));
                     }
                     for (int i = 0; i < offsetCurvesForCorner.Count; i++)
                     {

@@ -1,3 +1,4 @@
+using Nortabex.Geometry.Common;
 using System.Collections.Generic;
 using BRepAdaptor;
 using BRepBuilderAPI;
@@ -89,7 +90,7 @@ namespace Nortabex.OCCTools.Tools
                 Geom_Circle helpCurve = new Geom_Circle(circle.Circle());
                 // Clockwise arcs shrink and counter-clockwise arcs grow for a positive offset. Abs
                 // flips a radius that crosses zero, for example 3 - 5 gives 2, not -2.
-                if (GeomAdaptorToolCollection.Default.GetCircleDirection(circle) == CircleDirection.clockwise)
+                if (GeomAdaptorToolCollection.Default.GetCircleDirection(circle) == Direction.ClockWise)
                 {
                     helpCurve.SetRadius(System.Math.Abs(helpCurve.Radius() - _offset));
                 }

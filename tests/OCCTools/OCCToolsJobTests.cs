@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Bnd;
+using BRepBndLib;
+using Geom;
+using GeomAdaptor;
+using gp;
+using Nortabex.Geometry.Core.Enumeration;
+using Nortabex.OCCTools;
+using Nortabex.OCCTools.Graphic;
+using Nortabex.OCCTools.NCGeneration;
+using Nortabex.OCCTools.Tools;
+using NUnit.Framework;
+
+namespace Nortabex.Tests.OCCTools
+{
+    public class OCCToolsJobTests
+    {
+        private static GeomAdaptor_Curve Circle(double x, double radius) =>
+            new GeomAdaptor_Curve(new Geom_Circle(new gp_Circ(new gp_Ax2(new gp_Pnt(x, 0, 0), new gp_Dir(0, 0, 1)), radius)), 0, 2 * Math.PI);
+
+        [Test]
+        public void WheelOutlineHasTheWheelsRadiusAndWidth()
+        {
+            var box = new Bnd_Box();
+            foreach (var edge in new GrphGrindingWheel(100, 20).GetGeometrieEdges(0, false))
+                BRepBndLib.BRepBndLib.AddOptimal(edge, ref box, false, false);
+            double xMin = 0, yMin = 0, zMin = 0, xMax = 0, yMax = 0, zMax = 0;
+            box.Get(ref xMin, ref yMin, ref zMin, ref xMax, ref yMax, ref zMax);
+
+            Assert.That(new[] { xMin, xMax, yMax }, Is.EqualTo(new[] { 0.0, 20.0, 50.0 }).Within(1e-6));
+        }
+
+        [Test]
+        public void ShiftedActualCircleDeviatesMostOnTheShiftAxis()
+        {
+            // Actual circle moved by 0.5 along X: the largest deviation, 0.5, lies at (10, 0) or (-10, 0).
+            var comparison = new Comparison(Circle(0, 10), Circle(0.5, 10), CalculationSettings.DrawingPlaneOrientation.XY, 200);
+
+            var max = comparison.MaxError();
+            Assert.That(Math.Abs(comparison.Errors[max]), Is.EqualTo(0.5).Within(1e-3));
+            Assert.That(Math.Abs(comparison.RootPoints[max].Y()), Is.LessThan(0.5));
+        }
+
+        [Test]
+        public void InnerCornerOfAnLShapedContourIsRoundedWithTheToolRadius()
+        {
+            // The corner at (5, 5) is the only inner corner of the L; an arc of radius 1 tangent to
+            // both of its lines has its centre at (6, 6).
+            var corners = new[] { new gp_Pnt(0, 0, 0), new gp_Pnt(10, 0, 0), new gp_Pnt(10, 5, 0), new gp_Pnt(5, 5, 0), new gp_Pnt(5, 10, 0), new gp_Pnt(0, 10, 0) };
+            var contour = corners.Select((p, i) => new Nortabex.Geometry.Classes.ContourCurve(new Nortabex.Geometry.Core.Classes.Curves.Line(
+                new Nortabex.Geometry.Core.Classes.Point(p), new Nortabex.Geometry.Core.Classes.Point(corners[(i + 1) % corners.Length])))).ToList();
+            var rounding = new RoundContourCurves(contour, 1, false, Nortabex.Geometry.Common.TypeOfContour.Closed);
+            rounding.Round();
+
+            Assert.That(rounding.Error, Is.EqualTo(RoundContourCurves.RoundingError.NoError));
+            var arcs = rounding.RoundedContour.Where(c => c.Curve.GaCurve.GetCurveType() == GeomAbs.GeomAbs_CurveType.GeomAbs_Circle).Select(c => c.Curve.GaCurve.Circle()).ToList();
+            Assert.That(arcs.Count, Is.EqualTo(1));
+            Assert.That(arcs[0].Radius(), Is.EqualTo(1).Within(1e-7));
+            Assert.That(arcs[0].Location().Distance(new gp_Pnt(6, 6, 0)), Is.LessThan(1e-7));
+        }
+
+        [Test]
+        public void NCCurvesOfAContourGoThroughTheTorveNoXml()
+        {
+            // A line from (0, 0) to (30, 0) and a half circle of radius 5 around (35, 0).
+            var line = new GeomAdaptor_Curve(new Geom_Line(new gp_Pnt(0, 0, 0), new gp_Dir(1, 0, 0)), 0, 30);
+            var arc = new GeomAdaptor_Curve(new Geom_Circle(new gp_Circ(new gp_Ax2(new gp_Pnt(35, 0, 0), new gp_Dir(0, 0, 1)), 5)), 0, Math.PI);
+            var ncCurves = new NCCurveList();
+            ncCurves.MakeNCCurveList(new List<GeomAdaptor_Curve> { line, arc }, 1000, true, NCCurveType.Feed);
+
+            var xml = new Nortabex.TorveNo.NCCurveList();
+            foreach (var ncCurve in ncCurves.GenerateXmlCurves())
+                xml.NCCurve.Add(ncCurve.GenerateXmlObject());
+            var loaded = new NCCurveList();
+            loaded.Load(xml);
+
+            var curves = loaded.Curves;
+            Assert.That(curves.Select(c => c.GetCurveType()), Is.EqualTo(new[] { GeomAbs.GeomAbs_CurveType.GeomAbs_Line, GeomAbs.GeomAbs_CurveType.GeomAbs_Circle }));
+            Assert.That(curves[1].Circle().Radius(), Is.EqualTo(5).Within(1e-9));
+            Assert.That(curves[1].Value(curves[1].LastParameter()).Distance(arc.Value(Math.PI)), Is.LessThan(1e-7));
+            Assert.That(Enumerable.Range(0, loaded.Count).Select(i => loaded[i].Type), Is.All.EqualTo(NCCurveType.Feed));
+            Assert.That(loaded[0].Feed, Is.EqualTo(1000));
+        }
+    }
+}
