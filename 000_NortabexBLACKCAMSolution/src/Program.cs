@@ -117,6 +117,12 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<LastSelectedNodeManager>().As<ILastSelectedNodeManager>();
             builder.RegisterType<LegacyDataCleanser>().As<ILegacyDataCleanser>();
             builder.RegisterType<BasicObjectsMapper>().As<IBasicObjectsMapper>();
+            builder.RegisterType<DimensionGraphMapper>().As<IDimensionGraphMapper>();
+            builder.RegisterType<DisplayableGraphToDataMapper>().As<IDisplayableGraphToDataMapper>();
+            builder.RegisterType<DisplayableGraphDataToGraphMapper>().As<IDisplayableGraphDataToGraphMapper>();
+            builder.RegisterType<DiagramBuilder>().As<IDiagramBuilder>();
+            builder.RegisterType<DiagramMapper>().As<IDiagramMapper>();
+            builder.RegisterType<ProgramDataMapper>().As<IProgramDataMapper>();
             builder.RegisterType<DiagramXmlToDataMapper>().As<IDiagramXmlToDataMapper>();
             builder.RegisterType<NoProgramToolXmlToDataMapper>().As<INoProgramToolXmlToDataMapper>();
             builder.RegisterType<OutOfRoundXmlToDataMapper>().AsSelf();
@@ -128,6 +134,10 @@ namespace Nortabex.BLACKCAMSolution
                 c.Resolve<ProfileWheelXmlToDataMapper>(), c.Resolve<ThreadWheelXmlToDataMapper>(), c.Resolve<ILegacyDataCleanser>())).As<ILegacyXmlReader>();
             builder.RegisterType<PanelItemCollectionMapper>().As<IPanelItemCollectionMapper>();
             builder.RegisterType<AnalysisNodeFactory>().As<IAnalysisNodeFactory>();
+            builder.RegisterType<ToolDesignerNodeFactory>().As<IToolDesignerNodeFactory>();
+            builder.RegisterType<WorkpieceDesignerNodeFactory>().As<IWorkpieceDesignerNodeFactory>();
+            builder.RegisterType<AnimatedDiagramFactory>().As<IAnimatedDiagramFactory>();
+            builder.RegisterType<NcAnimatorFactory>().As<INcAnimatorFactory>();
             builder.RegisterType<AnalysisNodeMapper>().As<IAnalysisNodeMapper>();
             builder.RegisterType<ObservableNodeMapper>().As<IObservableNodeMapper>();
             builder.RegisterType<ProjectSerializer>().As<IProjectSerializer>();

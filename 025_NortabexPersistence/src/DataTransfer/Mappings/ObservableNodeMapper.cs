@@ -18,6 +18,58 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
     [ExcludedFromCodeAnalysis]
     public class ObservableNodeMapper : IObservableNodeMapper
     {
+        #region Constructors
+
+        public ObservableNodeMapper(IDiagramMapper diagramMapper, IPanelItemCollectionMapper panelItemCollectionMapper,
+            IToolDesignerNodeFactory toolDesignerNodeFactory, IWorkpieceDesignerNodeFactory workpieceDesignerNodeFactory,
+            IProgramDataMapper programDataMapper, IAnalysisNodeMapper analysisNodeMapper,
+            IAnimatedDiagramFactory animatedDiagramFactory, INcAnimatorFactory animatorFactory)
+        {
+            DiagramMapper = diagramMapper;
+            PanelItemCollectionMapper = panelItemCollectionMapper;
+            ToolDesignerNodeFactory = toolDesignerNodeFactory;
+            WorkpieceDesignerNodeFactory = workpieceDesignerNodeFactory;
+            ProgramDataMapper = programDataMapper;
+            AnalysisNodeMapper = analysisNodeMapper;
+            AnimatedDiagramFactory = animatedDiagramFactory;
+            AnimatorFactory = animatorFactory;
+
+            // Specific node types first, then panels and programs, the catch-all last.
+            ObservableNodeDataMappings = new List<Func<IObservableNode, ITypeMapping<ObservableNodeData>>>
+            {
+                CreateAnalysisContainerNodeMapping, CreateAnalysisNodeMapping,
+                CreateProfileWorkpieceDesignerNodeMapping, CreateOutOfRoundWorkpieceDesignerNodeMapping,
+                CreateFormDresserDesignerNodeMapping, CreateSingleDresserDesignerNodeMapping,
+                CreateStandardWheelDesignerNodeMapping, CreateRadiusWheelDesignerNodeMapping,
+                CreateProfileWheelDesignerNodeMapping, CreateThreadWheelDesignerNodeMapping,
+                CreatePanelNodeMapping, CreateProgramNodeMapping, CreateObservableNodeMapping
+            };
+
+            WorkpieceDesignerNodeMappings = new Dictionary<Func<ObservableNodeData, Func<string, IWorkpieceDiagram, IWorkpieceDesignerNode>, IWorkpieceDesignerNode>, Func<string, IWorkpieceDiagram, IWorkpieceDesignerNode>>
+            {
+                [CreateProfileWorkpieceDesignerNode] = WorkpieceDesignerNodeFactory.CreateProfileWorkpieceDesignerNode,
+                [CreateOutOfRoundWorkpieceDesignerNode] = WorkpieceDesignerNodeFactory.CreateOutOfRoundWorkpieceDesignerNode
+            };
+
+            RoughingModeNodeMappings = new Dictionary<Func<ObservableNodeData, Func<bool, string, IDiagram, IDiagram, IRoughingModeDesignerNode>, IRoughingModeDesignerNode>, Func<bool, string, IDiagram, IDiagram, IRoughingModeDesignerNode>>
+            {
+                [CreateRoughingModeNode<ProfileWheelDesignerNodeData>] = ToolDesignerNodeFactory.CreateProfileWheelDesignerNode,
+                [CreateRoughingModeNode<ThreadWheelDesignerNodeData>] = ToolDesignerNodeFactory.CreateThreadWheelDesignerNode
+            };
+
+            DisplayablePanelNodeMappings = new Dictionary<Func<ObservableNodeData, Func<string, IDiagram, IDisplayablePanelNode>, IDisplayablePanelNode>, Func<string, IDiagram, IDisplayablePanelNode>>
+            {
+                [CreateDisplayablePanelNode<FormDresserDesignerNodeData>] = ToolDesignerNodeFactory.CreateFormDresserDesignerNode,
+                [CreateDisplayablePanelNode<SingleDresserDesignerNodeData>] = ToolDesignerNodeFactory.CreateSingleDresserDesigner,
+                [CreateDisplayablePanelNode<StandardWheelDesignerNodeData>] = ToolDesignerNodeFactory.CreateStandardWheelDesignerNode,
+                [CreateDisplayablePanelNode<RadiusWheelDesignerNodeData>] = ToolDesignerNodeFactory.CreateRadiusWheelDesignerNode
+            };
+        }
+
+        #endregion
+
+
+
         #region Public Properties
 
         /// <summary>

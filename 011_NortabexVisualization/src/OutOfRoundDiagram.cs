@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.Geometry.Common;
+using Nortabex.Visualization.Common;
+
+namespace Nortabex.Visualization
+{
+    /// <summary>
+    /// The editable diagram of an out-of-round workpiece designer.
+    /// </summary>
+    public class OutOfRoundDiagram : EditableDiagram, IOutOfRoundDiagram
+    {
+        public OutOfRoundDiagram(IPlane workingPlane, IDiagramContext context, DiagramPerspective perspective,
+            IUndoRedoService undoRedoService, IEnumerable<IDisplayableGraph> initialGraphs, IDiagramGrid grid)
+            : base(workingPlane, context, perspective, undoRedoService, initialGraphs, grid)
+        {
+        }
+
+        public bool IsExternalGrinding { get; set; }
+    }
+}
