@@ -26,8 +26,6 @@ namespace Nortabex.Geometry.Common
         Engage = 4096,
         LeadInEnd = 16384,
         StartTrack = 65536,
-        Mirrored = 131072,
-        ToolOffsetNo5 = 262144,
-        ToolOffsetNo6 = 524288
+        Mirrored = 131072
     }
 }

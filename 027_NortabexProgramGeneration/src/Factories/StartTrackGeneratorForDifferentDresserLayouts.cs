@@ -94,11 +94,11 @@ namespace Nortabex.ProgramGeneration.Factories
 			Line lineDresser2Ende = new Line(dresser2TcpTrackEnd, lineDresser2Start.StartPoint);
 
 			NumericalControlLine numPartDresser2Start =
-				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolOffsetNo6), -1, double.NaN,
+				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolChangeSafetyVertical), -1, double.NaN,
 					lineDresser2Start);
 
 			NumericalControlLine numPartDresser2End =
-				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolOffsetNo5), -1, double.NaN,
+				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolChangeSafetyHorizontal), -1, double.NaN,
 					lineDresser2Ende);
 
 			programCurveDataDresser1.NcTrack.Add(numPartDresser2End);
@@ -174,11 +174,11 @@ namespace Nortabex.ProgramGeneration.Factories
 			// Tool offset 6 is the end-to-corner segment and offset 5 is the corner-to-start
 			// segment. Both lines are appended to dresser 2's tracks.
 			NumericalControlLine numPartDresser2Start =
-				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolOffsetNo6), -1, double.NaN,
+				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolChangeSafetyVertical), -1, double.NaN,
 					lineDresser2Ende);
 
 			NumericalControlLine numPartDresser2End =
-				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolOffsetNo5), -1, double.NaN,
+				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolChangeSafetyHorizontal), -1, double.NaN,
 					lineDresser2Start);
 
 			programCurveDataDresser2.NcTrack.Add(numPartDresser2Start);
@@ -249,11 +249,11 @@ namespace Nortabex.ProgramGeneration.Factories
 			Line lineDresser2Ende = new Line(dresser2TcpTrackEnd, lineDresser2Start.StartPoint);
 
 			NumericalControlLine numPartDresser2Start =
-				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolOffsetNo5), -1, double.NaN,
+				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolChangeSafetyHorizontal), -1, double.NaN,
 					lineDresser2Ende);
 
 			NumericalControlLine numPartDresser2End =
-				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolOffsetNo6), -1, double.NaN,
+				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolChangeSafetyVertical), -1, double.NaN,
 					lineDresser2Start);
 
 			programCurveDataDresser2.NcTrack.Add(numPartDresser2Start);
@@ -323,11 +323,11 @@ namespace Nortabex.ProgramGeneration.Factories
 			Line lineDresser1TcpEnd = new Line(dresser1TcpTrackEnd, lineDresser1TcpStart.StartPoint);
 
 			NumericalControlLine numPartDresser1Start =
-				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolOffsetNo6), -1, double.NaN,
+				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolChangeSafetyVertical), -1, double.NaN,
 					lineDresser1TcpEnd);
 
 			NumericalControlLine numPartDresser1End =
-				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolOffsetNo5), -1, double.NaN,
+				new NumericalControlLine(-1, CreateCurrentCurveType(NcCurveType.ToolChangeSafetyHorizontal), -1, double.NaN,
 					lineDresser1TcpStart);
 
 			programCurveDataDresser1.NcTrack.Add(numPartDresser1Start);
