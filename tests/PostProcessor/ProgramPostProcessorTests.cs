@@ -69,7 +69,7 @@ namespace Nortabex.Tests.PostProcessor
         }
 
         [Test]
-        [Ignore("Open fault between 027 and 026: the G0 lift-off lines of 027's dressing loop carry special end points in NcConstant.SystemMachinePositionZ and UnitVelocityFactor, which no control dictionary of NcConstantDictionaryFactory names (KeyNotFoundException); and 027 marks the dresser change lines ToolOffsetNo5/ToolOffsetNo6 where ProfileWheelHelper.AddToolChangeTrack reads ToolChangeSafetyHorizontal/Vertical, so the slave dresser's pass is never written")]
+        [Ignore("Open fault between 027 and 026: the G0 lift-off lines of 027's dressing loop carry special end points in NcConstant.SystemMachinePositionZ and UnitVelocityFactor, which no control dictionary of NcConstantDictionaryFactory names (KeyNotFoundException): the controls' variables for them are not in the code")]
         public void ProfileWheelDoubleDresserProgram()
         {
             using (var container = Program.BuildContainer())
