@@ -141,7 +141,7 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<OptimizedDoubleDresserProfileFactory>().As<IOptimizedDoubleDresserProfileFactory>();
             builder.RegisterType<SeparatedDoubleDresserProfilingDataFactory>().As<ISeparatedDoubleDresserProfilingDataFactory>();
             builder.RegisterType<DoubleDresserTrackReplacementsFactory>().As<IDoubleDresserTrackReplacementsFactory>();
-            builder.RegisterType<ConverterSplineToArcsAndLines>().As<IConverterSplines>();
+            builder.RegisterType<ConverterSplineToLines>().As<IConverterSplines>();
             builder.RegisterType<RoughingCurvesFactory>().As<IRoughingCurvesFactory>();
             builder.RegisterType<ProfileWheelRoughingBuilderFactory>().As<IProfileWheelRoughingBuilderFactory>();
             builder.RegisterType<CheckForCollisionStrategy>().As<ICheckForCollisionStrategy>();

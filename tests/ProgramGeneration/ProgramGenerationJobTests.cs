@@ -100,18 +100,20 @@ namespace Nortabex.Tests.ProgramGeneration
         }
 
         [Test]
-        [Ignore("Open fault: OutOfRoundProgramCurveDataBuilder.PreArrangeProfile turns an external contour clockwise, but SortToRightStartPointTools.IsCurrentStartPointValid and the wheel offset expect the other sense: every start is rejected (NoStartPointFound, NotTangential) and, with the check skipped, the wheel centre runs at radius 180 instead of 220")]
         public void OutOfRound()
         {
             using (var container = Program.BuildContainer())
             {
-                var input = new InputCurves(new List<IContourCurve> { new Arc(new Point(0, 0, 0), 20, 0, Math.PI).CreateContourCurve(), new Arc(new Point(0, 0, 0), 20, Math.PI, 2 * Math.PI).CreateContourCurve() });
+                // A slot of width 40 around the rotation centre (a full circle would be offset into one curve).
+                var profile = new List<IContourCurve> { new Line(new Point(-5, -20, 0), new Point(5, -20, 0)).CreateContourCurve(), new Arc(new Point(5, 0, 0), 20, 1.5 * Math.PI, 2.5 * Math.PI).CreateContourCurve(),
+                    new Line(new Point(5, 20, 0), new Point(-5, 20, 0)).CreateContourCurve(), new Arc(new Point(-5, 0, 0), 20, 0.5 * Math.PI, 1.5 * Math.PI).CreateContourCurve() };
+                var input = new InputCurves(profile);
                 var technology = new OutOfRoundProgramGenerationData(true, "O1", 60, true, ConstFeed.TrackFeed, 400, false, false, 0, false, false, 0.01, false, false,
                     new GrindingWheelContainer(new GrindingWheel(400, 30, 0), DressingDirection.Downwards, GrindingWheelType.StandardWheel), ControlUnitType.Fanuc31i_300);
                 var data = container.Resolve<OutOfRoundProgramCurveDataBuilderFanuc31ix300>(TypedParameter.From(technology)).BuildProgramCurveData(input);
 
-                Assert.That(data.NcTrack.First().StartPoint.X, Is.EqualTo(-20).Within(1e-6));
-                Assert.That(data.TcpTrack.SelectMany(c => new[] { c.StartPoint, c.MiddlePoint, c.EndPoint }).Select(p => p.Distance(new Point(0, 0, 0))), Is.All.EqualTo(220).Within(1e-3));
+                Assert.That(data.NcTrack.First().StartPoint.X, Is.EqualTo(-25).Within(1e-6));
+                Assert.That(Distances(data.TcpTrack, profile), Is.All.EqualTo(200).Within(1e-3));
             }
         }
 
@@ -138,7 +140,6 @@ namespace Nortabex.Tests.ProgramGeneration
         }
 
         [Test]
-        [Ignore("Open fault: EquidistantCurveFactory.GetOffsetCurves rounds the open pass as a closed contour, RoundCurves gives no curves and ToolOffset.GetToolOffsetCurves throws 'Sequence contains no elements' (seen with the 016 fix of issue 8 applied)")]
         public void WorkpieceProfileEquidistant()
         {
             using (var container = Program.BuildContainer())
@@ -147,9 +148,9 @@ namespace Nortabex.Tests.ProgramGeneration
                 var technology = new WorkpieceProfileEquidistantTechnologyData(0.5, 0, 0.2, 0.25, 0.1, 1, 100, 50, 20, 30, 2, 2, 20, 15, 100, false, 1, true, true, false, true, 0, GrindingWheelEdgeEnum.Center, 2, new SingleDresser(Dresser(1)), "W2", false, false);
                 var data = container.Resolve<WorkpieceProfileProgramCurveDataBuilderEquidistant>(TypedParameter.From(technology), TypedParameter.From<IProfilingTool>(Dresser(1))).BuildProgramCurveData(input);
 
-                // Passes over the profile moved by (-2, -10): the first one start allowance 0.5 above its apex (8, 0), the last on it.
-                var heights = data.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).SelectMany(c => new[] { c.StartPoint, c.MiddlePoint, c.EndPoint }).Where(p => Math.Abs(p.X - 8) < 1e-6).Select(p => p.Y);
-                Assert.That(new[] { heights.Max(), heights.Min() }, Is.EqualTo(new[] { 0.5, 0 }).Within(1e-6));
+                // Passes in profile coordinates over the wheel centre's apex (10, 11): roughing from switch 0.2 by 0.25 below start 0.5, smoothing by 0.1 down to 0, one sparking out.
+                var heights = data.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).SelectMany(c => new[] { c.StartPoint, c.MiddlePoint, c.EndPoint }).Where(p => Math.Abs(p.X - 10) < 1e-6).Select(p => p.Y);
+                Assert.That(heights, Is.EqualTo(new[] { 11.45, 11.2, 11.1, 11, 11 }).Within(1e-6));
             }
         }
     }

@@ -13,6 +13,7 @@ using Nortabex.Geometry.Core;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
+using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
 using Nortabex.Localization;
@@ -38,17 +39,18 @@ namespace Nortabex.Tests.Roughing
             public IProfilingPositionValidator ProfilingPositionValidator => null;
         }
 
-        private static IProfilingTool Dresser(double x) => new ProfilingTool(new List<ICurve> { new Arc(new Point(x, 0, 0), 1, 0, Math.PI), new Arc(new Point(x, 0, 0), 1, Math.PI, 2 * Math.PI) },
-            new List<ICurve>(), new Point(x, 0, 0), false, 1);
+        // Its contact runs left to right over the top, as ProfilingToolFactory builds a dresser below the profile.
+        private static IProfilingTool Dresser(double x) => new ProfilingTool(new List<ICurve> { new Arc(new Point(x, 0, 0), 1, 0, Math.PI).Reverse(), new Arc(new Point(x, 0, 0), 1, Math.PI, 2 * Math.PI).Reverse() },
+            new List<ICurve>(), new Point(x, 0, 0), true, 1);
 
         /// <summary>
         /// Roughs a 20 wide straight wheel (stock at Y 0) down to a flat profile at Y 4 with a round dresser of radius 1
         /// and an infeed of 1, and returns the horizontal passes of the NC track.
         /// </summary>
-        private static List<INumericalControlCurve> Passes(Func<IGrindingWheelContainer, ProfileWheelRoughingTechnologyData> technologyData)
+        private static List<INumericalControlCurve> Passes(Func<IGrindingWheelContainer, ProfileWheelRoughingTechnologyData> technologyData, params double[] profileY)
         {
             var wheel = new GrindingWheelContainer(new GrindingWheel(100, 20, 0) { LeftEdge = false }, DressingDirection.Downwards, GrindingWheelType.ProfileWheel);
-            var target = new List<IContourCurve> { new Line(new Point(0, 4, 0), new Point(20, 4, 0)).CreateContourCurve() };
+            var target = Enumerable.Range(0, profileY.Length - 1).Select(i => new Line(new Point(20 * i / (profileY.Length - 1), profileY[i], 0), new Point(20 * (i + 1) / (profileY.Length - 1), profileY[i + 1], 0)).CreateContourCurve()).ToList();
             using (var container = Program.BuildContainer())
             {
                 var curves = container.Resolve<IRoughingCurvesFactory>().CreateRoughingCurves(new List<IContourCurve>(), target, wheel);
@@ -72,14 +74,26 @@ namespace Nortabex.Tests.Roughing
         public void RoughingWithOneDresserStaysInRawPartAndAboveProfile()
         {
             AssertPassesBetweenStockAndProfile(Passes(wheel => new ProfileWheelRoughingTechnologyData(0, 1, 100, 50, 2, false, 2, 2, true,
-                new SingleDresser(Dresser(0)), 0, "R", wheel, DressingDirection.Downwards)));
+                new SingleDresser(Dresser(0)), 0, "R", wheel, DressingDirection.Downwards), 4, 4));
+        }
+
+        [Test]
+        public void RoughingOfVProfileStaysOffItsApex()
+        {
+            // The dresser centre keeps its radius from the apex (10, 1): passes end on the corner arc around it.
+            var passes = Passes(wheel => new ProfileWheelRoughingTechnologyData(0, 1, 100, 50, 2, false, 2, 2, true,
+                new SingleDresser(Dresser(0)), 0, "R", wheel, DressingDirection.Downwards), 6, 1, 6);
+            var apex = new Point(10, 1, 0);
+            Assert.That(passes.Count, Is.GreaterThan(1));
+            Assert.That(passes.Select(c => apex.ProjectOn(c).Nearest?.Distance ?? Math.Min(apex.Distance(c.StartPoint), apex.Distance(c.EndPoint))), Is.All.GreaterThanOrEqualTo(1 - 1e-6));
+            Assert.That(passes.Min(c => Math.Min(apex.Distance(c.StartPoint), apex.Distance(c.EndPoint))), Is.EqualTo(1).Within(1e-6));
         }
 
         [Test]
         public void RoughingWithTwoDressersStaysInRawPartAndAboveProfile()
         {
             AssertPassesBetweenStockAndProfile(Passes(wheel => new ProfileWheelRoughingDoubleDresserTechnologyData(0, 1, 100, 50, 2, false, 2, 2, true,
-                new DoubleDresser(3, 0, 3, 0, DresserLayoutPosition.A, Dresser(0), Dresser(0)), 0, "R", wheel, DressingDirection.Downwards)));
+                new DoubleDresser(3, 0, 3, 0, DresserLayoutPosition.A, Dresser(0), Dresser(0)), 0, "R", wheel, DressingDirection.Downwards), 4, 4));
         }
     }
 }

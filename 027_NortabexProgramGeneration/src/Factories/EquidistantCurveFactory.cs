@@ -113,8 +113,8 @@ namespace Nortabex.ProgramGeneration.Factories
 			if (Math.Abs(offset) > 1e-6)
 			{
 				// The contour is rounded with the offset as radius before the tool offset, and is
-				// always treated as closed.
-				var roundCurve = new RoundCurves(curves.OfType<ICurve>().ToList(), offset, true, TypeOfContour.Closed);
+				// treated as an open pass.
+				var roundCurve = new RoundCurves(curves.OfType<ICurve>().ToList(), offset, true, TypeOfContour.Open);
 				roundCurve.Round(false);
 				// The offset is negated for ToolOffset.
 				var offsetCurve = new ToolOffset(roundCurve.RoundedCurves, -offset, 0, new OffsetCurveFactory(new NormalOffsetFeedScaling()));

@@ -84,7 +84,7 @@ namespace Nortabex.ProgramGeneration.OutOfRound
             var curves = new List<ICurve>(profile);
             // External grinding runs the contour in the negative direction and internal grinding
             // in the positive one. The checks below assume this orientation.
-            curves = curves.SetDirection(this.TechnologyData.ExternalGrinding ? Direction.ClockWise : Direction.CounterClockWise);
+            curves = curves.SetDirection(this.TechnologyData.ExternalGrinding ? Direction.CounterClockWise : Direction.ClockWise);
 
             if (!this.CheckIfRotationCenterIsInsideContour(curves))
             {

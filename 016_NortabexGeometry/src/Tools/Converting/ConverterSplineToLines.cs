@@ -7,6 +7,7 @@ using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
 using Nortabex.Annotations;
+using Nortabex.BLACKCAMSolution.Common.Enums;
 
 namespace Nortabex.Geometry.Tools.Converting
 {
@@ -14,25 +15,27 @@ namespace Nortabex.Geometry.Tools.Converting
     /// Turns BSpline curves into straight line pieces, while keeping track of which input curve
     /// each piece came from.
     /// </summary>
-    public class ConverterSplineToLines : EvdaRix.Common.IConverterSplines
+    public class ConverterSplineToLines : BLACKCAMSolution.Common.IConverterSplines
     {
         public ConverterSplineToLines(double tangentialDeflection = 0.0017)
         {
-            TangentialDeflection = tangentialDeflection;
+            Accuracy = tangentialDeflection;
         }
 
-        private double TangentialDeflection { get; }
+        public double Accuracy { get; set; }
+
+        public SplineConversionError Error { get; }
 
         public List<ICurve> ConvertBSpline(ICurve bSpline)
         {
             // Only a BSpline is split by tangential deflection. Any other curve comes back
             // unchanged as a one-element list.
             return bSpline is BSpline ?
-                GeometryCoreTools.SplitWithTangentialDeflection(bSpline, TangentialDeflection).Points.ToLines() :
+                GeometryCoreTools.SplitWithTangentialDeflection(bSpline, Accuracy).Points.ToLines() :
                 new List<ICurve> { bSpline }; // return -> if not a BSpline
         }
 
-        public List<IContourCurve> ConvertBSplines(List<IContourCurve> curves)
+        public List<ICurve> ConvertBSplines(List<ICurve> curves)
         {
             // Uses the identity mapping (0, 1, 2, ...), so each output index names the input curve
             // that produced it.
@@ -40,11 +43,11 @@ namespace Nortabex.Geometry.Tools.Converting
         }
 
         [ExcludedFromCodeAnalysis]
-        public (List<IContourCurve> profile, List<int> correspondingIndex) ConvertBSplinesWithCorrespondingIndex(
-            List<IContourCurve> curves,
+        public (List<ICurve>, List<int>) ConvertBSplinesWithCorrespondingIndex(
+            List<ICurve> curves,
             List<int> correspondingIndex)
         {
-            var cnv = new List<IContourCurve>();
+            var cnv = new List<ICurve>();
             var newIndices = new List<int>();
             for (var i = 0; i < curves.Count; i++)
             {
@@ -53,7 +56,7 @@ namespace Nortabex.Geometry.Tools.Converting
                 if (curves[i] is ContourBSpline c)
                 {
                     // convert BSpline curve into contourcurves
-                    var convertedCurve = ConvertBSpline(c).ConvertToIContourCurve(curves[i].Feed, curves[i].BAngle);
+                    var convertedCurve = ConvertBSpline(c).ConvertToIContourCurve(c.Feed, c.BAngle);
                     cnv.AddRange(convertedCurve); // collect data from all iterations (convert exactly 1 bSpline to lines)
                     // Each line from one spline repeats that spline's index. Three lines from
                     // input 2 add 2, 2, 2, so both returned lists stay equal in length.
