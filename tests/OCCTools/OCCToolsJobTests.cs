@@ -20,16 +20,37 @@ namespace Nortabex.Tests.OCCTools
         private static GeomAdaptor_Curve Circle(double x, double radius) =>
             new GeomAdaptor_Curve(new Geom_Circle(new gp_Circ(new gp_Ax2(new gp_Pnt(x, 0, 0), new gp_Dir(0, 0, 1)), radius)), 0, 2 * Math.PI);
 
+        /// <summary>The bounding box of the shapes as xMin, xMax, yMin, yMax, zMin, zMax.</summary>
+        private static double[] Box(IEnumerable<TopoDS.TopoDS_Shape> shapes)
+        {
+            var box = new Bnd_Box();
+            foreach (var shape in shapes)
+                BRepBndLib.BRepBndLib.AddOptimal(shape, ref box, false, false);
+            double xMin = 0, yMin = 0, zMin = 0, xMax = 0, yMax = 0, zMax = 0;
+            box.Get(ref xMin, ref yMin, ref zMin, ref xMax, ref yMax, ref zMax);
+            return new[] { xMin, xMax, yMin, yMax, zMin, zMax };
+        }
+
         [Test]
         public void WheelOutlineHasTheWheelsRadiusAndWidth()
         {
-            var box = new Bnd_Box();
-            foreach (var edge in new GrphGrindingWheel(100, 20).GetGeometrieEdges(0, false))
-                BRepBndLib.BRepBndLib.AddOptimal(edge, ref box, false, false);
-            double xMin = 0, yMin = 0, zMin = 0, xMax = 0, yMax = 0, zMax = 0;
-            box.Get(ref xMin, ref yMin, ref zMin, ref xMax, ref yMax, ref zMax);
+            var box = Box(new GrphGrindingWheel(100, 20).GetGeometrieEdges(0, false));
 
-            Assert.That(new[] { xMin, xMax, yMax }, Is.EqualTo(new[] { 0.0, 20.0, 50.0 }).Within(1e-6));
+            Assert.That(new[] { box[0], box[1], box[3] }, Is.EqualTo(new[] { 0.0, 20.0, 50.0 }).Within(1e-6));
+        }
+
+        [Test]
+        public void WheelSolidHasTheWheelsDiameterAndWidth()
+        {
+            // The outline's top line at y = 50 is the wheel's axis: the solid spans the diameter around it.
+            var solid = new GrphGrindingWheel(100, 20).Get3DShape();
+
+            Assert.That(solid.ShapeType(), Is.EqualTo(TopAbs.TopAbs_ShapeEnum.TopAbs_SOLID));
+            Assert.That(Box(new[] { solid }), Is.EqualTo(new[] { 0.0, 20, 0, 100, -50, 50 }).Within(1e-6));
+            // Tilted one way or the other, the wheels are mirror images across x = 0.
+            var left = Box(new[] { new GrphGrindingWheel(100, 20, -0.2).Get3DShape() });
+            var right = Box(new[] { new GrphGrindingWheel(100, 20, 0.2).Get3DShape() });
+            Assert.That(new[] { -right[1], -right[0] }.Concat(right.Skip(2)), Is.EqualTo(left).Within(1e-6));
         }
 
         [Test]
@@ -67,8 +88,10 @@ namespace Nortabex.Tests.OCCTools
             // A line from (0, 0) to (30, 0) and a half circle of radius 5 around (35, 0).
             var line = new GeomAdaptor_Curve(new Geom_Line(new gp_Pnt(0, 0, 0), new gp_Dir(1, 0, 0)), 0, 30);
             var arc = new GeomAdaptor_Curve(new Geom_Circle(new gp_Circ(new gp_Ax2(new gp_Pnt(35, 0, 0), new gp_Dir(0, 0, 1)), 5)), 0, Math.PI);
+            // and a B-spline from (40, 0) to (60, 0), which goes into lines within the segment height.
+            var spline = new GeomAdaptor_Curve(new Nortabex.OCCTools.Collections.GeomToolCollection().MakeSpline(new List<gp_Pnt> { new gp_Pnt(40, 0, 0), new gp_Pnt(45, 4, 0), new gp_Pnt(50, 0, 0), new gp_Pnt(55, -4, 0), new gp_Pnt(60, 0, 0) }, false, false));
             var ncCurves = new NCCurveList();
-            ncCurves.MakeNCCurveList(new List<GeomAdaptor_Curve> { line, arc }, 1000, true, NCCurveType.Feed);
+            ncCurves.MakeNCCurveList(new List<GeomAdaptor_Curve> { line, arc, spline }, 1000, true, NCCurveType.Feed);
 
             var xml = new Nortabex.TorveNo.NCCurveList();
             foreach (var ncCurve in ncCurves.GenerateXmlCurves())
@@ -77,9 +100,14 @@ namespace Nortabex.Tests.OCCTools
             loaded.Load(xml);
 
             var curves = loaded.Curves;
-            Assert.That(curves.Select(c => c.GetCurveType()), Is.EqualTo(new[] { GeomAbs.GeomAbs_CurveType.GeomAbs_Line, GeomAbs.GeomAbs_CurveType.GeomAbs_Circle }));
+            Assert.That(curves.Take(2).Select(c => c.GetCurveType()), Is.EqualTo(new[] { GeomAbs.GeomAbs_CurveType.GeomAbs_Line, GeomAbs.GeomAbs_CurveType.GeomAbs_Circle }));
             Assert.That(curves[1].Circle().Radius(), Is.EqualTo(5).Within(1e-9));
             Assert.That(curves[1].Value(curves[1].LastParameter()).Distance(arc.Value(Math.PI)), Is.LessThan(1e-7));
+            var lines = curves.Skip(2).ToList();
+            Assert.That(lines.Count, Is.GreaterThan(2));
+            Assert.That(lines.Select(c => c.GetCurveType()), Is.All.EqualTo(GeomAbs.GeomAbs_CurveType.GeomAbs_Line));
+            Assert.That(lines[0].Value(lines[0].FirstParameter()).Distance(new gp_Pnt(40, 0, 0)), Is.LessThan(1e-7));
+            Assert.That(lines.Last().Value(lines.Last().LastParameter()).Distance(new gp_Pnt(60, 0, 0)), Is.LessThan(1e-7));
             Assert.That(Enumerable.Range(0, loaded.Count).Select(i => loaded[i].Type), Is.All.EqualTo(NCCurveType.Feed));
             Assert.That(loaded[0].Feed, Is.EqualTo(1000));
         }

@@ -5,8 +5,12 @@ using Nortabex.BLACKCAMSolution.Common.Enums;
 using Nortabex.BLACKCAMSolution.Persistence;
 using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 using Nortabex.BLACKCAMSolution.Persistence.LegacyXml;
+using Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings;
+using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Persistence.LegacyXml;
+using Nortabex.Testing.Data;
+using Nortabex.Testing.Tools;
 
 namespace Nortabex.Tests.Persistence
 {
@@ -32,6 +36,22 @@ namespace Nortabex.Tests.Persistence
             Assert.That(((SingleDresserDesignerNodeData)reader.DressersData.Single()).Label, Is.EqualTo("D1"));
             Assert.That(((ValuePanelItemData<double>)reader.WheelsData.OfType<StandardWheelDesignerNodeData>().Single().ItemsData.ElementAt(1)).Value, Is.EqualTo(400));
             File.Delete(file);
+        }
+
+        [Test]
+        public void TheDrawingOfAnOldWorkpieceIsReadAsItsContour()
+        {
+            // 028's ProjectTools writes an old project (EvdaRix.xml beside the tests) whose workpiece draws the fixture's contour.
+            var contour = ProjectDataStoreSingleton.Instance.ProfileProjects["ProfileWithFourArcs"].ContourCurves.Cast<ICurve>().ToList();
+            ProjectTools.CreateNcgProject(contour);
+            var mapper = new BasicObjectsMapper();
+            var reader = new LegacyXmlReader(new ObservableScalingFactor(1), new OutOfRoundXmlToDataMapper(new DiagramXmlToDataMapper(mapper)), new ProfileXmlToDataMapper(null),
+                new NoProgramToolXmlToDataMapper(), new ProfileWheelXmlToDataMapper(null), new ThreadWheelXmlToDataMapper(null), new LegacyDataCleanser());
+
+            reader.Read(reader.LoadXmlDocument(Path.Combine(Path.GetDirectoryName(typeof(ProjectTools).Assembly.Location), "EvdaRix.xml")));
+
+            var curves = reader.WorkpiecesData.Single().DiagramData.GraphsData.SelectMany(x => x.CurvesData).Select(mapper.ToCurve).ToList();
+            AssertTools.AssertThatCurvesAreEqual(contour, curves);
         }
     }
 }

@@ -134,7 +134,7 @@ namespace Nortabex.OCCTools.Graphic
                 }
 
                 // The revolution axis passes through p1 along the tilt direction. Get3DShape
-                // revolves around it, and the 2D mirror below reuses it after it is shifted.
+                // revolves around it, and the 2D mirror below reuses it, both after it is shifted.
                 _axis = new gp_Ax1(p1, new gp_Dir(Math.Cos(_grindingWheel.Angle), Math.Sin(_grindingWheel.Angle), 0));
 
                 // The left profile is built from p1 down toward the base. lastPoint ends as the
@@ -492,11 +492,12 @@ namespace Nortabex.OCCTools.Graphic
                 edges[x] = TopoDS.TopoDS.ToEdge(shape.Shape());
             }
 
+            // The axis is moved with the same translation so that it still lies on the shifted
+            // top line before it is used as the mirror line or, in Get3DShape, as the revolution axis.
+            _axis.Transform(trsf);
+
             if (for2D)
             {
-                // The axis is moved with the same translation so that it still lies on the shifted
-                // top line before it is used as the mirror line.
-                _axis.Transform(trsf);
                 trsf = new gp_Trsf();
                 // An axis mirror is a 180 degree rotation about the line, and it yields the other
                 // half of the wheel section.

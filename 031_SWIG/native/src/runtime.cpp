@@ -1,7 +1,11 @@
 // SWIG's exception and string callbacks, and the entries that fit no pattern of gen.py.
 #include "occwrap.h"
+#include <Adaptor3d_Curve.hxx>
+#include <BRepPrimAPI_MakeSweep.hxx>
 #include <BRepTools.hxx>
 #include <BRep_Builder.hxx>
+#include <GCPnts_TangentialDeflection.hxx>
+#include <GCPnts_UniformDeflection.hxx>
 #include <Standard_DivideByZero.hxx>
 #include <Standard_OutOfRange.hxx>
 #include <Standard_TypeMismatch.hxx>
@@ -65,4 +69,14 @@ API bool CSharp_BRepTools_ReadString(void*, void* shape, const char* text, void*
     BRepTools::Read(*S<TopoDS_Shape>(shape), stream, *S<BRep_Builder>(builder));
     return !S<TopoDS_Shape>(shape)->IsNull();
   } catch (...) { Raise(); } return {};
+}
+
+// The sweep base's proxy spaces its call, which gen.py does not read.
+API void* CSharp_BRepPrimAPI_MakeSweep_SWIGUpcast(void* a) { return Up<BRepPrimAPI_MakeSweep, BRepBuilderAPI_MakeShape>(a); }
+// GCPnts' samplers take the curve by reference, where gen.py passes a transient class as a handle.
+API void* CSharp_new_GCPnts_TangentialDeflection(void* a, double b, double c, double d, double e) {
+  try { return New<GCPnts_TangentialDeflection>(*S<Adaptor3d_Curve>(a), b, c, d, e); } catch (...) { Raise(); } return {};
+}
+API void* CSharp_new_GCPnts_UniformDeflection__SWIG_6(void* a, double b, double c, double d) {
+  try { return New<GCPnts_UniformDeflection>(*S<Adaptor3d_Curve>(a), b, c, d); } catch (...) { Raise(); } return {};
 }
