@@ -47,6 +47,8 @@ using Nortabex.Dimensioning.Common;
 using Nortabex.Geometry.Visualization;
 using Nortabex.Geometry.Visualization.Construction;
 using Nortabex.Input;
+using Nortabex.Topology.Construction;
+using Nortabex.Topology.Visualization;
 using Nortabex.Visualization;
 using Nortabex.Visualization.Common;
 using System.Windows.Forms;
@@ -103,9 +105,25 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<SelectionManager>().AsSelf().SingleInstance();
             builder.RegisterType<ObservableGraphBuilder>().AsSelf().SingleInstance();
             builder.RegisterType<UndoRedoService>().As<IUndoRedoService>().SingleInstance();
-            builder.RegisterType<DiagramViewModel>().As<IDiagramViewModel>().As<ISnapPointHandler>().SingleInstance();
-            builder.RegisterInstance(new Dictionary<BuilderType, Func<ConstructionCharacteristics>>()).As<IDictionary<BuilderType, Func<ConstructionCharacteristics>>>();
-            builder.RegisterType<BuilderHandler>().As<IBuilderHandler>().As<IGraphBuilderAborter>().SingleInstance();
+            // A window's scope (Show) gives the view and the OpenCASCADE context; its diagram, view model and builders live there.
+            builder.RegisterType<DiagramContext>().As<IDiagramContext>().InstancePerLifetimeScope();
+            builder.RegisterType<AutomaticHighlighting>().AsSelf().InstancePerLifetimeScope();
+            builder.RegisterType<GraphRepresentationService>().As<IGraphRepresentationService>();
+            builder.RegisterType<GraphColorSelector>().As<IGraphColorSelector>();
+            builder.RegisterType<GraphDeviationSelector>().As<IGraphDeviationSelector>();
+            builder.Register(c => new Diagram(new Plane(new Point(0, 0, 0), new Vector(0, 0, 1)), c.Resolve<IDiagramContext>(), c.Resolve<IV3DView>().CreatePerspective(),
+                c.Resolve<IUndoRedoService>(), c.Resolve<IHelpGraphFactory>().CreatePrincipalAxis())).As<IDiagram>().InstancePerLifetimeScope();
+            builder.Register(c => new ObservableDiagram(c.Resolve<IDiagram>())).InstancePerLifetimeScope();
+            builder.RegisterType<UnselectableTempGraphHandler>().As<ITempGraphHandler>().InstancePerLifetimeScope();
+            builder.RegisterType<SelectableDiagram>().As<ISelectable>().InstancePerLifetimeScope();
+            builder.RegisterType<PreviewableHelpDrawing>().As<IPreviewableHelpDrawing>().InstancePerLifetimeScope();
+            builder.RegisterType<SelectableContourGraphHandler>().AsSelf();
+            builder.RegisterType<HelpGraphHandler>().AsSelf();
+            builder.RegisterType<DimensionGraphHandler>().AsSelf();
+            builder.RegisterType<DiagramViewModel>().As<IDiagramViewModel>().As<ISnapPointHandler>().InstancePerLifetimeScope()
+                .OnActivated(e => e.Instance.Current = e.Context.Resolve<IDiagram>());
+            builder.Register(c => Constructions.Create(c.Resolve<ILifetimeScope>())).As<IDictionary<BuilderType, Func<ConstructionCharacteristics>>>().InstancePerLifetimeScope();
+            builder.RegisterType<BuilderHandler>().As<IBuilderHandler>().As<IGraphBuilderAborter>().InstancePerLifetimeScope();
             builder.RegisterType<DiagramInteractionLimiter>().As<IDiagramInteractionLimiter>().As<IUserInteractionAborter>();
             builder.Register(c => new ObservableScalingFactor(c.Resolve<ValueStore>().GetScalingFactor())).SingleInstance();
             builder.RegisterType<FileSystemManager>().As<IFileSystemManager>();
@@ -170,11 +188,13 @@ namespace Nortabex.BLACKCAMSolution
         /// <summary>
         /// Opens the 3D view of a project: OCCControl in a window, drawn by OpenCASCADE into its X11 window,
         /// zoom on the wheel, pan with the middle button, rotate with the right one, select with the left
-        /// one, F fits all. Project loading (issue 12) is not in yet: the diagram holds the principal axes.
+        /// one, F fits all while no builder runs. The window's lifetime scope holds its diagram, view model and builders.
+        /// `--build TYPE` starts the builder of a BuilderType: a left click gives it a (snapped) point, moving the
+        /// pointer a preview, typed text with Enter a value; Escape aborts, Back takes the last step back.
+        /// Project loading (issue 12) is not in yet: the diagram holds the principal axes.
         /// </summary>
         private static int Show(IContainer container, string[] args)
         {
-            var graphs = container.Resolve<IHelpGraphFactory>().CreatePrincipalAxis().ToList();
             var form = new Form { Text = args.FirstOrDefault() ?? "", Width = 800, Height = 600 };
             var control = new OCCControl.OCCControl { Dock = DockStyle.Fill };
             form.Controls.Add(control);
@@ -183,32 +203,55 @@ namespace Nortabex.BLACKCAMSolution
             var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
             var view = new V3DView(viewer.CreateView());
             view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
-            var context = viewer.CreateContext();
-            graphs.ForEach(x => context.Display(((DisplayableShape)x.Displayable).AisShape, true));
-            view.FitAll(0.01, true);
-            var mouse = new ObservableMouse();
-            control.MouseEnter += (s, e) => control.IsMouseOver = true;
-            control.MouseLeave += (s, e) => control.IsMouseOver = false;
-            control.MouseWheel += (s, e) => { view.SetZoom(e.Delta > 0 ? 1.25 : 0.8, true); view.Update(); };
-            control.MouseDown += (s, e) =>
+            using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(viewer.CreateContext()); }))
             {
-                mouse.OnMouseDown(e);
-                if (e.Button == MouseButtons.Right) view.StartRotation(e.X, e.Y);
-                if (e.Button == MouseButtons.Left) context.Select(true);
-            };
-            control.MouseUp += (s, e) => mouse.OnMouseUp(e);
-            control.MouseMove += (s, e) =>
-            {
-                int dx = e.X - mouse.LastX, dy = mouse.LastY - e.Y;
-                mouse.OnMouseMove(e);
-                if (e.Button == MouseButtons.Middle) view.View.Pan(dx, dy);
-                else if (e.Button == MouseButtons.Right) view.Rotation(e.X, e.Y);
-                else context.MoveTo(e.X, e.Y, view.View, true);
-            };
-            control.KeyDown += (s, e) => { if (e.KeyCode == Keys.F) view.FitAll(0.01, true); };
-            control.Resize += (s, e) => view.MustBeResized();
-            control.Paint += (s, e) => view.View.Redraw();
-            Application.Run(form);
+                var viewModel = scope.Resolve<IDiagramViewModel>();
+                var snapPoints = scope.Resolve<ISnapPointHandler>();
+                var builders = scope.Resolve<IBuilderHandler>();
+                viewModel.Current.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(IDiagram.IsGraphsChanged)) viewModel.Redraw(); };
+                viewModel.Redraw();
+                view.FitAll(0.01, true);
+                var type = args.SkipWhile(x => x != "--build").Skip(1).FirstOrDefault();
+                if (type != null)
+                    builders.Start((BuilderType)Enum.Parse(typeof(BuilderType), type));
+                var text = "";
+                var mouse = new ObservableMouse();
+                control.MouseEnter += (s, e) => control.IsMouseOver = true;
+                control.MouseLeave += (s, e) => control.IsMouseOver = false;
+                control.MouseWheel += (s, e) => { view.SetZoom(e.Delta > 0 ? 1.25 : 0.8, true); view.Update(); };
+                control.MouseDown += (s, e) =>
+                {
+                    mouse.OnMouseDown(e);
+                    if (e.Button == MouseButtons.Right) view.StartRotation(e.X, e.Y);
+                    if (e.Button == MouseButtons.Left && builders.IsActive) builders.Current.Update(snapPoints.DisplayAndGetSnapPoint(e.X, e.Y));
+                    else if (e.Button == MouseButtons.Left) viewModel.Context.Select();
+                };
+                control.MouseUp += (s, e) => mouse.OnMouseUp(e);
+                control.MouseMove += (s, e) =>
+                {
+                    int dx = e.X - mouse.LastX, dy = mouse.LastY - e.Y;
+                    mouse.OnMouseMove(e);
+                    if (e.Button == MouseButtons.Middle) view.View.Pan(dx, dy);
+                    else if (e.Button == MouseButtons.Right) view.Rotation(e.X, e.Y);
+                    else
+                    {
+                        viewModel.Context.MoveTo(e.X, e.Y, view);
+                        if (builders.IsActive && builders.Current is IPreviewable previewable)
+                            previewable.Preview(snapPoints.DisplayAndGetSnapPoint(e.X, e.Y));
+                    }
+                };
+                control.KeyPress += (s, e) => { if (builders.IsActive && !char.IsControl(e.KeyChar)) text += e.KeyChar; };
+                control.KeyDown += (s, e) =>
+                {
+                    if (e.KeyCode == Keys.F && !builders.IsActive) view.FitAll(0.01, true);
+                    else if (e.KeyCode == Keys.Enter && builders.Current is IKeyboardDriven keyboardDriven) keyboardDriven.Update(text);
+                    else builders.HandleKeyDown(e);
+                    if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) text = "";
+                };
+                control.Resize += (s, e) => view.MustBeResized();
+                control.Paint += (s, e) => view.View.Redraw();
+                Application.Run(form);
+            }
             return 0;
         }
 

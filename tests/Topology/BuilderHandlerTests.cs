@@ -12,7 +12,9 @@ using Nortabex.Topology.Construction;
 using Nortabex.Topology.Construction.Builder;
 using Nortabex.Topology.Construction.Input;
 using Nortabex.Visualization.Common;
+using Nortabex.Visualization;
 using NUnit.Framework;
+using Control = System.Windows.Forms.Control;
 
 namespace Nortabex.Tests.Topology
 {
@@ -46,6 +48,31 @@ namespace Nortabex.Tests.Topology
                 Assert.That(finished && !handler.IsActive && handler.Current == null);
                 Assert.That(dimension.End.Distance(dimension.Start), Is.EqualTo(30).Within(1e-9));
                 Assert.That(dimension.DecimalPlaces, Is.EqualTo(container.Resolve<ValueStore>().GraphicOptionsValues.DimensionDecimals.Default));
+            }
+        }
+
+        /// <summary>Needs an X display (xvfb-run): the window's scope draws into an OpenCASCADE view as show does.</summary>
+        [Test]
+        public void StartedLineTakesTwoClicksIntoTheDiagram()
+        {
+            using (var container = Program.BuildContainer())
+            using (var control = new Control { Width = 400, Height = 300 })
+            {
+                var display = new Aspect.Aspect_DisplayConnection();
+                var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
+                var view = new V3DView(viewer.CreateView());
+                view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
+                using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(viewer.CreateContext()); }))
+                {
+                    var handler = scope.Resolve<IBuilderHandler>();
+                    handler.Start(BuilderType.TwoPointLineBuilder);
+                    ((IPreviewable)handler.Current).Preview(new Point(5, 5, 0));
+                    handler.Current.Update(new Point(1, 2, 0));
+                    handler.Current.Update(new Point(7, 4, 0));
+
+                    var line = scope.Resolve<IDiagramViewModel>().Current.GetGraphs<IContourGraph>().Single().Single();
+                    Assert.That(!handler.IsActive && line.StartPoint.IsEqual(new Point(1, 2, 0)) && line.EndPoint.IsEqual(new Point(7, 4, 0)));
+                }
             }
         }
 
