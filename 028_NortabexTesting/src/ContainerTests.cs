@@ -5,6 +5,7 @@ using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.Interfaces;
 using Nortabex.ProgramGeneration.ProfileWheel;
+using Nortabex.ProgramGeneration.Tools;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Programs;
 
@@ -33,6 +34,9 @@ namespace Nortabex.Testing
             builder.RegisterType<DoubleDresserProfileDoubleTaggedPartsReplacer>().As<IDoubleDresserProfileDoubleTaggedPartsReplacer>();
             builder.RegisterType<DoubleDresserEdgePointsOptimizer>().As<IDoubleDresserEdgePointsOptimizer>();
             builder.RegisterType<DoubleDresserProfileOptimizer>().As<IDoubleDresserProfileOptimizer>();
+            builder.RegisterType<DoubleDresserProfileSingleTaggedPartsSplitter>().As<IDoubleDresserProfileSingleTaggedPartsSplitter>();
+            builder.RegisterType<SeparatedDoubleDresserProfilingDataFactory>().As<ISeparatedDoubleDresserProfilingDataFactory>();
+            builder.RegisterType<ToolArcsDeleter>().As<IToolArcsDeleter>();
 
 
             builder.RegisterType<ProfileWheelProgramCurveDataBuilderFactory>().As<IProfileWheelProgramCurveDataBuilderFactory>();

@@ -21,7 +21,11 @@ using Nortabex.ProgramGeneration.OutOfRound;
 using Nortabex.ProgramGeneration.ProfileWheel;
 using Nortabex.ProgramGeneration.WorkpieceProfile;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
+using Nortabex.Geometry.Tools.Profiling.Interfaces;
 using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
+using Nortabex.Testing;
+using Nortabex.Testing.Data;
+using Nortabex.Testing.Tools;
 using NUnit.Framework;
 
 namespace Nortabex.Tests.ProgramGeneration
@@ -29,15 +33,15 @@ namespace Nortabex.Tests.ProgramGeneration
     /// <summary>Tool paths of each job, built by the classes of the start's container from curves and technology made here.</summary>
     public class ProgramGenerationJobTests
     {
-        private static List<IContourCurve> Profile(params double[] xy) =>
+        internal static List<IContourCurve> Profile(params double[] xy) =>
             Enumerable.Range(0, xy.Length / 2 - 1).Select(i => new Line(new Point(xy[2 * i], xy[2 * i + 1], 0), new Point(xy[2 * i + 2], xy[2 * i + 3], 0)).CreateContourCurve()).ToList();
 
         /// <summary>A round dresser tip of the given radius with its TCP in the centre.</summary>
-        private static ProfilingTool Dresser(double radius) =>
+        internal static ProfilingTool Dresser(double radius) =>
             new ProfilingTool(new List<ICurve> { new Arc(new Point(0, 0, 0), radius, 0, Math.PI), new Arc(new Point(0, 0, 0), radius, Math.PI, 2 * Math.PI) }, new List<ICurve>(), new Point(0, 0, 0), false, radius);
 
-        private static ProfileWheelContourParallelTechnologyData SingleDresserTechnology(IContainer container, double radius) =>
-            new ProfileWheelContourParallelTechnologyData(2, 2, 20, 100, true, true, 30, new SingleDresser(Dresser(radius)), false, "P1",
+        private static ProfileWheelContourParallelTechnologyData SingleDresserTechnology(IContainer container, IProfilingTool dresser) =>
+            new ProfileWheelContourParallelTechnologyData(2, 2, 20, 100, true, true, 30, new SingleDresser(dresser), false, "P1",
                 new GrindingWheelContainer(new GrindingWheel(300, 30, 0), DressingDirection.Downwards, GrindingWheelType.ProfileWheel),
                 OffsetTechnology.CalculatedInBlackCam, container.Resolve<IConverterSplines>());
 
@@ -50,36 +54,16 @@ namespace Nortabex.Tests.ProgramGeneration
         {
             using (var container = Program.BuildContainer())
             {
-                var profile = Profile(0, 5, 10, 10, 20, 5);
-                var input = new InputCurves(profile);
-                var data = container.Resolve<IProfileWheelProgramCurveDataBuilderFactory>().CreateBuilder(input, SingleDresserTechnology(container, 1), A.Fake<IProgramStatus>()).BuildProgramCurveData(input);
+                // The fixture's dresser (tip radius 0.2) under its notched contour; its overtravels depend on a wheel position it does not record, so the track is compared through the notch.
+                var wheel = ProjectDataStoreSingleton.Instance.ProfileWheels["SimpleProfileWheel"];
+                var input = new InputCurves(wheel.ContourCurves);
+                var dresser = new ProfilingTool(wheel.CuttingGeometry, wheel.CuttingGeometry, wheel.PointOfAction, true, 0.2);
+                var data = container.Resolve<IProfileWheelProgramCurveDataBuilderFactory>().CreateBuilder(input, SingleDresserTechnology(container, dresser), A.Fake<IProgramStatus>()).BuildProgramCurveData(input);
 
-                var dressing = data.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).ToList();
-                Assert.That(new[] { dressing.First().StartPoint.X, dressing.First().StartPoint.Y, dressing.Last().EndPoint.X, dressing.Last().EndPoint.Y }, Is.EqualTo(new[] { 0d, 5, 20, 5 }).Within(1e-6));
-                Assert.That(new[] { data.NcTrack.First().StartPoint.Y, data.NcTrack.Last().EndPoint.Y }, Is.EqualTo(new[] { 20d, 20 }).Within(1e-6));
-                Assert.That(Distances(data.TcpTrack.Where(c => c.StartPoint.Y < 10 && c.EndPoint.Y < 10 && Math.Abs(c.StartPoint.X - c.EndPoint.X) > 1), profile), Is.All.EqualTo(1).Within(1e-6));
-            }
-        }
-
-        [Test]
-        public void ProfileWheelWithDoubleDresser()
-        {
-            using (var container = Program.BuildContainer())
-            {
-                var input = new InputCurves(Profile(0, 5, 10, 10, 20, 5));
-                var technology = new ProfileWheelContourParallelDoubleDresserTechnologyData(true, 2, 2, 20, 100, true, true, 30,
-                    new DoubleDresser(30, 0, 30, 0, DresserLayoutPosition.A, Dresser(1), Dresser(1)), false, "P2",
-                    new GrindingWheelContainer(new GrindingWheel(300, 30, 0), DressingDirection.Downwards, GrindingWheelType.ProfileWheel), container.Resolve<IConverterSplines>());
-                var data = container.Resolve<IProfileWheelProgramCurveDataBuilderFactory>().CreateDoubleDresserBuilder(input, technology, A.Fake<IProgramStatus>()).BuildProgramCurveData(input);
-
-                double[] Ends(bool secondary)
-                {
-                    var dressing = data.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile) && c.NcType.HasFlag(NcCurveType.SlaveTool) == secondary).ToList();
-                    return new[] { dressing.First().StartPoint.X, dressing.First().StartPoint.Y, dressing.Last().EndPoint.X, dressing.Last().EndPoint.Y };
-                }
-
-                Assert.That(Ends(false), Is.EqualTo(new[] { 0d, 5, 20, 5 }).Within(1e-6));
-                Assert.That(Ends(true), Is.EqualTo(new[] { 20d, 5, 0, 5 }).Within(1e-6));
+                var notch = data.TcpTrack.FindIndex(c => c is Arc);
+                for (var i = -1; i <= 1; i++)
+                    AssertTools.AssertThatCurvesAreEqual(wheel.TrackCurves[3 + i], data.TcpTrack[notch + i], 1e-6);
+                AssertTools.AssertThatPointsAreEqual(data.NcTrack.Single(c => c.EndPoint.Y < 4).EndPoint, wheel.NumericalControlCurves[3].EndPoint, 1e-6);
             }
         }
 
@@ -88,14 +72,14 @@ namespace Nortabex.Tests.ProgramGeneration
         {
             using (var container = Program.BuildContainer())
             {
-                var input = new InputCurves(Profile(0, 5, 10, 10, 20, 5));
-                var technology = new WorkpieceProfileTechnologyData(2, 2, 20, 15, 100, false, 1, true, true, false, true, 0, GrindingWheelEdgeEnum.Center, 2, new SingleDresser(Dresser(1)), "W1", false, false);
-                var data = container.Resolve<WorkpieceProfileProgramCurveDataBuilderLoop>(TypedParameter.From(technology), TypedParameter.From<IProfilingTool>(Dresser(1))).BuildProgramCurveData(input);
+                // The fixture's wheel (25 wide, corner radius 2); the builder puts the profile's right end at the overtravel, where the fixture kept it at 0, so the profile's track is moved by it.
+                var project = ProjectDataStoreSingleton.Instance.ProfileProjects["ProfileWithFourArcs"];
+                var wheel = new ProfilingTool(project.CuttingGeometry, project.CuttingGeometry, project.PointOfAction, false, 2);
+                var technology = new WorkpieceProfileTechnologyData(project.OvertravelLeft, project.OvertravelRight, 3, 1, 100, false, 2, true, false, false, true, 0, GrindingWheelEdgeEnum.Right, 25, new SingleDresser(wheel), "W1", false, false);
+                var data = container.Resolve<WorkpieceProfileProgramCurveDataBuilderLoop>(TypedParameter.From(technology), TypedParameter.From<IProfilingTool>(wheel)).BuildProgramCurveData(new InputCurves(project.ContourCurves));
 
-                // The program runs on the profile moved by (-2, -10), its wheel centre one cutting radius above it.
-                var moved = Profile(-2, -5, 8, 0, 18, -5);
-                Assert.That(data.NcTrack.Select(c => (Math.Round(c.EndPoint.X, 6), Math.Round(c.EndPoint.Y, 6))), Is.SupersetOf(new[] { (-2d, -5d), (8d, 0d), (18d, -5d) }));
-                Assert.That(Distances(data.TcpTrack.Where(c => Math.Abs(c.StartPoint.X - c.EndPoint.X) > 0.5 && c.StartPoint.Y < 2 && c.EndPoint.Y < 2), moved), Is.All.EqualTo(1).Within(1e-6));
+                for (var i = 4; i <= 13; i++)
+                    AssertTools.AssertThatCurvesAreEqual(project.TrackCurves[i].Translate(new Vector(project.OvertravelRight, 0, 0)), data.TcpTrack[i], 1e-6);
             }
         }
 
@@ -113,6 +97,7 @@ namespace Nortabex.Tests.ProgramGeneration
                 var data = container.Resolve<OutOfRoundProgramCurveDataBuilderFanuc31ix300>(TypedParameter.From(technology)).BuildProgramCurveData(input);
 
                 Assert.That(data.NcTrack.First().StartPoint.X, Is.EqualTo(-25).Within(1e-6));
+                AssertTools.AssertThatCurvesHaveNoGaps(data.TcpTrack, 1e-6);
                 Assert.That(Distances(data.TcpTrack, profile), Is.All.EqualTo(200).Within(1e-3));
             }
         }
@@ -125,7 +110,7 @@ namespace Nortabex.Tests.ProgramGeneration
             {
                 var profile = Profile(0, 5, 10, 10, 20, 5);
                 var input = new InputCurves(profile);
-                var technology = SingleDresserTechnology(container, 1);
+                var technology = SingleDresserTechnology(container, Dresser(1));
                 var builder = (ProfileWheelProgramCurveDataBuilder)container.Resolve<IProfileWheelProgramCurveDataBuilderFactory>().CreateBuilder(input, technology, A.Fake<IProgramStatus>());
                 var track = profile.Select(c => PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Profile, 100, c)).ToList();
                 var curveData = new Nortabex.ProgramGeneration.Data.ProgramCurveData { Profile = profile, NcTrack = track, TcpTrack = new List<ITcpTrackCurve>() };
@@ -133,9 +118,9 @@ namespace Nortabex.Tests.ProgramGeneration
                 var program = scope.Resolve<IProfileWheelProgramDataFactory>().CreateProfileWheelProgramData(curveData, technology, null, A.Fake<IProgramStatus>(), builder, "N10 G01 X20", null);
 
                 Assert.That(program.NcCode, Is.EqualTo("N10 G01 X20"));
-                Assert.That(program.ProgramCurveData.NcTrack.Select(c => (c.EndPoint.X, c.EndPoint.Y)), Is.EqualTo(new[] { (10d, 10d), (20d, 5d) }));
-                Assert.That(program.AdditionalProfileProgramData.ProfileCurves.Select(c => (c.StartPoint.X, c.StartPoint.Y)), Is.EqualTo(new[] { (0d, 5d), (10d, 10d) }));
-                Assert.That((program.AdditionalProfileProgramData.ToolTcp.X, program.AdditionalProfileProgramData.ToolTcp.Y), Is.EqualTo((0d, 0d)));
+                AssertTools.AssertThatCurvesAreEqual(track, program.ProgramCurveData.NcTrack);
+                AssertTools.AssertThatCurvesAreEqual(profile.Cast<ICurve>().ToList(), program.AdditionalProfileProgramData.ProfileCurves);
+                AssertTools.AssertThatPointsAreEqual(program.AdditionalProfileProgramData.ToolTcp, new Point(0, 0, 0));
             }
         }
 
@@ -151,7 +136,35 @@ namespace Nortabex.Tests.ProgramGeneration
                 // Passes in profile coordinates over the wheel centre's apex (10, 11): roughing from switch 0.2 by 0.25 below start 0.5, smoothing by 0.1 down to 0, one sparking out.
                 var heights = data.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).SelectMany(c => new[] { c.StartPoint, c.MiddlePoint, c.EndPoint }).Where(p => Math.Abs(p.X - 10) < 1e-6).Select(p => p.Y);
                 Assert.That(heights, Is.EqualTo(new[] { 11.45, 11.2, 11.1, 11, 11 }).Within(1e-6));
+                AssertTools.AssertThatCurvesHaveNoGaps(data.TcpTrack, 1e-6);
             }
+        }
+    }
+
+    /// <summary>The double-dresser builder from 028's container of the real profiling classes, with the keyed fake of the profiling data factory.</summary>
+    public class ProfileWheelDoubleDresserTests : ContainerTests
+    {
+        [Test]
+        public void ProfileWheelWithDoubleDresser()
+        {
+            ResetContainer();
+            var input = new InputCurves(ProgramGenerationJobTests.Profile(0, 5, 10, 10, 20, 5));
+            var technology = new ProfileWheelContourParallelDoubleDresserTechnologyData(true, 2, 2, 20, 100, true, true, 30,
+                new DoubleDresser(30, 0, 30, 0, DresserLayoutPosition.A, ProgramGenerationJobTests.Dresser(1), ProgramGenerationJobTests.Dresser(1)), false, "P2",
+                new GrindingWheelContainer(new GrindingWheel(300, 30, 0), DressingDirection.Downwards, GrindingWheelType.ProfileWheel), Container.Resolve<IConverterSplines>());
+            // Double processing runs each dresser over the whole profile, so the factory does with the keyed fake for its profiling data factory.
+            var factory = Container.Resolve<IProfileWheelProgramCurveDataBuilderFactory>(CreateTakeFakeParameter<IDoubleDresserProfilingDataFactory>());
+            var data = factory.CreateDoubleDresserBuilder(input, technology, A.Fake<IProgramStatus>()).BuildProgramCurveData(input);
+
+            void AssertEnds(bool secondary, IPoint start, IPoint end)
+            {
+                var dressing = data.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile) && c.NcType.HasFlag(NcCurveType.SlaveTool) == secondary).ToList();
+                AssertTools.AssertThatPointsAreEqual(dressing.First().StartPoint, start, 1e-6);
+                AssertTools.AssertThatPointsAreEqual(dressing.Last().EndPoint, end, 1e-6);
+            }
+
+            AssertEnds(false, new Point(0, 5, 0), new Point(20, 5, 0));
+            AssertEnds(true, new Point(20, 5, 0), new Point(0, 5, 0));
         }
     }
 }
