@@ -6,6 +6,7 @@ using BRepBndLib;
 using Geom;
 using GeomAdaptor;
 using gp;
+using Nortabex.Geometry.Classes;
 using Nortabex.Geometry.Core.Enumeration;
 using Nortabex.OCCTools;
 using Nortabex.OCCTools.Graphic;
@@ -80,6 +81,22 @@ namespace Nortabex.Tests.OCCTools
             Assert.That(arcs.Count, Is.EqualTo(1));
             Assert.That(arcs[0].Radius(), Is.EqualTo(1).Within(1e-7));
             Assert.That(arcs[0].Location().Distance(new gp_Pnt(6, 6, 0)), Is.LessThan(1e-7));
+        }
+
+        [Test]
+        public void WheelOnAStraightTrackGrindsAStraightProfile()
+        {
+            // The wheel's lower half circle (radius 5) with its TCP at the bottom runs along y = -0.5
+            // over the profile y = 0.
+            ContourCurve Line(double x1, double y1, double x2, double y2) => new ContourCurve(new Nortabex.Geometry.Core.Classes.Curves.Line(
+                new Nortabex.Geometry.Core.Classes.Point(x1, y1, 0), new Nortabex.Geometry.Core.Classes.Point(x2, y2, 0)));
+            var wheel = new ContourCurve(new Nortabex.Geometry.Core.Classes.Curves.Arc(new Nortabex.Geometry.Core.Classes.Point(0, 5, 0), 5, Math.PI, 2 * Math.PI));
+            var simulation = new ProfileGrindingSimulation(new List<ContourCurve> { Line(0, 0, 10, 0) }, new List<ContourCurve> { wheel },
+                new List<ContourCurve> { Line(-10, -0.5, 20, -0.5) }, new gp_Pnt(0, 0, 0));
+
+            var ground = simulation.GrindedProfile.Where(p => p.X > 1 && p.X < 9).ToList();
+            Assert.That(ground.Count, Is.GreaterThan(50));
+            Assert.That(ground.Select(p => p.Y), Is.All.EqualTo(-0.5).Within(1e-3));
         }
 
         [Test]

@@ -63,7 +63,16 @@ namespace Nortabex.ToolCollection.TCGrinding
             Workpiece = workpiece.Select(p => new Point2D(p.X, p.Y)).ToList();
         }
 
+        public NumericalGrinding(double wheelAxisA, double wheelAxisB, bool externalGrinding, bool behindCenter, double offsetInX, double centerHeightError,
+            List<double> liftValuesX, List<double> liftValuesC, double firstContactX, List<double> workpieceX, List<double> workpieceY)
+            : this(wheelAxisA, wheelAxisB, externalGrinding, behindCenter, offsetInX, centerHeightError, liftValuesX, liftValuesC, firstContactX,
+                workpieceX.Select((x, i) => new Point2D(x, workpieceY[i])).ToList())
+        {
+        }
+
         public List<Point2D> Workpiece { get; }
+        public List<double> WorkpieceX => Workpiece.Select(p => p.X).ToList();
+        public List<double> WorkpieceY => Workpiece.Select(p => p.Y).ToList();
 
         public void Grind()
         {
@@ -84,6 +93,61 @@ namespace Nortabex.ToolCollection.TCGrinding
                     var t = _externalGrinding ? (-b - root) / (2 * a) : (-b + root) / (2 * a);
                     point.X *= t;
                     point.Y *= t;
+                }
+            }
+        }
+    }
+}
+
+namespace Nortabex.ToolCollection.TCGrinding
+{
+    using Nortabex.ToolCollection.TCMath.Geometry.Elements;
+
+    /// <summary>
+    /// Simulates profile grinding: the tool outline (lines and counterclockwise arcs) is placed with
+    /// its TCP on each track point. Each raw profile point goes along its normal, which points from
+    /// the tool into the workpiece, to the deepest crossing of the normal line (up to
+    /// searchDistance on either side) with a placed outline; a point no outline crosses stays.
+    /// Caller: 024 ProfileGrindingSimulation.
+    /// </summary>
+    public class NumericalProfileGrinding
+    {
+        public NumericalProfileGrinding(List<Point2D> rawProfile, List<Point2D> normals, double searchDistance, List<Point2D> tcpTrack, List<Geometrie> tool, Point2D tcp)
+        {
+            GrindedProfile = rawProfile.Select((point, i) =>
+            {
+                var length = Math.Sqrt(normals[i].X * normals[i].X + normals[i].Y * normals[i].Y);
+                double dx = normals[i].X / length, dy = normals[i].Y / length, deepest = double.NaN;
+                foreach (var position in tcpTrack)
+                    foreach (var t in tool.SelectMany(element => Crossings(element, point.X - position.X + tcp.X, point.Y - position.Y + tcp.Y, dx, dy)))
+                        if (Math.Abs(t) <= searchDistance && !(t <= deepest)) deepest = t;
+                return double.IsNaN(deepest) ? new Point2D(point.X, point.Y) : new Point2D(point.X + deepest * dx, point.Y + deepest * dy);
+            }).ToList();
+        }
+
+        public List<Point2D> GrindedProfile { get; }
+
+        /// <summary>Parameters t where the line (x, y) + t (dx, dy), in tool coordinates, crosses the element.</summary>
+        private static IEnumerable<double> Crossings(Geometrie element, double x, double y, double dx, double dy)
+        {
+            if (element is Line line)
+            {
+                double ex = line.X2 - line.X1, ey = line.Y2 - line.Y1, wx = line.X1 - x, wy = line.Y1 - y;
+                var denominator = dx * ey - dy * ex;
+                if (Math.Abs(denominator) < 1e-15) yield break;
+                var s = (wx * dy - wy * dx) / denominator;
+                if (s >= -1e-12 && s <= 1 + 1e-12) yield return (wx * ey - wy * ex) / denominator;
+            }
+            else if (element is Arc arc)
+            {
+                double fx = x - arc.Center.X, fy = y - arc.Center.Y, b = fx * dx + fy * dy;
+                var discriminant = b * b - (fx * fx + fy * fy - arc.Radius * arc.Radius);
+                if (discriminant < 0) yield break;
+                foreach (var t in new[] { -b - Math.Sqrt(discriminant), -b + Math.Sqrt(discriminant) })
+                {
+                    var angle = Math.Atan2(fy + t * dy, fx + t * dx) - arc.StartAngle;
+                    angle -= 2 * Math.PI * Math.Floor(angle / (2 * Math.PI));
+                    if (angle <= arc.Sweep + 1e-12 || angle >= 2 * Math.PI - 1e-12) yield return t;
                 }
             }
         }
