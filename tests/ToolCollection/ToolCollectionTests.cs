@@ -5,7 +5,6 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Frames;
-using Nortabex.ToolCollection.TCGrinding;
 using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using Nortabex.ToolCollection.TCMath.Algorithms;
 using Nortabex.ToolCollection.TCMath.Geometry;
@@ -66,44 +65,6 @@ namespace Nortabex.Tests.ToolCollection
             Assert.That(calculator.Error[5], Is.EqualTo(0.05).Within(1e-12));
             Assert.That(calculator.MaximumDeviation(), Is.EqualTo(0.1).Within(1e-12));
             Assert.That(calculator.TotalDeviation(), Is.EqualTo(0.1).Within(1e-12));
-        }
-
-        [Test]
-        public void ErrorCalculationGoesThroughXml()
-        {
-            var x = Enumerable.Range(0, 11).Select(i => (double)i).ToList();
-            var calculator = new ErrorCalculator();
-            calculator.GetError(x, x.Select(_ => 0d).ToList(), x, x.Select(v => v / 3).ToList(), x.Count, false);
-            var text = new System.IO.StringWriter();
-            using (var writer = new System.Xml.XmlTextWriter(text))
-            {
-                writer.WriteStartElement("ErrorCalculator");
-                calculator.WriteXML(writer);
-                writer.WriteEndElement();
-            }
-
-            var document = new System.Xml.XmlDocument();
-            document.LoadXml(text.ToString());
-            var read = new ErrorCalculator();
-            read.ReadXML(document.FirstChild);
-            Assert.That(read.Error, Is.EqualTo(calculator.Error));
-            Assert.That(read.RootX.Concat(read.DirectionY), Is.EqualTo(x.Concat(x.Select(_ => 1d))));
-            Assert.That(read.MaximumDeviation(), Is.EqualTo(10 / 3d));
-        }
-
-        [Test]
-        public void SwivelledWheelTurnedRoundTheWorkpieceGrindsACircle()
-        {
-            // Swivelled by 60 degrees, the wheel of radius 10 cuts an ellipse 20 long along X; set
-            // 20 beyond the contact at x = 10 it grinds the workpiece of radius 15 down to radius 10.
-            var wheel = new NSGrindingWheel(20, Math.PI / 3, 0, true);
-            wheel.CalculateGrindingWheelCutAt(0);
-            var angles = Enumerable.Range(0, 720).Select(i => i * Math.PI / 360).ToList();
-            var grinding = new NumericalGrinding(wheel.WheelAxisA, wheel.WheelAxisB, true, true, 0, 0, angles.Select(_ => 0d).ToList(), angles, 10,
-                angles.Select(a => 15 * Math.Cos(a)).ToList(), angles.Select(a => 15 * Math.Sin(a)).ToList());
-            grinding.Grind();
-            Assert.That(wheel.WheelAxisA, Is.EqualTo(20).Within(1e-9));
-            Assert.That(grinding.WorkpieceX.Select((x, i) => Math.Sqrt(x * x + grinding.WorkpieceY[i] * grinding.WorkpieceY[i])), Is.All.EqualTo(10).Within(1e-6));
         }
 
         [Test]

@@ -63,16 +63,7 @@ namespace Nortabex.ToolCollection.TCGrinding
             Workpiece = workpiece.Select(p => new Point2D(p.X, p.Y)).ToList();
         }
 
-        public NumericalGrinding(double wheelAxisA, double wheelAxisB, bool externalGrinding, bool behindCenter, double offsetInX, double centerHeightError,
-            List<double> liftValuesX, List<double> liftValuesC, double firstContactX, List<double> workpieceX, List<double> workpieceY)
-            : this(wheelAxisA, wheelAxisB, externalGrinding, behindCenter, offsetInX, centerHeightError, liftValuesX, liftValuesC, firstContactX,
-                workpieceX.Select((x, i) => new Point2D(x, workpieceY[i])).ToList())
-        {
-        }
-
         public List<Point2D> Workpiece { get; }
-        public List<double> WorkpieceX => Workpiece.Select(p => p.X).ToList();
-        public List<double> WorkpieceY => Workpiece.Select(p => p.Y).ToList();
 
         public void Grind()
         {

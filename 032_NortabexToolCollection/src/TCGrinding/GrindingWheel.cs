@@ -74,39 +74,6 @@ namespace Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel
     }
 
     /// <summary>
-    /// Wheel for out-of-round grinding of Diameter, swivelled by WheelAngle (radians) about the Y
-    /// axis; one not cylindrical is dressed at DressingAngle, its radius shrinking by tan(DressingAngle)
-    /// per unit along its width. Its cut by the grinding plane is an ellipse: the radius there
-    /// across (WheelAxisB) and stretched by 1 / cos(WheelAngle) along X (WheelAxisA), as
-    /// NumericalGrinding takes it. Caller: 024 NonCircularGrindingSimulation.
-    /// </summary>
-    public class NSGrindingWheel
-    {
-        private readonly double _diameter, _wheelAngle, _dressingAngle;
-        private readonly bool _cylindrical;
-
-        public NSGrindingWheel(double diameter, double wheelAngle, double dressingAngle, bool cylindrical)
-        {
-            _diameter = diameter;
-            _wheelAngle = wheelAngle;
-            _dressingAngle = dressingAngle;
-            _cylindrical = cylindrical;
-        }
-
-        public double WheelAxisA { get; private set; }
-        public double WheelAxisB { get; private set; }
-
-        /// <summary>
-        /// The cut at distance along the wheel width from its reference side.
-        /// </summary>
-        public void CalculateGrindingWheelCutAt(double distance)
-        {
-            WheelAxisB = _diameter / 2 - (_cylindrical ? 0 : distance * Math.Tan(_dressingAngle));
-            WheelAxisA = WheelAxisB / Math.Cos(_wheelAngle);
-        }
-    }
-
-    /// <summary>
     /// Edge of a wheel side. Its outline points PntN are given from the anchor, the point where the
     /// edge meets the periphery (Y = 0), going up the side: Pnt1 the top of the edge form, Pnt2 the
     /// top of the bevel (straight side), then the undercut: Pnt3 its bottom inside the wheel, Pnt4

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
-using System.Xml;
 using Nortabex.ToolCollection.Types;
 
 namespace Nortabex.ToolCollection.TCMath.Algorithms
@@ -11,9 +9,7 @@ namespace Nortabex.ToolCollection.TCMath.Algorithms
     /// Error between a nominal and an actual contour, both given as point lists: at each nominal
     /// point the signed distance to the actual polyline, measured along the nominal normal (the
     /// tangent turned counterclockwise), or along the ray from the origin when nonCircular.
-    /// Callers: 016 DeviationCalculator and NominalActualErrorCollection, 024 ErrorCalculatorExtensions
-    /// and ErrorCalculatorXmlExtensions (attributes of the ErrorCalculator element: Root and Direction
-    /// as "x;y;z|x;y;z", Error as "e;e", nonCircularEvaluation).
+    /// Callers: 016 DeviationCalculator and NominalActualErrorCollection, 024 ErrorCalculatorExtensions.
     /// </summary>
     public class ErrorCalculator
     {
@@ -24,14 +20,12 @@ namespace Nortabex.ToolCollection.TCMath.Algorithms
         public List<double> Error { get; } = new List<double>();
         public List<ErrorValue> TotalErrors { get; } = new List<ErrorValue>();
         public List<int> ErrorIndexNominalIndex { get; } = new List<int>();
-        private bool _nonCircular;
 
         public void GetError(List<double> nominalX, List<double> nominalY, List<double> actualX, List<double> actualY, int actualCount, bool nonCircular)
         {
             foreach (var list in new[] { RootX, RootY, DirectionX, DirectionY, Error }) list.Clear();
             TotalErrors.Clear();
             ErrorIndexNominalIndex.Clear();
-            _nonCircular = nonCircular;
             var count = Math.Min(actualCount, Math.Min(actualX.Count, actualY.Count));
             for (var i = 0; i < nominalX.Count; i++)
             {
@@ -72,46 +66,6 @@ namespace Nortabex.ToolCollection.TCMath.Algorithms
         public double TotalDeviation() => MaximumDeviation() - MinimumDeviation();
 
         public double AbsoluteMaxError() => Math.Max(MaximumDeviation(), Math.Abs(MinimumDeviation()));
-
-        /// <summary>
-        /// Writes the results as attributes of the element the writer stands in.
-        /// </summary>
-        public void WriteXML(XmlWriter writer)
-        {
-            writer.WriteAttributeString("Root", PointsToString(RootX, RootY));
-            writer.WriteAttributeString("Direction", PointsToString(DirectionX, DirectionY));
-            writer.WriteAttributeString("Error", string.Join(";", Error.Select(e => e.ToString("R", CultureInfo.InvariantCulture))));
-            writer.WriteAttributeString("nonCircularEvaluation", XmlConvert.ToString(_nonCircular));
-        }
-
-        /// <summary>
-        /// Reads the results that WriteXML wrote from the attributes of the node.
-        /// </summary>
-        public void ReadXML(XmlNode node)
-        {
-            string Read(string name) => node.Attributes?[name]?.Value ?? string.Empty;
-            StringToPoints(Read("Root"), RootX, RootY);
-            StringToPoints(Read("Direction"), DirectionX, DirectionY);
-            Error.Clear();
-            Error.AddRange(Read("Error").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(e => double.Parse(e, CultureInfo.InvariantCulture)));
-            TotalErrors.Clear();
-            TotalErrors.AddRange(Error.Select((error, index) => new ErrorValue(index, error)));
-            _nonCircular = Read("nonCircularEvaluation") is var nonCircular && nonCircular.Length > 0 && XmlConvert.ToBoolean(nonCircular);
-        }
-
-        private static string PointsToString(List<double> x, List<double> y) =>
-            string.Join("|", x.Select((value, i) => string.Format(CultureInfo.InvariantCulture, "{0:R};{1:R};0", value, y[i])));
-
-        private static void StringToPoints(string text, List<double> x, List<double> y)
-        {
-            x.Clear();
-            y.Clear();
-            foreach (var point in text.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Split(';')))
-            {
-                x.Add(double.Parse(point[0], CultureInfo.InvariantCulture));
-                y.Add(double.Parse(point[1], CultureInfo.InvariantCulture));
-            }
-        }
 
         /// <summary>
         /// Signed parameter t of the crossing of the line (x, y) + t (dx, dy) with the polyline that is
