@@ -184,6 +184,12 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<DiameterThreadValidator>().As<IDiameterThreadValidator>();
             builder.RegisterType<AnimationToolDisplayableCollectionFactory>().As<IAnimationToolDisplayableCollectionFactory>();
             builder.RegisterType<AnimationWorkpieceDisplayableCollectionFactory>().As<IAnimationWorkpieceDisplayableCollectionFactory>();
+            builder.RegisterType<Nortabex.Geometry.Classes.FrameBuilderFactory>().As<IFrameBuilderFactory>();
+            builder.RegisterType<Nortabex.Geometry.Frames.GrindingWheelFrameBuilderDataFactory>().AsSelf();
+            builder.RegisterType<Nortabex.Geometry.Frames.GrindingWheelEdgeFrameBuilderLeft>().AsSelf();
+            builder.RegisterType<Nortabex.Geometry.Frames.GrindingWheelEdgeFrameBuilderRight>().AsSelf();
+            builder.RegisterType<Nortabex.ProgramGeneration.Factories.GrindingWheelFactory>().As<IGrindingWheelFactory>();
+            builder.RegisterType<RoughingGraphFactory>().As<IRoughingGraphFactory>();
             builder.RegisterType<WorkpieceProfileProgramCurveDataBuilderLoop>().AsSelf();
             builder.RegisterType<WorkpieceProfileProgramCurveDataBuilderEquidistant>().AsSelf();
             builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhain>().AsSelf();

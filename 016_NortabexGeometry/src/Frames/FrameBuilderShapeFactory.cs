@@ -133,7 +133,7 @@ namespace Nortabex.Geometry.Frames
             // instead of discarding them with the half being removed.
             translatedCurves = contourOnPositiveSide ? translatedCurves.RemoveCurvesBelowY(rotationY - 0.0000000049) : translatedCurves.RemoveCurvesAboveY(rotationY + 0.0000000049);
 
-            var sorter = new SortCurves(translatedCurves.ConvertToIContourCurve(), TypeOfContour.Closed);
+            var sorter = new SortCurves(translatedCurves.ConvertToIContourCurve(), TypeOfContour.Open);
             translatedCurves = sorter.SortedCurves.ToList();
             if (translatedCurves.Count > 0 && !sorter.HasGaps)
             {
