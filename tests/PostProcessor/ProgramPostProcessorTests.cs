@@ -20,8 +20,13 @@ using Nortabex.Geometry.Tools.Profiling.DataClasses;
 using Nortabex.PostProcessor.Classes;
 using Nortabex.PostProcessor.Classes.ProgramSettings;
 using Nortabex.ProgramGeneration.ProfileWheel;
+using Nortabex.ProgramGeneration;
+using Nortabex.ProgramGeneration.OutOfRound;
+using Nortabex.ProgramGeneration.WorkpieceProfile;
+using Nortabex.Geometry.Tools.Profiling.Interfaces;
 using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using NUnit.Framework;
+using Nortabex.Testing.Data;
 
 namespace Nortabex.Tests.PostProcessor
 {
@@ -86,6 +91,60 @@ namespace Nortabex.Tests.PostProcessor
                     var nc = container.Resolve<IPostProcessorFactory>().CreateProfileWheelDoubleDresserPostprocessor(unit, track, settings, false).CreateNcProgram();
                     Assert.That(Regex.Matches(nc, " G0[123] ").Count, Is.EqualTo(cuts), nc);
                 }
+            }
+        }
+
+        /// <summary>Coordinate pairs that the pattern's two groups read from the NC text, scaled by the factors.</summary>
+        private static IEnumerable<double> Numbers(string nc, string pattern, double first, double second) =>
+            Regex.Matches(nc, pattern, RegexOptions.Multiline).Cast<Match>().SelectMany(m => new[] { first * double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), second * double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) });
+
+        private static IEnumerable<double> Ends(IEnumerable<INumericalControlCurve> track) => track.SelectMany(c => new[] { c.EndPoint.X, c.EndPoint.Y });
+
+        [Test]
+        public void OutOfRoundProgram()
+        {
+            using (var container = Program.BuildContainer())
+            {
+                // A slot of width 40 around the rotation centre, as in ProgramGenerationJobTests.OutOfRound.
+                var slot = new List<IContourCurve> { new Line(new Point(-5, -20, 0), new Point(5, -20, 0)).CreateContourCurve(), new Arc(new Point(5, 0, 0), 20, 1.5 * Math.PI, 2.5 * Math.PI).CreateContourCurve(),
+                    new Line(new Point(5, 20, 0), new Point(-5, 20, 0)).CreateContourCurve(), new Arc(new Point(-5, 0, 0), 20, 0.5 * Math.PI, 1.5 * Math.PI).CreateContourCurve() };
+                OutOfRoundProgramGenerationData Technology(ControlUnitType unit) => new OutOfRoundProgramGenerationData(true, "O1", 60, true, ConstFeed.TrackFeed, 400, false, false, 0, false, false, 0.01, false, false,
+                    new GrindingWheelContainer(new GrindingWheel(400, 30, 0), DressingDirection.Downwards, GrindingWheelType.StandardWheel), unit);
+                var fanucTrack = container.Resolve<OutOfRoundProgramCurveDataBuilderFanuc31ix300>(TypedParameter.From(Technology(ControlUnitType.Fanuc31i_300))).BuildProgramCurveData(new InputCurves(slot)).NcTrack;
+                var heidenhainTrack = container.Resolve<OutOfRoundProgramCurveDataBuilderHeidenhain>(TypedParameter.From(Technology(ControlUnitType.HeidenhainGRINDplusIT_1000)), TypedParameter.From(false)).BuildProgramCurveData(new InputCurves(slot)).NcTrack;
+                var settings = new ProgramSettingsOutOfRound("O1", 4, true, true, 60, false, false, ConstFeed.TrackFeed, false, 400, DressingDirection.Downwards);
+
+                var fanuc = container.Resolve<IPostProcessorFactory>().CreateOutOfRoundPostprocessor(ControlUnitType.Fanuc31i_300, fanucTrack, settings, false).CreateNcProgram();
+                var heidenhain = container.Resolve<IPostProcessorFactory>().CreateOutOfRoundPostprocessor(ControlUnitType.HeidenhainGRINDplusIT_1000, heidenhainTrack, settings, false).CreateNcProgram();
+
+                // Fanuc: the $ header, then the start point and the end of every curve as x, y data lines; Heidenhain: the start in Q380/Q381, then one move per curve.
+                Assert.That(Lines(fanuc).Take(7), Is.EqualTo(new[] { "$NAME=O1", "$MODE=OD", "$UNIT=METR", "$WHEEL=400.0000", "$SPEED=60.0", "$FILE=0", "$DIST=CUT" }), fanuc);
+                Assert.That(Numbers(fanuc, @"^([-\d.]+)\t([-\d.]+)\t", 1, 1), Is.EqualTo(new[] { -25.0, 0 }.Concat(Ends(fanucTrack))).Within(1e-6), fanuc);
+                Assert.That(Lines(heidenhain), Does.Contain("% O1 G71*").And.Contain("Q380=-25.0000 ;X ~").And.Contain("N99999999 % O1 G71*"), heidenhain);
+                Assert.That(Numbers(heidenhain, @"G0[123] X([-\d.]+) Y([-\d.]+)", 1, 1), Is.EqualTo(Ends(heidenhainTrack)).Within(1e-4), heidenhain);
+            }
+        }
+
+        [Test]
+        public void WorkpieceProfileLoopProgram()
+        {
+            using (var container = Program.BuildContainer())
+            {
+                // The fixture's profile and wheel, as in ProgramGenerationJobTests.WorkpieceProfileAsLoop.
+                var project = ProjectDataStoreSingleton.Instance.ProfileProjects["ProfileWithFourArcs"];
+                var wheel = new ProfilingTool(project.CuttingGeometry, project.CuttingGeometry, project.PointOfAction, false, 2);
+                var technology = new WorkpieceProfileTechnologyData(project.OvertravelLeft, project.OvertravelRight, 3, 1, 100, false, 2, true, false, false, true, 0, GrindingWheelEdgeEnum.Right, 25, new SingleDresser(wheel), "W1", false, false);
+                var track = container.Resolve<WorkpieceProfileProgramCurveDataBuilderLoop>(TypedParameter.From(technology), TypedParameter.From<IProfilingTool>(wheel)).BuildProgramCurveData(new InputCurves(project.ContourCurves)).NcTrack;
+                var settings = new ProgramSettingsWorkpieceProfile("W1", 4, true, false, false, DressingDirection.Upwards);
+
+                var fanuc = container.Resolve<IPostProcessorFactory>().CreateWorkpieceProfileLoopPostprocessor(ControlUnitType.Fanuc31i_300, track, settings, false).CreateNcProgram();
+                var heidenhain = container.Resolve<IPostProcessorFactory>().CreateWorkpieceProfileLoopPostprocessor(ControlUnitType.HeidenhainGRINDplusIT_1000, track, settings, false).CreateNcProgram();
+
+                // Every curve's end is one move: Fanuc writes the diameter X = 2y, Heidenhain X = y.
+                Assert.That(Numbers(fanuc, @"G0[0-3] Z([-\d.]+) X([-\d.]+)", 1, 0.5), Is.EqualTo(Ends(track)).Within(1e-6), fanuc);
+                Assert.That(Lines(fanuc), Does.Contain(":W1").And.Contain("N30 G90").And.Contain("N180 M99"), fanuc);
+                Assert.That(Numbers(heidenhain, @"G0[0-3] Z([-\d.]+) X([-\d.]+)", 1, 1), Is.EqualTo(Ends(track)).Within(1e-4), heidenhain);
+                Assert.That(Lines(heidenhain), Does.Contain("% W1 G71*").And.Contain("N20 M120 LA10*").And.Contain("N99999999 % W1 G71*"), heidenhain);
             }
         }
     }
