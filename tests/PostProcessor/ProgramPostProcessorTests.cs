@@ -26,6 +26,7 @@ using Nortabex.ProgramGeneration.WorkpieceProfile;
 using Nortabex.Geometry.Tools.Profiling.Interfaces;
 using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using NUnit.Framework;
+using Nortabex.Tests.ProgramGeneration;
 using Nortabex.Testing.Data;
 
 namespace Nortabex.Tests.PostProcessor
@@ -33,10 +34,9 @@ namespace Nortabex.Tests.PostProcessor
     /// <summary>NC text of profile-wheel programs whose tracks 027 builds, both made by the start's container.</summary>
     public class ProgramPostProcessorTests
     {
-        private static readonly InputCurves Input = new InputCurves(new List<IContourCurve> { new Line(new Point(0, 5, 0), new Point(10, 10, 0)).CreateContourCurve(), new Line(new Point(10, 10, 0), new Point(20, 5, 0)).CreateContourCurve() });
+        private static readonly InputCurves Input = new InputCurves(ProgramGenerationJobTests.Profile(0, 5, 10, 10, 20, 5));
 
-        private static ProfilingTool Dresser() =>
-            new ProfilingTool(new List<ICurve> { new Arc(new Point(0, 0, 0), 1, 0, Math.PI), new Arc(new Point(0, 0, 0), 1, Math.PI, 2 * Math.PI) }, new List<ICurve>(), new Point(0, 0, 0), false, 1);
+        private static ProfilingTool Dresser() => ProgramGenerationJobTests.Dresser(1);
 
         private static GrindingWheelContainer Wheel() => new GrindingWheelContainer(new GrindingWheel(300, 30, 0), DressingDirection.Downwards, GrindingWheelType.ProfileWheel);
 
