@@ -154,6 +154,8 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<AnalysisNodeFactory>().As<IAnalysisNodeFactory>();
             builder.RegisterType<ToolDesignerNodeFactory>().As<IToolDesignerNodeFactory>();
             builder.RegisterType<WorkpieceDesignerNodeFactory>().As<IWorkpieceDesignerNodeFactory>();
+            builder.RegisterType<Core.Factories.ToolPanelItemsFactory>().As<IToolPanelItemsFactory>();
+            builder.RegisterType<Core.Factories.WorkpiecePanelItemsFactory>().As<IWorkpiecePanelItemsFactory>();
             builder.RegisterType<AnimatedDiagramFactory>().As<IAnimatedDiagramFactory>();
             builder.RegisterType<NcAnimatorFactory>().As<INcAnimatorFactory>();
             builder.RegisterType<AnalysisNodeMapper>().As<IAnalysisNodeMapper>();

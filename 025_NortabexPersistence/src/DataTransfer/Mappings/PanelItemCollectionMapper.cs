@@ -19,12 +19,12 @@ using Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings;
       // Current.ChangingValue, so a missing member fails only at run time.
       this.PanelItemDataMappings = new List<Func<IPanelItem, ITypeMapping<PanelItemData>>>()
       {
-        x => new PanelItemTypeMapping<bool>(x, y => y is IBinaryPanelItem, y => ((dynamic)y).Current.ChangingValue),
-        x => new PanelItemTypeMapping<int>(x, y => y is IIntegerPanelItem, y => ((dynamic)y).Current.ChangingValue),
-        x => new PanelItemTypeMapping<double>(x, y => y is INumericPanelItem, y => ((dynamic)y).Current.ChangingValue),
-        x => new PanelItemTypeMapping<string>(x, y => y is IStringPanelItem, y => ((dynamic)y).Current.ChangingValue),
-        x => new PanelItemTypeMapping<int>(x, y => y is IObservingListPanelItem, y => ((dynamic)y).Current.ChangingValue),
-        x => new PanelItemTypeMapping<int>(x, y => y.HasAttribute<LabeledListAttribute>(), y => ((dynamic)y).Current.ChangingValue),
+        x => new PanelItemTypeMapping<bool>(x, y => y is IBinaryPanelItem, y => ((dynamic)y).ChangingValue.Current),
+        x => new PanelItemTypeMapping<int>(x, y => y is IIntegerPanelItem, y => ((dynamic)y).ChangingValue.Current),
+        x => new PanelItemTypeMapping<double>(x, y => y is INumericPanelItem, y => ((dynamic)y).ChangingValue.Current),
+        x => new PanelItemTypeMapping<string>(x, y => y is IStringPanelItem, y => ((dynamic)y).ChangingValue.Current),
+        x => new PanelItemTypeMapping<int>(x, y => y is IObservingListPanelItem, y => ((dynamic)y).ChangingValue.Current),
+        x => new PanelItemTypeMapping<int>(x, y => y.HasAttribute<LabeledListAttribute>(), y => ((dynamic)y).ChangingValue.Current),
       };
     }
 
