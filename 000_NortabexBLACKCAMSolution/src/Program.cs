@@ -183,6 +183,8 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<ProfileWheelProgramCurveDataBuilderFactory>().As<IProfileWheelProgramCurveDataBuilderFactory>();
             builder.RegisterType<ProfileWheelProgramDataFactory>().As<IProfileWheelProgramDataFactory>();
             builder.RegisterType<ProfileWheelTechnologyDataFactory>().As<IProfileWheelTechnologyDataFactory>();
+            builder.RegisterType<ProfilingToolFactory>().As<IProfilingToolFactory>();
+            builder.RegisterType<DoubleDresserFactory>().As<IDoubleDresserFactory>();
             builder.RegisterType<DiameterThreadValidator>().As<IDiameterThreadValidator>();
             builder.RegisterType<AnimationToolDisplayableCollectionFactory>().As<IAnimationToolDisplayableCollectionFactory>();
             builder.RegisterType<AnimationWorkpieceDisplayableCollectionFactory>().As<IAnimationWorkpieceDisplayableCollectionFactory>();
