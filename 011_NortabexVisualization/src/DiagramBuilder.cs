@@ -7,6 +7,7 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.ProgramGeneration.Common;
 using Nortabex.Visualization.Common;
+using DisplayableGraphPair = Nortabex.Visualization.Common.Animation.DisplayableGraphPair;
 
 namespace Nortabex.Visualization
 {
@@ -19,7 +20,7 @@ namespace Nortabex.Visualization
     public class DiagramBuilder : IDiagramBuilder
     {
         private const string NoCaller = "Nothing in this build asks for this diagram or setting.";
-        private const string NoAnimatedDiagram = "No animated diagram class is in this build.";
+        private const string NoAnimatedDiagram = "This build animates no double-dresser or out-of-round program.";
 
         public DiagramBuilder(IDiagramGraphFactory diagramGraphFactory, IUndoRedoService undoRedoService, ValueStore valueStore)
         {
@@ -66,6 +67,25 @@ namespace Nortabex.Visualization
 
         public IDiagramBuilder AddGraphs(List<IDisplayableGraph> graphs) => With(x => x.Graphs = Graphs.Concat(graphs).ToList());
 
+        public IAnimatedDiagram CreateEmptyAnimatedDiagramWithPerspective(SpatialDiagramPerspective spatialDiagramPerspective) =>
+            BuildAnimated(spatialDiagramPerspective, new Vector(0, 0, 0), new IDisplayableGraph[0], new IDisplayableGraphPair[0]);
+
+        public IAnimatedDiagram CreateAnimatedProfileWorkpieceDiagram(AnimationGraphsProfileWorkpiece animationGraphs, TypeOfContour type,
+            SpatialDiagramPerspective spatialDiagramPerspective, IVector toolTcpToToolOrigin) =>
+            BuildAnimated(spatialDiagramPerspective, toolTcpToToolOrigin, animationGraphs.ContourGraphs.Append<IDisplayableGraph>(animationGraphs.NcGraph),
+                new[] { animationGraphs.Workpiece }, animationGraphs.Wheel, new DisplayableGraphPair(animationGraphs.Marker, animationGraphs.Marker));
+
+        public IAnimatedDiagram CreateAnimatedWheelDiagram(AnimationGraphsProfileWheel displayableCollection,
+            SpatialDiagramPerspective spatialDiagramPerspective, IVector toolTcpToToolOrigin) =>
+            BuildAnimated(spatialDiagramPerspective, toolTcpToToolOrigin, displayableCollection.ContourGraphs.Append<IDisplayableGraph>(displayableCollection.NcGraph),
+                new[] { displayableCollection.Wheel }, displayableCollection.Dresser, new DisplayableGraphPair(displayableCollection.Marker, displayableCollection.Marker));
+
+        public IAnimatedDiagram CreateAnimatedWheelRoughingDiagram(AnimationGraphsRoughingWheel displayableCollection,
+            SpatialDiagramPerspective spatialDiagramPerspective, IVector toolTcpToToolOrigin) =>
+            BuildAnimated(spatialDiagramPerspective, toolTcpToToolOrigin, new[] { displayableCollection.NcGraph },
+                displayableCollection.Raw2D.Zip(displayableCollection.Raw3D, (x, y) => new DisplayableGraphPair(x, y)).Append(displayableCollection.Wheel),
+                displayableCollection.Dresser, new DisplayableGraphPair(displayableCollection.Marker, displayableCollection.Marker));
+
         private DiagramBuilder With(Action<DiagramBuilder> change)
         {
             var builder = (DiagramBuilder)MemberwiseClone();
@@ -83,6 +103,10 @@ namespace Nortabex.Visualization
             return diagram;
         }
 
+        private IAnimatedDiagram BuildAnimated(SpatialDiagramPerspective perspective, IVector toolTcpToToolOrigin, IEnumerable<IDisplayableGraph> graphs,
+            IEnumerable<IDisplayableGraphPair> pairs, params IDisplayableGraphPair[] tools) =>
+            Build<IAnimatedDiagram>((plane, _, origin, grid) => new AnimatedDiagram(plane, perspective, UndoRedoService, origin.Concat(graphs), pairs, tools, toolTcpToToolOrigin));
+
         #region Not called in this build
 
         public IDiagram Create<T>() => throw new NotSupportedException(NoCaller);
@@ -95,9 +119,6 @@ namespace Nortabex.Visualization
 
         public IDiagramBuilder AddAxis(bool value = true) => throw new NotSupportedException(NoCaller);
 
-        public IAnimatedDiagram CreateEmptyAnimatedDiagramWithPerspective(SpatialDiagramPerspective spatialDiagramPerspective) =>
-            throw new NotSupportedException(NoAnimatedDiagram);
-
         public IAnimatedDiagram CreateAnimatedWheelDoubleDresserRoughingDiagram(AnimationGraphsRoughingWheelDoubleDresser displayableCollection,
             SpatialDiagramPerspective spatialDiagramPerspective, IVector masterTcpToToolOrigin, IVector slaveTcpToToolOrigin) =>
             throw new NotSupportedException(NoAnimatedDiagram);
@@ -106,19 +127,7 @@ namespace Nortabex.Visualization
             IDisplayableGraph workpieceSketch, SpatialDiagramPerspective spatialDiagramPerspective, bool external, bool behindCenter, IPoint tcpStartPoint) =>
             throw new NotSupportedException(NoAnimatedDiagram);
 
-        public IAnimatedDiagram CreateAnimatedProfileWorkpieceDiagram(AnimationGraphsProfileWorkpiece animationGraphs, TypeOfContour type,
-            SpatialDiagramPerspective spatialDiagramPerspective, IVector toolTcpToToolOrigin) =>
-            throw new NotSupportedException(NoAnimatedDiagram);
-
-        public IAnimatedDiagram CreateAnimatedWheelDiagram(AnimationGraphsProfileWheel displayableCollection,
-            SpatialDiagramPerspective spatialDiagramPerspective, IVector toolTcpToToolOrigin) =>
-            throw new NotSupportedException(NoAnimatedDiagram);
-
         public IAnimatedDiagram CreateAnimatedWheelDoubleDresserDiagram(AnimationGraphsProfileWheelDoubleDresser displayableCollection,
-            SpatialDiagramPerspective spatialDiagramPerspective, IVector toolTcpToToolOrigin) =>
-            throw new NotSupportedException(NoAnimatedDiagram);
-
-        public IAnimatedDiagram CreateAnimatedWheelRoughingDiagram(AnimationGraphsRoughingWheel displayableCollection,
             SpatialDiagramPerspective spatialDiagramPerspective, IVector toolTcpToToolOrigin) =>
             throw new NotSupportedException(NoAnimatedDiagram);
 

@@ -1,17 +1,23 @@
-using System;
+using System.Linq;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Factories;
 using Nortabex.BLACKCAMSolution.Common.Nodes;
+using Nortabex.BLACKCAMSolution.Core.Animation;
 using Nortabex.ProgramGeneration.Common.Data;
+using Nortabex.Visualization.Common;
 
 namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
 {
     /// <summary>
-    /// The animator of a loaded program node. No animator class is in this build (it belongs to the view); program
-    /// nodes hang under designers, which the licence check drops when no dongle enables them.
+    /// The animator of a program node: it moves the tool of the node's animated diagram (set before) along the
+    /// program's TCP track, from the start of each track curve to the end of the last.
     /// </summary>
     public class NcAnimatorFactory : INcAnimatorFactory
     {
-        public INcAnimator Create(IProgramNode node, IProgramData programData) => throw new NotSupportedException("No NC animator class is in this build.");
+        public INcAnimator Create(IProgramNode node, IProgramData programData)
+        {
+            var track = programData.ProgramCurveData.TcpTrack;
+            return new NcAnimator(node.Diagram as IAnimatedDiagram, track.Select(x => x.StartPoint).Concat(track.Skip(track.Count - 1).Select(x => x.EndPoint)).ToList());
+        }
     }
 }
