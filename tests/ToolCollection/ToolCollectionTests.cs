@@ -5,6 +5,7 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Frames;
+using Nortabex.ToolCollection.TCGrinding;
 using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using Nortabex.ToolCollection.TCMath.Algorithms;
 using Nortabex.ToolCollection.TCMath.Geometry;
@@ -73,5 +74,19 @@ namespace Nortabex.Tests.ToolCollection
             Assert.That(new FunctionHandler("2*(3+4)^2/7 - sqrt(16) + -2^2", string.Empty).Evaluate(0), Is.EqualTo(6));
             Assert.That(new FunctionHandler("x^2 + 1,5", "x").Evaluate(3), Is.EqualTo(10.5));
         }
+
+        [Test]
+        public void EccentricWorkpieceIsGroundToItsCircle()
+        {
+            // Wheel radius 50 behind the centre; the track is the circle of radius 70 about (3, 4),
+            // lift values as 016's analysis makes them (C and X relative to the first track point on +X).
+            var track = Enumerable.Range(0, 3600).Select(i => Math.Asin(-4 / 70d) + i * Math.PI / 1800).Select(a => new Point2D(3 + 70 * Math.Cos(a), 4 + 70 * Math.Sin(a))).ToList();
+            var startRadius = track[0].Distance(new Point2D(0, 0));
+            var grinding = new NumericalGrinding(50, 50, true, true, 0, 0, track.Select(p => p.Distance(new Point2D(0, 0)) - startRadius).ToList(),
+                track.Select(p => Math.Atan2(p.Y, p.X)).ToList(), startRadius - 50, Enumerable.Range(0, 90).Select(i => new Point2D(3 + 21 * Math.Cos(i * Math.PI / 45), 4 + 21 * Math.Sin(i * Math.PI / 45))).ToList());
+            grinding.Grind();
+            Assert.That(grinding.Workpiece.Select(p => p.Distance(new Point2D(3, 4))), Is.All.EqualTo(20).Within(1e-3));
+        }
+
     }
 }

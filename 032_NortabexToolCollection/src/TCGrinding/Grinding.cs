@@ -38,9 +38,10 @@ namespace Nortabex.ToolCollection.TCGrinding
     }
 
     /// <summary>
-    /// Simulates out-of-round grinding: the workpiece (points about the origin) turns to each C
-    /// value while the wheel, an ellipse with half axes A (along X) and B, stands at the lift X; every
-    /// workpiece point inside the wheel is moved along its ray from the origin onto the wheel.
+    /// Simulates out-of-round grinding: the workpiece (points about the origin) turns back by each C
+    /// value, which brings a track point at angle C onto the X axis, while the wheel, an ellipse
+    /// with half axes A (along X) and B, stands at the lift X; every workpiece point inside the
+    /// wheel is moved along its ray from the origin onto the wheel.
     /// Caller: 016 OutOfRoundGrindingAnalysis.
     /// </summary>
     public class NumericalGrinding
@@ -73,7 +74,7 @@ namespace Nortabex.ToolCollection.TCGrinding
                 var centerX = _wheelOffsetX + _liftValuesX[i];
                 foreach (var point in Workpiece)
                 {
-                    double qx = point.X * cos - point.Y * sin, qy = point.X * sin + point.Y * cos;
+                    double qx = point.X * cos + point.Y * sin, qy = -point.X * sin + point.Y * cos;
                     double ux = (qx - centerX) / _wheelAxisA, uy = (qy - _centerHeightError) / _wheelAxisB;
                     if (ux * ux + uy * uy >= 1) continue;
                     // Solves |(t q - center) / axes| = 1 for the factor t along the ray.
