@@ -10,6 +10,7 @@ using Nortabex.BLACKCAMSolution.Common.Logging;
 using Nortabex.BLACKCAMSolution.Common.Nodes;
 using Nortabex.BLACKCAMSolution.Core;
 using Nortabex.BLACKCAMSolution.Core.NodeFactories;
+using Nortabex.BLACKCAMSolution.Core.Programs;
 using Nortabex.BLACKCAMSolution.Common.Factories;
 using Nortabex.BLACKCAMSolution.License;
 using Nortabex.BLACKCAMSolution.Logging;
@@ -65,7 +66,8 @@ namespace Nortabex.BLACKCAMSolution
             {
                 ["show"] = ("PROJECT", Show),
                 ["open"] = ("PROJECT", Open),
-                ["convert"] = ("OLD NEW", Convert)
+                ["convert"] = ("OLD NEW", Convert),
+                ["nc"] = ("PROJECT", Nc)
             };
 
         /// <summary>Builds the container with the real classes of the parts, as the program uses them.</summary>
@@ -154,6 +156,12 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<AnalysisNodeFactory>().As<IAnalysisNodeFactory>();
             builder.RegisterType<ToolDesignerNodeFactory>().As<IToolDesignerNodeFactory>();
             builder.RegisterType<WorkpieceDesignerNodeFactory>().As<IWorkpieceDesignerNodeFactory>();
+            builder.RegisterType<ProfileWheelProgram>().AsSelf();
+            builder.RegisterType<ProgramStatus>().As<IProgramStatus>();
+            builder.RegisterType<ProgramNodeGenerator>().AsSelf();
+            builder.RegisterType<ObservableNodeDuplicator>().As<IObservableNodeDuplicator>();
+            builder.RegisterType<ProfilingToolFactory>().As<IProfilingToolFactory>();
+            builder.RegisterType<DoubleDresserFactory>().As<IDoubleDresserFactory>();
             builder.RegisterType<AnimatedDiagramFactory>().As<IAnimatedDiagramFactory>();
             builder.RegisterType<NcAnimatorFactory>().As<INcAnimatorFactory>();
             builder.RegisterType<AnalysisNodeMapper>().As<IAnalysisNodeMapper>();
@@ -297,6 +305,15 @@ namespace Nortabex.BLACKCAMSolution
             serializer.Save(Path.GetDirectoryName(target), new Project(Path.GetFileName(target),
                 new ProjectOptions(options.ControlUnit, options.ScalingFactor, serializer.Version, options.LastSelectedNodePaths),
                 tree.DressersRoot.Children.ToList(), tree.WheelsRoot.Children.ToList(), tree.WorkpiecesRoot.Children.ToList()));
+            return 0;
+        }
+
+        /// <summary>Loads a project as the program does (licence check included) and generates the NC code of each program node.</summary>
+        private static int Nc(IContainer container, string[] args)
+        {
+            container.Resolve<IProjectSerializer>().Load(Path.GetFullPath(args[0]));
+            var files = container.Resolve<ProgramNodeGenerator>().GenerateAll();
+            Console.WriteLine(files.Any() ? string.Join(Environment.NewLine, files) : "No program generated: the project holds no program node that the licence allows.");
             return 0;
         }
 

@@ -1,0 +1,104 @@
+using System;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.BLACKCAMSolution.Common.Nodes;
+using Nortabex.BLACKCAMSolution.Common.PanelItemCollections;
+using Nortabex.BLACKCAMSolution.Common.PanelItems;
+using Nortabex.BLACKCAMSolution.Common.Programs;
+using Nortabex.BLACKCAMSolution.Common.Programs.Technologies;
+using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.PostProcessor.Classes;
+using Nortabex.PostProcessor.Classes.ProgramSettings;
+using Nortabex.ProgramGeneration.Animation;
+using Nortabex.ProgramGeneration.Common.Data;
+using Nortabex.ProgramGeneration.ProfileWheel;
+using Nortabex.Visualization.Common;
+using INumericalControlProgram = Nortabex.BLACKCAMSolution.Common.Nodes.INumericalControlProgram;
+
+namespace Nortabex.BLACKCAMSolution.Core.Programs
+{
+    /// <summary>
+    /// The dressing program of a profile wheel. Its technology comes from the wheel's panel, its technology panel and
+    /// the panel of the dresser that the technology chooses (an index into the tree's dressers); 027 decides between
+    /// single and double dresser, builds the track and packs the program, 026 writes the NC text for the project's
+    /// control unit.
+    /// </summary>
+    public class ProfileWheelProgram : INumericalControlProgram
+    {
+        public ProfileWheelProgram(IRoughingModeDesignerNode designer, IPanelNode technology, IObservableTree observableTree,
+            IProjectSettings projectSettings, IProgramStatus programStatus, ValueStore valueStore, ObservableScalingFactor scalingFactor,
+            Func<IEdgedWheelPanelItemCollection, IWheelTechnologyPanelItemCollection, Func<IDresserPanelItemCollection>, IProfileWheelTechnologyDataFactory> technologyDataFactory,
+            Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> animationFactory,
+            Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> programDataFactory,
+            IProfileWheelProgramCurveDataBuilderFactory builderFactory, IPostProcessorFactory postProcessorFactory)
+        {
+            Designer = designer;
+            Technology = technology;
+            ObservableTree = observableTree;
+            ProjectSettings = projectSettings;
+            ProgramStatus = programStatus;
+            ValueStore = valueStore;
+            ScalingFactor = scalingFactor;
+            TechnologyDataFactory = technologyDataFactory;
+            AnimationFactory = animationFactory;
+            ProgramDataFactory = programDataFactory;
+            BuilderFactory = builderFactory;
+            PostProcessorFactory = postProcessorFactory;
+        }
+
+        public IProgramStatus ProgramStatus { get; }
+        private IRoughingModeDesignerNode Designer { get; }
+        private IPanelNode Technology { get; }
+        private IObservableTree ObservableTree { get; }
+        private IProjectSettings ProjectSettings { get; }
+        private ValueStore ValueStore { get; }
+        private ObservableScalingFactor ScalingFactor { get; }
+        private Func<IEdgedWheelPanelItemCollection, IWheelTechnologyPanelItemCollection, Func<IDresserPanelItemCollection>, IProfileWheelTechnologyDataFactory> TechnologyDataFactory { get; }
+        private Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> AnimationFactory { get; }
+        private Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> ProgramDataFactory { get; }
+        private IProfileWheelProgramCurveDataBuilderFactory BuilderFactory { get; }
+        private IPostProcessorFactory PostProcessorFactory { get; }
+        private IWheelTechnologyPanelItemCollection TechnologyItems => (IWheelTechnologyPanelItemCollection)Technology.Items;
+
+        public bool CanGenerate() =>
+            TechnologyItems.Dresser.CurrentValue < ObservableTree.DressersRoot.Children.Count && Designer.Items.AreInputsValid() && TechnologyItems.AreInputsValid();
+
+        public bool IsRecoverable() => ProgramStatus.Status != ProgramStatusEnum.Error;
+
+        public IProgramData Generate(IInputCurves inputCurves, SpatialDiagramPerspective spatialPerspective)
+        {
+            ProgramStatus.ResetStrings();
+            var wheel = (IEdgedWheelPanelItemCollection)Designer.Items;
+            var technologyData = (ProfileWheelContourParallelTechnologyData)TechnologyDataFactory(wheel, TechnologyItems, DresserItems)
+                .CreateProfileWheelTechnologyData(inputCurves, ProjectSettings, Designer.IsLeftSelected);
+            var animationFactory = AnimationFactory(wheel, DresserItems);
+            var digits = ValueStore.CncCreationOptionsValues.DecimalsHeidenhain.Default;
+
+            if (technologyData is ProfileWheelContourParallelDoubleDresserTechnologyData doubleDresser)
+            {
+                var doubleDresserBuilder = (ProfileWheelProgramCurveDataBuilder)BuilderFactory.CreateDoubleDresserBuilder(inputCurves, doubleDresser, ProgramStatus);
+                var doubleDresserCurveData = doubleDresserBuilder.BuildProgramCurveData(inputCurves);
+                var doubleDresserNcCode = PostProcessorFactory.CreateProfileWheelDoubleDresserPostprocessor(ProjectSettings.CurrentControlUnitType, doubleDresserCurveData.NcTrack,
+                    new ProgramSettingsProfileWheelDoubleDresser(technologyData.ProgramName, digits, technologyData.FromLeftToRight,
+                    technologyData.IsRelativeProgram, technologyData.GrindingWheel.IsLeftEdge, technologyData.GrindingWheelWidth, technologyData.GrindingWheel.DressingDirection), ScalingFactor.IsImperial).CreateNcProgram();
+                return ProgramDataFactory(animationFactory).CreateProfileWheelDoubleDresserProgramData(doubleDresserCurveData, doubleDresser, spatialPerspective, ProgramStatus,
+                    doubleDresserBuilder, doubleDresserNcCode, animationFactory.CreateAnimationDisplayableCollectionProfileWheelDoubleDresser(doubleDresserCurveData, doubleDresser));
+            }
+
+            var builder = (ProfileWheelProgramCurveDataBuilder)BuilderFactory.CreateBuilder(inputCurves, technologyData, ProgramStatus);
+            var curveData = builder.BuildProgramCurveData(inputCurves);
+            var ncCode = PostProcessorFactory.CreateProfileWheelPostprocessor(ProjectSettings.CurrentControlUnitType, curveData.NcTrack,
+                new ProgramSettingsProfileWheel(technologyData.ProgramName, digits, technologyData.FromLeftToRight,
+                    technologyData.IsRelativeProgram, technologyData.GrindingWheel.IsLeftEdge, technologyData.GrindingWheelWidth, technologyData.GrindingWheel.DressingDirection), ScalingFactor.IsImperial).CreateNcProgram();
+            return ProgramDataFactory(animationFactory).CreateProfileWheelProgramData(curveData, technologyData, spatialPerspective, ProgramStatus, builder, ncCode,
+                animationFactory.CreateAnimationDisplayableCollectionProfileWheel(curveData, technologyData));
+        }
+
+        /// <summary>
+        /// The panel of the dresser that the technology chooses.
+        /// </summary>
+        private IDresserPanelItemCollection DresserItems() =>
+            (IDresserPanelItemCollection)((IPanelNode)ObservableTree.DressersRoot.Children[TechnologyItems.Dresser.CurrentValue]).Items;
+    }
+}
