@@ -33,13 +33,6 @@ namespace Nortabex.Tests.Core
         private static INumericPanelItem Value(IObservableNode node) =>
             ((IPanelNode)node).Items is IEdgedWheelPanelItemCollection wheel ? wheel.Width : ((ISingleDresserPanelItemCollection)((IPanelNode)node).Items).Radius;
 
-        private static IObservableNodeMapper Mapper(ILifetimeScope scope)
-        {
-            var mapper = scope.Resolve<IObservableNodeMapper>();
-            mapper.ChildNodesData = new Dictionary<int, ObservableNodeData>();
-            return mapper;
-        }
-
         [Test]
         public void DesignerNodesAreMappedToDataAndBack()
         {
@@ -47,7 +40,7 @@ namespace Nortabex.Tests.Core
             using (var scope = Scope(container))
             {
                 var factory = scope.Resolve<IToolDesignerNodeFactory>();
-                var mapper = Mapper(scope);
+                var mapper = scope.Resolve<IObservableNodeMapper>();
                 foreach (var node in new IObservableNode[] { factory.CreateProfileWheelDesignerNode(label: "W1"), factory.CreateSingleDresserDesigner("D1") })
                 {
                     Value(node).CurrentValue = 0.75;
@@ -71,7 +64,7 @@ namespace Nortabex.Tests.Core
                 scope.Resolve<INodeManager>().Add(tree.WheelsRoot, wheel);
                 Value(wheel).CurrentValue = 0.75;
 
-                var copy = scope.Resolve<IObservableNodeDuplicator>(TypedParameter.From(Mapper(scope))).Duplicate(wheel);
+                var copy = scope.Resolve<IObservableNodeDuplicator>().Duplicate(wheel);
 
                 Assert.That(copy.Label, Is.EqualTo("W1 - Copy"));
                 Assert.That(Value(copy).CurrentValue, Is.EqualTo(0.75));

@@ -77,7 +77,7 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
         /// mapping to data and read back when rebuilding designer nodes, so it must hold every key
         /// listed in a parent's Children before ToObservableNode is called.
         /// </summary>
-        public IDictionary<int, ObservableNodeData> ChildNodesData { get; set; }
+        public IDictionary<int, ObservableNodeData> ChildNodesData { get; set; } = new Dictionary<int, ObservableNodeData>();
 
         #endregion
 
