@@ -190,6 +190,7 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<Nortabex.Geometry.Frames.GrindingWheelEdgeFrameBuilderRight>().AsSelf();
             builder.RegisterType<Nortabex.ProgramGeneration.Factories.GrindingWheelFactory>().As<IGrindingWheelFactory>();
             builder.RegisterType<RoughingGraphFactory>().As<IRoughingGraphFactory>();
+            builder.RegisterType<Nortabex.BLACKCAMSolution.Core.Graphs.DesignerNodeGraphFactory>().As<IDesignerNodeGraphFactory>();
             builder.RegisterType<WorkpieceProfileProgramCurveDataBuilderLoop>().AsSelf();
             builder.RegisterType<WorkpieceProfileProgramCurveDataBuilderEquidistant>().AsSelf();
             builder.RegisterType<OutOfRoundProgramCurveDataBuilderHeidenhain>().AsSelf();

@@ -54,6 +54,25 @@ namespace Nortabex.Tests.Persistence
         }
 
         [Test]
+        public void SavedGridAndWorkingPlaneLoadBack()
+        {
+            using (var container = Program.BuildContainer())
+            {
+                var diagram = (IEditableDiagram)container.Resolve<IDiagramBuilder>().Editable().Create();
+                diagram.Grid.IsOn = !diagram.Grid.IsOn;
+                diagram.Grid.Distance = 2.5;
+                diagram.WorkingPlane = new Plane(new Point(0, 0, 3), new Vector(0, 1, 0));
+                var mapper = container.Resolve<IDiagramMapper>();
+                var codec = container.Resolve<ICodec>();
+
+                var loaded = (IEditableDiagram)mapper.ToDiagram(codec.Decode<DiagramData>(codec.Encode(mapper.ToDiagramData(diagram))));
+
+                Assert.That(new[] { loaded.Grid.IsOn, loaded.Grid.Distance == 2.5 }, Is.EqualTo(new[] { diagram.Grid.IsOn, true }));
+                Assert.That(new[] { loaded.WorkingPlane.Location.Z, loaded.WorkingPlane.Direction.Y }, Is.EqualTo(new[] { 3, 1 }).Within(1e-9));
+            }
+        }
+
+        [Test]
         public void TheOpenCommandPrintsTheTreeOfASavedProject()
         {
             var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());

@@ -5,7 +5,6 @@ using FakeItEasy;
 using Nortabex.BLACKCAMSolution;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Enums;
-using Nortabex.BLACKCAMSolution.Common.Factories;
 using Nortabex.BLACKCAMSolution.Common.PanelItemCollections;
 using Nortabex.BLACKCAMSolution.Common.Programs;
 using Nortabex.BLACKCAMSolution.Common.Programs.Technologies;
@@ -57,7 +56,7 @@ namespace Nortabex.Tests.ProgramGeneration
             A.CallTo(() => dresser.Width.CurrentValue).Returns(5.0);
             A.CallTo(() => dresser.Orientation.CurrentValue).Returns(UpwardsDownwardsDirection.Upwards);
             using (var container = Program.BuildContainer())
-            using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(wheel).As<IEdgedWheelPanelItemCollection>(); b.RegisterInstance(dresser).As<IDresserPanelItemCollection>(); b.RegisterInstance(A.Fake<IDesignerNodeGraphFactory>()); }))
+            using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(wheel).As<IEdgedWheelPanelItemCollection>(); b.RegisterInstance(dresser).As<IDresserPanelItemCollection>(); }))
             {
                 var input = new InputCurves(ProgramGenerationJobTests.Profile(0, 5, 10, 10, 20, 5));
                 var technology = new ProfileWheelContourParallelTechnologyData(2, 2, 20, 100, true, true, 30, new SingleDresser(ProgramGenerationJobTests.Dresser(1)), false, "P1",
@@ -122,16 +121,15 @@ namespace Nortabex.Tests.ProgramGeneration
             }
         }
 
-        /// <summary>The infeed check reads the dresser's angles alone; the designer graphs (a fake here) serve the other checks.</summary>
+        /// <summary>The infeed check reads the dresser's angles alone; the designer graphs serve the other checks.</summary>
         [Test]
         public void DresserAnglesAreCheckedForRoughing()
         {
             var dresser = A.Fake<ISingleDresserPanelItemCollection>();
             A.CallTo(() => dresser.AngleFront.CurrentValue).Returns(40.0);
             using (var container = Program.BuildContainer())
-            using (var scope = container.BeginLifetimeScope(b => b.RegisterInstance(A.Fake<IDesignerNodeGraphFactory>())))
             {
-                var reviser = scope.Resolve<IToolDefinitionReviser>();
+                var reviser = container.Resolve<IToolDefinitionReviser>();
 
                 // The flank, the angle plus half the front angle, must stay under 90 degrees.
                 A.CallTo(() => dresser.Angle.CurrentValue).Returns(60.0);

@@ -53,7 +53,7 @@ namespace Nortabex.ProgramGeneration.Tools
 			// material side of the original contour.
 			var strategy = new SetDirectionStrategyWithRawProfile(originalCurves.OfType<ICurve>().ToList());
 
-			var roundContour = new RoundCurves(trackCurves.OfType<ICurve>().ToList(), cuttingRadius, false, TypeOfContour.Open, strategy);
+			var roundContour = new RoundCurves(trackCurves.OfType<ICurve>().ToList(), cuttingRadius, true, TypeOfContour.Open, strategy);
 			roundContour.Round();
 
 			var toolOffset = new ToolOffset(roundContour.RoundedCurves, offset, 0,new OffsetCurveFactory(new NoOffsetFeedScaling()));

@@ -139,13 +139,22 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings {
             // NaN value is dropped rather than passed to the builder.
             displayableGraphs = displayableGraphs.Where(x => !x.HasNaNValues()).ToList();
 
-            return builder.AddGraphs(displayableGraphs)
+            var diagram = builder.AddGraphs(displayableGraphs)
                 .ShowHelpGraphs(diagramData.ShowHelpGraphs)
                 .SetZoom(perspective.Zoom)
                 .SetTwist(perspective.Twist)
                 .SetProjection(perspective.Projection)
                 .SetLocation(perspective.Location)
                 .Create();
+
+            // The saved working plane and, for an editable diagram, the saved grid replace the
+            // builder's defaults.
+            diagram.WorkingPlane = BasicObjectsMapper.ToPlane(diagramData.WorkingPlane);
+            if (diagram is IEditableDiagram editableDiagram && diagramData is EditableDiagramData editableDiagramData) {
+                editableDiagram.Grid.IsOn = editableDiagramData.DiagramGridData.IsOn;
+                editableDiagram.Grid.Distance = editableDiagramData.DiagramGridData.Distance;
+            }
+            return diagram;
         }
     }
 }
