@@ -28,7 +28,7 @@ namespace Nortabex.Tests.Core
     /// <summary>Designer and program nodes made by the start's node factories, with the panel items of its panel factories.</summary>
     public class NodeJobTests
     {
-        private static ILifetimeScope Scope(IContainer container) => container.BeginLifetimeScope(b => b.RegisterInstance(A.Fake<IDesignerNodeGraphFactory>()));
+        private static ILifetimeScope Scope(IContainer container) => container.BeginLifetimeScope();
 
         private static INumericPanelItem Value(IObservableNode node) =>
             ((IPanelNode)node).Items is IEdgedWheelPanelItemCollection wheel ? wheel.Width : ((ISingleDresserPanelItemCollection)((IPanelNode)node).Items).Radius;

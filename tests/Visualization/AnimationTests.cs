@@ -45,7 +45,7 @@ namespace Nortabex.Tests.Visualization
             A.CallTo(() => dresser.AngleFront.CurrentValue).Returns(60.0);
             A.CallTo(() => dresser.Width.CurrentValue).Returns(5.0);
             using (var container = Program.BuildContainer())
-            using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(wheel).As<IEdgedWheelPanelItemCollection>(); b.RegisterInstance(dresser).As<IDresserPanelItemCollection>(); b.RegisterInstance(A.Fake<IDesignerNodeGraphFactory>()); }))
+            using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(wheel).As<IEdgedWheelPanelItemCollection>(); b.RegisterInstance(dresser).As<IDresserPanelItemCollection>(); }))
             {
                 var input = new InputCurves(ProgramGenerationJobTests.Profile(0, 5, 10, 10, 20, 5));
                 var technology = new ProfileWheelContourParallelTechnologyData(2, 2, 20, 100, true, true, 30, new SingleDresser(ProgramGenerationJobTests.Dresser(1)), false, "P1",
