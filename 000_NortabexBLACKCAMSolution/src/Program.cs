@@ -101,7 +101,7 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<ScalableCurveCollectionFactory>().As<IScalableCurveCollectionFactory>();
             builder.RegisterType<DiagramGraphsFactory>().As<IDiagramGraphsFactory>();
             builder.RegisterType<DiagramGraphFactory>().As<IDiagramGraphFactory>();
-            builder.RegisterType<ObservableTree>().As<IObservableTree>().SingleInstance();
+            builder.RegisterType<ObservableTree>().AsSelf().As<IObservableTree>().SingleInstance();
             builder.RegisterType<NodeManager>().As<INodeManager>().SingleInstance();
             builder.RegisterType<ProjectSettings>().As<IProjectSettings>().SingleInstance();
             builder.RegisterType<SelectionManager>().AsSelf().SingleInstance();
@@ -113,8 +113,9 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<GraphRepresentationService>().As<IGraphRepresentationService>();
             builder.RegisterType<GraphColorSelector>().As<IGraphColorSelector>();
             builder.RegisterType<GraphDeviationSelector>().As<IGraphDeviationSelector>();
-            builder.Register(c => new Diagram(new Plane(new Point(0, 0, 0), new Vector(0, 0, 1)), c.Resolve<IDiagramContext>(), c.Resolve<IV3DView>().CreatePerspective(),
-                c.Resolve<IUndoRedoService>(), c.Resolve<IHelpGraphFactory>().CreatePrincipalAxis())).As<IDiagram>().InstancePerLifetimeScope();
+            builder.Register(c => c.Resolve<ObservableTree>().GetDesignerDiagram() ?? new Diagram(new Plane(new Point(0, 0, 0), new Vector(0, 0, 1)), null, c.Resolve<IV3DView>().CreatePerspective(),
+                c.Resolve<IUndoRedoService>(), c.Resolve<IHelpGraphFactory>().CreatePrincipalAxis())).As<IDiagram>().InstancePerLifetimeScope()
+                .OnActivating(e => e.Instance.Context = e.Context.Resolve<IDiagramContext>());
             builder.Register(c => new ObservableDiagram(c.Resolve<IDiagram>())).InstancePerLifetimeScope();
             builder.RegisterType<UnselectableTempGraphHandler>().As<ITempGraphHandler>().InstancePerLifetimeScope();
             builder.RegisterType<SelectableDiagram>().As<ISelectable>().InstancePerLifetimeScope();
@@ -218,11 +219,13 @@ namespace Nortabex.BLACKCAMSolution
         /// one, F fits all while no builder runs. The window's lifetime scope holds its diagram, view model and builders.
         /// `--build TYPE` starts the builder of a BuilderType: a left click gives it a (snapped) point, moving the
         /// pointer a preview, typed text with Enter a value; Escape aborts, Back takes the last step back.
-        /// Project loading (issue 12) is not in yet: the diagram holds the principal axes.
+        /// The project is loaded as by open (licence check included); the window shows the diagram of the tree's selected
+        /// designer, else of the first one, else the principal axes.
         /// </summary>
         private static int Show(IContainer container, string[] args)
         {
-            var form = new Form { Text = args.FirstOrDefault() ?? "", Width = 800, Height = 600 };
+            container.Resolve<IProjectSerializer>().Load(Path.GetFullPath(args[0]));
+            var form = new Form { Text = args[0], Width = 800, Height = 600 };
             var control = new OCCControl.OCCControl { Dock = DockStyle.Fill };
             form.Controls.Add(control);
             form.Show();

@@ -5,6 +5,7 @@ using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Nodes;
 using Nortabex.EventHandling;
 using Nortabex.Localization;
+using Nortabex.Visualization.Common;
 
 namespace Nortabex.BLACKCAMSolution.Core
 {
@@ -105,7 +106,13 @@ namespace Nortabex.BLACKCAMSolution.Core
 
         public IObservableNode GetSelectedNodeRootParent() => SelectedNode == null ? null : RootParent(SelectedNode);
 
-        public INcAnimator GetDiagramAnimator() => throw new NotSupportedException("The diagram animator belongs to the view, which this program does not show.");
+        public INcAnimator GetDiagramAnimator() => (SelectedNode as IProgramNode)?.DiagramAnimator;
+
+        /// <summary>
+        /// The diagram a view shows: that of the selected node's designer, else of the first designer; null with none.
+        /// </summary>
+        public IDiagram GetDesignerDiagram() =>
+            ((GetSelectedNodeRootParent() ?? AllNodes().FirstOrDefault(x => IsRoot(x.Parent))) as IDisplayableNode)?.Diagram;
 
         public bool IsProgramAvailable() => AllNodes().OfType<IProgramNode>().Any(x => !string.IsNullOrEmpty(x.NcCode));
 

@@ -1,0 +1,49 @@
+using System.Linq;
+using Autofac;
+using Nortabex.BLACKCAMSolution;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.BLACKCAMSolution.Common.Factories;
+using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
+using Nortabex.Geometry.Visualization;
+using Nortabex.Tests.ProgramGeneration;
+using Nortabex.Visualization;
+using Nortabex.Visualization.Common;
+using NUnit.Framework;
+using Control = System.Windows.Forms.Control;
+
+namespace Nortabex.Tests.Visualization
+{
+    public class ShowTests
+    {
+        /// <summary>Needs an X display (xvfb-run): the window's scope of show, over a tree that holds designers.</summary>
+        [Test]
+        public void WindowShowsTheSelectedDesignersGraphs()
+        {
+            using (var container = Program.BuildContainer())
+            using (var control = new Control { Width = 400, Height = 300 })
+            {
+                var display = new Aspect.Aspect_DisplayConnection();
+                var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
+                var view = new V3DView(viewer.CreateView());
+                view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
+                // Without a dongle a loaded project keeps no designer: the nodes are put into the tree, the wheel last (selected).
+                var factory = container.Resolve<IToolDesignerNodeFactory>();
+                var tree = container.Resolve<IObservableTree>();
+                container.Resolve<INodeManager>().Add(tree.DressersRoot, factory.CreateSingleDresserDesigner("D1"));
+                var wheel = factory.CreateProfileWheelDesignerNode(label: "W1");
+                wheel.Diagram.Add(ProgramGenerationJobTests.Profile(0, 5, 10, 10, 20, 5).Select(x => (IDisplayableGraph)container.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
+                container.Resolve<INodeManager>().Add(tree.WheelsRoot, wheel);
+                var context = viewer.CreateContext();
+                using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(context); }))
+                {
+                    var viewModel = scope.Resolve<IDiagramViewModel>();
+                    viewModel.Redraw();
+
+                    Assert.That(viewModel.Current, Is.SameAs(wheel.Diagram));
+                    var shown = wheel.Diagram.GetGraphs<IContourGraph>().Select(x => context.IsDisplayed(((DisplayableShape)x.Displayable).AisShape));
+                    Assert.That(shown, Is.EqualTo(new[] { true, true }));
+                }
+            }
+        }
+    }
+}
