@@ -59,7 +59,7 @@ namespace Nortabex.Tests.PostProcessor
             var settings = new ProgramSettingsWorkpieceProfile("WP1", 4, true, false, false, DressingDirection.Upwards);
             List<INumericalControlCurve> Curves() => new List<INumericalControlCurve>
             {
-                Nc(NcCurveType.G0, -1, 20, 40, 20, 30), Nc(NcCurveType.Infeed, 100, 20, 30, 20, 25),
+                Nc(NcCurveType.G0, -1, 20, 40, 20, 30), Nc(NcCurveType.DiveIn, 100, 20, 30, 20, 25),
                 Nc(NcCurveType.RadiusCorrection, 200, 20, 25, 15, 25), Nc(NcCurveType.Profile, 200, 15, 25, 10, 20),
                 Nc(NcCurveType.LiftUp, -1, 10, 20, 10, 40)
             };
@@ -75,7 +75,7 @@ namespace Nortabex.Tests.PostProcessor
             var settings = new ProgramSettingsWorkpieceProfile("WP2", 4, true, true, false, DressingDirection.Upwards);
             List<INumericalControlCurve> Curves() => new List<INumericalControlCurve>
             {
-                Nc(NcCurveType.G0, -1, 20, 40, 20, 30), Nc(NcCurveType.Infeed, 100, 20, 30, 20, 25),
+                Nc(NcCurveType.G0, -1, 20, 40, 20, 30), Nc(NcCurveType.DiveIn, 100, 20, 30, 20, 25),
                 Nc(NcCurveType.Profile, 200, 20, 25, 15, 25), Nc(NcCurveType.LiftUp, -1, 15, 25, 15, 40)
             };
             Holds(Factory().CreateWorkpieceProfileEquidistantPostprocessor(Fanuc, Curves(), settings, false).CreateNcProgram(),

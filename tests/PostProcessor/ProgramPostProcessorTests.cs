@@ -28,6 +28,8 @@ using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using NUnit.Framework;
 using Nortabex.Tests.ProgramGeneration;
 using Nortabex.Testing.Data;
+using Nortabex.Geometry.Extensions;
+using Nortabex.ProgramGeneration.Roughing;
 
 namespace Nortabex.Tests.PostProcessor
 {
@@ -145,6 +147,50 @@ namespace Nortabex.Tests.PostProcessor
                 Assert.That(Lines(fanuc), Does.Contain(":W1").And.Contain("N30 G90").And.Contain("N180 M99"), fanuc);
                 Assert.That(Numbers(heidenhain, @"G0[0-3] Z([-\d.]+) X([-\d.]+)", 1, 1), Is.EqualTo(Ends(track)).Within(1e-4), heidenhain);
                 Assert.That(Lines(heidenhain), Does.Contain("% W1 G71*").And.Contain("N20 M120 LA10*").And.Contain("N99999999 % W1 G71*"), heidenhain);
+            }
+        }
+
+        [Test]
+        public void WorkpieceProfileEquidistantProgram()
+        {
+            using (var container = Program.BuildContainer())
+            {
+                // The technology of ProgramGenerationJobTests.WorkpieceProfileEquidistant: approach, passes joined by infeeds, retract.
+                var technology = new WorkpieceProfileEquidistantTechnologyData(0.5, 0, 0.2, 0.25, 0.1, 1, 100, 50, 20, 30, 2, 2, 20, 15, 100, false, 1, true, true, false, true, 0, GrindingWheelEdgeEnum.Center, 2, new SingleDresser(Dresser()), "W2", false, false);
+                var track = container.Resolve<WorkpieceProfileProgramCurveDataBuilderEquidistant>(TypedParameter.From(technology), TypedParameter.From<IProfilingTool>(Dresser())).BuildProgramCurveData(Input).NcTrack;
+                var settings = new ProgramSettingsWorkpieceProfile("W2", 4, true, false, false, DressingDirection.Upwards);
+
+                var fanuc = container.Resolve<IPostProcessorFactory>().CreateWorkpieceProfileEquidistantPostprocessor(ControlUnitType.Fanuc31i_300, track, settings, false).CreateNcProgram();
+                var heidenhain = container.Resolve<IPostProcessorFactory>().CreateWorkpieceProfileEquidistantPostprocessor(ControlUnitType.HeidenhainGRINDplusIT_1000, track, settings, false).CreateNcProgram();
+
+                // Every curve's end is one move, both controls write the diameter X = 2y.
+                Assert.That(Numbers(fanuc, @"G0[0-3] Z([-\d.]+) X([-\d.]+)", 1, 0.5), Is.EqualTo(Ends(track)).Within(1e-6), fanuc);
+                Assert.That(Numbers(heidenhain, @"G0[0-3] Z([-\d.]+) X([-\d.]+)", 1, 0.5), Is.EqualTo(Ends(track)).Within(1e-4), heidenhain);
+            }
+        }
+
+        [Test]
+        public void ProfileWheelRoughingProgram()
+        {
+            using (var container = Program.BuildContainer())
+            {
+                // A 20 wide wheel roughed down to Y 4 by a round dresser of radius 1, as in RoughingTests.
+                var wheel = new GrindingWheelContainer(new GrindingWheel(100, 20, 0) { LeftEdge = false }, DressingDirection.Downwards, GrindingWheelType.ProfileWheel);
+                var dresser = new ProfilingTool(new List<ICurve> { new Arc(new Point(0, 0, 0), 1, 0, Math.PI).Reverse(), new Arc(new Point(0, 0, 0), 1, Math.PI, 2 * Math.PI).Reverse() }, new List<ICurve>(), new Point(0, 0, 0), true, 1);
+                var curves = container.Resolve<IRoughingCurvesFactory>().CreateRoughingCurves(new List<IContourCurve>(), new List<IContourCurve> { new Line(new Point(0, 4, 0), new Point(20, 4, 0)).CreateContourCurve() }, wheel);
+                var technology = new ProfileWheelRoughingTechnologyData(0, 1, 100, 50, 2, false, 2, 2, true, new SingleDresser(dresser), 0, "R", wheel, DressingDirection.Downwards);
+                var track = container.Resolve<IProfileWheelRoughingBuilderFactory>().CreateBuilder(technology, A.Fake<IProgramStatus>()).BuildProgramCurveData(curves).NcTrack;
+                var settings = new ProgramSettingsProfileWheelRoughing("R", 4, new Vector(0, 0, 0), 0, false, 20, DressingDirection.Downwards);
+                var cuts = Ends(track.Where(c => !c.NcType.HasFlag(NcCurveType.Safety) && !c.NcType.HasFlag(NcCurveType.LiftUp)));
+
+                var fanuc = container.Resolve<IPostProcessorFactory>().CreateProfileWheelRoughingPostprocessor(ControlUnitType.Fanuc31i_300, track, settings, false).CreateNcProgram();
+                var heidenhain = container.Resolve<IPostProcessorFactory>().CreateProfileWheelRoughingPostprocessor(ControlUnitType.HeidenhainGRINDplusIT_1000, track, settings, false).CreateNcProgram();
+
+                // Dive-in, passes and infeeds are moves (Fanuc Z = -x, X = -2y; Heidenhain mirrors to X = -y); lift-offs go to the safety diameter.
+                Assert.That(Numbers(fanuc, @"G0[123] Z([-\d.]+) X([-\d.]+)", -1, -0.5), Is.EqualTo(cuts).Within(1e-6), fanuc);
+                Assert.That(Lines(fanuc), Does.Contain(":R").And.Contain("N40 G00 Z-21.0000000000").And.Contain("N340 G00 X[-#140*2]").And.Contain("N370 M99"), fanuc);
+                Assert.That(Numbers(heidenhain, @"G0[123] Z([-\d.]+) X([-\d.]+)", 1, -1), Is.EqualTo(cuts).Within(1e-4), heidenhain);
+                Assert.That(Lines(heidenhain), Does.Contain("% R G71*").And.Contain("N40 G00 Z21.0000*").And.Contain("N99999999 % R G71*"), heidenhain);
             }
         }
     }

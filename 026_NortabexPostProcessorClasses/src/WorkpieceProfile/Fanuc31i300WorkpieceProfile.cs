@@ -47,7 +47,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 i++;
             }
 
-            while (_curves[i].NcType.HasFlag(NcCurveType.Infeed))
+            while (_curves[i].NcType.HasFlag(NcCurveType.DiveIn))
             {
                 oldFeed = ((IContourCurve)_curves[i]).Feed;
                 ncCode.Append(_isoBuilder.LineNumber().G01_ZX(_curves[i].EndPoint).F(oldFeed).LineFeed());
@@ -75,7 +75,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
             if (_programSettings.RelativeProgram)
                 ncCode.Append(_isoBuilder.LineNumber().G91().LineFeed());
 
-            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.Profile) || _curves[i].NcType.HasFlag(NcCurveType.Profile)))
+            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.Profile) || _curves[i].NcType.HasFlag(NcCurveType.Infeed)))
             {
                 var customNcCurveData = _curves[i];
                 // Feed is modal, so F is emitted only when it changes; 100,100,80 writes F100,

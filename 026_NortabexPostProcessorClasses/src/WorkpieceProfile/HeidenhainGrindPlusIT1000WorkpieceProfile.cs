@@ -62,7 +62,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 i++;
             }
 
-            while (_curves[i].NcType.HasFlag(NcCurveType.Infeed))
+            while (_curves[i].NcType.HasFlag(NcCurveType.DiveIn))
             {                                      // Engagement curves
                 oldFeed = ((IContourCurve) _curves[i]).Feed;
                 ncCode.Append(_isoBuilder.LineNumber().G01_ZX(_curves[i].EndPoint).F(oldFeed).LineFeed());
@@ -93,7 +93,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
 
             // -100 differs from any real angle, so the first non-NaN B angle is always written.
             double oldAngle = -100;
-            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.Profile) || _curves[i].NcType.HasFlag(NcCurveType.Profile)))
+            while (i < _curves.Count && (_curves[i].NcType.HasFlag(NcCurveType.Profile) || _curves[i].NcType.HasFlag(NcCurveType.Infeed)))
             {
                 var customNcCurveData = _curves[i];
                 // A feed of -1 means no feed of its own: F is skipped and the previous feed stays

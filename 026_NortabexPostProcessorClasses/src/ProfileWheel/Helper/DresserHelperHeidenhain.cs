@@ -74,7 +74,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
             {
                 // Targets the Rmax machine value; the zero point only carries the special value
                 // and is not itself a position.
-                var dressingPoint = new SpecialProgramMachineValue(NcConstant.CuttingRadius, false);
+                var dressingPoint = new SpecialProgramMachineValue(NcConstant.SafetyYPosition, false);
                 var point = new SpecialProgramPoint(new Point(0, 0, 0), null, dressingPoint );
 
                 var (xValue, _) = heidenhainIsoBuilder.GetSpecialProgramValueStrings(point);

@@ -122,7 +122,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
     {
       // Consumes curves while they carry Feed or Contour flags; returns the index of the first
       // curve that carries neither.
-      for (; currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.StandardFeed) ||
+      for (; currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.StandardFeed) || curves[currentIndex].NcType.HasFlag(NcCurveType.Infeed) ||
                                              curves[currentIndex].NcType.HasFlag(NcCurveType.Profile));
         currentIndex++)
       {

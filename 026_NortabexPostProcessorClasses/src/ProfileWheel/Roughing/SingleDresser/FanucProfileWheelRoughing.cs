@@ -97,7 +97,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
     protected virtual int CreateProfileTrackAndReturnLastCurveIndex(StringBuilder ncCode,
       List<INumericalControlCurve> curves, int currentIndex)
     {
-      for (; currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.StandardFeed) ||
+      for (; currentIndex < curves.Count && (curves[currentIndex].NcType.HasFlag(NcCurveType.StandardFeed) || curves[currentIndex].NcType.HasFlag(NcCurveType.Infeed) ||
                                              curves[currentIndex].NcType.HasFlag(NcCurveType.Profile));
         currentIndex++)
       {

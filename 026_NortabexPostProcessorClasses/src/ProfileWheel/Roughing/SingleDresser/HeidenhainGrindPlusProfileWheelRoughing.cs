@@ -95,7 +95,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
       List<INumericalControlCurve> curves, int i1)
     {
       for (;
-        i1 < curves.Count && (curves[i1].NcType.HasFlag(NcCurveType.StandardFeed) ||
+        i1 < curves.Count && (curves[i1].NcType.HasFlag(NcCurveType.StandardFeed) || curves[i1].NcType.HasFlag(NcCurveType.Infeed) ||
                               curves[i1].NcType.HasFlag(NcCurveType.Profile));
         i1++)
       {
