@@ -8,6 +8,7 @@ using FakeItEasy;
 using Nortabex.BLACKCAMSolution;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.BLACKCAMSolution.Common.Factories;
 using Nortabex.BLACKCAMSolution.Common.Programs;
 using Nortabex.BLACKCAMSolution.Common.Programs.Technologies;
 using Nortabex.Geometry.Common;
@@ -191,6 +192,40 @@ namespace Nortabex.Tests.PostProcessor
                 Assert.That(Lines(fanuc), Does.Contain(":R").And.Contain("N40 G00 Z-21.0000000000").And.Contain("N340 G00 X[-#140*2]").And.Contain("N370 M99"), fanuc);
                 Assert.That(Numbers(heidenhain, @"G0[123] Z([-\d.]+) X([-\d.]+)", 1, -1), Is.EqualTo(cuts).Within(1e-4), heidenhain);
                 Assert.That(Lines(heidenhain), Does.Contain("% R G71*").And.Contain("N40 G00 Z21.0000*").And.Contain("N99999999 % R G71*"), heidenhain);
+            }
+        }
+
+        [Test]
+        public void ProfileWheelDoubleDresserRoughingProgram()
+        {
+            using (var container = Program.BuildContainer())
+            {
+                // The panel's default double dresser (60 degree tips of radius 1) roughs a step down from Y 8 to Y 4: the slave dresser cuts at the step that the master leaves.
+                var wheel = new GrindingWheelContainer(new GrindingWheel(100, 20, 0) { LeftEdge = false }, DressingDirection.Downwards, GrindingWheelType.ProfileWheel);
+                var dresser = container.Resolve<IProfilingToolFactory>().CreateDoubleDresserForRoughing(container.Resolve<IToolPanelItemsFactory>().CreateDoubleDresserPanelItems(), wheel.IsLeftEdge);
+                var curves = container.Resolve<IRoughingCurvesFactory>().CreateRoughingCurves(new List<IContourCurve>(), ProgramGenerationJobTests.Profile(0, 8, 10, 8, 10.2, 4, 20, 4), wheel);
+                var technology = new ProfileWheelRoughingDoubleDresserTechnologyData(0, 1, 100, 50, 2, false, 2, 2, true, dresser, 0, "R2", wheel, DressingDirection.Downwards);
+                var track = container.Resolve<IProfileWheelRoughingBuilderFactory>().CreateBuilder(technology, A.Fake<IProgramStatus>()).BuildProgramCurveData(curves).NcTrack;
+                var settings = new ProgramSettingsProfileWheelRoughingDoubleDresser("R2", 4, new Vector(0, 0, 0), 0, false, 20, DressingDirection.Downwards);
+                var cuts = track.Where(c => (c.NcType & (NcCurveType.Safety | NcCurveType.LiftUp | NcCurveType.StartTrack)) == 0).ToList();
+
+                var fanuc = container.Resolve<IPostProcessorFactory>().CreateProfileWheelDoubleDresserRoughingPostprocessor(ControlUnitType.Fanuc31i_300, track, settings, false).CreateNcProgram();
+                var heidenhain = container.Resolve<IPostProcessorFactory>().CreateProfileWheelDoubleDresserRoughingPostprocessor(ControlUnitType.HeidenhainGRINDplusIT_1000, track, settings, false).CreateNcProgram();
+
+                // The master's passes, a tool change, the slave's dive-in, pass and way back, and a change back to the master; Heidenhain moves the slave by the wheel width and goes back at rapid.
+                Assert.That(cuts.Count(c => c.NcType.HasFlag(NcCurveType.SlaveTool)), Is.EqualTo(3));
+                Assert.That(Numbers(fanuc, @"G0[123] Z([-\d.]+) X([-\d.]+)", -1, -0.5), Is.EqualTo(Ends(cuts)).Within(1e-6), fanuc);
+                Assert.That(Lines(fanuc).Where(l => l.Contains("G216")), Is.EqualTo(new[] { "N40 G216 E2", "N1110 G216 E1", "N1210 G216 E2" }), fanuc);
+                Assert.That(Numbers(heidenhain, @"G0[123] Z([-\d.]+) X([-\d.]+)", 1, -1), Is.EqualTo(cuts.Where(c => !c.NcType.HasFlag(NcCurveType.StandardFeed))
+                    .SelectMany(c => new[] { c.EndPoint.X + (c.NcType.HasFlag(NcCurveType.SlaveTool) ? 20 : 0), c.EndPoint.Y })).Within(1e-4), heidenhain);
+                Assert.That(Lines(heidenhain).Where(l => l.Contains("G216")), Is.EqualTo(new[] { "N70 G216 ~Q819=+2*", "N1150 G216 ~Q819=+1*", "N1260 G216 ~Q819=+2*" }), heidenhain);
+                Assert.That(Lines(heidenhain), Does.Contain("% R2 G71*").And.Contain("N50 D18 Q81 ID780 NR2 IDX0 ;Grinding Wheel Width*").And.Contain("N99999999 % R2 G71*"), heidenhain);
+
+                // A flat profile leaves the slave nothing: 027 keeps the master's track alone, which is written all the same.
+                var flat = container.Resolve<IProfileWheelRoughingBuilderFactory>().CreateBuilder(technology, A.Fake<IProgramStatus>())
+                    .BuildProgramCurveData(container.Resolve<IRoughingCurvesFactory>().CreateRoughingCurves(new List<IContourCurve>(), ProgramGenerationJobTests.Profile(0, 4, 20, 4), wheel)).NcTrack;
+                fanuc = container.Resolve<IPostProcessorFactory>().CreateProfileWheelDoubleDresserRoughingPostprocessor(ControlUnitType.Fanuc31i_300, flat, settings, false).CreateNcProgram();
+                Assert.That(Numbers(fanuc, @"G0[123] Z([-\d.]+) X([-\d.]+)", -1, -0.5), Is.EqualTo(Ends(flat.Where(c => (c.NcType & (NcCurveType.Safety | NcCurveType.LiftUp)) == 0))).Within(1e-6), fanuc);
             }
         }
     }

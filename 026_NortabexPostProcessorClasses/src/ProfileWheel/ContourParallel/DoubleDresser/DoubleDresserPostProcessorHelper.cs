@@ -12,9 +12,10 @@ public static class DoubleDresserPostProcessorHelper
         List<INumericalControlCurve> margeCurve)
         GetCurvesForDifferentDressers(List<INumericalControlCurve> curves)
     {
-        // Splits at the first grey curve. If none exists FindIndex gives -1 and GetRange throws,
-        // so the list must contain at least one grey curve.
+        // Splits at the first grey curve. A track without one (027 keeps the master's passes alone
+        // when nothing is left for the slave) is all main curves.
         var indexOfGrayCurves = curves.FindIndex(x => x.NcType.HasFlag(NcCurveType.SlaveTool));
+        if (indexOfGrayCurves == -1) indexOfGrayCurves = curves.Count;
 
         var mainCurves = curves.GetRange(0, indexOfGrayCurves);
         var restCurves = curves.GetRange(indexOfGrayCurves, curves.Count - indexOfGrayCurves);
@@ -26,11 +27,11 @@ public static class DoubleDresserPostProcessorHelper
                                       (x.NcType.HasFlag(NcCurveType.DiveIn) ||
                                        x.NcType.HasFlag(NcCurveType.Safety)));
 
-        // When no such curve is found, the whole input list is returned as the second block and
-        // the trailing list is empty.
+        // When no such curve is found, the rest is returned as the second block and the trailing
+        // list is empty.
         var secondCurves = firstIndexAfterProgramm != -1
             ? restCurves.GetRange(0, firstIndexAfterProgramm)
-            : curves;
+            : restCurves;
         var margeCurves = firstIndexAfterProgramm != -1
             ? restCurves.GetRange(firstIndexAfterProgramm, restCurves.Count - firstIndexAfterProgramm)
             : [];
