@@ -159,6 +159,8 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<Core.Factories.ToolPanelItemsFactory>().As<IToolPanelItemsFactory>();
             builder.RegisterType<Core.Factories.WorkpiecePanelItemsFactory>().As<IWorkpiecePanelItemsFactory>();
             builder.RegisterType<ProfileWheelProgram>().AsSelf();
+            builder.RegisterType<ProfileWheelRoughingProgram>().AsSelf();
+            builder.RegisterType<OutOfRoundWorkpieceProgram>().AsSelf();
             builder.RegisterType<ProgramStatus>().As<IProgramStatus>();
             builder.RegisterType<ProgramNodeGenerator>().AsSelf();
             builder.RegisterType<ObservableNodeDuplicator>().As<IObservableNodeDuplicator>();
@@ -182,6 +184,7 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<ConverterSplineToLines>().As<IConverterSplines>();
             builder.RegisterType<RoughingCurvesFactory>().As<IRoughingCurvesFactory>();
             builder.RegisterType<ProfileWheelRoughingBuilderFactory>().As<IProfileWheelRoughingBuilderFactory>();
+            builder.RegisterType<ProfileWheelRoughingTechnologyFactory>().As<IProfileWheelRoughingTechnologyFactory>();
             builder.RegisterType<CheckForCollisionStrategy>().As<ICheckForCollisionStrategy>();
             builder.RegisterType<ClosedBorderCreator>().As<IClosedBorderCreator>();
             builder.RegisterType<ClosedBorderCreatorHelper>().As<IClosedBorderCreatorHelper>();

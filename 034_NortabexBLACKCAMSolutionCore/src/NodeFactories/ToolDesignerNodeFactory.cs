@@ -14,12 +14,14 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
     /// <summary>
     /// The tool designers, new or rebuilt by the node mapper: each takes fresh panel items and, unless given one, a
     /// new diagram. A profile wheel designer gets its technology panels and program nodes in the mapper's order; its
-    /// dressing programs are profile wheel programs (no thread wheel or roughing program class is in this build).
+    /// dressing programs are profile wheel programs (a thread wheel is dressed as one: 027 builds both alike), its
+    /// roughing program a profile wheel roughing program.
     /// </summary>
     public class ToolDesignerNodeFactory : IToolDesignerNodeFactory
     {
         public ToolDesignerNodeFactory(IToolPanelItemsFactory panelItemsFactory, IDiagramBuilder diagramBuilder, IObservableTree observableTree,
-            IProjectSettings projectSettings, ILocalizer localizer, Func<IRoughingModeDesignerNode, IPanelNode, ProfileWheelProgram> profileWheelProgramFactory)
+            IProjectSettings projectSettings, ILocalizer localizer, Func<IRoughingModeDesignerNode, IPanelNode, ProfileWheelProgram> profileWheelProgramFactory,
+            Func<IRoughingModeDesignerNode, IPanelNode, ProfileWheelRoughingProgram> roughingProgramFactory)
         {
             PanelItemsFactory = panelItemsFactory;
             DiagramBuilder = diagramBuilder;
@@ -27,6 +29,7 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
             ProjectSettings = projectSettings;
             Localizer = localizer;
             ProfileWheelProgramFactory = profileWheelProgramFactory;
+            RoughingProgramFactory = roughingProgramFactory;
         }
 
         private IToolPanelItemsFactory PanelItemsFactory { get; }
@@ -35,6 +38,7 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
         private IProjectSettings ProjectSettings { get; }
         private ILocalizer Localizer { get; }
         private Func<IRoughingModeDesignerNode, IPanelNode, ProfileWheelProgram> ProfileWheelProgramFactory { get; }
+        private Func<IRoughingModeDesignerNode, IPanelNode, ProfileWheelRoughingProgram> RoughingProgramFactory { get; }
 
         public IDisplayablePanelNode CreateFormDresserDesignerNode(string label = null, IDiagram diagram = null) =>
             new FormDresserDesignerNode(Label(label, "label.FormDresser"), PanelItemsFactory.CreateFormDresserPanelItems(), diagram ?? DiagramBuilder.Create());
@@ -53,11 +57,11 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
 
         public IRoughingModeDesignerNode CreateProfileWheelDesignerNode(bool isInRoughingMode = false, string label = null, IDiagram diagram = null, IDiagram roughingDiagram = null) =>
             AddChildren(new ProfileWheelDesignerNode(Label(label, "label.ProfileWheel"), PanelItemsFactory.CreateProfileWheelPanelItems(),
-                diagram ?? DiagramBuilder.Editable().Create(), roughingDiagram ?? DiagramBuilder.Editable().Create(), isInRoughingMode), ProfileWheelProgramFactory);
+                diagram ?? DiagramBuilder.Editable().Create(), roughingDiagram ?? DiagramBuilder.Editable().Create(), isInRoughingMode), ProfileWheelProgramFactory, RoughingProgramFactory);
 
         public IRoughingModeDesignerNode CreateThreadWheelDesignerNode(bool isInRoughingMode = false, string label = null, IDiagram diagram = null, IDiagram roughingDiagram = null) =>
             AddChildren(new ThreadWheelDesignerNode(Label(label, "label.ThreadWheel"), PanelItemsFactory.CreateThreadedWheelPanelItems(),
-                diagram ?? DiagramBuilder.Editable().Create(), roughingDiagram ?? DiagramBuilder.Editable().Create(), isInRoughingMode), (x, y) => null);
+                diagram ?? DiagramBuilder.Editable().Create(), roughingDiagram ?? DiagramBuilder.Editable().Create(), isInRoughingMode), ProfileWheelProgramFactory, RoughingProgramFactory);
 
         private string Label(string label, string key) => label ?? ObservableTree.GetUniqueLabel(Localizer.Localize(key));
 
@@ -65,13 +69,14 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
         /// Children 0 technology, 1 and 2 programs, 3 roughing technology, 4 roughing program; shown are those of the
         /// mode and of program index 0, as the node mapper shows them.
         /// </summary>
-        private IRoughingModeDesignerNode AddChildren(RoughingModeDesignerNode node, Func<IRoughingModeDesignerNode, IPanelNode, INumericalControlProgram> programFactory)
+        private IRoughingModeDesignerNode AddChildren(RoughingModeDesignerNode node, Func<IRoughingModeDesignerNode, IPanelNode, INumericalControlProgram> programFactory,
+            Func<IRoughingModeDesignerNode, IPanelNode, INumericalControlProgram> roughingProgramFactory)
         {
             var technology = new PanelNode(Localizer.Localize("label.Technology"), PanelItemsFactory.CreateWheelTechnologyPanelItems(node.Label, ObservableTree.DressersRoot, ProjectSettings));
             var roughingTechnology = new PanelNode(Localizer.Localize("label.RoughingTechnology"),
                 PanelItemsFactory.CreateWheelRoughingTechnologyPanelItems(node.Label, ObservableTree.DressersRoot, ProjectSettings));
             node.SetChildren(technology, new ProgramNode(Localizer.Localize("label.Program"), programFactory(node, technology)),
-                new ProgramNode(Localizer.Localize("label.Program"), programFactory(node, technology)), roughingTechnology, new ProgramNode(Localizer.Localize("label.RoughingProgram"), null));
+                new ProgramNode(Localizer.Localize("label.Program"), programFactory(node, technology)), roughingTechnology, new ProgramNode(Localizer.Localize("label.RoughingProgram"), roughingProgramFactory(node, roughingTechnology)));
             for (var i = 0; i < node.Children.Count; i++)
                 node.Children[i].Visibility = i != 2 && (i >= 3) == node.IsInRoughingMode ? Visibility.Visible : Visibility.Collapsed;
             return node;

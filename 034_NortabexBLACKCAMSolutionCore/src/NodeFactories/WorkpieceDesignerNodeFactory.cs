@@ -1,9 +1,12 @@
+using System;
 using System.Windows;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Factories;
 using Nortabex.BLACKCAMSolution.Common.Nodes;
 using Nortabex.BLACKCAMSolution.Common.PanelItemCollections;
+using Nortabex.BLACKCAMSolution.Common.PanelItems;
 using Nortabex.BLACKCAMSolution.Core.Nodes;
+using Nortabex.BLACKCAMSolution.Core.Programs;
 using Nortabex.Localization;
 using Nortabex.Visualization.Common;
 
@@ -11,18 +14,19 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
 {
     /// <summary>
     /// The workpiece designers, new or rebuilt by the node mapper, with fresh panel items, their technology panel and
-    /// their program nodes in the mapper's order (no workpiece program class is in this build).
+    /// their program nodes in the mapper's order (no profile workpiece program class is in this build).
     /// </summary>
     public class WorkpieceDesignerNodeFactory : IWorkpieceDesignerNodeFactory
     {
         public WorkpieceDesignerNodeFactory(IWorkpiecePanelItemsFactory panelItemsFactory, IDiagramBuilder diagramBuilder, IObservableTree observableTree,
-            IProjectSettings projectSettings, ILocalizer localizer)
+            IProjectSettings projectSettings, ILocalizer localizer, Func<IWorkpieceDesignerNode, IPanelNode, OutOfRoundWorkpieceProgram> outOfRoundProgramFactory)
         {
             PanelItemsFactory = panelItemsFactory;
             DiagramBuilder = diagramBuilder;
             ObservableTree = observableTree;
             ProjectSettings = projectSettings;
             Localizer = localizer;
+            OutOfRoundProgramFactory = outOfRoundProgramFactory;
         }
 
         private IWorkpiecePanelItemsFactory PanelItemsFactory { get; }
@@ -30,6 +34,7 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
         private IObservableTree ObservableTree { get; }
         private IProjectSettings ProjectSettings { get; }
         private ILocalizer Localizer { get; }
+        private Func<IWorkpieceDesignerNode, IPanelNode, OutOfRoundWorkpieceProgram> OutOfRoundProgramFactory { get; }
 
         /// <summary>
         /// Children 0 technology, 1 and 2 programs, of which program index 0 shows the first. No global settings class
@@ -52,8 +57,9 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
         {
             var node = new OutOfRoundWorkpieceDesignerNode(Label(label, "label.OutOfRoundWorkpiece"), PanelItemsFactory.CreateOutOfRoundWorkpiecePanelItemCollection(),
                 diagram ?? DiagramBuilder.CreateOutOfRoundDiagram());
-            node.SetChildren(new PanelNode(Localizer.Localize("label.Technology"), PanelItemsFactory.CreateOutOfRoundTechnologyPanelItemCollection(node.Label,
-                ObservableTree.WheelsRoot, ProjectSettings, (IWorkpiecePanelItemCollection)node.Items)), new ProgramNode(Localizer.Localize("label.Program"), null));
+            var technology = new PanelNode(Localizer.Localize("label.Technology"), PanelItemsFactory.CreateOutOfRoundTechnologyPanelItemCollection(node.Label,
+                ObservableTree.WheelsRoot, ProjectSettings, (IWorkpiecePanelItemCollection)node.Items));
+            node.SetChildren(technology, new ProgramNode(Localizer.Localize("label.Program"), OutOfRoundProgramFactory(node, technology)));
             return node;
         }
 

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Autofac;
+using Nortabex.BLACKCAMSolution;
+using Nortabex.BLACKCAMSolution.Common;
+using Nortabex.BLACKCAMSolution.Common.Enums;
+using Nortabex.BLACKCAMSolution.Common.Factories;
+using Nortabex.BLACKCAMSolution.Common.Nodes;
+using Nortabex.BLACKCAMSolution.Common.PanelItemCollections;
+using Nortabex.BLACKCAMSolution.Common.PanelItems;
+using Nortabex.BLACKCAMSolution.Core.Programs;
+using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Core.Classes.PropertyCurves;
+using Nortabex.Tests.ProgramGeneration;
+using Nortabex.Visualization.Common;
+using NUnit.Framework;
+
+namespace Nortabex.Tests.Core
+{
+    /// <summary>Programs of the start's node factories, generated and written by its program node generator.</summary>
+    public class ProgramJobTests
+    {
+        /// <summary>
+        /// Builds a project on a Fanuc 31i-300 with a round single dresser (radius 1) and what <paramref name="build"/>
+        /// adds, generates its programs and returns the program node that build names, its file and the NC moves
+        /// matching <paramref name="move"/> (two numbers a move).
+        /// </summary>
+        private static (IProgramNode Program, string File, List<double> Moves) Generate(Func<ILifetimeScope, IObservableTree, IProgramNode> build, string move)
+        {
+            var output = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            using (var container = Program.BuildContainer())
+            using (var scope = container.BeginLifetimeScope())
+            {
+                container.Resolve<ValueStore>().CncCreationOptionsValues.Path.Default = output;
+                container.Resolve<IProjectSettings>().CurrentControlUnitType = ControlUnitType.Fanuc31i_300;
+                var tree = scope.Resolve<IObservableTree>();
+                var dresserNode = scope.Resolve<IToolDesignerNodeFactory>().CreateSingleDresserDesigner("D1");
+                scope.Resolve<INodeManager>().Add(tree.DressersRoot, dresserNode);
+                var dresser = (ISingleDresserPanelItemCollection)dresserNode.Items;
+                (dresser.Radius.CurrentValue, dresser.AngleFront.CurrentValue, dresser.Angle.CurrentValue, dresser.Width.CurrentValue, dresser.Orientation.CurrentValue) = (1, 60, 0, 5, UpwardsDownwardsDirection.Upwards);
+                var program = build(scope, tree);
+
+                var file = scope.Resolve<ProgramNodeGenerator>().GenerateAll().Single();
+
+                Assert.That(File.ReadAllText(file), Is.EqualTo(program.NcCode));
+                Directory.Delete(output, true);
+                return (program, file, Regex.Matches(program.NcCode, move).Cast<Match>()
+                    .SelectMany(m => new[] { double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) }).ToList());
+            }
+        }
+
+        private static void AddContour(ILifetimeScope scope, IDiagram diagram, params double[] xy) =>
+            diagram.Add(ProgramGenerationJobTests.Profile(xy).Select(x => (IDisplayableGraph)scope.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
+
+        [Test]
+        public void ProfileWheelRoughingProgramIsGeneratedAndWritten()
+        {
+            var (program, file, moves) = Generate((scope, tree) =>
+            {
+                var wheel = scope.Resolve<IToolDesignerNodeFactory>().CreateProfileWheelDesignerNode(true, "W1");
+                var wheelItems = (IProfileWheelPanelItemCollection)wheel.Items;
+                (wheelItems.Diameter.CurrentValue, wheelItems.Width.CurrentValue, wheelItems.DressingPosition.CurrentValue, wheelItems.Edges.CurrentValue) = (100, 20, DressingPosition.Rear, LeftRight.Left);
+                var technology = (IWheelRoughingTechnologyPanelItemCollection)((IPanelNode)wheel.Children[3]).Items;
+                (technology.InfeedAmount.CurrentValue, technology.EndAllowance.CurrentValue, technology.NumericProgramName.CurrentValue) = (1, 0, 2);
+                AddContour(scope, wheel.Diagram, 0, 4, 20, 4);
+                scope.Resolve<INodeManager>().Add(tree.WheelsRoot, wheel);
+                return (IProgramNode)wheel.Children[4];
+            }, @"G0[123] Z([-\d.]+) X([-\d.]+)");
+
+            // Fanuc writes Z = -x and the diameter X = -2y of each cut, dive-in and infeed; safety and lift-up moves go axis by axis.
+            var cuts = program.ProgramData.ProgramCurveData.NcTrack.Where(c => !c.NcType.HasFlag(NcCurveType.Safety) && !c.NcType.HasFlag(NcCurveType.LiftUp))
+                .SelectMany(c => new[] { c.EndPoint.X, c.EndPoint.Y });
+            Assert.That(Path.GetFileName(file), Is.EqualTo("2"));
+            Assert.That(moves.Select((v, i) => i % 2 == 0 ? -v : -0.5 * v), Is.EqualTo(cuts).Within(1e-3), program.NcCode);
+        }
+
+        [Test]
+        public void OutOfRoundWorkpieceProgramIsGeneratedAndWritten()
+        {
+            var (program, file, moves) = Generate((scope, tree) =>
+            {
+                var wheel = scope.Resolve<IToolDesignerNodeFactory>().CreateStandardWheelDesignerNode("W1");
+                ((IStandardWheelPanelItemCollection)wheel.Items).Diameter.CurrentValue = 400;
+                scope.Resolve<INodeManager>().Add(tree.WheelsRoot, wheel);
+                var workpiece = scope.Resolve<IWorkpieceDesignerNodeFactory>().CreateOutOfRoundWorkpieceDesignerNode("O1");
+                var technology = (IOutOfRoundWorkpieceTechnologyPanelItemCollection)((IPanelNode)workpiece.Children[0]).Items;
+                (technology.FeedType.CurrentValue, technology.IsToolOffset.CurrentValue, technology.NumericProgramName.CurrentValue) = (ConstFeed.TrackFeed, false, 3);
+                // A slot of width 40 around the rotation centre.
+                workpiece.Diagram.Add(new List<IContourCurve> { new Line(new Point(-5, -20, 0), new Point(5, -20, 0)).CreateContourCurve(), new Arc(new Point(5, 0, 0), 20, 1.5 * Math.PI, 2.5 * Math.PI).CreateContourCurve(),
+                        new Line(new Point(5, 20, 0), new Point(-5, 20, 0)).CreateContourCurve(), new Arc(new Point(-5, 0, 0), 20, 0.5 * Math.PI, 1.5 * Math.PI).CreateContourCurve() }
+                    .Select(x => (IDisplayableGraph)scope.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
+                scope.Resolve<INodeManager>().Add(tree.WorkpiecesRoot, workpiece);
+                return (IProgramNode)workpiece.Children[1];
+            }, @"(?m)^([-\d.]+)\t([-\d.]+)\t");
+
+            // Fanuc lists x and y of the track's start, then of the end of each curve.
+            var track = program.ProgramData.ProgramCurveData.NcTrack;
+            var points = new[] { track[0].StartPoint }.Concat(track.Select(c => c.EndPoint)).SelectMany(p => new[] { p.X, p.Y });
+            Assert.That(Path.GetFileName(file), Is.EqualTo("3"));
+            Assert.That(moves, Is.EqualTo(points).Within(1e-6), program.NcCode);
+        }
+    }
+}
