@@ -8,6 +8,7 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Shapes;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
+using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Roughing;
 using Nortabex.Visualization.Common;
 using TopoDS;
@@ -79,15 +80,12 @@ namespace Nortabex.BLACKCAMSolution.Core.Graphs
         }
 
         /// <summary>
-        /// As DoubleDresserFactory reads the offsets: they run between the tools' reference points, which lie at
-        /// (r1, ±r1) and (-r2, ±r2) from the centres of their tip radii.
+        /// The offsets between the tools' reference points, as DoubleDresserFactory reads them.
         /// </summary>
         public IVector CreateDoubleDresserVector(IDoubleDresserPanelItemCollection items)
         {
-            var sign = items.Orientation.CurrentValue == UpwardsDownwardsDirection.Upwards ? 1 : -1;
-            var radius1 = items.RadiusDresser1.CurrentValue;
-            var radius2 = items.RadiusDresser2.CurrentValue;
-            return new Vector(items.OffsetZ.CurrentValue + radius1 + radius2, items.OffsetX.CurrentValue + sign * (radius1 - radius2), 0);
+            var (x, y) = DoubleDresserFactory.DifferenceXToolMiddle(items);
+            return new Vector(x, y, 0);
         }
 
         private IEnumerable<IDisplayableGraph> CreateFrameGraphs(List<ICurve> curves) =>

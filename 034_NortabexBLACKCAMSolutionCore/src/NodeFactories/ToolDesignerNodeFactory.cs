@@ -57,11 +57,11 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
 
         public IRoughingModeDesignerNode CreateProfileWheelDesignerNode(bool isInRoughingMode = false, string label = null, IDiagram diagram = null, IDiagram roughingDiagram = null) =>
             AddChildren(new ProfileWheelDesignerNode(Label(label, "label.ProfileWheel"), PanelItemsFactory.CreateProfileWheelPanelItems(),
-                diagram ?? DiagramBuilder.Editable().Create(), roughingDiagram ?? DiagramBuilder.Editable().Create(), isInRoughingMode), ProfileWheelProgramFactory, RoughingProgramFactory);
+                diagram ?? DiagramBuilder.Editable().Create(), roughingDiagram ?? DiagramBuilder.Editable().Create(), isInRoughingMode));
 
         public IRoughingModeDesignerNode CreateThreadWheelDesignerNode(bool isInRoughingMode = false, string label = null, IDiagram diagram = null, IDiagram roughingDiagram = null) =>
             AddChildren(new ThreadWheelDesignerNode(Label(label, "label.ThreadWheel"), PanelItemsFactory.CreateThreadedWheelPanelItems(),
-                diagram ?? DiagramBuilder.Editable().Create(), roughingDiagram ?? DiagramBuilder.Editable().Create(), isInRoughingMode), ProfileWheelProgramFactory, RoughingProgramFactory);
+                diagram ?? DiagramBuilder.Editable().Create(), roughingDiagram ?? DiagramBuilder.Editable().Create(), isInRoughingMode));
 
         private string Label(string label, string key) => label ?? ObservableTree.GetUniqueLabel(Localizer.Localize(key));
 
@@ -69,14 +69,13 @@ namespace Nortabex.BLACKCAMSolution.Core.NodeFactories
         /// Children 0 technology, 1 and 2 programs, 3 roughing technology, 4 roughing program; shown are those of the
         /// mode and of program index 0, as the node mapper shows them.
         /// </summary>
-        private IRoughingModeDesignerNode AddChildren(RoughingModeDesignerNode node, Func<IRoughingModeDesignerNode, IPanelNode, INumericalControlProgram> programFactory,
-            Func<IRoughingModeDesignerNode, IPanelNode, INumericalControlProgram> roughingProgramFactory)
+        private IRoughingModeDesignerNode AddChildren(RoughingModeDesignerNode node)
         {
             var technology = new PanelNode(Localizer.Localize("label.Technology"), PanelItemsFactory.CreateWheelTechnologyPanelItems(node.Label, ObservableTree.DressersRoot, ProjectSettings));
             var roughingTechnology = new PanelNode(Localizer.Localize("label.RoughingTechnology"),
                 PanelItemsFactory.CreateWheelRoughingTechnologyPanelItems(node.Label, ObservableTree.DressersRoot, ProjectSettings));
-            node.SetChildren(technology, new ProgramNode(Localizer.Localize("label.Program"), programFactory(node, technology)),
-                new ProgramNode(Localizer.Localize("label.Program"), programFactory(node, technology)), roughingTechnology, new ProgramNode(Localizer.Localize("label.RoughingProgram"), roughingProgramFactory(node, roughingTechnology)));
+            node.SetChildren(technology, new ProgramNode(Localizer.Localize("label.Program"), ProfileWheelProgramFactory(node, technology)),
+                new ProgramNode(Localizer.Localize("label.Program"), ProfileWheelProgramFactory(node, technology)), roughingTechnology, new ProgramNode(Localizer.Localize("label.RoughingProgram"), RoughingProgramFactory(node, roughingTechnology)));
             for (var i = 0; i < node.Children.Count; i++)
                 node.Children[i].Visibility = i != 2 && (i >= 3) == node.IsInRoughingMode ? Visibility.Visible : Visibility.Collapsed;
             return node;

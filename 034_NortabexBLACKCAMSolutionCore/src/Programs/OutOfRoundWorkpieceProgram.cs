@@ -24,47 +24,29 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
     /// technology panel and the wheel that the technology chooses (an index into the tree's wheels), the side of the
     /// grinding from the settings; 027's builder of the project's control unit builds the track, 026 writes the NC text.
     /// </summary>
-    public class OutOfRoundWorkpieceProgram : INumericalControlProgram
+    public class OutOfRoundWorkpieceProgram : DesignerProgram<IWorkpieceDesignerNode>
     {
         public OutOfRoundWorkpieceProgram(IWorkpieceDesignerNode designer, IPanelNode technology, IObservableTree observableTree, IProjectSettings projectSettings,
             IProgramStatus programStatus, ValueStore valueStore, ObservableScalingFactor scalingFactor, IGrindingWheelFactory grindingWheelFactory,
             IConverterSplines converterSplines, IPostProcessorFactory postProcessorFactory)
+            : base(designer, technology, observableTree, projectSettings, programStatus, valueStore, scalingFactor, postProcessorFactory)
         {
-            Designer = designer;
-            Technology = technology;
-            ObservableTree = observableTree;
-            ProjectSettings = projectSettings;
-            ProgramStatus = programStatus;
-            ValueStore = valueStore;
-            ScalingFactor = scalingFactor;
             GrindingWheelFactory = grindingWheelFactory;
             ConverterSplines = converterSplines;
-            PostProcessorFactory = postProcessorFactory;
         }
 
-        public IProgramStatus ProgramStatus { get; }
-        private IWorkpieceDesignerNode Designer { get; }
-        private IPanelNode Technology { get; }
-        private IObservableTree ObservableTree { get; }
-        private IProjectSettings ProjectSettings { get; }
-        private ValueStore ValueStore { get; }
-        private ObservableScalingFactor ScalingFactor { get; }
         private IGrindingWheelFactory GrindingWheelFactory { get; }
         private IConverterSplines ConverterSplines { get; }
-        private IPostProcessorFactory PostProcessorFactory { get; }
         private IOutOfRoundWorkpieceTechnologyPanelItemCollection TechnologyItems => (IOutOfRoundWorkpieceTechnologyPanelItemCollection)Technology.Items;
+        protected override IObservableNode ToolsRoot => ObservableTree.WheelsRoot;
+        protected override int ToolIndex => TechnologyItems.Wheel.CurrentValue;
 
-        public bool CanGenerate() =>
-            TechnologyItems.Wheel.CurrentValue < ObservableTree.WheelsRoot.Children.Count && Designer.Items.AreInputsValid() && TechnologyItems.AreInputsValid();
-
-        public bool IsRecoverable() => ProgramStatus.Status != ProgramStatusEnum.Error;
-
-        public IProgramData Generate(IInputCurves inputCurves, SpatialDiagramPerspective spatialPerspective)
+        public override IProgramData Generate(IInputCurves inputCurves, SpatialDiagramPerspective spatialPerspective)
         {
             ProgramStatus.ResetStrings();
             var items = TechnologyItems;
             var workpiece = (IWorkpiecePanelItemCollection)Designer.Items;
-            var wheel = (IWheelPanelItemCollection)((IPanelNode)ObservableTree.WheelsRoot.Children[items.Wheel.CurrentValue]).Items;
+            var wheel = (IWheelPanelItemCollection)ToolItems();
             var grindingWheel = GrindingWheelFactory.CreateProfilingWheel(wheel, true);
             var behindCenter = ValueStore.OutOfRoundTechnologyValues.IsGrindBehindCenterLine.Default;
             var counterClockWise = items.RotationDirection.CurrentValue == RotationDirection.CCWcPos;
@@ -74,7 +56,7 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
                 items.IsCenterHeightErrorCorrection.CurrentValue, items.IsIgnoreInnerCorners.CurrentValue, grindingWheel, ProjectSettings.CurrentControlUnitType);
             var curveData = Builder(technologyData).BuildProgramCurveData(inputCurves);
             var ncCode = PostProcessorFactory.CreateOutOfRoundPostprocessor(technologyData.ControlUnitType, curveData.NcTrack,
-                new ProgramSettingsOutOfRound(technologyData.ProgramName, ValueStore.CncCreationOptionsValues.DecimalsHeidenhain.Default, technologyData.ExternalGrinding,
+                new ProgramSettingsOutOfRound(technologyData.ProgramName, Digits, technologyData.ExternalGrinding,
                     counterClockWise, technologyData.RotationsPerMinute, technologyData.SharpEdges, technologyData.IsToolOffset, technologyData.ConstantFeedType, behindCenter,
                     technologyData.WheelDiameter, grindingWheel.DressingDirection), ScalingFactor.IsImperial).CreateNcProgram();
             return new OutOfRoundWorkpieceProgramData(technologyData.ExternalGrinding, behindCenter, technologyData.RotationDirection, technologyData.ConstantFeedType,

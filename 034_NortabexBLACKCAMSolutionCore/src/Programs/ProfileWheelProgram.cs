@@ -24,7 +24,7 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
     /// single and double dresser, builds the track and packs the program, 026 writes the NC text for the project's
     /// control unit.
     /// </summary>
-    public class ProfileWheelProgram : INumericalControlProgram
+    public class ProfileWheelProgram : DesignerProgram<IRoughingModeDesignerNode>
     {
         public ProfileWheelProgram(IRoughingModeDesignerNode designer, IPanelNode technology, IObservableTree observableTree,
             IProjectSettings projectSettings, IProgramStatus programStatus, ValueStore valueStore, ObservableScalingFactor scalingFactor,
@@ -32,55 +32,36 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
             Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> animationFactory,
             Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> programDataFactory,
             IProfileWheelProgramCurveDataBuilderFactory builderFactory, IPostProcessorFactory postProcessorFactory)
+            : base(designer, technology, observableTree, projectSettings, programStatus, valueStore, scalingFactor, postProcessorFactory)
         {
-            Designer = designer;
-            Technology = technology;
-            ObservableTree = observableTree;
-            ProjectSettings = projectSettings;
-            ProgramStatus = programStatus;
-            ValueStore = valueStore;
-            ScalingFactor = scalingFactor;
             TechnologyDataFactory = technologyDataFactory;
             AnimationFactory = animationFactory;
             ProgramDataFactory = programDataFactory;
             BuilderFactory = builderFactory;
-            PostProcessorFactory = postProcessorFactory;
         }
 
-        public IProgramStatus ProgramStatus { get; }
-        private IRoughingModeDesignerNode Designer { get; }
-        private IPanelNode Technology { get; }
-        private IObservableTree ObservableTree { get; }
-        private IProjectSettings ProjectSettings { get; }
-        private ValueStore ValueStore { get; }
-        private ObservableScalingFactor ScalingFactor { get; }
         private Func<IEdgedWheelPanelItemCollection, IWheelTechnologyPanelItemCollection, Func<IDresserPanelItemCollection>, IProfileWheelTechnologyDataFactory> TechnologyDataFactory { get; }
         private Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> AnimationFactory { get; }
         private Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> ProgramDataFactory { get; }
         private IProfileWheelProgramCurveDataBuilderFactory BuilderFactory { get; }
-        private IPostProcessorFactory PostProcessorFactory { get; }
         private IWheelTechnologyPanelItemCollection TechnologyItems => (IWheelTechnologyPanelItemCollection)Technology.Items;
+        protected override IObservableNode ToolsRoot => ObservableTree.DressersRoot;
+        protected override int ToolIndex => TechnologyItems.Dresser.CurrentValue;
 
-        public bool CanGenerate() =>
-            TechnologyItems.Dresser.CurrentValue < ObservableTree.DressersRoot.Children.Count && Designer.Items.AreInputsValid() && TechnologyItems.AreInputsValid();
-
-        public bool IsRecoverable() => ProgramStatus.Status != ProgramStatusEnum.Error;
-
-        public IProgramData Generate(IInputCurves inputCurves, SpatialDiagramPerspective spatialPerspective)
+        public override IProgramData Generate(IInputCurves inputCurves, SpatialDiagramPerspective spatialPerspective)
         {
             ProgramStatus.ResetStrings();
             var wheel = (IEdgedWheelPanelItemCollection)Designer.Items;
             var technologyData = (ProfileWheelContourParallelTechnologyData)TechnologyDataFactory(wheel, TechnologyItems, DresserItems)
                 .CreateProfileWheelTechnologyData(inputCurves, ProjectSettings, Designer.IsLeftSelected);
             var animationFactory = AnimationFactory(wheel, DresserItems);
-            var digits = ValueStore.CncCreationOptionsValues.DecimalsHeidenhain.Default;
 
             if (technologyData is ProfileWheelContourParallelDoubleDresserTechnologyData doubleDresser)
             {
                 var doubleDresserBuilder = (ProfileWheelProgramCurveDataBuilder)BuilderFactory.CreateDoubleDresserBuilder(inputCurves, doubleDresser, ProgramStatus);
                 var doubleDresserCurveData = doubleDresserBuilder.BuildProgramCurveData(inputCurves);
                 var doubleDresserNcCode = PostProcessorFactory.CreateProfileWheelDoubleDresserPostprocessor(ProjectSettings.CurrentControlUnitType, doubleDresserCurveData.NcTrack,
-                    new ProgramSettingsProfileWheelDoubleDresser(technologyData.ProgramName, digits, technologyData.FromLeftToRight,
+                    new ProgramSettingsProfileWheelDoubleDresser(technologyData.ProgramName, Digits, technologyData.FromLeftToRight,
                     technologyData.IsRelativeProgram, technologyData.GrindingWheel.IsLeftEdge, technologyData.GrindingWheelWidth, technologyData.GrindingWheel.DressingDirection), ScalingFactor.IsImperial).CreateNcProgram();
                 return ProgramDataFactory(animationFactory).CreateProfileWheelDoubleDresserProgramData(doubleDresserCurveData, doubleDresser, spatialPerspective, ProgramStatus,
                     doubleDresserBuilder, doubleDresserNcCode, animationFactory.CreateAnimationDisplayableCollectionProfileWheelDoubleDresser(doubleDresserCurveData, doubleDresser));
@@ -89,16 +70,12 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
             var builder = (ProfileWheelProgramCurveDataBuilder)BuilderFactory.CreateBuilder(inputCurves, technologyData, ProgramStatus);
             var curveData = builder.BuildProgramCurveData(inputCurves);
             var ncCode = PostProcessorFactory.CreateProfileWheelPostprocessor(ProjectSettings.CurrentControlUnitType, curveData.NcTrack,
-                new ProgramSettingsProfileWheel(technologyData.ProgramName, digits, technologyData.FromLeftToRight,
+                new ProgramSettingsProfileWheel(technologyData.ProgramName, Digits, technologyData.FromLeftToRight,
                     technologyData.IsRelativeProgram, technologyData.GrindingWheel.IsLeftEdge, technologyData.GrindingWheelWidth, technologyData.GrindingWheel.DressingDirection), ScalingFactor.IsImperial).CreateNcProgram();
             return ProgramDataFactory(animationFactory).CreateProfileWheelProgramData(curveData, technologyData, spatialPerspective, ProgramStatus, builder, ncCode,
                 animationFactory.CreateAnimationDisplayableCollectionProfileWheel(curveData, technologyData));
         }
 
-        /// <summary>
-        /// The panel of the dresser that the technology chooses.
-        /// </summary>
-        private IDresserPanelItemCollection DresserItems() =>
-            (IDresserPanelItemCollection)((IPanelNode)ObservableTree.DressersRoot.Children[TechnologyItems.Dresser.CurrentValue]).Items;
+        private IDresserPanelItemCollection DresserItems() => (IDresserPanelItemCollection)ToolItems();
     }
 }

@@ -27,7 +27,7 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
     /// technology panel and the panel of the dresser that the technology chooses; 027 builds the track for a single or
     /// double dresser and packs the program, 026 writes the NC text, shifted by the track's curve translation.
     /// </summary>
-    public class ProfileWheelRoughingProgram : INumericalControlProgram
+    public class ProfileWheelRoughingProgram : DesignerProgram<IRoughingModeDesignerNode>
     {
         public ProfileWheelRoughingProgram(IRoughingModeDesignerNode designer, IPanelNode technology, IObservableTree observableTree,
             IProjectSettings projectSettings, IProgramStatus programStatus, ValueStore valueStore, ObservableScalingFactor scalingFactor,
@@ -35,45 +35,27 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
             IProfileWheelRoughingBuilderFactory builderFactory,
             Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> animationFactory,
             Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> programDataFactory, IPostProcessorFactory postProcessorFactory)
+            : base(designer, technology, observableTree, projectSettings, programStatus, valueStore, scalingFactor, postProcessorFactory)
         {
-            Designer = designer;
-            Technology = technology;
-            ObservableTree = observableTree;
-            ProjectSettings = projectSettings;
-            ProgramStatus = programStatus;
-            ValueStore = valueStore;
-            ScalingFactor = scalingFactor;
             GrindingWheelFactory = grindingWheelFactory;
             RoughingCurvesFactory = roughingCurvesFactory;
             TechnologyFactory = technologyFactory;
             BuilderFactory = builderFactory;
             AnimationFactory = animationFactory;
             ProgramDataFactory = programDataFactory;
-            PostProcessorFactory = postProcessorFactory;
         }
 
-        public IProgramStatus ProgramStatus { get; }
-        private IRoughingModeDesignerNode Designer { get; }
-        private IPanelNode Technology { get; }
-        private IObservableTree ObservableTree { get; }
-        private IProjectSettings ProjectSettings { get; }
-        private ValueStore ValueStore { get; }
-        private ObservableScalingFactor ScalingFactor { get; }
         private IGrindingWheelFactory GrindingWheelFactory { get; }
         private IRoughingCurvesFactory RoughingCurvesFactory { get; }
         private IProfileWheelRoughingTechnologyFactory TechnologyFactory { get; }
         private IProfileWheelRoughingBuilderFactory BuilderFactory { get; }
         private Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> AnimationFactory { get; }
         private Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> ProgramDataFactory { get; }
-        private IPostProcessorFactory PostProcessorFactory { get; }
         private IWheelRoughingTechnologyPanelItemCollection TechnologyItems => (IWheelRoughingTechnologyPanelItemCollection)Technology.Items;
+        protected override IObservableNode ToolsRoot => ObservableTree.DressersRoot;
+        protected override int ToolIndex => TechnologyItems.Dresser.CurrentValue;
 
-        public bool CanGenerate() =>
-            TechnologyItems.Dresser.CurrentValue < ObservableTree.DressersRoot.Children.Count && Designer.Items.AreInputsValid() && TechnologyItems.AreInputsValid();
-
-        public bool IsRecoverable() => ProgramStatus.Status != ProgramStatusEnum.Error;
-
-        public IProgramData Generate(IInputCurves inputCurves, SpatialDiagramPerspective spatialPerspective)
+        public override IProgramData Generate(IInputCurves inputCurves, SpatialDiagramPerspective spatialPerspective)
         {
             ProgramStatus.ResetStrings();
             var wheel = (IEdgedWheelPanelItemCollection)Designer.Items;
@@ -82,29 +64,24 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
             var technologyData = TechnologyFactory.CreateTechnologyData(DresserItems, TechnologyItems, wheel, roughingCurves);
             var curveData = (IProgramCurveDataRoughing)BuilderFactory.CreateBuilder(technologyData, ProgramStatus).BuildProgramCurveData(roughingCurves);
             var animationFactory = AnimationFactory(wheel, DresserItems);
-            var digits = ValueStore.CncCreationOptionsValues.DecimalsHeidenhain.Default;
             var grindingWheel = technologyData.GrindingWheel;
 
             if (technologyData is ProfileWheelRoughingDoubleDresserTechnologyData doubleDresser)
             {
                 var doubleDresserNcCode = PostProcessorFactory.CreateProfileWheelDoubleDresserRoughingPostprocessor(ProjectSettings.CurrentControlUnitType, curveData.NcTrack,
-                    new ProgramSettingsProfileWheelRoughingDoubleDresser(technologyData.ProgramName, digits, curveData.CurveTranslation, grindingWheel.GrindingWheel.Angle,
+                    new ProgramSettingsProfileWheelRoughingDoubleDresser(technologyData.ProgramName, Digits, curveData.CurveTranslation, grindingWheel.GrindingWheel.Angle,
                         grindingWheel.IsLeftEdge, grindingWheel.GrindingWheel.Width, grindingWheel.DressingDirection), ScalingFactor.IsImperial).CreateNcProgram();
                 return ProgramDataFactory(animationFactory).CreateProfileWheelDoubleDresserRoughingProgramData(curveData, doubleDresser, spatialPerspective, roughingCurves,
                     wheel, curveData.CurveTranslation, ProgramStatus, doubleDresserNcCode);
             }
 
             var ncCode = PostProcessorFactory.CreateProfileWheelRoughingPostprocessor(ProjectSettings.CurrentControlUnitType, curveData.NcTrack,
-                new ProgramSettingsProfileWheelRoughing(technologyData.ProgramName, digits, curveData.CurveTranslation, grindingWheel.GrindingWheel.Angle,
+                new ProgramSettingsProfileWheelRoughing(technologyData.ProgramName, Digits, curveData.CurveTranslation, grindingWheel.GrindingWheel.Angle,
                     grindingWheel.IsLeftEdge, grindingWheel.GrindingWheel.Width, grindingWheel.DressingDirection), ScalingFactor.IsImperial).CreateNcProgram();
             return ProgramDataFactory(animationFactory).CreateProfileWheelRoughingProgramData(curveData, technologyData, spatialPerspective, ProgramStatus, ncCode,
                 animationFactory.CreateAnimationDisplayableCollectionProfileWheelRoughing(curveData, technologyData, wheel, curveData.CurveTranslation));
         }
 
-        /// <summary>
-        /// The panel of the dresser that the roughing technology chooses.
-        /// </summary>
-        private IDresserPanelItemCollection DresserItems() =>
-            (IDresserPanelItemCollection)((IPanelNode)ObservableTree.DressersRoot.Children[TechnologyItems.Dresser.CurrentValue]).Items;
+        private IDresserPanelItemCollection DresserItems() => (IDresserPanelItemCollection)ToolItems();
     }
 }

@@ -25,38 +25,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             IProfilingTool profilingTool1,
             IProfilingTool profilingTool2)
         {
-            var isUp = panelItemCollection.Orientation.CurrentValue == UpwardsDownwardsDirection.Upwards;
-            var radiusTool1 = panelItemCollection.RadiusDresser1.CurrentValue;
-            var radiusTool2 = panelItemCollection.RadiusDresser2.CurrentValue;
-
-            (double offsetX, double offsetZ) DifferenceXToolMiddle()
-            {
-                var tool1 =
-                    new Vector(
-                        radiusTool1,
-                        isUp ? radiusTool1 : -radiusTool1,
-                        0);
-
-                var tool2 =
-                    new Vector(
-                        -radiusTool2,
-                        isUp ? radiusTool2 : -radiusTool2,
-                        0);
-
-                // Z offset goes into X and X offset into Y, so vt.X is a Z-side value and vt.Y an
-                // X-side value. Example: radii 2 and 3, upwards, offsets Z=10, X=5 give (10+2+3,
-                // 5+2-3) = (15, 4).
-                var dresser = new Vector(panelItemCollection.OffsetZ.CurrentValue, panelItemCollection.OffsetX.CurrentValue, 0);
-
-                // Subtracting tool2 mirrors its sign pattern: the first component adds both radii,
-                // the second adds radiusTool1 minus radiusTool2 when upwards.
-                var tool2Inverted = tool2.Multiply(-1);
-                var vt = dresser.Add(tool1).Add(tool2Inverted);
-
-                return (vt.X, vt.Y);
-            }
-
-            var (offsetXToolMiddle, offsetZToolMiddle) = DifferenceXToolMiddle();
+            var (offsetXToolMiddle, offsetZToolMiddle) = DifferenceXToolMiddle(panelItemCollection);
 
             var currentTool = leftEdge ? profilingTool1 : profilingTool2;
             var otherTool = leftEdge ? profilingTool2 : profilingTool1;
@@ -82,5 +51,39 @@ namespace Nortabex.Geometry.Tools.Profiling
         }
 
         #endregion
+
+        /// <summary>
+        /// The offsets between the middles of the two tools' tip radii, in the panel's Z and X.
+        /// </summary>
+        public static (double offsetX, double offsetZ) DifferenceXToolMiddle(IDoubleDresserPanelItemCollection panelItemCollection)
+        {
+            var isUp = panelItemCollection.Orientation.CurrentValue == UpwardsDownwardsDirection.Upwards;
+            var radiusTool1 = panelItemCollection.RadiusDresser1.CurrentValue;
+            var radiusTool2 = panelItemCollection.RadiusDresser2.CurrentValue;
+
+            var tool1 =
+                new Vector(
+                    radiusTool1,
+                    isUp ? radiusTool1 : -radiusTool1,
+                    0);
+
+            var tool2 =
+                new Vector(
+                    -radiusTool2,
+                    isUp ? radiusTool2 : -radiusTool2,
+                    0);
+
+            // Z offset goes into X and X offset into Y, so vt.X is a Z-side value and vt.Y an
+            // X-side value. Example: radii 2 and 3, upwards, offsets Z=10, X=5 give (10+2+3,
+            // 5+2-3) = (15, 4).
+            var dresser = new Vector(panelItemCollection.OffsetZ.CurrentValue, panelItemCollection.OffsetX.CurrentValue, 0);
+
+            // Subtracting tool2 mirrors its sign pattern: the first component adds both radii,
+            // the second adds radiusTool1 minus radiusTool2 when upwards.
+            var tool2Inverted = tool2.Multiply(-1);
+            var vt = dresser.Add(tool1).Add(tool2Inverted);
+
+            return (vt.X, vt.Y);
+        }
     }
 }
