@@ -69,11 +69,11 @@ public static class RoughingTools
             // curve's length. For example, a last curve 4 long ending 3 from the centre moves 2.
             if (halfDistanceLastToPre > distanceToCenter)
             {
-                curves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.LiftUp, PropertyCurveFactory.CreateContourCurve(feed, new Line(lastPoint, new Point(lastPoint.X + (overstepSignOfX * distanceToCenter), lastPoint.Y, lastPoint.Z)))));
+                curves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Profile | NcCurveType.LiftUp, PropertyCurveFactory.CreateContourCurve(feed, new Line(lastPoint, new Point(lastPoint.X + (overstepSignOfX * distanceToCenter), lastPoint.Y, lastPoint.Z)))));
             }
             else
             {
-                curves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.LiftUp, PropertyCurveFactory.CreateContourCurve(feed, new Line(lastPoint, new Point(lastPoint.X + (overstepSignOfX * halfDistanceLastToPre), lastPoint.Y, lastPoint.Z)))));
+                curves.Add(PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Profile | NcCurveType.LiftUp, PropertyCurveFactory.CreateContourCurve(feed, new Line(lastPoint, new Point(lastPoint.X + (overstepSignOfX * halfDistanceLastToPre), lastPoint.Y, lastPoint.Z)))));
             }
         }
 

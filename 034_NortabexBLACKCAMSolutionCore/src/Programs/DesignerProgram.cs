@@ -6,6 +6,8 @@ using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.PostProcessor.Classes;
+using Nortabex.ProgramGeneration;
+using Nortabex.ProgramGeneration.Common.Exceptions;
 using Nortabex.ProgramGeneration.Common.Data;
 using Nortabex.Visualization.Common;
 using INumericalControlProgram = Nortabex.BLACKCAMSolution.Common.Nodes.INumericalControlProgram;
@@ -47,7 +49,21 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
         protected abstract IObservableNode ToolsRoot { get; }
         protected abstract int ToolIndex { get; }
 
-        public bool CanGenerate() => ToolIndex < ToolsRoot.Children.Count && Designer.Items.AreInputsValid() && Technology.Items.AreInputsValid();
+        public bool CanGenerate() => ToolIndex < ToolsRoot.Children.Count && Designer.Items.AreInputsValid() && Technology.Items.AreInputsValid() && IsToolAccepted();
+
+        /// <summary>
+        /// Whether the tool definition reviser accepts the chosen tool; a refused tool leaves 027's text of an invalid
+        /// tool as the status message.
+        /// </summary>
+        private bool IsToolAccepted()
+        {
+            if (IsToolValid())
+                return true;
+            ProgramStatus.LocalizedMsgString = ProgramGenerationErrorMessageBuilder.LocalizeError(ProgramStatus.Localizer, ProgramGenerationError.InvalidToolDefined);
+            return false;
+        }
+
+        protected virtual bool IsToolValid() => true;
 
         public bool IsRecoverable() => ProgramStatus.Status != ProgramStatusEnum.Error;
 

@@ -13,6 +13,7 @@ using Nortabex.PostProcessor.Classes.ProgramSettings;
 using Nortabex.ProgramGeneration.Animation;
 using Nortabex.ProgramGeneration.Common.Data;
 using Nortabex.ProgramGeneration.ProfileWheel;
+using Nortabex.ProgramGeneration.Tools;
 using Nortabex.Visualization.Common;
 using INumericalControlProgram = Nortabex.BLACKCAMSolution.Common.Nodes.INumericalControlProgram;
 
@@ -31,9 +32,10 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
             Func<IEdgedWheelPanelItemCollection, IWheelTechnologyPanelItemCollection, Func<IDresserPanelItemCollection>, IProfileWheelTechnologyDataFactory> technologyDataFactory,
             Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> animationFactory,
             Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> programDataFactory,
-            IProfileWheelProgramCurveDataBuilderFactory builderFactory, IPostProcessorFactory postProcessorFactory)
+            IProfileWheelProgramCurveDataBuilderFactory builderFactory, IPostProcessorFactory postProcessorFactory, IToolDefinitionReviser reviser)
             : base(designer, technology, observableTree, projectSettings, programStatus, valueStore, scalingFactor, postProcessorFactory)
         {
+            Reviser = reviser;
             TechnologyDataFactory = technologyDataFactory;
             AnimationFactory = animationFactory;
             ProgramDataFactory = programDataFactory;
@@ -44,9 +46,11 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
         private Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> AnimationFactory { get; }
         private Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> ProgramDataFactory { get; }
         private IProfileWheelProgramCurveDataBuilderFactory BuilderFactory { get; }
+        private IToolDefinitionReviser Reviser { get; }
         private IWheelTechnologyPanelItemCollection TechnologyItems => (IWheelTechnologyPanelItemCollection)Technology.Items;
         protected override IObservableNode ToolsRoot => ObservableTree.DressersRoot;
         protected override int ToolIndex => TechnologyItems.Dresser.CurrentValue;
+        protected override bool IsToolValid() => Reviser.IsDresserValid(ToolItems());
 
         public override IProgramData Generate(IInputCurves inputCurves, SpatialDiagramPerspective spatialPerspective)
         {

@@ -16,6 +16,7 @@ using Nortabex.ProgramGeneration.Animation;
 using Nortabex.ProgramGeneration.Common.Data;
 using Nortabex.ProgramGeneration.ProfileWheel;
 using Nortabex.ProgramGeneration.Roughing;
+using Nortabex.ProgramGeneration.Tools;
 using Nortabex.Visualization.Common;
 using INumericalControlProgram = Nortabex.BLACKCAMSolution.Common.Nodes.INumericalControlProgram;
 
@@ -34,9 +35,11 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
             IGrindingWheelFactory grindingWheelFactory, IRoughingCurvesFactory roughingCurvesFactory, IProfileWheelRoughingTechnologyFactory technologyFactory,
             IProfileWheelRoughingBuilderFactory builderFactory,
             Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> animationFactory,
-            Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> programDataFactory, IPostProcessorFactory postProcessorFactory)
+            Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> programDataFactory, IPostProcessorFactory postProcessorFactory,
+            IToolDefinitionReviser reviser)
             : base(designer, technology, observableTree, projectSettings, programStatus, valueStore, scalingFactor, postProcessorFactory)
         {
+            Reviser = reviser;
             GrindingWheelFactory = grindingWheelFactory;
             RoughingCurvesFactory = roughingCurvesFactory;
             TechnologyFactory = technologyFactory;
@@ -51,9 +54,11 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
         private IProfileWheelRoughingBuilderFactory BuilderFactory { get; }
         private Func<IEdgedWheelPanelItemCollection, Func<IDresserPanelItemCollection>, IAnimationToolDisplayableCollectionFactory> AnimationFactory { get; }
         private Func<IAnimationToolDisplayableCollectionFactory, IProfileWheelProgramDataFactory> ProgramDataFactory { get; }
+        private IToolDefinitionReviser Reviser { get; }
         private IWheelRoughingTechnologyPanelItemCollection TechnologyItems => (IWheelRoughingTechnologyPanelItemCollection)Technology.Items;
         protected override IObservableNode ToolsRoot => ObservableTree.DressersRoot;
         protected override int ToolIndex => TechnologyItems.Dresser.CurrentValue;
+        protected override bool IsToolValid() => Reviser.IsDresserValid(ToolItems()) && Reviser.IsDresserValidWithInfeed(DresserItems(), TechnologyItems);
 
         public override IProgramData Generate(IInputCurves inputCurves, SpatialDiagramPerspective spatialPerspective)
         {

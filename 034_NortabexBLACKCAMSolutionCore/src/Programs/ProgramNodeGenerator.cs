@@ -37,8 +37,9 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
 
         public string Generate(IProgramNode node)
         {
-            var contour = ((IDisplayableNode)node.Parent).Diagram.GetGraphs<IContourGraph>().Select(x => x.ContourCurve).ToList();
-            var programData = node.Program.Generate(new InputCurves(contour), null);
+            var diagram = ((IDisplayableNode)node.Parent).Diagram;
+            var contour = diagram.GetGraphs<IContourGraph>().Select(x => x.ContourCurve).ToList();
+            var programData = node.Program.Generate(new InputCurves(contour), new SpatialDiagramPerspective(false, diagram.Perspective));
             node.ProgramData = programData;
             node.NcCode = programData.NcCode;
             node.NcCodeComment = programData.NcCodeComment;
