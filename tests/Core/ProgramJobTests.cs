@@ -13,6 +13,7 @@ using Nortabex.BLACKCAMSolution.Common.Nodes;
 using Nortabex.BLACKCAMSolution.Common.PanelItemCollections;
 using Nortabex.BLACKCAMSolution.Common.PanelItems;
 using Nortabex.BLACKCAMSolution.Core.Programs;
+using Nortabex.BLACKCAMSolution.Persistence.Common;
 using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
@@ -29,10 +30,10 @@ namespace Nortabex.Tests.Core
     {
         /// <summary>
         /// Builds a project on a Fanuc 31i-300 with a round single dresser (radius 1) and what <paramref name="build"/>
-        /// adds, generates its programs and returns the program node that build names, its file and the NC moves
+        /// adds, generates its programs (and saves the project if <paramref name="save"/>) and returns the program node that build names, its file and the NC moves
         /// matching <paramref name="move"/> (two numbers a move).
         /// </summary>
-        private static (IProgramNode Program, string File, List<double> Moves) Generate(Func<ILifetimeScope, IObservableTree, IProgramNode> build, string move)
+        private static (IProgramNode Program, string File, List<double> Moves) Generate(Func<ILifetimeScope, IObservableTree, IProgramNode> build, string move, bool save = false)
         {
             var output = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             using (var container = Program.BuildContainer())
@@ -41,19 +42,42 @@ namespace Nortabex.Tests.Core
                 container.Resolve<ValueStore>().CncCreationOptionsValues.Path.Default = output;
                 container.Resolve<IProjectSettings>().CurrentControlUnitType = ControlUnitType.Fanuc31i_300;
                 var tree = scope.Resolve<IObservableTree>();
-                var dresserNode = scope.Resolve<IToolDesignerNodeFactory>().CreateSingleDresserDesigner("D1");
-                scope.Resolve<INodeManager>().Add(tree.DressersRoot, dresserNode);
-                var dresser = (ISingleDresserPanelItemCollection)dresserNode.Items;
-                (dresser.Radius.CurrentValue, dresser.AngleFront.CurrentValue, dresser.Angle.CurrentValue, dresser.Width.CurrentValue, dresser.Orientation.CurrentValue) = (1, 60, 0, 5, UpwardsDownwardsDirection.Upwards);
+                AddDresser(scope, tree, 0, 60);
                 var program = build(scope, tree);
 
                 var file = scope.Resolve<ProgramNodeGenerator>().GenerateAll().Single();
 
                 Assert.That(File.ReadAllText(file), Is.EqualTo(program.NcCode));
+                // With save, the generated program, kept on its node, is saved with the project.
+                var serializer = scope.Resolve<IProjectSerializer>();
+                if (save)
+                    serializer.Save(output, new Project("P.bcs", new ProjectOptions(1, 1, serializer.Version, new List<string>()), tree.DressersRoot.Children.ToList(), tree.WheelsRoot.Children.ToList(), tree.WorkpiecesRoot.Children.ToList()));
                 Directory.Delete(output, true);
                 return (program, file, Regex.Matches(program.NcCode, move).Cast<Match>()
                     .SelectMany(m => new[] { double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) }).ToList());
             }
+        }
+
+        /// <summary>A round single dresser of radius 1 with the given angle and front angle.</summary>
+        private static void AddDresser(ILifetimeScope scope, IObservableTree tree, double angle, double angleFront)
+        {
+            var dresserNode = scope.Resolve<IToolDesignerNodeFactory>().CreateSingleDresserDesigner("D1");
+            scope.Resolve<INodeManager>().Add(tree.DressersRoot, dresserNode);
+            var dresser = (ISingleDresserPanelItemCollection)dresserNode.Items;
+            (dresser.Radius.CurrentValue, dresser.AngleFront.CurrentValue, dresser.Angle.CurrentValue, dresser.Width.CurrentValue, dresser.Orientation.CurrentValue) = (1, angleFront, angle, 5, UpwardsDownwardsDirection.Upwards);
+        }
+
+        /// <summary>A wheel in roughing mode (d100 w20) roughed flat to depth 4 with infeed 1; returns its roughing program node.</summary>
+        private static IProgramNode AddRoughingWheel(ILifetimeScope scope, IObservableTree tree)
+        {
+            var wheel = scope.Resolve<IToolDesignerNodeFactory>().CreateProfileWheelDesignerNode(true, "W1");
+            var wheelItems = (IProfileWheelPanelItemCollection)wheel.Items;
+            (wheelItems.Diameter.CurrentValue, wheelItems.Width.CurrentValue, wheelItems.DressingPosition.CurrentValue, wheelItems.Edges.CurrentValue) = (100, 20, DressingPosition.Rear, LeftRight.Left);
+            var technology = (IWheelRoughingTechnologyPanelItemCollection)((IPanelNode)wheel.Children[3]).Items;
+            (technology.InfeedAmount.CurrentValue, technology.EndAllowance.CurrentValue, technology.NumericProgramName.CurrentValue) = (1, 0, 2);
+            AddContour(scope, wheel.Diagram, 0, 4, 20, 4);
+            scope.Resolve<INodeManager>().Add(tree.WheelsRoot, wheel);
+            return (IProgramNode)wheel.Children[4];
         }
 
         private static void AddContour(ILifetimeScope scope, IDiagram diagram, params double[] xy) =>
@@ -62,23 +86,30 @@ namespace Nortabex.Tests.Core
         [Test]
         public void ProfileWheelRoughingProgramIsGeneratedAndWritten()
         {
-            var (program, file, moves) = Generate((scope, tree) =>
-            {
-                var wheel = scope.Resolve<IToolDesignerNodeFactory>().CreateProfileWheelDesignerNode(true, "W1");
-                var wheelItems = (IProfileWheelPanelItemCollection)wheel.Items;
-                (wheelItems.Diameter.CurrentValue, wheelItems.Width.CurrentValue, wheelItems.DressingPosition.CurrentValue, wheelItems.Edges.CurrentValue) = (100, 20, DressingPosition.Rear, LeftRight.Left);
-                var technology = (IWheelRoughingTechnologyPanelItemCollection)((IPanelNode)wheel.Children[3]).Items;
-                (technology.InfeedAmount.CurrentValue, technology.EndAllowance.CurrentValue, technology.NumericProgramName.CurrentValue) = (1, 0, 2);
-                AddContour(scope, wheel.Diagram, 0, 4, 20, 4);
-                scope.Resolve<INodeManager>().Add(tree.WheelsRoot, wheel);
-                return (IProgramNode)wheel.Children[4];
-            }, @"G0[123] Z([-\d.]+) X([-\d.]+)");
+            var (program, file, moves) = Generate(AddRoughingWheel, @"G0[123] Z([-\d.]+) X([-\d.]+)", true);
 
             // Fanuc writes Z = -x and the diameter X = -2y of each cut, dive-in and infeed; safety and lift-up moves go axis by axis.
             var cuts = program.ProgramData.ProgramCurveData.NcTrack.Where(c => !c.NcType.HasFlag(NcCurveType.Safety) && !c.NcType.HasFlag(NcCurveType.LiftUp))
                 .SelectMany(c => new[] { c.EndPoint.X, c.EndPoint.Y });
             Assert.That(Path.GetFileName(file), Is.EqualTo("2"));
             Assert.That(moves.Select((v, i) => i % 2 == 0 ? -v : -0.5 * v), Is.EqualTo(cuts).Within(1e-3), program.NcCode);
+            // The pass ends with a move to the middle of the wheel and one lift-up to the safety diameter.
+            Assert.That(Regex.Matches(program.NcCode, @"G00 X\[-#140\*2\]").Count, Is.EqualTo(1), program.NcCode);
+        }
+
+        [Test]
+        public void RoughingWithADresserTooSteepForTheInfeedIsNotGenerated()
+        {
+            using (var container = Program.BuildContainer())
+            using (var scope = container.BeginLifetimeScope())
+            {
+                var tree = scope.Resolve<IObservableTree>();
+                AddDresser(scope, tree, 70, 50);
+                var program = AddRoughingWheel(scope, tree);
+
+                Assert.That(scope.Resolve<ProgramNodeGenerator>().GenerateAll(), Is.Empty);
+                Assert.That(program.Program.ProgramStatus.LocalizedMsgString, Is.EqualTo("InvalidToolDefined"));
+            }
         }
 
         [Test]

@@ -187,9 +187,9 @@ namespace Nortabex.Tests.PostProcessor
                 var fanuc = container.Resolve<IPostProcessorFactory>().CreateProfileWheelRoughingPostprocessor(ControlUnitType.Fanuc31i_300, track, settings, false).CreateNcProgram();
                 var heidenhain = container.Resolve<IPostProcessorFactory>().CreateProfileWheelRoughingPostprocessor(ControlUnitType.HeidenhainGRINDplusIT_1000, track, settings, false).CreateNcProgram();
 
-                // Dive-in, passes and infeeds are moves (Fanuc Z = -x, X = -2y; Heidenhain mirrors to X = -y); lift-offs go to the safety diameter.
+                // Dive-in, passes and infeeds are moves (Fanuc Z = -x, X = -2y; Heidenhain mirrors to X = -y); the last pass moves to the middle of the wheel and lifts off to the safety diameter.
                 Assert.That(Numbers(fanuc, @"G0[123] Z([-\d.]+) X([-\d.]+)", -1, -0.5), Is.EqualTo(cuts).Within(1e-6), fanuc);
-                Assert.That(Lines(fanuc), Does.Contain(":R").And.Contain("N40 G00 Z-21.0000000000").And.Contain("N340 G00 X[-#140*2]").And.Contain("N370 M99"), fanuc);
+                Assert.That(Lines(fanuc), Does.Contain(":R").And.Contain("N40 G00 Z-21.0000000000").And.Contain("N340 G00 Z-10.0000000000 X-6.00000000000").And.Contain("N350 G00 X[-#140*2]").And.Contain("N370 M99"), fanuc);
                 Assert.That(Numbers(heidenhain, @"G0[123] Z([-\d.]+) X([-\d.]+)", 1, -1), Is.EqualTo(cuts).Within(1e-4), heidenhain);
                 Assert.That(Lines(heidenhain), Does.Contain("% R G71*").And.Contain("N40 G00 Z21.0000*").And.Contain("N99999999 % R G71*"), heidenhain);
             }
