@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Autofac;
+using FakeItEasy;
 using Nortabex.BLACKCAMSolution;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Enums;
@@ -12,12 +13,15 @@ using Nortabex.BLACKCAMSolution.Common.Factories;
 using Nortabex.BLACKCAMSolution.Common.Nodes;
 using Nortabex.BLACKCAMSolution.Common.PanelItemCollections;
 using Nortabex.BLACKCAMSolution.Common.PanelItems;
+using Nortabex.BLACKCAMSolution.Common.Programs;
+using Nortabex.BLACKCAMSolution.Common.Programs.Technologies;
 using Nortabex.BLACKCAMSolution.Core.Programs;
 using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
+using Nortabex.ProgramGeneration.ProfileWheel;
 using Nortabex.Tests.ProgramGeneration;
 using Nortabex.Visualization.Common;
 using NUnit.Framework;
@@ -105,6 +109,33 @@ namespace Nortabex.Tests.Core
             var points = new[] { track[0].StartPoint }.Concat(track.Select(c => c.EndPoint)).SelectMany(p => new[] { p.X, p.Y });
             Assert.That(Path.GetFileName(file), Is.EqualTo("3"));
             Assert.That(moves, Is.EqualTo(points).Within(1e-6), program.NcCode);
+        }
+
+        [Test]
+        public void DoubleDresserFinishingTrackIsBuiltWithoutDoubleProcessing()
+        {
+            // As the profile wheel program builds it (its NC text waits for the controls' variables, see the ignored ProgramPostProcessorTests.ProfileWheelDoubleDresserProgram).
+            using (var container = Program.BuildContainer())
+            using (var scope = container.BeginLifetimeScope())
+            {
+                var tree = scope.Resolve<IObservableTree>();
+                var dresser = scope.Resolve<IToolDesignerNodeFactory>().CreateDoubleDresserDesignerNode("D2");
+                scope.Resolve<INodeManager>().Add(tree.DressersRoot, dresser);
+                // Dressers tilted apart, a groove too narrow for either: each dresses one flank.
+                (((IDoubleDresserPanelItemCollection)dresser.Items).AngleDresser1.CurrentValue, ((IDoubleDresserPanelItemCollection)dresser.Items).AngleDresser2.CurrentValue) = (30, -30);
+                var wheel = scope.Resolve<IToolDesignerNodeFactory>().CreateProfileWheelDesignerNode(false, "W1");
+                var wheelItems = (IProfileWheelPanelItemCollection)wheel.Items;
+                (wheelItems.Diameter.CurrentValue, wheelItems.Width.CurrentValue, wheelItems.DressingPosition.CurrentValue) = (100, 20, DressingPosition.Rear);
+                var input = new InputCurves(ProgramGenerationJobTests.Profile(0, 5, 8, 5, 9, 10, 11, 10, 12, 5, 20, 5));
+                var technology = scope.Resolve<Func<IEdgedWheelPanelItemCollection, IWheelTechnologyPanelItemCollection, Func<IDresserPanelItemCollection>, IProfileWheelTechnologyDataFactory>>()(wheelItems,
+                    (IWheelTechnologyPanelItemCollection)((IPanelNode)wheel.Children[0]).Items, () => (IDresserPanelItemCollection)dresser.Items)
+                    .CreateProfileWheelTechnologyData(input, scope.Resolve<IProjectSettings>(), wheel.IsLeftSelected);
+
+                var track = scope.Resolve<IProfileWheelProgramCurveDataBuilderFactory>().CreateDoubleDresserBuilder(input, (ProfileWheelContourParallelDoubleDresserTechnologyData)technology, A.Fake<IProgramStatus>())
+                    .BuildProgramCurveData(input).NcTrack;
+
+                Assert.That(track.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).Select(c => c.NcType.HasFlag(NcCurveType.SlaveTool)).Distinct(), Is.EquivalentTo(new[] { false, true }));
+            }
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         protected override ProgramCurveData CreatePrimaryProgramDataBuilder(IInputCurves profileCurves)
         {
 
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards)
             {
                 // The single dresser builder runs with only the primary tool and standard offset.
                 // The optimized track factory supplies the tracks from the primary part of the
@@ -52,12 +52,12 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 return newBuilder.BuildProgramCurveDataWithoutRawProfileCheck(OptimizedDoubleDresserProfile.PrimaryProfile.ToList(), true);
             }
 
-            // In the reverse direction the wheel is copied with DressingDirection.Upwards and the
+            // In the reverse direction the wheel is copied with DressingDirection.Downwards and the
             // primary tool is mirrored at the X axis, so the normal-direction builder below can
             // generate the curves unchanged. Both changes belong together; mirroring the tool
             // without switching the wheel, or the reverse, mixes the two directions.
             var dd = TechnologyData.GrindingWheel;
-            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Upwards,
+            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Downwards,
                 dd.GrindingWheelType);
 
             var mirroredPrimaryTool = new SingleDresser(TechnologyData.ToolContainer.PrimaryTool.MirrorToolAtXAxis());
@@ -87,7 +87,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         /// </summary>
         protected override ProgramCurveData CreateSecondaryProgramDataBuilder(IInputCurves profileCurves)
         {
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards)
             {
                 // The secondary tool works from the opposite side, so FromLeftToRight and
                 // ProfileOriginOnLeftSide are both inverted with respect to the primary tool.
@@ -101,7 +101,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 return newBuilder.BuildProgramCurveDataWithoutRawProfileCheck(OptimizedDoubleDresserProfile.SecondaryProfile.ToList(), true);
             }
             var dd = TechnologyData.GrindingWheel;
-            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Upwards, dd.GrindingWheelType);
+            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Downwards, dd.GrindingWheelType);
             // The secondary tool is mirrored the same way as the primary one, while its travel
             // direction and profile origin stay inverted as in the normal branch.
             var secondaryTool = TechnologyData.ToolContainer.SecondaryTool.MirrorToolAtXAxis();

@@ -77,7 +77,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
             // For M03 the sub-programs were computed in the mirrored M04 frame, so the joined
             // result is mirrored back at the X axis here.
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
             {
                 ProgramCurveMirrorTools.MirrorAtXAxis(result);
             }
@@ -122,7 +122,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         {
             // M04 is the frame the single-tool builder works in directly, so the profile and tool
             // are used unmirrored.
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards)
             {
                 var singleDresser = new ProfileWheelProgramCurveDataBuilder(
                                           new ProfileWheelContourParallelTechnologyData(
@@ -150,7 +150,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             var grindingWheelContainer = TechnologyData.GrindingWheel;
             var relativeGrindingWheelContainer = new GrindingWheelContainer(
                                                        grindingWheelContainer.GrindingWheel,
-                                                       DressingDirection.Upwards,
+                                                       DressingDirection.Downwards,
                                                        grindingWheelContainer.GrindingWheelType);
 
             var profileCurvesMirrored = new InputCurves(
@@ -181,7 +181,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         [NotNull]
         protected virtual ProgramCurveData CreatePrimaryProgramDataBuilder([NotNull] IInputCurves profileCurves)
         {
-            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
+            if (TechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards)
             {
                 var singleDresser = new ProfileWheelProgramCurveDataBuilder(
                                           new ProfileWheelContourParallelTechnologyData(
@@ -207,7 +207,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             var grindingWheelContainer = TechnologyData.GrindingWheel;
             var relativeGrindingWheelContainer = new GrindingWheelContainer(
                                                        grindingWheelContainer.GrindingWheel,
-                                                       DressingDirection.Upwards,
+                                                       DressingDirection.Downwards,
                                                        grindingWheelContainer.GrindingWheelType);
 
             var profileCurvesMirrored = new InputCurves(

@@ -60,7 +60,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
             // The profile is mirrored for non-M04 directions so that it lies in the same frame as
             // the tools mirrored in CreateSeparatedDoubleDresserProfilingData.
-            var profilingCurves = profileWheelTechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards
+            var profilingCurves = profileWheelTechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards
                                       ? profileCurves.Curves
                                       : profileCurves.Curves.Mirror(new SimpleAxis(new Vector(1, 0, 0)));
 
@@ -119,7 +119,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
         private SeparatedDoubleDresserProfilingData CreateSeparatedDoubleDresserProfilingData(List<IContourCurve> profileCurves, ProfileWheelContourParallelDoubleDresserTechnologyData profileWheelTechnologyData)
         {
 
-            if (profileWheelTechnologyData.GrindingWheel.DressingDirection == DressingDirection.Upwards)
+            if (profileWheelTechnologyData.GrindingWheel.DressingDirection == DressingDirection.Downwards)
             {
                 return SeparatedDoubleDresserProfilingDataFactory.Create(
                     profileWheelTechnologyData.ToolContainer.PrimaryTool, 
