@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Autofac;
 using Nortabex.BLACKCAMSolution.Core;
 using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Dimensioning;
 using Nortabex.Geometry.Construction.Common;
+using Nortabex.Geometry.Tools.Rounding;
 using Nortabex.Localization;
 using Nortabex.Topology.Construction;
 using Nortabex.Topology.Construction.Builder;
@@ -25,10 +27,15 @@ namespace Nortabex.BLACKCAMSolution
             ConstructionCharacteristics Contour(Func<ObservableConstruction, IGraphBuilder> create) => Start<SelectableContourGraphHandler>(scope, create);
             ConstructionCharacteristics Help(Func<ObservableConstruction, IGraphBuilder> create) => Start<HelpGraphHandler>(scope, create);
             ConstructionCharacteristics Dimension(Func<ObservableConstruction, IGraphBuilder> create) => Start<DimensionGraphHandler>(scope, create);
+            ConstructionCharacteristics Graphs(Func<ObservableConstruction, IGraphBuilder> create) => Start<DisplayableGraphGraphHandler>(scope, create);
             ParameterCollection Points(params string[] labels) => new ParameterCollection(Array.ConvertAll(labels, x => (IParameter)new PointParameter(x)));
             ParameterCollection Values(params string[] labels) => new ParameterCollection(Array.ConvertAll(labels, x => (IParameter)new ScalingDoubleParameter(x)));
             ParameterCollection Selections(params string[] labels) => new ParameterCollection(Array.ConvertAll(labels, x => (IParameter)Selection(x)));
             SingleSelectionParameter Selection(string label) => new SingleSelectionParameter(label, scope.Resolve<ISelectable>());
+            ParameterCollection Transform(params IParameter[] parameters) => new ParameterCollection(new IParameter[] { new MultipleSelectionsParameter("Selection", scope.Resolve<ISelectable>()) }.Concat(parameters).ToArray());
+            ParameterCollection Angle(string label, bool withLength, params string[] points) => new ParameterCollection(Array.ConvertAll(points, x => (IParameter)new PointParameter(x))
+                .Concat(new IParameter[] { new DoubleParameter(label) }).Concat(withLength ? new IParameter[] { new ScalingDoubleParameter("Length") } : new IParameter[0]).ToArray());
+            ParameterCollection TangentPointOrRadius(params IParameter[] parameters) => new ParameterCollection(parameters.Concat(new IParameter[] { new ScalingDoubleParameter("Radius"), new PointParameter("Solution") }).ToArray());
             return new Dictionary<BuilderType, Func<ConstructionCharacteristics>>
             {
                 [BuilderType.TwoPointLineBuilder] = () => Contour(c => new TwoPointGeometryLineBuilder(c, c, Points("Start point", "End point"))),
@@ -58,8 +65,56 @@ namespace Nortabex.BLACKCAMSolution
                 [BuilderType.RadiusDimension] = () => Dimension(c => new DimensionRadiusBuilder(c, c, new ParameterCollection(Selection("Arc"), new PointParameter("Position")),
                     scope.Resolve<RadiusDimensionFactory>(), scope.Resolve<IDiagramViewModel>(), scope.Resolve<ValueStore>())),
                 [BuilderType.AngleDimension] = () => Dimension(c => new AngleDimensionBuilder(c, new ParameterCollection(Selection("First line"), Selection("Second line"), new PointParameter("Position")), c,
-                    scope.Resolve<IDiagramViewModel>(), scope.Resolve<ValueStore>()))
+                    scope.Resolve<IDiagramViewModel>(), scope.Resolve<ValueStore>())),
+                [BuilderType.LineOffset] = () => Contour(c => new OffsetGeometryLineBuilder(c, c, new ParameterCollection(Selection("Line"), new ScalingDoubleParameter("Offset"), new Parameter("Amount")))),
+                [BuilderType.LinePerpendicular] = () => Contour(c => new PerpendicularGeometryLineBuilder(c, c, new ParameterCollection(Selection("Curve"), new PointParameter("Start point")))),
+                [BuilderType.LinePAngle] = () => Contour(c => new LineByAngleGeometryBuilder(1, c, c, c, Angle("Angle", true, "Start point"))),
+                [BuilderType.LinePBaseRelativeAngle] = () => Contour(c => new LineByReferenceAngleBuilder(2, c, c, c, Angle("Angle", true, "Start point", "Reference point"))),
+                [BuilderType.LineTanP] = () => Contour(c => new ArcTangentGeometryBuilder(c, c, c, new ParameterCollection(Selection("Arc"), new DoubleParameter("Angle"), new ScalingDoubleParameter("Length")))),
+                [BuilderType.LineTanTan] = () => Contour(c => new ArcToArcGeometryTangentBuilder(c, c, c, Selections("First arc", "Second arc"))),
+                [BuilderType.PolyLine] = () => Contour(c => new PolyLineBuilder(c, c, c, new ParameterCollection(new PointListParameter("Points")))),
+                [BuilderType.Circle2PRadius] = () => Contour(c => new CircleByTwoPointPointOrRadiusBuilder(c, c, c, TangentPointOrRadius(new PointParameter("First point"), new PointParameter("Second point")))),
+                [BuilderType.CircleTanP] = () => Contour(c => new CircleByTangentCenterBuilder(c, c, c, new ParameterCollection(Selection("Curve"), new PointParameter("Center")))),
+                [BuilderType.CircleTanPointRadius] = () => Contour(c => new CircleByTangentPointPointOrRadiusBuilder(c, c, c, TangentPointOrRadius(Selection("Curve"), new PointParameter("Point")))),
+                [BuilderType.CircleTanTanRadius] = () => Contour(c => new CircleByTangentTangentPointOrRadiusBuilder(c, c, c, TangentPointOrRadius(Selection("First curve"), Selection("Second curve")))),
+                [BuilderType.HelpLinePAngle] = () => Help(c => new LineByAngleHelpBuilder(1, c, c, Angle("Angle", false, "Start point"))),
+                [BuilderType.HelpLinePBaseRelativeAngle] = () => Help(c => new LineByReferenceAngleHelpBuilder(2, c, c, Angle("Angle", false, "Start point", "Reference point"))),
+                [BuilderType.HelpLineAngleBisection] = () => Help(c => new BisectorFromAnglesHelpBuilder(1, c, c, new ParameterCollection(new PointParameter("Start point"), new DoubleParameter("First angle"), new DoubleParameter("Second angle")))),
+                [BuilderType.HelpLineOffset] = () => Help(c => new OffsetHelpLineBuilder(c, c, new ParameterCollection(Selection("Line"), new ScalingDoubleParameter("Offset"), new Parameter("Amount")))),
+                [BuilderType.HelpLinePerpendicular] = () => Help(c => new PerpendicularHelpLineBuilder(c, c, new ParameterCollection(Selection("Curve"), new PointParameter("Point")))),
+                [BuilderType.HelpLineTanP] = () => Help(c => new ArcTangentHelpBuilder(c, c, c, new ParameterCollection(Selection("Arc"), new DoubleParameter("Angle")))),
+                [BuilderType.HelpLineTanTan] = () => Help(c => new ArcToArcHelpTangentBuilder(c, c, c, Selections("First arc", "Second arc"))),
+                [BuilderType.HelpCircleConcentrical] = () => Help(c => new ConcentricCircleBuilder(c, c, new ParameterCollection(Selection("Circle"), new ScalingDoubleParameter("Distance")))),
+                [BuilderType.HelpCircle2PRadius] = () => Help(c => new CircleByTwoPointPointOrRadiusBuilder(c, c, c, TangentPointOrRadius(new PointParameter("First point"), new PointParameter("Second point")))),
+                [BuilderType.HelpCircleTanP] = () => Help(c => new CircleByTangentCenterBuilder(c, c, c, new ParameterCollection(Selection("Curve"), new PointParameter("Center")))),
+                [BuilderType.HelpCircleTanPointRadius] = () => Help(c => new CircleByTangentPointPointOrRadiusBuilder(c, c, c, TangentPointOrRadius(Selection("Curve"), new PointParameter("Point")))),
+                [BuilderType.HelpCircleTanTanRadius] = () => Help(c => new CircleByTangentTangentPointOrRadiusBuilder(c, c, c, TangentPointOrRadius(Selection("First curve"), Selection("Second curve")))),
+                [BuilderType.HelpCircleTanTanTan] = () => Help(c => new CircleByThreeTangentsBuilder(c, c, Selections("First curve", "Second curve", "Third curve"))),
+                [BuilderType.TrihedronHelp] = () => Help(c => new PrincipalAxisBuilder(c, c)),
+                [BuilderType.Trace] = () => Contour(c => new TraceBuilder(c, c, c, new ParameterCollection(new PointListParameter("Points")), scope.Resolve<ISnapPointHandler>())),
+                [BuilderType.SplitSplineAtKnots] = () => Contour(c => new LinesFromSplineBuilder(c, c, Selections("Spline"))),
+                [BuilderType.JoinLinesToSpline] = () => Contour(c => new SplineByLinesBuilder(scope.Resolve<ISelectable>(), c, c, Selections("Line"))),
+                [BuilderType.Round] = () => Contour(c => new RoundCornerBuilder(c, c, c, new ParameterCollection(Selection("First curve"), Selection("Second curve"), new ScalingDoubleParameter("Radius")), new RoundCornerTools())),
+                [BuilderType.Scale] = () => Contour(c => new ScaleBuilder(c, c, c, Transform(new DoubleParameter("Factor")))),
+                [BuilderType.Copy] = () => Graphs(c => new CopyBuilder(c, c, c, Transform(new PointParameter("Origin"), new PointParameter("Destination")))),
+                [BuilderType.Move] = () => Graphs(c => new MoveBuilder(c, c, c, Transform(new PointParameter("Origin"), new PointParameter("Destination")))),
+                [BuilderType.MoveOrigin] = () => Graphs(c => new MoveOriginBuilder(scope.Resolve<ISelectable>(), c, c, c, Transform(new PointParameter("Origin"), new PointParameter("New origin")))),
+                [BuilderType.CopyLinear] = () => Graphs(c => new CopyLinearBuilder(c, c, c, Transform(new PointParameter("Direction"), new DoubleParameter("Quantity"), new ScalingDoubleParameter("Distance")),
+                    new MultipleSelectionsParameter("Direction line", scope.Resolve<ISelectable>()))),
+                [BuilderType.CopyRadial] = () => Graphs(c => new CopyRadialBuilder(c, c, c, Transform(new PointParameter("Center"), new DoubleParameter("Quantity"), new DoubleParameter("Angle")), scope.Resolve<IV3DView>())),
+                [BuilderType.Rotate] = () => Graphs(c => new RotationBuilder(c, c, c, Transform(new PointParameter("Center"), new DoubleParameter("Start angle"), new DoubleParameter("End angle")))),
+                [BuilderType.OriginRotate] = () => Graphs(c => new RotateOriginBuilder(scope.Resolve<ISelectable>(), c, c, c, Transform(new PointParameter("Center"), new DoubleParameter("Start angle"), new DoubleParameter("Angle")))),
+                [BuilderType.MoveDimension] = () => Dimension(c => EditDimensions(c)),
+                [BuilderType.EditDimensions] = () => Dimension(c => EditDimensions(c)),
+                [BuilderType.DeleteAll] = () => Graphs(c => new DeleteBuilder<IDisplayableGraph>(scope.Resolve<ISelectable>(), c)),
+                [BuilderType.DeleteAllContourGraphs] = () => Graphs(c => new DeleteBuilder<IContourGraph>(scope.Resolve<ISelectable>(), c)),
+                [BuilderType.DeleteAllDimensionGraphs] = () => Graphs(c => new DeleteBuilder<IDimensionGraph>(scope.Resolve<ISelectable>(), c)),
+                [BuilderType.DeleteAllHelpGraphs] = () => Graphs(c => new DeleteBuilder<IHelpGraph>(scope.Resolve<ISelectable>(), c))
             };
+
+            // One dimension picked moves to a clicked location; several stay selected for size and decimal changes.
+            IGraphBuilder EditDimensions(ObservableConstruction c) => new DimensionEditBuilder(c, new ParameterCollection(Selection("Dimension"), new PointParameter("Location"), new MessageParameter("Edit")),
+                scope.Resolve<IDiagram>(), scope.Resolve<IDiagramViewModel>(), scope.Resolve<IDiagramGraphFactory>(), scope.Resolve<ITempGraphHandler>(), scope.Resolve<ValueStore>());
         }
 
         /// <summary>

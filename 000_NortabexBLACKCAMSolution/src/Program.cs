@@ -123,6 +123,7 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<SelectableContourGraphHandler>().AsSelf();
             builder.RegisterType<HelpGraphHandler>().AsSelf();
             builder.RegisterType<DimensionGraphHandler>().AsSelf();
+            builder.RegisterType<DisplayableGraphGraphHandler>().AsSelf();
             builder.RegisterType<DiagramViewModel>().As<IDiagramViewModel>().As<ISnapPointHandler>().InstancePerLifetimeScope()
                 .OnActivated(e => e.Instance.Current = e.Context.Resolve<IDiagram>());
             builder.Register(c => Constructions.Create(c.Resolve<ILifetimeScope>())).As<IDictionary<BuilderType, Func<ConstructionCharacteristics>>>().InstancePerLifetimeScope();
@@ -220,8 +221,10 @@ namespace Nortabex.BLACKCAMSolution
         /// Opens the 3D view of a project: OCCControl in a window, drawn by OpenCASCADE into its X11 window,
         /// zoom on the wheel, pan with the middle button, rotate with the right one, select with the left
         /// one, F fits all while no builder runs. The window's lifetime scope holds its diagram, view model and builders.
-        /// `--build TYPE` starts the builder of a BuilderType: a left click gives it a (snapped) point, moving the
-        /// pointer a preview, typed text with Enter a value; Escape aborts, Back takes the last step back.
+        /// `--build TYPE` starts the builder of a BuilderType: a left click gives it a (snapped) point, or selects while it
+        /// asks for a selection, moving the pointer a preview, typed text with Enter a value, Enter alone confirms (ends a
+        /// selection or an open-ended construction); Escape aborts, Back takes the last step back. Ctrl+Z and Ctrl+Y undo
+        /// and redo the diagram's changes while no builder runs.
         /// The project is loaded as by open (licence check included); the window shows the diagram of the tree's selected
         /// designer, else of the first one, else the principal axes.
         /// </summary>
@@ -256,7 +259,10 @@ namespace Nortabex.BLACKCAMSolution
                 {
                     mouse.OnMouseDown(e);
                     if (e.Button == MouseButtons.Right) view.StartRotation(e.X, e.Y);
-                    if (e.Button == MouseButtons.Left && builders.IsActive) builders.Current.Update(snapPoints.DisplayAndGetSnapPoint(e.X, e.Y));
+                    // A builder that observes the selection takes its first step from what the left button (shift-)selects.
+                    if (e.Button == MouseButtons.Left && builders.IsActive && builders.Current.GetType().IsDefined(typeof(ObservableSelection), true)
+                        && builders.Current.Parameters.Current == builders.Current.Parameters.First()) viewModel.Context.ShiftSelect();
+                    else if (e.Button == MouseButtons.Left && builders.IsActive) builders.Current.Update(snapPoints.DisplayAndGetSnapPoint(e.X, e.Y));
                     else if (e.Button == MouseButtons.Left) viewModel.Context.Select();
                 };
                 control.MouseUp += (s, e) => mouse.OnMouseUp(e);
@@ -277,6 +283,9 @@ namespace Nortabex.BLACKCAMSolution
                 control.KeyDown += (s, e) =>
                 {
                     if (e.KeyCode == Keys.F && !builders.IsActive) view.FitAll(0.01, true);
+                    else if (e.Control && e.KeyCode == Keys.Z && !builders.IsActive) viewModel.Undo();
+                    else if (e.Control && e.KeyCode == Keys.Y && !builders.IsActive) viewModel.Redo();
+                    else if (e.KeyCode == Keys.Enter && text == "" && builders.Current is IConfirmable confirmable) confirmable.Confirm();
                     else if (e.KeyCode == Keys.Enter && builders.Current is IKeyboardDriven keyboardDriven) keyboardDriven.Update(text);
                     else builders.HandleKeyDown(e);
                     if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) text = "";

@@ -36,6 +36,13 @@ namespace Nortabex.Visualization.Common
 		void Update();
 
 		/// <summary>
+		/// Steps the current diagram's history back and draws it again.
+		/// </summary>
+		void Undo();
+
+		void Redo();
+
+		/// <summary>
 		/// RedisplayWithoutFaces is the variant that leaves faces out of the redisplay.
 		/// </summary>
 		void Redisplay();

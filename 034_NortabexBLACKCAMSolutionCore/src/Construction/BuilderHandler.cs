@@ -36,6 +36,9 @@ namespace Nortabex.BLACKCAMSolution.Core
             builder.ObservableConstruction.Aborted += (s, e) => End(builder);
             Current = builder;
             builder.ObservableConstruction.RaiseStarted(characteristics);
+            // A builder that asks for nothing (the principal axes, the deletions) builds its result at once.
+            if (builder.Parameters.Count == 0)
+                builder.Build();
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Linq;
 using Nortabex.EventHandling;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Extensions;
+using Nortabex.StateManagement;
 using Nortabex.Visualization.Common;
 
 namespace Nortabex.BLACKCAMSolution.Core
@@ -54,6 +55,10 @@ namespace Nortabex.BLACKCAMSolution.Core
         }
 
         public void Update() => Context.UpdateCurrentViewer();
+
+        public void Undo() => StepHistory(x => x.Undo());
+
+        public void Redo() => StepHistory(x => x.Redo());
 
         public void Redisplay() => Redisplay(x => true);
 
@@ -156,6 +161,17 @@ namespace Nortabex.BLACKCAMSolution.Core
         {
             var distance = SnapDistance();
             return curves.Where(x => coordinates.ProjectOn(x).Any(y => y.Distance < distance)).ToList();
+        }
+
+        /// <summary>
+        /// The history holds the diagram's recordable graphs after each change: those are replaced by the state
+        /// stepped to, the others stay, and all is drawn again.
+        /// </summary>
+        private void StepHistory(Action<IUndoRedoMemento<ICollection<IDisplayableGraph>>> step)
+        {
+            step(Current.UndoRedoMemento);
+            Current.Graphs = Current.Graphs.Where(x => !x.Displayable.IsRecordable).Union(Current.UndoRedoMemento.Current).ToList();
+            Redraw();
         }
     }
 }
