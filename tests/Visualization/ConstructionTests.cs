@@ -1,0 +1,193 @@
+using System;
+using System.Linq;
+using Autofac;
+using Nortabex.BLACKCAMSolution;
+using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
+using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Construction.Common;
+using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Topology.Construction;
+using Nortabex.Visualization;
+using Nortabex.Visualization.Common;
+using NUnit.Framework;
+using Control = System.Windows.Forms.Control;
+
+namespace Nortabex.Tests.Visualization
+{
+    /// <summary>Needs an X display (xvfb-run): the builders run in the window's scope of show, fed as its window feeds them.</summary>
+    public class ConstructionTests
+    {
+        private V3DView view;
+        private IDiagramViewModel viewModel;
+        private IBuilderHandler handler;
+
+        private IDiagram Diagram => viewModel.Current;
+
+        private void InWindow(Action test)
+        {
+            using (var container = Program.BuildContainer())
+            using (var control = new Control { Width = 400, Height = 300 })
+            {
+                var display = new Aspect.Aspect_DisplayConnection();
+                var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
+                view = new V3DView(viewer.CreateView());
+                view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
+                using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(viewer.CreateContext()); }))
+                {
+                    viewModel = scope.Resolve<IDiagramViewModel>();
+                    handler = scope.Resolve<IBuilderHandler>();
+                    viewModel.Current.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(IDiagram.IsGraphsChanged)) viewModel.Redraw(); };
+                    test();
+                }
+            }
+        }
+
+        /// <summary>Draws lines with the two-point builder, then fits the view on them.</summary>
+        private void Lines(params double[] xy)
+        {
+            for (var i = 0; i + 3 < xy.Length; i += 4)
+                Run(BuilderType.TwoPointLineBuilder, new Point(xy[i], xy[i + 1], 0), new Point(xy[i + 2], xy[i + 3], 0));
+            view.FitAll(0.2, true);
+        }
+
+        /// <summary>Starts a builder; a point gives a click there, a text a typed value with Enter, and Enter alone confirms.</summary>
+        private void Run(BuilderType type, params object[] input)
+        {
+            handler.Start(type);
+            foreach (var x in input)
+                if (x is IPoint point) { (handler.Current as IPreviewable)?.Preview(point); handler.Current.Update(point); }
+                else if ((string)x == "") ((IConfirmable)handler.Current).Confirm();
+                else ((IKeyboardDriven)handler.Current).Update((string)x);
+        }
+
+        /// <summary>The pointer moves onto the point and the left button selects there.</summary>
+        private IPoint Select(double x, double y)
+        {
+            int px = 0, py = 0;
+            view.View.Convert(x, y, 0, ref px, ref py);
+            viewModel.Context.MoveTo(px, py, view);
+            viewModel.Context.ShiftSelect();
+            return new Point(x, y, 0);
+        }
+
+        /// <summary>The pointer rests on the point, so the click marks the curve under it.</summary>
+        private IPoint Hover(double x, double y)
+        {
+            int px = 0, py = 0;
+            view.View.Convert(x, y, 0, ref px, ref py);
+            viewModel.Context.MoveTo(px, py, view);
+            return new Point(x, y, 0);
+        }
+
+        private ICurve[] Contour => Diagram.GetCurves<IContourGraph>().ToArray();
+
+        [Test]
+        public void LineOffsetFromSelectedLine() => InWindow(() =>
+        {
+            Lines(0, 0, 10, 0);
+            handler.Start(BuilderType.LineOffset);
+            handler.Current.Update(Hover(5, 0));
+            ((IKeyboardDriven)handler.Current).Update("2");
+            handler.Current.Update(new Point(5, -3, 0));
+
+            Assert.That(Contour.Select(x => Math.Round(x.StartPoint.Y, 9)), Is.EquivalentTo(new[] { 0, -2.0 }));
+        });
+
+        [Test]
+        public void CircleThroughTwoPointsWithTypedRadius() => InWindow(() =>
+        {
+            Run(BuilderType.Circle2PRadius, new Point(0, 0, 0), new Point(6, 0, 0), "5", new Point(3, 5, 0));
+
+            var circle = (Arc)Contour.Single();
+            Assert.That(circle.Radius, Is.EqualTo(5).Within(1e-9));
+            Assert.That(circle.Center.IsEqual(new Point(3, 4, 0), 1e-9));
+        });
+
+        [Test]
+        public void TrihedronHelpDrawsTheAxesAtOnce() => InWindow(() =>
+        {
+            var axes = Diagram.GetGraphs<IHelpGraph>().Count();
+            Run(BuilderType.TrihedronHelp);
+
+            Assert.That(!handler.IsActive && Diagram.GetGraphs<IHelpGraph>().Count() == axes + 2);
+        });
+
+        [Test]
+        public void MoveSelectedLine() => InWindow(() =>
+        {
+            Lines(0, 0, 10, 0);
+            handler.Start(BuilderType.Move);
+            Select(5, 0);
+            ((IConfirmable)handler.Current).Confirm();
+            handler.Current.Update(new Point(0, 0, 0));
+            handler.Current.Update(new Point(0, 5, 0));
+
+            var line = Contour.Single();
+            Assert.That(line.StartPoint.IsEqual(new Point(0, 5, 0)) && line.EndPoint.IsEqual(new Point(10, 5, 0)));
+        });
+
+        [Test]
+        public void RoundCornerOfTwoLines() => InWindow(() =>
+        {
+            Lines(0, 0, 10, 0, 10, 0, 10, 10);
+            handler.Start(BuilderType.Round);
+            handler.Current.Update(Hover(5, 0));
+            handler.Current.Update(Hover(10, 5));
+            ((IKeyboardDriven)handler.Current).Update("2");
+            ((IConfirmable)handler.Current).Confirm();
+
+            var round = Contour.OfType<Arc>().Single();
+            Assert.That(Contour, Has.Length.EqualTo(3));
+            Assert.That(round.Radius, Is.EqualTo(2).Within(1e-9));
+        });
+
+        [Test]
+        public void MoveDimensionToClickedLocation() => InWindow(() =>
+        {
+            Run(BuilderType.LengthDimension, new Point(0, 0, 0), new Point(30, 0, 0), new Point(15, 10, 0));
+            view.FitAll(0.2, true);
+            var before = Diagram.GetGraphs<IDimensionGraph>().Single();
+            handler.Start(BuilderType.MoveDimension);
+            Select(5, 10);
+            ((IConfirmable)handler.Current).Confirm();
+            ((IPreviewable)handler.Current).Preview(new Point(15, 20, 0));
+            handler.Current.Update(new Point(15, 20, 0));
+
+            var after = Diagram.GetGraphs<IDimensionGraph>().Single();
+            Assert.That(!handler.IsActive && after.Guid == before.Guid && after != before);
+        });
+
+        [Test]
+        public void DeleteAllContourGraphsKeepsHelpGraphs() => InWindow(() =>
+        {
+            Lines(0, 0, 10, 0);
+            Run(BuilderType.HelpLineHorizontal, new Point(0, 3, 0));
+            var help = Diagram.GetGraphs<IHelpGraph>().ToList();
+            Run(BuilderType.DeleteAllContourGraphs);
+
+            Assert.That(Contour, Is.Empty);
+            Assert.That(Diagram.GetGraphs<IHelpGraph>(), Is.EqualTo(help));
+        });
+
+        [Test]
+        public void PolyLineEndsOnConfirm() => InWindow(() =>
+        {
+            Run(BuilderType.PolyLine, new Point(0, 0, 0), new Point(10, 0, 0), new Point(10, 5, 0), "");
+
+            Assert.That(!handler.IsActive && Contour.Length == 2);
+        });
+
+        [Test]
+        public void UndoAndRedoStepTheDiagramsHistory() => InWindow(() =>
+        {
+            Lines(0, 0, 10, 0, 0, 5, 10, 5);
+            viewModel.Undo();
+            Assert.That(Contour.Single().StartPoint.IsEqual(new Point(0, 0, 0)));
+            viewModel.Undo();
+            Assert.That(Contour, Is.Empty);
+            viewModel.Redo();
+            Assert.That(Contour, Has.Length.EqualTo(1));
+        });
+    }
+}
