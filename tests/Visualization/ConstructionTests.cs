@@ -114,17 +114,17 @@ namespace Nortabex.Tests.Visualization
         });
 
         [Test]
-        public void MoveSelectedLine() => InWindow(() =>
+        public void ScaleSelectedLineByTypedFactor() => InWindow(() =>
         {
-            Lines(0, 0, 10, 0);
-            handler.Start(BuilderType.Move);
-            Select(5, 0);
+            Lines(1, 1, 3, 1);
+            handler.Start(BuilderType.Scale);
+            Select(2, 1);
             ((IConfirmable)handler.Current).Confirm();
-            handler.Current.Update(new Point(0, 0, 0));
-            handler.Current.Update(new Point(0, 5, 0));
+            ((IKeyboardDriven)handler.Current).Update("2");
+            handler.Current.Update(new Point(9, 9, 0));
 
             var line = Contour.Single();
-            Assert.That(line.StartPoint.IsEqual(new Point(0, 5, 0)) && line.EndPoint.IsEqual(new Point(10, 5, 0)));
+            Assert.That(!handler.IsActive && line.StartPoint.IsEqual(new Point(2, 2, 0)) && line.EndPoint.IsEqual(new Point(6, 2, 0)));
         });
 
         [Test]
@@ -147,15 +147,16 @@ namespace Nortabex.Tests.Visualization
         {
             Run(BuilderType.LengthDimension, new Point(0, 0, 0), new Point(30, 0, 0), new Point(15, 10, 0));
             view.FitAll(0.2, true);
-            var before = Diagram.GetGraphs<IDimensionGraph>().Single();
+            double Top() => Diagram.GetCurves<IDimensionGraph>().Max(x => Math.Max(x.StartPoint.Y, x.EndPoint.Y));
+            var before = Top();
             handler.Start(BuilderType.MoveDimension);
             Select(5, 10);
             ((IConfirmable)handler.Current).Confirm();
             ((IPreviewable)handler.Current).Preview(new Point(15, 20, 0));
             handler.Current.Update(new Point(15, 20, 0));
 
-            var after = Diagram.GetGraphs<IDimensionGraph>().Single();
-            Assert.That(!handler.IsActive && after.Guid == before.Guid && after != before);
+            Assert.That(!handler.IsActive && Diagram.GetGraphs<IDimensionGraph>().Count() == 1);
+            Assert.That(Top() - before, Is.EqualTo(10).Within(1e-6));
         });
 
         [Test]

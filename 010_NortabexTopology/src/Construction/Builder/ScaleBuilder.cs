@@ -50,7 +50,7 @@ namespace Nortabex.Topology.Construction.Builder
         {
             if (Parameters.AreValid())
             {
-                RaiseFinished((IEnumerable<IDisplayableGraph>)Selected.Value);
+                RaiseFinished(((IEnumerable<IDisplayableGraph>)Selected.Value).Flatten());
             }
         }
 
