@@ -86,10 +86,10 @@ namespace Nortabex.Geometry.Frames
 
             if (this.Profile?.Count > 0)
             {
-                const TypeOfContour TypeOfContour = TypeOfContour.Closed;
+                const TypeOfContour TypeOfContour = TypeOfContour.Open;
 
-                // Sorting is done against the outer contour so that the first curve's start and
-                // the last curve's end are the outermost profile points along X.
+                // The profile is open, as GetFrame sorts it: the first curve's start and the last
+                // curve's end are its leftmost and rightmost points along X.
                 var sortedCurves = new SortCurves(this.Profile, TypeOfContour).SortedCurves;
                 var startPoint = sortedCurves.First().StartPoint;
                 var endPoint = sortedCurves.Last().EndPoint;
