@@ -160,7 +160,8 @@ namespace Nortabex.ProgramGeneration.Roughing
             return curves
                 .Select(x =>
                 {
-                    Intersection intersection = new Intersection(x, horizontal);
+                    // Contacts count: the line may meet the outline just where two of its curves join.
+                    Intersection intersection = new Intersection(x, horizontal, true);
                     // The index is looked up by geometric equality, so a duplicate curve resolves
                     // to the first equal one in the list.
                     int index = curves.FindIndex(y => y.IsEqual(x));
