@@ -81,6 +81,58 @@ namespace Nortabex.Tests.Core
             Assert.That(moves.Select((v, i) => i % 2 == 0 ? -v : -0.5 * v), Is.EqualTo(cuts).Within(1e-3), program.NcCode);
         }
 
+        /// <summary>
+        /// A wheel (rear, left edge) with the given size and profile, dressed by a dresser of radius 0.5 and front angle 50, or
+        /// by a double dresser added behind it; returns its roughing program, or its dressing program when it does not rough.
+        /// </summary>
+        private static IProgramNode ProfileWheel(ILifetimeScope scope, IObservableTree tree, bool roughing, bool doubleDresser, double diameter, double width, List<IContourCurve> profile)
+        {
+            var dresser = (ISingleDresserPanelItemCollection)((IPanelNode)tree.DressersRoot.Children[0]).Items;
+            (dresser.Radius.CurrentValue, dresser.AngleFront.CurrentValue) = (0.5, 50);
+            if (doubleDresser)
+                scope.Resolve<INodeManager>().Add(tree.DressersRoot, scope.Resolve<IToolDesignerNodeFactory>().CreateDoubleDresserDesignerNode("D2"));
+            var wheel = scope.Resolve<IToolDesignerNodeFactory>().CreateProfileWheelDesignerNode(roughing, "W1");
+            var wheelItems = (IProfileWheelPanelItemCollection)wheel.Items;
+            (wheelItems.Diameter.CurrentValue, wheelItems.Width.CurrentValue, wheelItems.DressingPosition.CurrentValue, wheelItems.Edges.CurrentValue) = (diameter, width, DressingPosition.Rear, LeftRight.Left);
+            if (roughing)
+                ((IWheelRoughingTechnologyPanelItemCollection)((IPanelNode)wheel.Children[3]).Items).Dresser.CurrentValue = doubleDresser ? 1 : 0;
+            wheel.Diagram.Add(profile.Select(x => (IDisplayableGraph)scope.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
+            scope.Resolve<INodeManager>().Add(tree.WheelsRoot, wheel);
+            return (IProgramNode)wheel.Children[roughing ? 4 : 1];
+        }
+
+        /// <summary>Lines through the points, the third of them replaced by an arc about (x, y) with radius r.</summary>
+        private static List<IContourCurve> ProfileWithArc(double x, double y, double r, params double[] xy)
+        {
+            var profile = ProgramGenerationJobTests.Profile(xy);
+            profile[2] = new Arc(new Axis(new Point(x, y, 0)), r, profile[2].StartPoint, profile[2].EndPoint).CreateContourCurve();
+            return profile;
+        }
+
+        // The wheel's frame once took a profile starting with a flat for reversed and refused it (null shape).
+        [TestCase(false, false)]
+        [TestCase(true, false)]
+        [TestCase(true, true)]
+        public void ProfileStartingWithAFlatIsGenerated(bool roughing, bool doubleDresser)
+        {
+            var (_, _, moves) = Generate((scope, tree) => ProfileWheel(scope, tree, roughing, doubleDresser, 250, doubleDresser ? 20 : 26, doubleDresser
+                ? ProgramGenerationJobTests.Profile(0, 8, 10, 8, 10.2, 4, 20, 4)
+                : ProfileWithArc(13, 10, 5, 0, 2, 6, 2, 10, 6, 16, 6, 20, 2, 26, 2)), @"G0[123] Z([-\d.]+) X([-\d.]+)");
+
+            Assert.That(moves, Is.Not.Empty);
+        }
+
+        // Flat shoulders at the depth of the dresser's radius: the stock's offset meets the shoulders' height where two of its
+        // curves join, which the border once left open, and the roughing never ended.
+        [Test, Timeout(60000)]
+        public void RoughingToShouldersAtTheDressersRadiusEnds()
+        {
+            var (_, _, moves) = Generate((scope, tree) => ProfileWheel(scope, tree, true, false, 180, 22, ProfileWithArc(11, 7, 5, 0, .5, 5, .5, 8, 3, 14, 3, 17, .5, 22, .5)),
+                @"G0[123] Z([-\d.]+) X([-\d.]+)");
+
+            Assert.That(moves, Is.Not.Empty);
+        }
+
         [Test]
         public void OutOfRoundWorkpieceProgramIsGeneratedAndWritten()
         {
