@@ -72,8 +72,10 @@ namespace Nortabex.Tests.Core
             }
         }
 
-        [Test]
-        public void ProfileWheelProgramIsGeneratedAndWritten()
+        // A dresser turned downwards dresses a wheel dressed at the front (upwards), one turned upwards a wheel dressed at the rear.
+        [TestCase(DressingPosition.Rear, UpwardsDownwardsDirection.Upwards)]
+        [TestCase(DressingPosition.Front, UpwardsDownwardsDirection.Downwards)]
+        public void ProfileWheelProgramIsGeneratedAndWritten(DressingPosition position, UpwardsDownwardsDirection orientation)
         {
             var output = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             using (var container = Program.BuildContainer())
@@ -86,10 +88,10 @@ namespace Nortabex.Tests.Core
                 var dresserNode = factory.CreateSingleDresserDesigner("D1");
                 scope.Resolve<INodeManager>().Add(tree.DressersRoot, dresserNode);
                 var dresser = (ISingleDresserPanelItemCollection)dresserNode.Items;
-                (dresser.Radius.CurrentValue, dresser.AngleFront.CurrentValue, dresser.Angle.CurrentValue, dresser.Width.CurrentValue, dresser.Orientation.CurrentValue) = (1, 60, 0, 5, UpwardsDownwardsDirection.Upwards);
+                (dresser.Radius.CurrentValue, dresser.AngleFront.CurrentValue, dresser.Angle.CurrentValue, dresser.Width.CurrentValue, dresser.Orientation.CurrentValue) = (1, 60, 0, 5, orientation);
                 var wheel = factory.CreateProfileWheelDesignerNode(label: "W1");
                 var wheelItems = (IProfileWheelPanelItemCollection)wheel.Items;
-                (wheelItems.Diameter.CurrentValue, wheelItems.Width.CurrentValue, wheelItems.DressingPosition.CurrentValue, wheelItems.Edges.CurrentValue) = (300, 20, DressingPosition.Rear, LeftRight.Left);
+                (wheelItems.Diameter.CurrentValue, wheelItems.Width.CurrentValue, wheelItems.DressingPosition.CurrentValue, wheelItems.Edges.CurrentValue) = (300, 20, position, LeftRight.Left);
                 var technology = (IWheelTechnologyPanelItemCollection)((IPanelNode)wheel.Children[0]).Items;
                 (technology.OvertravelLeft.CurrentValue, technology.OvertravelRight.CurrentValue, technology.Feed.CurrentValue, technology.NumericProgramName.CurrentValue) = (2, 2, 100, 1);
                 wheel.Diagram.Add(ProgramGenerationJobTests.Profile(0, 5, 10, 10, 20, 5).Select(x => (IDisplayableGraph)scope.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());

@@ -20,9 +20,11 @@ namespace Nortabex.Geometry.Core.Tools
         {
             if (dressingDirection == DressingDirection.Downwards)
             {
-                // A half turn about the y axis turns the profile over for downward dressing.
+                // A half turn about the z axis, as for graphs and shapes, turns the outline over for
+                // downward dressing: a dresser's tip then points down, where its roughing TCP and
+                // its workpiece side already are.
                 const double rotationAngle = Math.PI; // 180°
-                curves = curves.Select(x => (T)x.Rotate(new SimpleAxis(new Vector(0, 1, 0)), rotationAngle)).ToList();
+                curves = curves.Select(x => (T)x.Rotate(new SimpleAxis(new Vector(0, 0, 1)), rotationAngle)).ToList();
             }
             return curves;
         }
@@ -32,8 +34,6 @@ namespace Nortabex.Geometry.Core.Tools
             if (dressingDirection == DressingDirection.Downwards)
             {
                 const double rotationAngle = Math.PI; // 180°
-                // Displayable graphs are turned about the z direction here, not the y axis used
-                // for curves.
                 curves = curves.Select(x => x.Rotate(new SimpleAxis(new Vector(0, 0, 1)), rotationAngle)).ToList();
             }
             return curves;
