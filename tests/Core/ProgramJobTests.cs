@@ -158,14 +158,17 @@ namespace Nortabex.Tests.Core
         }
 
         // Flat shoulders at the depth of the dresser's radius: the stock's offset meets the shoulders' height where two of its
-        // curves join, which the border once left open, and the roughing never ended.
+        // curves join, which the border once left open, and the roughing never ended. Below the shoulders the passes end on the
+        // profile's flanks, which the roughing once found no neighbour for: it cut the top level only.
         [Test, Timeout(60000)]
         public void RoughingToShouldersAtTheDressersRadiusEnds()
         {
-            var (_, _, moves) = Generate((scope, tree) => ProfileWheel(scope, tree, true, false, 180, 22, ProfileWithArc(11, 7, 5, 0, .5, 5, .5, 8, 3, 14, 3, 17, .5, 22, .5)),
+            var (program, _, _) = Generate((scope, tree) => ProfileWheel(scope, tree, true, false, 180, 22, ProfileWithArc(11, 7, 5, 0, .5, 5, .5, 8, 3, 14, 3, 17, .5, 22, .5)),
                 @"G0[123] Z([-\d.]+) X([-\d.]+)");
 
-            Assert.That(moves, Is.Not.Empty);
+            // Horizontal cuts every 0.5 up from the grooves' bottom (2.872, where they have no width) to 0.372.
+            var levels = program.ProgramData.ProgramCurveData.NcTrack.Where(c => c is Line && Math.Abs(c.StartPoint.Y - c.EndPoint.Y) < 1e-9).Select(c => Math.Round(c.StartPoint.Y, 3));
+            Assert.That(levels, Is.SupersetOf(new[] { 0.372, 0.872, 1.372, 1.872, 2.372 }), program.NcCode);
         }
 
         [Test]

@@ -67,10 +67,10 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
             // When the section end matches an end profile point, the search is bounded by its
             // index; otherwise the -1 makes the lambda below fall back to an X bound.
             var indexOfMaximum = maximum != null ? ABorderData.EndSpecialRoughingProfilePoints.IndexOf(maximum) : -1;
-            // The Y test here requires the minimum to lie above the current point by more than the
-            // tolerance.
+            // On the end profile the neighbour is the part running down from a maximum (the flank facing the
+            // current point); the Y test requires that maximum to lie above the current point by more than the tolerance.
             var lastMinimum = ABorderData.EndSpecialRoughingProfilePoints.LastOrDefault(x =>
-                x.Type == TypeOfSpecialRoughingProfilePoint.Minimum && (indexOfMaximum >= 0 ? ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) < indexOfMaximum : x.Point.X < currentPoint.X - Tolerance) && x.Point.Y > currentPoint.Y + Tolerance);
+                x.Type == TypeOfSpecialRoughingProfilePoint.Maximum && (indexOfMaximum >= 0 ? ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) < indexOfMaximum : x.Point.X < currentPoint.X - Tolerance) && x.Point.Y > currentPoint.Y + Tolerance);
 
             var list = new List<SpecialRoughingProfilePoint> { firstMinimum, lastMinimum };
             list = list.Where(x => x != null).ToList();
@@ -104,7 +104,7 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
             // When no minimum precedes the maximum, IndexOf(null) yields -1 and the next search
             // finds nothing.
             var currentIndex = ABorderData.EndSpecialRoughingProfilePoints.IndexOf(ABorderData.EndSpecialRoughingProfilePoints.LastOrDefault(x => ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) < indexOfMaximum && x.Type == TypeOfSpecialRoughingProfilePoint.Minimum));
-            var lastMinimum = ABorderData.EndSpecialRoughingProfilePoints.LastOrDefault(x => x.Type == TypeOfSpecialRoughingProfilePoint.Minimum && ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) < currentIndex && x.Point.Y > currentPoint.Y - Tolerance);
+            var lastMinimum = ABorderData.EndSpecialRoughingProfilePoints.LastOrDefault(x => x.Type == TypeOfSpecialRoughingProfilePoint.Maximum && ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) < currentIndex && x.Point.Y > currentPoint.Y - Tolerance);
 
             var list = new List<SpecialRoughingProfilePoint> { firstMinimum, lastMinimum };
             list = list.Where(x => x != null).ToList();
@@ -133,7 +133,7 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
             // With no minimum after the maximum, IndexOf(null) yields -1, so the next search is
             // bounded only by its Y test.
             var currentIndex = ABorderData.EndSpecialRoughingProfilePoints.IndexOf(ABorderData.EndSpecialRoughingProfilePoints.FirstOrDefault(x => ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) > indexOfMaximum && x.Type == TypeOfSpecialRoughingProfilePoint.Minimum));
-            var secondPoint = ABorderData.EndSpecialRoughingProfilePoints.FirstOrDefault(x => x.Type == TypeOfSpecialRoughingProfilePoint.Minimum && ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) > currentIndex && x.Point.Y > currentPoint.Y - Tolerance);
+            var secondPoint = ABorderData.EndSpecialRoughingProfilePoints.FirstOrDefault(x => x.Type == TypeOfSpecialRoughingProfilePoint.Maximum && ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) > currentIndex && x.Point.Y > currentPoint.Y - Tolerance);
 
             var list = new List<SpecialRoughingProfilePoint> { firstPoint, secondPoint };
             list = list.Where(x => x != null).ToList();
