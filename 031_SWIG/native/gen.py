@@ -13,6 +13,8 @@ here = os.path.dirname(os.path.abspath(__file__))
 RENAME = {'GetCurveType': 'GetType', 'TColgp_HArray1OfPnt_Array1': 'ChangeArray1'}
 # Headers of the classes that occwrap.h maps to their OpenCASCADE 7.6 replacements.
 HEADER = {'BRepAlgo_Section': 'BRepAlgoAPI_Section', 'BRepAlgo_BooleanOperation': 'BRepAlgoAPI_BooleanOperation'}
+# Packages whose classes OpenCASCADE declares on Windows only.
+WINDOWS = ('WNT_',)
 CTYPE = {'H': 'void*', 'IntPtr': 'void*', 'int': 'int', 'double': 'double', 'bool': 'bool', 'float': 'float',
          'short': 'short', 'byte': 'unsigned char', 'char': 'char', 'uint': 'unsigned', 'string': 'const char*',
          'ref double': 'double*', 'ref int': 'int*', 'ref float': 'float*', 'void': 'void'}
@@ -86,7 +88,13 @@ def gen(name):
     cls = max((c for c in bases if name.startswith(c + '_') or re.match(r'(new|delete)_%s(__SWIG_\d+)?$' % c, name)), key=len)
     member = re.sub(r'__SWIG_\d+$', '', name[len(cls) + 1:]) if name.startswith(cls + '_') else ''
     cargs = [arg(c, n, e, params) for (c, n), e in zip(ps, args)]
+    if name.startswith('new_GCPnts_'):  # GCPnts' samplers take the adaptor curve by reference
+        cargs = [re.sub(r'^A<(\w+)>', r'*S<\1>', x) for x in cargs]
+    own = cls  # a class that 7.6 lacks (merged, removed, Windows', the DXF translator's) is released through its nearest base
+    while name.startswith('delete_') and bases.get(own) and (own.startswith(WINDOWS) or not os.path.exists(os.path.join(incdir, HEADER.get(own, own) + '.hxx'))):
+        own = bases[own]
     if name.startswith('new_'): body = 'return New<%s>(%s);' % (cls, ', '.join(cargs))
+    elif own != cls: body = 'static_assert(IsT<%s>); Del<%s>(a);' % (own, own)
     elif name.startswith('delete_'): body = 'Del<%s>(a);' % cls
     elif member == 'SWIGUpcast': body = 'return Up<%s, %s>(a);' % (cls, bases[cls])
     elif member == 'DownCast': body = 'return DownCast<%s>(a);' % cls

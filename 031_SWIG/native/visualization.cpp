@@ -5,7 +5,11 @@
 // WinForms control's Handle is its X11 window. Under Xvfb, OpenGL is Mesa's software renderer.
 // Stand-ins: none; an entry that OpenCASCADE cannot serve raises its exception in C#.
 #include "occwrap.h"
+#include <AIS_Axis.hxx>
 #include <AIS_InteractiveContext.hxx>
+#include <AIS_Plane.hxx>
+#include <AIS_Point.hxx>
+#include <AIS_Relation.hxx>
 #include <AIS_Shape.hxx>
 #include <Aspect_Grid.hxx>
 #include <Aspect_DisplayConnection.hxx>
@@ -100,6 +104,13 @@ API void* CSharp_SelectMgr_SelectableObject_HilightAttributes(void* a) { TRYR(R(
 API void CSharp_AIS_InteractiveObject_SetDynamicHilightAttributes(void* a, void* b) { TRY(S<AIS_InteractiveObject>(a)->SetDynamicHilightAttributes(A<Prs3d_Drawer>(b))) }
 API void* CSharp_AIS_InteractiveObject_DynamicHilightAttributes(void* a) { TRYR(R(S<AIS_InteractiveObject>(a)->DynamicHilightAttributes())) }
 API void CSharp_AIS_InteractiveObject_ClearDynamicHighlight(void* a, void* b) { TRY(S<AIS_InteractiveObject>(a)->ClearDynamicHighlight(A<PrsMgr_PresentationManager>(b))) }
+// Colours and materials given by name, which 7.6 takes as a Quantity_Color and a Graphic3d_MaterialAspect.
+API void CSharp_AIS_Shape_SetColor__SWIG_0(void* a, int b) { TRY(S<AIS_Shape>(a)->SetColor(Quantity_Color((Quantity_NameOfColor)b))) }
+API void CSharp_AIS_Shape_SetMaterial__SWIG_0(void* a, int b) { TRY(S<AIS_Shape>(a)->SetMaterial(Graphic3d_MaterialAspect((Graphic3d_NameOfMaterial)b))) }
+API void CSharp_AIS_Axis_SetColor__SWIG_0(void* a, int b) { TRY(S<AIS_Axis>(a)->SetColor(Quantity_Color((Quantity_NameOfColor)b))) }
+API void CSharp_AIS_Plane_SetColor__SWIG_0(void* a, int b) { TRY(S<AIS_Plane>(a)->SetColor(Quantity_Color((Quantity_NameOfColor)b))) }
+API void CSharp_AIS_Point_SetColor__SWIG_0(void* a, int b) { TRY(S<AIS_Point>(a)->SetColor(Quantity_Color((Quantity_NameOfColor)b))) }
+API void CSharp_AIS_Relation_SetColor__SWIG_0(void* a, int b) { TRY(S<AIS_Relation>(a)->SetColor(Quantity_Color((Quantity_NameOfColor)b))) }
 API void* CSharp_new_Prs3d_Drawer() { TRYR(New<Prs3d_Drawer>()) }
 API void CSharp_delete_Prs3d_Drawer(void* a) { TRY(Del<Prs3d_Drawer>(a)) }
 API void CSharp_Prs3d_Drawer_SetColor(void* a, void* b) { TRY(S<Prs3d_Drawer>(a)->SetColor(A<Quantity_Color>(b))) }

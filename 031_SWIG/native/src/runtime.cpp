@@ -1,11 +1,10 @@
 // SWIG's exception and string callbacks, and the entries that fit no pattern of gen.py.
 #include "occwrap.h"
-#include <Adaptor3d_Curve.hxx>
+#include <BRepFilletAPI_MakeFillet2d.hxx>
 #include <BRepPrimAPI_MakeSweep.hxx>
+#include <BRepPrimAPI_MakeWedge.hxx>
 #include <BRepTools.hxx>
 #include <BRep_Builder.hxx>
-#include <GCPnts_TangentialDeflection.hxx>
-#include <GCPnts_UniformDeflection.hxx>
 #include <Standard_DivideByZero.hxx>
 #include <Standard_OutOfRange.hxx>
 #include <Standard_TypeMismatch.hxx>
@@ -73,10 +72,6 @@ API bool CSharp_BRepTools_ReadString(void*, void* shape, const char* text, void*
 
 // The sweep base's proxy spaces its call, which gen.py does not read.
 API void* CSharp_BRepPrimAPI_MakeSweep_SWIGUpcast(void* a) { return Up<BRepPrimAPI_MakeSweep, BRepBuilderAPI_MakeShape>(a); }
-// GCPnts' samplers take the curve by reference, where gen.py passes a transient class as a handle.
-API void* CSharp_new_GCPnts_TangentialDeflection(void* a, double b, double c, double d, double e) {
-  try { return New<GCPnts_TangentialDeflection>(*S<Adaptor3d_Curve>(a), b, c, d, e); } catch (...) { Raise(); } return {};
-}
-API void* CSharp_new_GCPnts_UniformDeflection__SWIG_6(void* a, double b, double c, double d) {
-  try { return New<GCPnts_UniformDeflection>(*S<Adaptor3d_Curve>(a), b, c, d); } catch (...) { Raise(); } return {};
-}
+// Build of the wedge and 2D fillet makers: the wedge's proxy spaces its call, the fillet's lies in a file named like the P/Invoke class.
+API void CSharp_BRepPrimAPI_MakeWedge_Build(void* a) { try { S<BRepPrimAPI_MakeWedge>(a)->Build(); } catch (...) { Raise(); } }
+API void CSharp_BRepFilletAPI_MakeFillet2d_Build(void* a) { try { S<BRepFilletAPI_MakeFillet2d>(a)->Build(); } catch (...) { Raise(); } }
