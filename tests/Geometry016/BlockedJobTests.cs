@@ -14,7 +14,7 @@ using NUnit.Framework;
 
 namespace Nortabex.Tests.Geometry016
 {
-    // These need 004's InputCurves/RoughingCurves on 017's interfaces (018 UpwardsDownwardsTools).
+    // Left out of the build: see tests/Nortabex.Tests.csproj.
     public class BlockedJobTests
     {
         [Test]
