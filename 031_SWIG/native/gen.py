@@ -29,12 +29,12 @@ for line in open(os.path.join(src, 'SWIG', 'OCCwrapCSharpPINVOKE.cs'), encoding=
 texts, sites, bases = {}, {}, {}
 for root, _, files in sorted(os.walk(src)):
     for f in sorted(files):
-        if not f.endswith('.cs') or f == 'OCCwrapCSharpPINVOKE.cs':
+        if not f.endswith('.cs') or root == os.path.join(src, 'SWIG') and f == 'OCCwrapCSharpPINVOKE.cs':
             continue
         t = open(os.path.join(root, f), encoding='utf-8-sig').read()
         for m in re.finditer(r'\bclass (\w+)\s*(?::\s*(?:global::)?([\w.]+))?', t):
             bases.setdefault(m.group(1), (m.group(2) or '').split('.')[-1])
-        for m in re.finditer(r'OCCwrapCSharpPINVOKE\.(\w+)\(', t):
+        for m in re.finditer(r'OCCwrapCSharpPINVOKE\s*\.\s*(\w+)\s*\(', t):
             sites.setdefault(m.group(1), (t, m.end()))
 
 def balanced(t, i):

@@ -126,6 +126,7 @@ API void CSharp_delete_Quantity_Color(void* a) { TRY(Del<Quantity_Color>(a)) }
 typedef NCollection_Vector<Handle(SelectMgr_SensitiveEntity)> SensitiveEntities;
 API void* CSharp_SelectMgr_Selection_Entities(void* a) { TRYR((void*)&S<SelectMgr_Selection>(a)->Entities()) }
 API void* CSharp_NCollection_Vector_SelectMgr_SensitiveEntity_SWIGUpcast(void* a) { return Up<SensitiveEntities, NCollection_BaseVector>(a); }
+API void CSharp_delete_NCollection_Vector_SelectMgr_SensitiveEntity(void* a) { TRY(Del<SensitiveEntities>(a)) }
 API bool CSharp_NCollection_Vector_SelectMgr_SensitiveEntity_IsEmpty(void* a) { TRYR(S<SensitiveEntities>(a)->IsEmpty()) }
 API void* CSharp_NCollection_Vector_SelectMgr_SensitiveEntity_First(void* a) { TRYR(R(S<SensitiveEntities>(a)->First())) }
 API void* CSharp_SelectMgr_SensitiveEntity_BaseSensitive(void* a) { TRYR(R(S<SelectMgr_SensitiveEntity>(a)->BaseSensitive())) }

@@ -1,8 +1,5 @@
 // SWIG's exception and string callbacks, and the entries that fit no pattern of gen.py.
 #include "occwrap.h"
-#include <BRepFilletAPI_MakeFillet2d.hxx>
-#include <BRepPrimAPI_MakeSweep.hxx>
-#include <BRepPrimAPI_MakeWedge.hxx>
 #include <BRepTools.hxx>
 #include <BRep_Builder.hxx>
 #include <Standard_DivideByZero.hxx>
@@ -69,9 +66,3 @@ API bool CSharp_BRepTools_ReadString(void*, void* shape, const char* text, void*
     return !S<TopoDS_Shape>(shape)->IsNull();
   } catch (...) { Raise(); } return {};
 }
-
-// The sweep base's proxy spaces its call, which gen.py does not read.
-API void* CSharp_BRepPrimAPI_MakeSweep_SWIGUpcast(void* a) { return Up<BRepPrimAPI_MakeSweep, BRepBuilderAPI_MakeShape>(a); }
-// Build of the wedge and 2D fillet makers: the wedge's proxy spaces its call, the fillet's lies in a file named like the P/Invoke class.
-API void CSharp_BRepPrimAPI_MakeWedge_Build(void* a) { try { S<BRepPrimAPI_MakeWedge>(a)->Build(); } catch (...) { Raise(); } }
-API void CSharp_BRepFilletAPI_MakeFillet2d_Build(void* a) { try { S<BRepFilletAPI_MakeFillet2d>(a)->Build(); } catch (...) { Raise(); } }
