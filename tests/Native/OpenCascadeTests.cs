@@ -1,9 +1,11 @@
 using System;
+using System.Linq;
 using BRepPrimAPI;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Extensions;
 using Nortabex.Geometry.Core.Tools;
+using Nortabex.Geometry.Tools.Dividing;
 using NUnit.Framework;
 
 namespace Nortabex.Tests.Native
@@ -27,6 +29,25 @@ namespace Nortabex.Tests.Native
             var back = CurveFactory.CreateCurve(CurveExtensions.StringToShape(arc.ToOccString()).ToGeomAdaptorCurve());
 
             Assert.That(back.IsEqual(arc, 1e-7));
+        }
+
+        [Test]
+        public void ArcDividedByLengthAndDeflection()
+        {
+            var arc = new Arc(new Point(0, 0), 10, 0, Math.PI / 2);
+
+            var parameters = DividingHelpers.DividingParametersForCurve(arc, 0.01, 1);
+
+            Assert.That(parameters.First(), Is.EqualTo(0).Within(1e-9));
+            Assert.That(parameters.Last(), Is.EqualTo(Math.PI / 2).Within(1e-9));
+            Assert.That(parameters.Zip(parameters.Skip(1), (a, b) => b - a), Is.All.InRange(0.001, 0.1 + 1e-9));
+        }
+
+        [Test]
+        public void CurvatureOfArcIsItsInverseRadiusSignedByTurn()
+        {
+            Assert.That(new Arc(new Point(1, 2), 4, 0, Math.PI).Curvature(Math.PI / 2), Is.EqualTo(0.25).Within(1e-9));
+            Assert.That(new Arc(new Point(1, 2), 4, 0, Math.PI).Reverse().Curvature(Math.PI / 2), Is.EqualTo(-0.25).Within(1e-9));
         }
 
         [Test]

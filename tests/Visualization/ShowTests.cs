@@ -1,11 +1,14 @@
+using System;
 using System.Linq;
 using Autofac;
 using Nortabex.BLACKCAMSolution;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Factories;
+using Nortabex.BLACKCAMSolution.Common.Nodes;
 using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Geometry.Visualization;
 using Nortabex.Tests.ProgramGeneration;
+using Nortabex.Topology.Construction;
 using Nortabex.Visualization;
 using Nortabex.Visualization.Common;
 using NUnit.Framework;
@@ -17,7 +20,25 @@ namespace Nortabex.Tests.Visualization
     {
         /// <summary>Needs an X display (xvfb-run): the window's scope of show, over a tree that holds designers.</summary>
         [Test]
-        public void WindowShowsTheSelectedDesignersGraphs()
+        public void WindowShowsTheSelectedDesignersGraphs() => InWindow((scope, context, wheel) =>
+        {
+            Assert.That(scope.Resolve<IDiagramViewModel>().Current, Is.SameAs(wheel.Diagram));
+            var shown = wheel.Diagram.GetGraphs<IContourGraph>().Select(x => context.IsDisplayed(((DisplayableShape)x.Displayable).AisShape));
+            Assert.That(shown, Is.EqualTo(new[] { true, true }));
+        });
+
+        /// <summary>A selection parameter (SingleSelectionParameter.SetSelected) reads the contour selected in the window's context.</summary>
+        [Test]
+        public void ContourSelectedInTheWindowIsTheMarkedGraph() => InWindow((scope, context, wheel) =>
+        {
+            var contour = wheel.Diagram.GetGraphs<IContourGraph>().Last();
+            scope.Resolve<IDiagramContext>().AddSelect(contour.Displayable, ((DisplayableShape)contour.Displayable).SelectionMode);
+
+            Assert.That(scope.Resolve<IDiagramContext>().HasSelectedShape());
+            Assert.That(scope.Resolve<ISelectable>().GetMarkedDisplayableGraph(), Is.SameAs(contour));
+        });
+
+        private static void InWindow(Action<ILifetimeScope, AIS.AIS_InteractiveContext, IRoughingModeDesignerNode> test)
         {
             using (var container = Program.BuildContainer())
             using (var control = new Control { Width = 400, Height = 300 })
@@ -36,12 +57,8 @@ namespace Nortabex.Tests.Visualization
                 var context = viewer.CreateContext();
                 using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(context); }))
                 {
-                    var viewModel = scope.Resolve<IDiagramViewModel>();
-                    viewModel.Redraw();
-
-                    Assert.That(viewModel.Current, Is.SameAs(wheel.Diagram));
-                    var shown = wheel.Diagram.GetGraphs<IContourGraph>().Select(x => context.IsDisplayed(((DisplayableShape)x.Displayable).AisShape));
-                    Assert.That(shown, Is.EqualTo(new[] { true, true }));
+                    scope.Resolve<IDiagramViewModel>().Redraw();
+                    test(scope, context, wheel);
                 }
             }
         }
