@@ -171,6 +171,18 @@ namespace Nortabex.Tests.Core
             Assert.That(levels, Is.SupersetOf(new[] { 0.372, 0.872, 1.372, 1.872, 2.372 }), program.NcCode);
         }
 
+        // The target's offset flanks meet at the groove's bottom only within the profiling's iteration (2e-10 apart), where the
+        // border's parts once found no curve starting: roughing a V groove threw CannotRough.
+        [Test]
+        public void RoughingOfAVGrooveCutsDownToItsBottom()
+        {
+            var (program, _, _) = Generate((scope, tree) => ProfileWheel(scope, tree, true, false, 100, 20, ProgramGenerationJobTests.Profile(0, 1, 10, 6, 20, 1)),
+                @"G0[123] Z([-\d.]+) X([-\d.]+)");
+
+            var levels = program.ProgramData.ProgramCurveData.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).Select(c => Math.Round(c.StartPoint.Y, 3));
+            Assert.That(levels, Is.SupersetOf(Enumerable.Range(0, 11).Select(i => Math.Round(0.441 + 0.5 * i, 3))), program.NcCode);
+        }
+
         [Test]
         public void OutOfRoundWorkpieceProgramIsGeneratedAndWritten()
         {

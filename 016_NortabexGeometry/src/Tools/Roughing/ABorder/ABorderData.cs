@@ -152,16 +152,16 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder {
 
     [NotNull]
     private List<ABorderPart> CreateBorderParts([NotNull] [ItemNotNull] List<ICurve> curves,
-      [NotNull] [ItemNotNull] List<SpecialRoughingProfilePoint> specialRoughingProfilePoints) {
+      [NotNull] [ItemNotNull] List<SpecialRoughingProfilePoint> specialRoughingProfilePoints, Double tolerance = 1e-4) {
       var curvesParts = new List<ABorderPart>();
       for (var i = 0; i < specialRoughingProfilePoints.Count - 1; i++) {
         // The first pair of special points always yields a part. After that, a pair yields one
         // only when its two point types differ.
         if (curvesParts.Count == 0 || curvesParts.Any() && specialRoughingProfilePoints[i].Type != specialRoughingProfilePoints[i + 1].Type) {
-          // This match uses IsEqual's default tolerance, not 1e-4. First throws if no curve starts
-          // exactly at the special point.
-          var startIndex = curves.IndexOf(curves.First(x => x.StartPoint.IsEqual(specialRoughingProfilePoints[i].Point)));
-          var endIndex   = curves.IndexOf(curves.First(x => x.EndPoint.IsEqual(specialRoughingProfilePoints[i + 1].Point)));
+          // Offset curves meet only within the profiling's iteration (a V's bottom about 2e-10 apart), so
+          // the match takes the tolerance of the divided border's mapping. First throws if no curve starts there.
+          var startIndex = curves.IndexOf(curves.First(x => x.StartPoint.IsEqual(specialRoughingProfilePoints[i].Point, tolerance)));
+          var endIndex   = curves.IndexOf(curves.First(x => x.EndPoint.IsEqual(specialRoughingProfilePoints[i + 1].Point, tolerance)));
 
           // The range includes both ends. For example, startIndex 2 and endIndex 4 take 3 curves.
           // If endIndex is before startIndex, the count is negative and GetRange throws.
