@@ -171,6 +171,24 @@ namespace Nortabex.Tests.Core
             Assert.That(levels, Is.SupersetOf(new[] { 0.372, 0.872, 1.372, 1.872, 2.372 }), program.NcCode);
         }
 
+        // Dressers tilted apart on a step up: the passes below the step end on its flank, which the roughing once found no
+        // neighbour for, so the second dresser got no track and the first none below the step's top.
+        [Test]
+        public void DoubleDresserRoughingOfAStepUpCutsWithBothDressers()
+        {
+            var (program, _, _) = Generate((scope, tree) =>
+            {
+                var node = ProfileWheel(scope, tree, true, true, 100, 20, ProgramGenerationJobTests.Profile(0, 4, 10, 4, 10.2, 8, 20, 8));
+                var dresser = (IDoubleDresserPanelItemCollection)((IPanelNode)tree.DressersRoot.Children[1]).Items;
+                (dresser.AngleDresser1.CurrentValue, dresser.AngleDresser2.CurrentValue) = (-30, 30);
+                return node;
+            }, "$^");
+
+            var profile = program.ProgramData.ProgramCurveData.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).ToList();
+            Assert.That(profile.Any(c => c.NcType.HasFlag(NcCurveType.SlaveTool)), program.NcCode);
+            Assert.That(profile.Any(c => !c.NcType.HasFlag(NcCurveType.SlaveTool) && c.EndPoint.X > 12 && c.EndPoint.Y > 5), program.NcCode);
+        }
+
         [Test]
         public void OutOfRoundWorkpieceProgramIsGeneratedAndWritten()
         {
