@@ -2,12 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autofac;
+using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Core;
 using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Dimensioning;
 using Nortabex.Geometry.Construction.Common;
+using Nortabex.Geometry.Core.Interfaces;
 using Nortabex.Geometry.Tools.Rounding;
 using Nortabex.Localization;
+using Nortabex.Topology;
 using Nortabex.Topology.Construction;
 using Nortabex.Topology.Construction.Builder;
 using Nortabex.Topology.Construction.Input;
@@ -104,6 +107,12 @@ namespace Nortabex.BLACKCAMSolution
                 [BuilderType.CopyRadial] = () => Graphs(c => new CopyRadialBuilder(c, c, c, Transform(new PointParameter("Center"), new DoubleParameter("Quantity"), new DoubleParameter("Angle")), scope.Resolve<IV3DView>())),
                 [BuilderType.Rotate] = () => Graphs(c => new RotationBuilder(c, c, c, Transform(new PointParameter("Center"), new DoubleParameter("Start angle"), new DoubleParameter("End angle")))),
                 [BuilderType.OriginRotate] = () => Graphs(c => new RotateOriginBuilder(scope.Resolve<ISelectable>(), c, c, c, Transform(new PointParameter("Center"), new DoubleParameter("Start angle"), new DoubleParameter("Angle")))),
+                [BuilderType.Intersection3D] = () => Contour(c => new PlaneIntersectionBuilder(scope.Resolve<IDiagramContext>(), scope.Resolve<IDiagram>(), scope.Resolve<IV3DView>(), c, c,
+                    new TempShapeHandler(scope.Resolve<IDiagramContext>()), new ParameterCollection(new Parameter("Face"), new ScalingDoubleParameter("Offset"), new MessageParameter("Confirm")),
+                    scope.Resolve<IMessageDialog>(), scope.Resolve<IPlaneIntersection>())),
+                [BuilderType.AxisIntersection3D] = () => Contour(c => new PlaneAxisIntersectionBuilder(new TempShapeHandler(scope.Resolve<IDiagramContext>()), c, c, scope.Resolve<IDiagram>(),
+                    scope.Resolve<IV3DView>(), scope.Resolve<IDiagramContext>(), new ParameterCollection(new Parameter("Axis"), new DoubleParameter("Angle"), new MessageParameter("Confirm")),
+                    scope.Resolve<IMessageDialog>(), scope.Resolve<IPlaneIntersection>())),
                 [BuilderType.MoveDimension] = () => Dimension(c => EditDimensions(c)),
                 [BuilderType.EditDimensions] = () => Dimension(c => EditDimensions(c)),
                 [BuilderType.DeleteAll] = () => Graphs(c => new DeleteBuilder<IDisplayableGraph>(scope.Resolve<ISelectable>(), c)),

@@ -128,6 +128,8 @@ namespace Nortabex.BLACKCAMSolution
                 .OnActivated(e => e.Instance.Current = e.Context.Resolve<IDiagram>());
             builder.Register(c => Constructions.Create(c.Resolve<ILifetimeScope>())).As<IDictionary<BuilderType, Func<ConstructionCharacteristics>>>().InstancePerLifetimeScope();
             builder.RegisterType<BuilderHandler>().As<IBuilderHandler>().As<IGraphBuilderAborter>().InstancePerLifetimeScope();
+            builder.RegisterType<MessageDialog>().As<IMessageDialog>();
+            builder.RegisterType<Nortabex.Geometry.Core.Tools.PlaneIntersection>().As<Nortabex.Geometry.Core.Interfaces.IPlaneIntersection>();
             builder.RegisterType<DiagramInteractionLimiter>().As<IDiagramInteractionLimiter>().As<IUserInteractionAborter>();
             builder.Register(c => new ObservableScalingFactor(c.Resolve<ValueStore>().GetScalingFactor())).SingleInstance();
             builder.RegisterType<FileSystemManager>().As<IFileSystemManager>();

@@ -82,6 +82,14 @@ API int CSharp_AIS_InteractiveContext_MoveTo__SWIG_0(void* a, int b, int c, void
 API int CSharp_AIS_InteractiveContext_Select__SWIG_4(void* a, bool b) { TRYR((int)S<AIS_InteractiveContext>(a)->Select(b)) }
 API void CSharp_AIS_InteractiveContext_Activate__SWIG_3(void* a, int b) { TRY(S<AIS_InteractiveContext>(a)->Activate(b)) }
 API void CSharp_AIS_InteractiveContext_Deactivate__SWIG_2(void* a) { TRY(S<AIS_InteractiveContext>(a)->Deactivate()) }
+// OpenCASCADE 7.6 moves the selector's count of tolerances from a selection's old sensitivity to its new one even for
+// a mode that is not active, whose sensitivity the selector never counted; Debian's build checks the count and raises
+// (DiagramContext.Display after a builder activated edges or faces alone). Such a mode takes it on its selection alone.
+API void CSharp_AIS_InteractiveContext_SetSelectionSensitivity(void* a, void* b, int c, int d) {
+  TRY(const Handle(SelectMgr_Selection)& s = A<AIS_InteractiveObject>(b)->Selection(c);
+      if (!s.IsNull() && s->GetSelectionState() != SelectMgr_SOS_Activated) s->SetSensitivity(d);
+      else S<AIS_InteractiveContext>(a)->SetSelectionSensitivity(A<AIS_InteractiveObject>(b), c, d))
+}
 API void CSharp_AIS_InteractiveContext_SetAutomaticHilight(void* a, bool b) { TRY(S<AIS_InteractiveContext>(a)->SetAutomaticHilight(b)) }
 API bool CSharp_AIS_InteractiveContext_HasDetected(void* a) { TRYR(S<AIS_InteractiveContext>(a)->HasDetected()) }
 

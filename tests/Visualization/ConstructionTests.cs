@@ -23,6 +23,7 @@ namespace Nortabex.Tests.Visualization
         private IBuilderHandler handler;
 
         private IDiagram Diagram => viewModel.Current;
+        private ILifetimeScope scope;
 
         private void InWindow(Action test)
         {
@@ -33,7 +34,7 @@ namespace Nortabex.Tests.Visualization
                 var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
                 view = new V3DView(viewer.CreateView());
                 view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
-                using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(viewer.CreateContext()); }))
+                using (scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(viewer.CreateContext()); }))
                 {
                     viewModel = scope.Resolve<IDiagramViewModel>();
                     handler = scope.Resolve<IBuilderHandler>();
@@ -72,12 +73,12 @@ namespace Nortabex.Tests.Visualization
         }
 
         /// <summary>The pointer rests on the point, so the click marks the curve under it.</summary>
-        private IPoint Hover(double x, double y)
+        private IPoint Hover(double x, double y, double z = 0)
         {
             int px = 0, py = 0;
-            view.View.Convert(x, y, 0, ref px, ref py);
+            view.View.Convert(x, y, z, ref px, ref py);
             viewModel.Context.MoveTo(px, py, view);
-            return new Point(x, y, 0);
+            return new Point(x, y, z);
         }
 
         private ICurve[] Contour => Diagram.GetCurves<IContourGraph>().ToArray();
@@ -177,6 +178,23 @@ namespace Nortabex.Tests.Visualization
             Run(BuilderType.PolyLine, new Point(0, 0, 0), new Point(10, 0, 0), new Point(10, 5, 0), "");
 
             Assert.That(!handler.IsActive && Contour.Length == 2);
+        });
+
+        /// <summary>The workpiece as the program revolves it (radius 5 about X, 10 long), cut through its axis: a face, then the offset 5 to the axis; its end circle, then the angle 0.</summary>
+        [TestCase(BuilderType.Intersection3D, 5, 0, 0, "5")]
+        [TestCase(BuilderType.AxisIntersection3D, 10, 0, 5, "0")]
+        public void IntersectionLaysTheWorkpiecesSectionIntoTheContour(BuilderType type, double x, double y, double z, string value) => InWindow(() =>
+        {
+            Diagram.Add(scope.Resolve<IDiagramGraphFactory>().CreateProfileWorkpiece(true, false, new Vector(0, 0, 0), new[] { new Line(new Point(0, 5, 0), new Point(10, 5, 0)) }));
+            view.FitAll(0.2, true);
+            handler.Start(type);
+            var pick = Hover(x, y, z);
+            ((IPreviewable)handler.Current).Preview(pick);
+            handler.Current.Update(pick);
+            ((IKeyboardDriven)handler.Current).Update(value);
+            ((IKeyboardDriven)handler.Current).Update("");
+
+            Assert.That(!handler.IsActive && Contour.Length == 4 && Contour.All(c => Math.Abs(c.Length - 10) < 1e-6));
         });
 
         [Test]
