@@ -183,6 +183,18 @@ namespace Nortabex.Tests.Core
             Assert.That(levels, Is.SupersetOf(Enumerable.Range(0, 11).Select(i => Math.Round(0.441 + 0.5 * i, 3))), program.NcCode);
         }
 
+        // Between passes the dresser once went round the whole border, over the stock and along the uncut levels, or from one
+        // groove through the other's uncut bottom: each infeed only goes deeper, down the wall to the next pass.
+        [TestCase(0, 4, 20, 4)]
+        [TestCase(0, 1, 5, 6, 10, 3, 15, 6, 20, 1)]
+        public void RoughingInfeedsGoDownTheWallToTheNextPass(params double[] xy)
+        {
+            var (program, _, _) = Generate((scope, tree) => ProfileWheel(scope, tree, true, false, 100, 20, ProgramGenerationJobTests.Profile(xy)), "$^");
+
+            var infeeds = program.ProgramData.ProgramCurveData.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Infeed));
+            Assert.That(infeeds.Select(c => c.EndPoint.Y - c.StartPoint.Y), Is.Not.Empty.And.All.GreaterThan(-1e-9), program.NcCode);
+        }
+
         // Dressers tilted apart on a step up: the passes below the step end on its flank, which the roughing once found no
         // neighbour for, so the second dresser got no track and the first none below the step's top.
         [Test]

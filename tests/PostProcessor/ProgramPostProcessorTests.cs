@@ -189,7 +189,7 @@ namespace Nortabex.Tests.PostProcessor
 
                 // Dive-in, passes and infeeds are moves (Fanuc Z = -x, X = -2y; Heidenhain mirrors to X = -y); the last pass moves to the middle of the wheel and lifts off to the safety diameter.
                 Assert.That(Numbers(fanuc, @"G0[123] Z([-\d.]+) X([-\d.]+)", -1, -0.5), Is.EqualTo(cuts).Within(1e-6), fanuc);
-                Assert.That(Lines(fanuc), Does.Contain(":R").And.Contain("N40 G00 Z-21.0000000000").And.Contain("N340 G00 Z-10.0000000000 X-6.00000000000").And.Contain("N350 G00 X[-#140*2]").And.Contain("N370 M99"), fanuc);
+                Assert.That(Lines(fanuc), Does.Contain(":R").And.Contain("N40 G00 Z-21.0000000000").And.Contain("N140 G00 Z-10.0000000000 X-6.00000000000").And.Contain("N150 G00 X[-#140*2]").And.Contain("N170 M99"), fanuc);
                 Assert.That(Numbers(heidenhain, @"G0[123] Z([-\d.]+) X([-\d.]+)", 1, -1), Is.EqualTo(cuts).Within(1e-4), heidenhain);
                 Assert.That(Lines(heidenhain), Does.Contain("% R G71*").And.Contain("N40 G00 Z21.0000*").And.Contain("N99999999 % R G71*"), heidenhain);
             }
@@ -215,10 +215,10 @@ namespace Nortabex.Tests.PostProcessor
                 // The master's passes, a tool change, the slave's dive-in, pass and way back, and a change back to the master; Heidenhain moves the slave by the wheel width and goes back at rapid.
                 Assert.That(cuts.Count(c => c.NcType.HasFlag(NcCurveType.SlaveTool)), Is.EqualTo(3));
                 Assert.That(Numbers(fanuc, @"G0[123] Z([-\d.]+) X([-\d.]+)", -1, -0.5), Is.EqualTo(Ends(cuts)).Within(1e-6), fanuc);
-                Assert.That(Lines(fanuc).Where(l => l.Contains("G216")), Is.EqualTo(new[] { "N40 G216 E2", "N1110 G216 E1", "N1210 G216 E2" }), fanuc);
+                Assert.That(Lines(fanuc).Where(l => l.Contains("G216")), Is.EqualTo(new[] { "N40 G216 E2", "N310 G216 E1", "N410 G216 E2" }), fanuc);
                 Assert.That(Numbers(heidenhain, @"G0[123] Z([-\d.]+) X([-\d.]+)", 1, -1), Is.EqualTo(cuts.Where(c => !c.NcType.HasFlag(NcCurveType.StandardFeed))
                     .SelectMany(c => new[] { c.EndPoint.X + (c.NcType.HasFlag(NcCurveType.SlaveTool) ? 20 : 0), c.EndPoint.Y })).Within(1e-4), heidenhain);
-                Assert.That(Lines(heidenhain).Where(l => l.Contains("G216")), Is.EqualTo(new[] { "N70 G216 ~Q819=+2*", "N1150 G216 ~Q819=+1*", "N1260 G216 ~Q819=+2*" }), heidenhain);
+                Assert.That(Lines(heidenhain).Where(l => l.Contains("G216")), Is.EqualTo(new[] { "N70 G216 ~Q819=+2*", "N350 G216 ~Q819=+1*", "N460 G216 ~Q819=+2*" }), heidenhain);
                 Assert.That(Lines(heidenhain), Does.Contain("% R2 G71*").And.Contain("N50 D18 Q81 ID780 NR2 IDX0 ;Grinding Wheel Width*").And.Contain("N99999999 % R2 G71*"), heidenhain);
 
                 // A flat profile leaves the slave nothing: 027 keeps the master's track alone, which is written all the same.

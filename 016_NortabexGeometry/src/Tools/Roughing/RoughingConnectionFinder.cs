@@ -10,8 +10,8 @@ using System.Linq;
 namespace Nortabex.Geometry.Tools.Roughing
 {
     /// <summary>
-    /// Finds a connection between two points that runs along one divided roughing border and is
-    /// falling or concave.
+    /// Finds a connection between two points that runs along one divided roughing border and
+    /// falls to the next, deeper pass.
     /// </summary>
     public class RoughingConnectionFinder
     {
@@ -101,20 +101,7 @@ namespace Nortabex.Geometry.Tools.Roughing
                     return new List<ICurve>();
                 }
 
-                var fallingConnectionBetweenPoints = this.GetFallingConnectionIfExists(borderIndex, startCurve, endCurve);
-
-                if (fallingConnectionBetweenPoints.Any())
-                {
-                    var connection = fallingConnectionBetweenPoints;
-
-                    // A range built from the opposite side runs the other way, so it is reversed
-                    // to begin at the start point.
-                    return !connection.First().StartPoint.IsEqual(startPoint, 1E-6) ? connection.ReverseDirection().ToList() : connection;
-                }
-                else
-                {
-                    return new List<ICurve>();
-                }
+                return this.GetFallingConnectionIfExists(borderIndex, startCurve, endCurve);
             }
         }
 
@@ -129,18 +116,22 @@ namespace Nortabex.Geometry.Tools.Roughing
 
             return startIndex > -1 && endIndex > -1 ? GetFallingConnection() : new List<ICurve>();
 
+            // The passes are built falling from top to bottom in a frame mirrored at the X axis
+            // (RoughingFromBottomToTop) and mirrored back before the connections are sought, so a
+            // connection falling to the next pass rises in Y here. A range that also falls in Y
+            // runs through levels not cut yet; without a rising range the caller lifts off.
             List<ICurve> GetFallingConnection()
             {
                 ContourCourse courseOfDefaultRange = ranges.First().GetProfileCourse();
 
-                if (courseOfDefaultRange == ContourCourse.Falling || courseOfDefaultRange == ContourCourse.Both)
+                if (courseOfDefaultRange == ContourCourse.Rising)
                 {
                     return ranges.First();
                 }
 
                 ContourCourse courseOfOppositeRange = ranges.Last().GetProfileCourse();
 
-                return courseOfOppositeRange == ContourCourse.Falling || courseOfOppositeRange == ContourCourse.Both ? ranges.Last() : new List<ICurve>();
+                return courseOfOppositeRange == ContourCourse.Rising ? ranges.Last() : new List<ICurve>();
             }
 
             List<ICurve> GetDefaultRange()
@@ -152,8 +143,9 @@ namespace Nortabex.Geometry.Tools.Roughing
             {
                 // The opposite range walks the border as a ring: from just after the end curve
                 // around to just before the start curve. With one curve in the list this yields
-                // index 0 again.
-                return GetRange(this.DividedRoughingBorders[borderIndex], endIndex + 1 < this.DividedRoughingBorders[borderIndex].Count ? endIndex + 1 : 0, startIndex - 1 >= 0 ? startIndex - 1 : this.DividedRoughingBorders[borderIndex].Count - 1);
+                // index 0 again. It is reversed to begin at the start point, so that its course
+                // is judged in the order it is travelled.
+                return GetRange(this.DividedRoughingBorders[borderIndex], endIndex + 1 < this.DividedRoughingBorders[borderIndex].Count ? endIndex + 1 : 0, startIndex - 1 >= 0 ? startIndex - 1 : this.DividedRoughingBorders[borderIndex].Count - 1).ReverseDirection();
             }
         }
 
