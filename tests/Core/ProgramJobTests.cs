@@ -218,7 +218,7 @@ namespace Nortabex.Tests.Core
                     .Select(x => (IDisplayableGraph)scope.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
                 scope.Resolve<INodeManager>().Add(tree.WorkpiecesRoot, workpiece);
                 return (IProgramNode)workpiece.Children[1];
-            }, @"(?m)^([-\d.]+)\t([-\d.]+)\t");
+            }, @"(?m)^([-\d.]+)\t([-\d.]+)\t", true);
 
             // Fanuc lists x and y of the track's start, then of the end of each curve.
             var track = program.ProgramData.ProgramCurveData.NcTrack;

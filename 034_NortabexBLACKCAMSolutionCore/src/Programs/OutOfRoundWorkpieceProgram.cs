@@ -11,6 +11,7 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.PostProcessor.Classes;
 using Nortabex.PostProcessor.Classes.ProgramSettings;
+using Nortabex.ProgramGeneration.Common;
 using Nortabex.ProgramGeneration.Common.Data;
 using Nortabex.ProgramGeneration.Data;
 using Nortabex.ProgramGeneration.OutOfRound;
@@ -28,15 +29,19 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
     {
         public OutOfRoundWorkpieceProgram(IWorkpieceDesignerNode designer, IPanelNode technology, IObservableTree observableTree, IProjectSettings projectSettings,
             IProgramStatus programStatus, ValueStore valueStore, ObservableScalingFactor scalingFactor, IGrindingWheelFactory grindingWheelFactory,
-            IConverterSplines converterSplines, IPostProcessorFactory postProcessorFactory)
+            IConverterSplines converterSplines, IPostProcessorFactory postProcessorFactory, IFrameBuilderFactory frameBuilderFactory, IDiagramGraphFactory diagramGraphFactory)
             : base(designer, technology, observableTree, projectSettings, programStatus, valueStore, scalingFactor, postProcessorFactory)
         {
             GrindingWheelFactory = grindingWheelFactory;
             ConverterSplines = converterSplines;
+            FrameBuilderFactory = frameBuilderFactory;
+            DiagramGraphFactory = diagramGraphFactory;
         }
 
         private IGrindingWheelFactory GrindingWheelFactory { get; }
         private IConverterSplines ConverterSplines { get; }
+        private IFrameBuilderFactory FrameBuilderFactory { get; }
+        private IDiagramGraphFactory DiagramGraphFactory { get; }
         private IOutOfRoundWorkpieceTechnologyPanelItemCollection TechnologyItems => (IOutOfRoundWorkpieceTechnologyPanelItemCollection)Technology.Items;
         protected override IObservableNode ToolsRoot => ObservableTree.WheelsRoot;
         protected override int ToolIndex => TechnologyItems.Wheel.CurrentValue;
@@ -59,8 +64,14 @@ namespace Nortabex.BLACKCAMSolution.Core.Programs
                 new ProgramSettingsOutOfRound(technologyData.ProgramName, Digits, technologyData.ExternalGrinding,
                     counterClockWise, technologyData.RotationsPerMinute, technologyData.SharpEdges, technologyData.IsToolOffset, technologyData.ConstantFeedType, behindCenter,
                     technologyData.WheelDiameter, grindingWheel.DressingDirection), ScalingFactor.IsImperial).CreateNcProgram();
+            // The workpiece has no width of its own: its 3D body is as wide as the wheel that grinds it.
+            var graphs = new AnimationGraphsOutOfRoundWorkpiece(DiagramGraphFactory.CreateOutOfRoundWheel2D(technologyData.WheelDiameter / 2),
+                DiagramGraphFactory.CreateOutOfRoundWheel(FrameBuilderFactory.CreateFrameBuilderForEdgelessWheels((IEdgeLessWheelPanelItemCollection)wheel, true), grindingWheel),
+                DiagramGraphFactory.CreateOutOfRoundWorkpiece2D(technologyData.ExternalGrinding, inputCurves.Curves, true),
+                DiagramGraphFactory.CreateOutOfRoundWorkpiece(inputCurves.Curves, technologyData.ExternalGrinding, grindingWheel.GrindingWheel.Width),
+                DiagramGraphFactory.CreateContourGraphForAnimation(inputCurves.Curves, true), DiagramGraphFactory.CreateCncProgram(0, curveData.NcTrack, false));
             return new OutOfRoundWorkpieceProgramData(technologyData.ExternalGrinding, behindCenter, technologyData.RotationDirection, technologyData.ConstantFeedType,
-                technologyData.RotationsPerMinute, technologyData.WheelDiameter, technologyData.ProgramName, ncCode, ProgramStatus.NcCodeComment, curveData, spatialPerspective, null);
+                technologyData.RotationsPerMinute, technologyData.WheelDiameter, technologyData.ProgramName, ncCode, ProgramStatus.NcCodeComment, curveData, spatialPerspective, graphs);
         }
 
         /// <summary>
