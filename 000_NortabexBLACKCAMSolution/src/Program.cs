@@ -333,7 +333,7 @@ namespace Nortabex.BLACKCAMSolution
         {
             container.Resolve<IProjectSerializer>().Load(Path.GetFullPath(args[0]));
             var files = container.Resolve<ProgramNodeGenerator>().GenerateAll();
-            Console.WriteLine(files.Any() ? string.Join(Environment.NewLine, files) : "No program generated: the project holds no program node that the licence allows.");
+            Console.WriteLine(files.Any() ? string.Join(Environment.NewLine, files) : "No program generated: the project holds no program node that the licence allows with valid inputs and tools.");
             return 0;
         }
 
