@@ -36,8 +36,8 @@ namespace Nortabex.BLACKCAMSolution
             ParameterCollection Selections(params string[] labels) => new ParameterCollection(Array.ConvertAll(labels, x => (IParameter)Selection(x)));
             SingleSelectionParameter Selection(string label) => new SingleSelectionParameter(label, scope.Resolve<ISelectable>());
             ParameterCollection Transform(params IParameter[] parameters) => new ParameterCollection(new IParameter[] { new MultipleSelectionsParameter("Selection", scope.Resolve<ISelectable>()) }.Concat(parameters).ToArray());
-            ParameterCollection Angle(string label, bool withLength, params string[] points) => new ParameterCollection(Array.ConvertAll(points, x => (IParameter)new PointParameter(x))
-                .Concat(new IParameter[] { new DoubleParameter(label) }).Concat(withLength ? new IParameter[] { new ScalingDoubleParameter("Length") } : new IParameter[0]).ToArray());
+            ParameterCollection Angle(bool withLength, params string[] points) => new ParameterCollection(Array.ConvertAll(points, x => (IParameter)new PointParameter(x))
+                .Concat(new IParameter[] { new DoubleParameter("Angle") }).Concat(withLength ? new IParameter[] { new ScalingDoubleParameter("Length") } : new IParameter[0]).ToArray());
             ParameterCollection TangentPointOrRadius(params IParameter[] parameters) => new ParameterCollection(parameters.Concat(new IParameter[] { new ScalingDoubleParameter("Radius"), new PointParameter("Solution") }).ToArray());
             return new Dictionary<BuilderType, Func<ConstructionCharacteristics>>
             {
@@ -71,8 +71,8 @@ namespace Nortabex.BLACKCAMSolution
                     scope.Resolve<IDiagramViewModel>(), scope.Resolve<ValueStore>())),
                 [BuilderType.LineOffset] = () => Contour(c => new OffsetGeometryLineBuilder(c, c, new ParameterCollection(Selection("Line"), new ScalingDoubleParameter("Offset"), new Parameter("Amount")))),
                 [BuilderType.LinePerpendicular] = () => Contour(c => new PerpendicularGeometryLineBuilder(c, c, new ParameterCollection(Selection("Curve"), new PointParameter("Start point")))),
-                [BuilderType.LinePAngle] = () => Contour(c => new LineByAngleGeometryBuilder(1, c, c, c, Angle("Angle", true, "Start point"))),
-                [BuilderType.LinePBaseRelativeAngle] = () => Contour(c => new LineByReferenceAngleBuilder(2, c, c, c, Angle("Angle", true, "Start point", "Reference point"))),
+                [BuilderType.LinePAngle] = () => Contour(c => new LineByAngleGeometryBuilder(1, c, c, c, Angle(true, "Start point"))),
+                [BuilderType.LinePBaseRelativeAngle] = () => Contour(c => new LineByReferenceAngleBuilder(2, c, c, c, Angle(true, "Start point", "Reference point"))),
                 [BuilderType.LineTanP] = () => Contour(c => new ArcTangentGeometryBuilder(c, c, c, new ParameterCollection(Selection("Arc"), new DoubleParameter("Angle"), new ScalingDoubleParameter("Length")))),
                 [BuilderType.LineTanTan] = () => Contour(c => new ArcToArcGeometryTangentBuilder(c, c, c, Selections("First arc", "Second arc"))),
                 [BuilderType.PolyLine] = () => Contour(c => new PolyLineBuilder(c, c, c, new ParameterCollection(new PointListParameter("Points")))),
@@ -80,8 +80,8 @@ namespace Nortabex.BLACKCAMSolution
                 [BuilderType.CircleTanP] = () => Contour(c => new CircleByTangentCenterBuilder(c, c, c, new ParameterCollection(Selection("Curve"), new PointParameter("Center")))),
                 [BuilderType.CircleTanPointRadius] = () => Contour(c => new CircleByTangentPointPointOrRadiusBuilder(c, c, c, TangentPointOrRadius(Selection("Curve"), new PointParameter("Point")))),
                 [BuilderType.CircleTanTanRadius] = () => Contour(c => new CircleByTangentTangentPointOrRadiusBuilder(c, c, c, TangentPointOrRadius(Selection("First curve"), Selection("Second curve")))),
-                [BuilderType.HelpLinePAngle] = () => Help(c => new LineByAngleHelpBuilder(1, c, c, Angle("Angle", false, "Start point"))),
-                [BuilderType.HelpLinePBaseRelativeAngle] = () => Help(c => new LineByReferenceAngleHelpBuilder(2, c, c, Angle("Angle", false, "Start point", "Reference point"))),
+                [BuilderType.HelpLinePAngle] = () => Help(c => new LineByAngleHelpBuilder(1, c, c, Angle(false, "Start point"))),
+                [BuilderType.HelpLinePBaseRelativeAngle] = () => Help(c => new LineByReferenceAngleHelpBuilder(2, c, c, Angle(false, "Start point", "Reference point"))),
                 [BuilderType.HelpLineAngleBisection] = () => Help(c => new BisectorFromAnglesHelpBuilder(1, c, c, new ParameterCollection(new PointParameter("Start point"), new DoubleParameter("First angle"), new DoubleParameter("Second angle")))),
                 [BuilderType.HelpLineOffset] = () => Help(c => new OffsetHelpLineBuilder(c, c, new ParameterCollection(Selection("Line"), new ScalingDoubleParameter("Offset"), new Parameter("Amount")))),
                 [BuilderType.HelpLinePerpendicular] = () => Help(c => new PerpendicularHelpLineBuilder(c, c, new ParameterCollection(Selection("Curve"), new PointParameter("Point")))),

@@ -84,8 +84,10 @@ namespace Nortabex.Tests.Core
             return (IProgramNode)wheel.Children[4];
         }
 
-        private static void AddContour(ILifetimeScope scope, IDiagram diagram, params double[] xy) =>
-            diagram.Add(ProgramGenerationJobTests.Profile(xy).Select(x => (IDisplayableGraph)scope.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
+        private static void AddContour(ILifetimeScope scope, IDiagram diagram, params double[] xy) => AddContour(scope, diagram, ProgramGenerationJobTests.Profile(xy));
+
+        private static void AddContour(ILifetimeScope scope, IDiagram diagram, List<IContourCurve> profile) =>
+            diagram.Add(profile.Select(x => (IDisplayableGraph)scope.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
 
         [Test]
         public void ProfileWheelRoughingProgramIsGeneratedAndWritten()
@@ -131,7 +133,7 @@ namespace Nortabex.Tests.Core
             (wheelItems.Diameter.CurrentValue, wheelItems.Width.CurrentValue, wheelItems.DressingPosition.CurrentValue, wheelItems.Edges.CurrentValue) = (diameter, width, DressingPosition.Rear, LeftRight.Left);
             if (roughing)
                 ((IWheelRoughingTechnologyPanelItemCollection)((IPanelNode)wheel.Children[3]).Items).Dresser.CurrentValue = doubleDresser ? 1 : 0;
-            wheel.Diagram.Add(profile.Select(x => (IDisplayableGraph)scope.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
+            AddContour(scope, wheel.Diagram, profile);
             scope.Resolve<INodeManager>().Add(tree.WheelsRoot, wheel);
             return (IProgramNode)wheel.Children[roughing ? 4 : 1];
         }
@@ -225,9 +227,8 @@ namespace Nortabex.Tests.Core
                 var technology = (IOutOfRoundWorkpieceTechnologyPanelItemCollection)((IPanelNode)workpiece.Children[0]).Items;
                 (technology.FeedType.CurrentValue, technology.IsToolOffset.CurrentValue, technology.NumericProgramName.CurrentValue) = (ConstFeed.TrackFeed, false, 3);
                 // A slot of width 40 around the rotation centre.
-                workpiece.Diagram.Add(new List<IContourCurve> { new Line(new Point(-5, -20, 0), new Point(5, -20, 0)).CreateContourCurve(), new Arc(new Point(5, 0, 0), 20, 1.5 * Math.PI, 2.5 * Math.PI).CreateContourCurve(),
-                        new Line(new Point(5, 20, 0), new Point(-5, 20, 0)).CreateContourCurve(), new Arc(new Point(-5, 0, 0), 20, 0.5 * Math.PI, 1.5 * Math.PI).CreateContourCurve() }
-                    .Select(x => (IDisplayableGraph)scope.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
+                AddContour(scope, workpiece.Diagram, new List<IContourCurve> { new Line(new Point(-5, -20, 0), new Point(5, -20, 0)).CreateContourCurve(), new Arc(new Point(5, 0, 0), 20, 1.5 * Math.PI, 2.5 * Math.PI).CreateContourCurve(),
+                        new Line(new Point(5, 20, 0), new Point(-5, 20, 0)).CreateContourCurve(), new Arc(new Point(-5, 0, 0), 20, 0.5 * Math.PI, 1.5 * Math.PI).CreateContourCurve() });
                 scope.Resolve<INodeManager>().Add(tree.WorkpiecesRoot, workpiece);
                 return (IProgramNode)workpiece.Children[1];
             }, @"(?m)^([-\d.]+)\t([-\d.]+)\t", true);
