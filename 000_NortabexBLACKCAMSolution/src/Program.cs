@@ -113,7 +113,7 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<GraphRepresentationService>().As<IGraphRepresentationService>();
             builder.RegisterType<GraphColorSelector>().As<IGraphColorSelector>();
             builder.RegisterType<GraphDeviationSelector>().As<IGraphDeviationSelector>();
-            builder.Register(c => c.Resolve<ObservableTree>().GetDesignerDiagram() ?? new Diagram(new Plane(new Point(0, 0, 0), new Vector(0, 0, 1)), null, c.Resolve<IV3DView>().CreatePerspective(),
+            builder.Register(c => c.Resolve<ObservableTree>().GetDesignerDiagram() ?? new Diagram(new Plane(new Point(0, 0, 0), new Vector(0, 0, 1)), null, new DiagramPerspective(new Point(0, 0, 1), new Point(0, 0, 0), 1, 0),
                 c.Resolve<IUndoRedoService>(), c.Resolve<IHelpGraphFactory>().CreatePrincipalAxis())).As<IDiagram>().InstancePerLifetimeScope()
                 .OnActivating(e => e.Instance.Context = e.Context.Resolve<IDiagramContext>());
             builder.Register(c => new ObservableDiagram(c.Resolve<IDiagram>())).InstancePerLifetimeScope();
@@ -125,7 +125,7 @@ namespace Nortabex.BLACKCAMSolution
             builder.RegisterType<DimensionGraphHandler>().AsSelf();
             builder.RegisterType<DisplayableGraphGraphHandler>().AsSelf();
             builder.RegisterType<DiagramViewModel>().As<IDiagramViewModel>().As<ISnapPointHandler>().InstancePerLifetimeScope()
-                .OnActivated(e => e.Instance.Current = e.Context.Resolve<IDiagram>());
+                .OnActivated(e => { e.Instance.Current = e.Context.Resolve<IDiagram>(); e.Instance.View.SetViewPerspective(e.Instance.Current.Perspective); });
             builder.Register(c => Constructions.Create(c.Resolve<ILifetimeScope>())).As<IDictionary<BuilderType, Func<ConstructionCharacteristics>>>().InstancePerLifetimeScope();
             builder.RegisterType<BuilderHandler>().As<IBuilderHandler>().As<IGraphBuilderAborter>().InstancePerLifetimeScope();
             builder.RegisterType<MessageDialog>().As<IMessageDialog>();
@@ -228,7 +228,7 @@ namespace Nortabex.BLACKCAMSolution
         /// selection or an open-ended construction); Escape aborts, Back takes the last step back. Ctrl+Z and Ctrl+Y undo
         /// and redo the diagram's changes while no builder runs.
         /// The project is loaded as by open (licence check included); the window shows the diagram of the tree's selected
-        /// designer, else of the first one, else the principal axes.
+        /// designer, else of the first one, else the principal axes, from the diagram's perspective, on the settings' background.
         /// </summary>
         private static int Show(IContainer container, string[] args)
         {
@@ -239,6 +239,7 @@ namespace Nortabex.BLACKCAMSolution
             form.Show();
             var display = new Aspect.Aspect_DisplayConnection();
             var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
+            viewer.SetDefaultBackgroundColor(container.Resolve<ValueStore>().Colors.Background.Default);
             var view = new V3DView(viewer.CreateView());
             view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
             using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(viewer.CreateContext()); }))

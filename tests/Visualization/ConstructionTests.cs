@@ -158,6 +158,8 @@ namespace Nortabex.Tests.Visualization
 
             Assert.That(!handler.IsActive && Diagram.GetGraphs<IDimensionGraph>().Count() == 1);
             Assert.That(Top() - before, Is.EqualTo(10).Within(1e-6));
+            // The shipped dimension size gives the text its size: no curve of it shrinks to a point.
+            Assert.That(Diagram.GetCurves<IDimensionGraph>().Where(x => x.StartPoint.IsEqual(x.MiddlePoint) && x.MiddlePoint.IsEqual(x.EndPoint)), Is.Empty);
         });
 
         [Test]
@@ -195,6 +197,20 @@ namespace Nortabex.Tests.Visualization
             ((IKeyboardDriven)handler.Current).Update("");
 
             Assert.That(!handler.IsActive && Contour.Length == 4 && Contour.All(c => Math.Abs(c.Length - 10) < 1e-6));
+        });
+
+        /// <summary>The window looks at the diagram from its perspective, from above: a click lands in the plane z = 0, right is +x and up is +y.</summary>
+        [Test]
+        public void ClicksLandInTheDiagramsPlaneSeenFromAbove() => InWindow(() =>
+        {
+            viewModel.Redraw();
+            view.FitAll(0.01, true);
+            var snapPoints = (ISnapPointHandler)viewModel;
+            var first = snapPoints.DisplayAndGetSnapPoint(100, 200);
+            var second = snapPoints.DisplayAndGetSnapPoint(300, 100);
+
+            Assert.That(new[] { first.Z, second.Z }, Is.All.EqualTo(0).Within(1e-9));
+            Assert.That(second.X > first.X && second.Y > first.Y);
         });
 
         [Test]
