@@ -237,13 +237,9 @@ namespace Nortabex.BLACKCAMSolution
             var control = new OCCControl.OCCControl { Dock = DockStyle.Fill };
             form.Controls.Add(control);
             form.Show();
-            var display = new Aspect.Aspect_DisplayConnection();
-            var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
-            viewer.SetDefaultBackgroundColor(container.Resolve<ValueStore>().Colors.Background.Default);
-            var view = new V3DView(viewer.CreateView());
-            view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
-            using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(viewer.CreateContext()); }))
+            using (var scope = BeginWindowScope(container, control))
             {
+                var view = (V3DView)scope.Resolve<IV3DView>();
                 var viewModel = scope.Resolve<IDiagramViewModel>();
                 var snapPoints = scope.Resolve<ISnapPointHandler>();
                 var builders = scope.Resolve<IBuilderHandler>();
@@ -298,6 +294,21 @@ namespace Nortabex.BLACKCAMSolution
                 Application.Run(form);
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The scope of a window: OpenCASCADE draws a view into the control's X11 window, on the settings' background;
+        /// the scope gives that view and its interactive context to the window's diagram, view model and builders.
+        /// </summary>
+        public static ILifetimeScope BeginWindowScope(IContainer container, Control control)
+        {
+            var display = new Aspect.Aspect_DisplayConnection();
+            var valueStore = container.Resolve<ValueStore>();
+            var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), valueStore);
+            viewer.SetDefaultBackgroundColor(valueStore.Colors.Background.Default);
+            var view = new V3DView(viewer.CreateView());
+            view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
+            return container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(viewer.CreateContext()); });
         }
 
         /// <summary>Loads a project as the program does (licence check included) and prints its tree.</summary>

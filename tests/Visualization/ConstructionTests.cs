@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Autofac;
 using Nortabex.BLACKCAMSolution;
-using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Construction.Common;
 using Nortabex.Geometry.Core.Classes;
@@ -29,18 +28,13 @@ namespace Nortabex.Tests.Visualization
         {
             using (var container = Program.BuildContainer())
             using (var control = new Control { Width = 400, Height = 300 })
+            using (scope = Program.BeginWindowScope(container, control))
             {
-                var display = new Aspect.Aspect_DisplayConnection();
-                var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
-                view = new V3DView(viewer.CreateView());
-                view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
-                using (scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(viewer.CreateContext()); }))
-                {
-                    viewModel = scope.Resolve<IDiagramViewModel>();
-                    handler = scope.Resolve<IBuilderHandler>();
-                    viewModel.Current.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(IDiagram.IsGraphsChanged)) viewModel.Redraw(); };
-                    test();
-                }
+                view = (V3DView)scope.Resolve<IV3DView>();
+                viewModel = scope.Resolve<IDiagramViewModel>();
+                handler = scope.Resolve<IBuilderHandler>();
+                viewModel.Current.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(IDiagram.IsGraphsChanged)) viewModel.Redraw(); };
+                test();
             }
         }
 

@@ -5,7 +5,6 @@ using Nortabex.BLACKCAMSolution;
 using Nortabex.BLACKCAMSolution.Common;
 using Nortabex.BLACKCAMSolution.Common.Factories;
 using Nortabex.BLACKCAMSolution.Common.Nodes;
-using Nortabex.BLACKCAMSolution.Persistence.Common.DefaultValues;
 using Nortabex.Geometry.Visualization;
 using Nortabex.Tests.ProgramGeneration;
 using Nortabex.Topology.Construction;
@@ -43,10 +42,6 @@ namespace Nortabex.Tests.Visualization
             using (var container = Program.BuildContainer())
             using (var control = new Control { Width = 400, Height = 300 })
             {
-                var display = new Aspect.Aspect_DisplayConnection();
-                var viewer = new V3DViewer(new V3d.V3d_Viewer(new OpenGl.OpenGl_GraphicDriver(display)), container.Resolve<ValueStore>());
-                var view = new V3DView(viewer.CreateView());
-                view.View.SetWindow(new Xw.Xw_Window(display, control.Handle));
                 // Without a dongle a loaded project keeps no designer: the nodes are put into the tree, the wheel last (selected).
                 var factory = container.Resolve<IToolDesignerNodeFactory>();
                 var tree = container.Resolve<IObservableTree>();
@@ -54,11 +49,10 @@ namespace Nortabex.Tests.Visualization
                 var wheel = factory.CreateProfileWheelDesignerNode(label: "W1");
                 wheel.Diagram.Add(ProgramGenerationJobTests.Profile(0, 5, 10, 10, 20, 5).Select(x => (IDisplayableGraph)container.Resolve<IContourGraphFactory>().CreateContour(x)).ToList());
                 container.Resolve<INodeManager>().Add(tree.WheelsRoot, wheel);
-                var context = viewer.CreateContext();
-                using (var scope = container.BeginLifetimeScope(b => { b.RegisterInstance(view).As<IV3DView>(); b.RegisterInstance(context); }))
+                using (var scope = Program.BeginWindowScope(container, control))
                 {
                     scope.Resolve<IDiagramViewModel>().Redraw();
-                    test(scope, context, wheel);
+                    test(scope, scope.Resolve<AIS.AIS_InteractiveContext>(), wheel);
                 }
             }
         }
