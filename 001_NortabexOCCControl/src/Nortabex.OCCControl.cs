@@ -18,7 +18,7 @@ namespace Nortabex.OCCControl {
         /// Destructor
         /// </summary>
         ~OCCControl() {
-            Dispose();
+            Dispose(false);
         }
 
         [DebuggerStepThrough]
