@@ -73,7 +73,8 @@ namespace Nortabex.Topology.Construction.Builder
             Preview(point);
             // The step moves forward before the curve check; while the curve is current, the step
             // moves only once something is selected.
-            if (Parameters.Current != Curve)
+            if (Parameters.Current != Curve
+                && (Parameters.Current != Radius || PreviewCircles.Any(x => x != null)))
                 Parameters.SetCurrentToNext();
             if (Parameters.Current == Curve)
             {
