@@ -117,7 +117,7 @@ namespace Nortabex.Topology.Construction.Builder
             this.Preview(point);
 
             // Moving past the radius only happens when the cursor produced at least one circle.
-            if (this.Parameters.Current == this.Radius && this.PreviewCircles.Any())
+            if (this.Parameters.Current == this.Radius && this.PreviewCircles.Any(x => x != null))
             {
                 this.Parameters.SetCurrentToNext();
             }
