@@ -69,8 +69,13 @@ namespace Nortabex.Topology.Construction.Builder
         public override void Update(IPoint point)
         {
             this.Preview(point);
-            // Every click moves on one step, because the preview has already written the cursor
-            // into the current parameter.
+            if (this.Parameters.Current == this.Radius && this.Radius.Value == null)
+            {
+                return;
+            }
+
+            // Every click that yields a value moves on one step, because the preview has already
+            // written the cursor into the current parameter.
             this.Parameters.SetCurrentToNext();
             // With only one candidate circle there is nothing to choose, so the solution is filled
             // with a placeholder to let the parameters validate.
