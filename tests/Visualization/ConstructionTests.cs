@@ -157,6 +157,22 @@ namespace Nortabex.Tests.Visualization
         });
 
         [Test]
+        public void BackAfterMovingDimensionPutsItBack() => InWindow(() =>
+        {
+            Run(BuilderType.LengthDimension, new Point(0, 0, 0), new Point(30, 0, 0), new Point(15, 10, 0));
+            view.FitAll(0.2, true);
+            double Top() => Diagram.GetCurves<IDimensionGraph>().Max(x => Math.Max(x.StartPoint.Y, x.EndPoint.Y));
+            var before = Top();
+            handler.Start(BuilderType.MoveDimension);
+            Select(5, 10);
+            ((IConfirmable)handler.Current).Confirm();
+            ((IPreviewable)handler.Current).Preview(new Point(15, 20, 0));
+            handler.Current.Revert();
+
+            Assert.That(Top(), Is.EqualTo(before).Within(1e-6));
+        });
+
+        [Test]
         public void DeleteAllContourGraphsKeepsHelpGraphs() => InWindow(() =>
         {
             Lines(0, 0, 10, 0);

@@ -184,6 +184,9 @@ namespace Nortabex.Topology.Construction.Builder {
     }
 
     public override void Revert() {
+      if (Parameters.Current != SelectedDimensionGraphs && SelectedDimensionGraphs.Value != null) {
+        UpdateSelectedDimensions(((IEnumerable<IDimensionGraph>)SelectedDimensionGraphs.Value).ToList(), InitialDimensions);
+      }
       if (Parameters.Current == Location) {
         Parameters.ClearRemaining();
         Parameters.SetCurrentToPrevious();
