@@ -68,6 +68,10 @@ namespace Nortabex.Topology.Construction.Builder {
 
     [ExcludedFromCodeAnalysis]
     public override void Update(IPoint point) {
+      if (Parameters.Current != Point3) {
+        DimensionReadyForPositioning = false;
+      }
+
       Preview(point);
 
       if (Parameters.Current == Point1) {
