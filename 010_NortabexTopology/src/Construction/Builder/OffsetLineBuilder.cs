@@ -104,7 +104,7 @@ namespace Nortabex.Topology.Construction.Builder {
             Projection distance = point.ProjectOnInfinite((Line)this.Line.Value).Nearest;
             // A zero offset makes the ratio infinite or NaN and the amount cast undefined.
             double offsetAbs = Math.Abs((double)this.Offset.Value);
-            if (distance != null) {
+            if (distance != null && offsetAbs > 0) {
                 double normalizedDistance = distance.Distance / offsetAbs;
                 // The count is the cursor distance divided by the offset, truncated but never
                 // below 1, e.g. 7.5 / 2 gives 3; the sign comes from the cursor's side.
