@@ -116,11 +116,11 @@ namespace Nortabex.Topology.Construction.Builder
                 if (point != null)
                 {
                     // The pick is projected onto the arc's X and Y axes, and the two projections
-                    // are summed into a point in the arc plane. This step assumes the root point
-                    // is the origin, since the Y projection is added as a position vector.
+                    // are summed into a point in the arc plane. The Y projection is added as an
+                    // offset from the root point.
                     IPoint vertOnXAxis = point.ProjectOn(new Line(RootPoint, ArcXDirection)).First().Point;
                     IPoint vertOnYAxis = point.ProjectOn(new Line(RootPoint, ArcYDirection)).First().Point;
-                    IPoint planePoint = vertOnXAxis.Translate(new Vector(vertOnYAxis));
+                    IPoint planePoint = vertOnXAxis.Translate(new Vector(RootPoint, vertOnYAxis));
                     IVector vector = new Vector(RootPoint, planePoint).Normalize();
                     // Signed angle from the arc X direction measured about the arc axis, converted
                     // to degrees.
