@@ -138,6 +138,20 @@ namespace Nortabex.Tests.Visualization
         });
 
         [Test]
+        public void RoundCornerWithTooLargeRadiusCommitsNoEarlierRounding() => InWindow(() =>
+        {
+            Lines(0, 0, 10, 0, 10, 0, 10, 10);
+            handler.Start(BuilderType.Round);
+            handler.Current.Update(Hover(5, 0));
+            handler.Current.Update(Hover(10, 5));
+            ((IKeyboardDriven)handler.Current).Update("2");
+            ((IKeyboardDriven)handler.Current).Update("50");
+            ((IConfirmable)handler.Current).Confirm();
+
+            Assert.That(Contour.OfType<Arc>(), Is.Empty);
+        });
+
+        [Test]
         public void MoveDimensionToClickedLocation() => InWindow(() =>
         {
             Run(BuilderType.LengthDimension, new Point(0, 0, 0), new Point(30, 0, 0), new Point(15, 10, 0));

@@ -82,6 +82,7 @@ namespace Nortabex.Topology.Construction.Builder
         public override void Build()
         {
             // A radius at or below 1E-08 produces no rounding and no preview.
+            RoundResult = null;
             if (Curve1.Value != null && Curve2.Value != null && Radius.Value != null && (double)Radius.Value > 1E-08)
             {
                 IContourCurve propCurve1 = PropertyCurveFactory.CreateContourCurve((ICurve)Curve1.Value);
