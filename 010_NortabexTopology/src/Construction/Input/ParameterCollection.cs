@@ -60,8 +60,8 @@ namespace Nortabex.Topology.Construction.Input
             var lastParameter = Current;
             while (parameter != lastParameter)
             {
-                parameter = Parameters.GetNext(Current);
                 lastParameter = parameter;
+                parameter = Parameters.GetNext(lastParameter);
 
                 lastParameter.Value = null;
             }
