@@ -26,7 +26,12 @@ namespace Nortabex.Topology.Construction.Input
         public void UpdateLast(IPoint point)
         {
             if (Collection.Count > 0)
-                Collection.Remove(Collection.Last());
+            {
+                var kept = Collection.Take(Collection.Count - 1).ToList();
+                Collection.Clear();
+                foreach (var item in kept)
+                    Collection.Add(item);
+            }
             Collection.Add(point);
             RaiseCollectionChanged();
         }
@@ -35,7 +40,10 @@ namespace Nortabex.Topology.Construction.Input
         {
             if (Collection.Count > 0)
             {
-                Collection.Remove(Collection.Last());
+                var kept = Collection.Take(Collection.Count - 1).ToList();
+                Collection.Clear();
+                foreach (var item in kept)
+                    Collection.Add(item);
                 RaiseCollectionChanged();
             }
         }
