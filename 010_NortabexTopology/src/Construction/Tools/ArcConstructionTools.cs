@@ -149,6 +149,10 @@ namespace Nortabex.Topology.Construction.Tools
         {
             Point tangentPoint1 = CreateTangentPoint(1, focal, arc1);
             Point tangentPoint2 = CreateTangentPoint(1, focal, arc2);
+            if ((tangentPoint1 == null) || (tangentPoint2 == null))
+            {
+                return null;
+            }
             return new Line(tangentPoint1, tangentPoint2);
         }
 
