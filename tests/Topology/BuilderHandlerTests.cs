@@ -8,9 +8,11 @@ using Nortabex.Dimensioning;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Construction.Common;
 using Nortabex.Geometry.Core.Classes;
+using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Topology.Construction;
 using Nortabex.Topology.Construction.Builder;
 using Nortabex.Topology.Construction.Input;
+using Nortabex.Topology.Construction.Tools;
 using Nortabex.Visualization.Common;
 using Nortabex.Visualization;
 using NUnit.Framework;
@@ -74,6 +76,26 @@ namespace Nortabex.Tests.Topology
                     Assert.That(!handler.IsActive && line.StartPoint.IsEqual(new Point(1, 2, 0)) && line.EndPoint.IsEqual(new Point(7, 4, 0)));
                 }
             }
+        }
+
+        [Test]
+        public void CircleThroughPointBetweenParallelsOfOppositeDirections()
+        {
+            var circles = CircleFromPointTangentTangentTools.CreateCircles(new Point(5, 2, 0),
+                new Line(new Point(0, 0, 0), new Point(10, 0, 0)), new Line(new Point(10, 4, 0), new Point(0, 4, 0)));
+
+            Assert.That(circles.Select(x => Math.Round(x.Center.X, 9)), Is.EquivalentTo(new[] { 3.0, 7.0 }));
+            Assert.That(circles.Select(x => x.Radius), Is.All.EqualTo(2).Within(1e-9));
+        }
+
+        [Test]
+        public void CircleThroughPointOnOneOfTwoCrossingLinesTouchesBoth()
+        {
+            var circles = CircleFromPointTangentTangentTools.CreateCircles(new Point(14, 5, 0),
+                new Line(new Point(0, 5, 0), new Point(20, 5, 0)), new Line(new Point(10, 0, 0), new Point(10, 10, 0)));
+
+            Assert.That(circles, Is.Not.Empty);
+            Assert.That(circles.Select(x => Math.Abs(x.Center.X - 10) - x.Radius).Concat(circles.Select(x => Math.Abs(x.Center.Y - 5) - x.Radius)), Is.All.EqualTo(0).Within(1e-9));
         }
 
         private class NothingMarked : ISelectable

@@ -61,7 +61,7 @@ namespace Nortabex.Topology.Construction.Tools
             // Solving happens with the crossing moved to the origin. Each result circle is moved
             // back by the opposite vector.
             IVector translation = (new Vector(intersection)).Multiply(-1);
-            return CreateCirclesAtZero(point.Translate(translation), bisector, (Line) line1.Translate(translation))
+            return CreateCirclesAtZero(point.Translate(translation), (Line) bisector.Translate(translation), (Line) line1.Translate(translation))
                 .Select(x => (Arc) x.Translate(translation.Multiply(-1))).ToList();
         }
 
@@ -130,10 +130,12 @@ namespace Nortabex.Topology.Construction.Tools
         {
             // A point strictly on the same side of both parallels lies outside the strip between
             // them, so no circle can touch both lines.
+            var direction = new Vector(line.StartPoint, line.EndPoint);
+            var otherDirection = new Vector(otherLine.StartPoint, otherLine.EndPoint);
+            var sameDirection = direction.X * otherDirection.X + direction.Y * otherDirection.Y > 0;
             return point.ProjectOnInfinite(line).Nearest.Distance > 1e-10
                    && point.ProjectOnInfinite(otherLine).Nearest.Distance > 1e-10
-                   && ((point.IsLeftOf(line) && point.IsLeftOf(otherLine))
-                       || (!point.IsLeftOf(line) && !point.IsLeftOf(otherLine)));
+                   && ((point.IsLeftOf(line) == point.IsLeftOf(otherLine)) == sameDirection);
         }
 
         /// <summary>
@@ -229,6 +231,9 @@ namespace Nortabex.Topology.Construction.Tools
             var result = LineConstructionTools.CreateBisector(line1, line2);
             if (intersection != null)
             {
+                // CreateBisector gives only the direction, through the origin; it is moved
+                // through the crossing.
+                result = (Line) result.Translate(new Vector(intersection));
                 var toZero = new Vector(intersection, new Point(0, 0, 0));
                 var angle1 = line1.Translate(toZero).IntersectionAngleXAxis().Angle;
                 var angle2 = line2.Translate(toZero).IntersectionAngleXAxis().Angle;
