@@ -73,12 +73,14 @@ namespace Nortabex.Topology.Construction.Tools
             var tracePart = new List<TracePart>();
 
             var (startCurve, endCurve) = GetCorrespondingCurves(startPoint, endPoint);
+            if (startCurve == null || endCurve == null)
+                return tracePart;
 
             if (startCurve.IsEqual(endCurve))
             {
                 // Staying on the same curve as the previous part merges the two into one part from
-                // the earlier start point. Arcs merge only when they keep the same orientation, so
-                // a reversal on an arc keeps both parts.
+                // the earlier start point. Arcs merge only when the orientation reverses, as a
+                // merged arc is rebuilt as the shorter one; parts that keep it are joined later.
                 if (trace.Any() && trace.Last().TargetCurve.IsEqual(endCurve))
                 {
                     var curvePart = new TracePart(startCurve, startPoint, endPoint);
