@@ -30,16 +30,15 @@ namespace Nortabex.Topology
             BRepTools.BRepTools.UVBounds(face, ref p1, ref p2, ref p3, ref p4);
             
             var surface = BRep_Tool.Surface(face);
-            // The normal is sampled at the minimum corner (u = p1, v = p3) of the parameter range,
-            // not at the centre.
-            var surfaceProps = new GeomLProp_SLProps(surface, p1, p3, 1, 0.01);
+            // The normal is sampled at the centre of the parameter range, where the root point is taken.
+            var surfaceProps = new GeomLProp_SLProps(surface, (p1 + p2) / 2, (p3 + p4) / 2, 1, 0.01);
             var normalDir = surfaceProps.Normal();
             // The surface normal ignores the face's orientation, so it is flipped for reversed
             // faces to point out of the face.
             if (face.Orientation() == TopAbs.TopAbs_Orientation.TopAbs_REVERSED) normalDir.Reverse();
 
             // The root point is taken at the middle of the UV range, e.g. u in [0,10] and v in
-            // [2,4] give (5,3), so it can differ from where the normal was taken.
+            // [2,4] give (5,3), the same point where the normal was taken.
             var p = new GeomLProp_SLProps(surface, (p1 + p2) / 2, (p3 + p4) / 2, 1, 0.01);
             rootPoint = p.Value();
 

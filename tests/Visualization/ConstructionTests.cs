@@ -206,8 +206,8 @@ namespace Nortabex.Tests.Visualization
             Assert.That(!handler.IsActive && Contour.Length == 2);
         });
 
-        /// <summary>The workpiece as the program revolves it (radius 5 about X, 10 long), cut through its axis: a face, then the offset 5 to the axis; its end circle, then the angle 0.</summary>
-        [TestCase(BuilderType.Intersection3D, 5, 0, 0, "5")]
+        /// <summary>The workpiece as the program revolves it (radius 5 about X, 10 long), cut through its axis: a face, then the offset -5 to the axis (the face's normal points out of it); its end circle, then the angle 0.</summary>
+        [TestCase(BuilderType.Intersection3D, 5, 0, 0, "-5")]
         [TestCase(BuilderType.AxisIntersection3D, 10, 0, 5, "0")]
         public void IntersectionLaysTheWorkpiecesSectionIntoTheContour(BuilderType type, double x, double y, double z, string value) => InWindow(() =>
         {
