@@ -23,9 +23,10 @@ namespace Nortabex.Topology.Visualization
           ObservableDiagram.Instance?.Display(x);
         });
 
-        // The last graph is displayed a second time after the loop. An empty Graphs list makes
-        // Last throw.
-        ObservableDiagram.Instance?.Display(Graphs.Last());
+        // The last graph is displayed a second time after the loop, if the Graphs list is not
+        // empty.
+        if (Graphs.Any())
+          ObservableDiagram.Instance?.Display(Graphs.Last());
       }
     }
 
