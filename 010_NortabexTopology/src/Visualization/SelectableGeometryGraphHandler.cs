@@ -15,7 +15,7 @@ namespace Nortabex.Topology.Visualization
 
         protected override void DisplayGraphs()
         {
-            if (Graphs != null)
+            if (Graphs != null && Graphs.Any())
             {
                 Graphs.ForEach(x => DiagramViewModel.Current.DisplaySelectable(x));
                 // The last graph is shown a second time, as unselectable. Graphs must not be empty
