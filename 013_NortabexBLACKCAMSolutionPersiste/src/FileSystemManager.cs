@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using Nortabex.Annotations;
 using Nortabex.BLACKCAMSolution.Persistence.Common;
@@ -99,11 +100,11 @@ namespace Nortabex.BLACKCAMSolution.Persistence
         }
 
         /// <summary>
-        /// async void returns to the caller at the first await, so callers continue before a
-        /// retried action has finished, and errors after the last attempt are silently dropped.
+        /// Runs the action synchronously, retrying on failure; the error of the last attempt is
+        /// passed on to the caller.
         /// </summary>
         [ExcludedFromCodeAnalysis]
-        public async void TryExecuteDirectoryOrFileAction(System.Action action)
+        public void TryExecuteDirectoryOrFileAction(System.Action action)
         {
             // Only IOException and UnauthorizedAccessException lead to a retry; any other
             // exception propagates at once.
@@ -114,13 +115,13 @@ namespace Nortabex.BLACKCAMSolution.Persistence
                     action();
                     break;
                 }
-                catch (IOException)
+                catch (IOException) when (i < MaxRetries - 1)
                 {
-                    await Task.Delay(RetryDelay);
+                    Thread.Sleep(RetryDelay);
                 }
-                catch (System.UnauthorizedAccessException)
+                catch (System.UnauthorizedAccessException) when (i < MaxRetries - 1)
                 {
-                    await Task.Delay(RetryDelay);
+                    Thread.Sleep(RetryDelay);
                 }
             }
         }
