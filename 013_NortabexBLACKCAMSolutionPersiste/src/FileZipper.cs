@@ -52,9 +52,15 @@ namespace Nortabex.BLACKCAMSolution.Persistence
                             this.FileSystemManager.CreateDirectory(Path.GetDirectoryName(destPath));
                         }
 
-                        // ExtractToFile without overwrite throws IOException for an existing file,
-                        // which the retry loop catches until it gives up.
-                        this.FileSystemManager.TryExecuteDirectoryOrFileAction(() => entry.ExtractToFile(destPath));
+                        // Folder entries have an empty Name; their directory was created above.
+                        if (string.IsNullOrEmpty(entry.Name))
+                        {
+                            return;
+                        }
+
+                        // ExtractToFile overwrites an existing file; transient IO errors are
+                        // retried by the retry loop until it gives up.
+                        this.FileSystemManager.TryExecuteDirectoryOrFileAction(() => entry.ExtractToFile(destPath, true));
                     });
                 }
             }

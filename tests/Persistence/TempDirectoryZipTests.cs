@@ -30,5 +30,25 @@ namespace Nortabex.Tests.Persistence
             File.Delete(document);
             File.Delete(archive);
         }
+
+        [Test]
+        public void ExtractingAgainReplacesTheFilesAndSkipsFolderEntries()
+        {
+            var zipper = new FileZipper(new FileSystemManager());
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var archive = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".zip");
+            var newer = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".zip");
+            zipper.Create(archive, new List<ZipEntry> { new ZipEntry("info.json", "{}") });
+            zipper.Create(newer, new List<ZipEntry> { new ZipEntry("Documents/", string.Empty), new ZipEntry("info.json", "{\"Version\":2}") });
+
+            zipper.Extract(archive, folder);
+            zipper.Extract(newer, folder);
+
+            Assert.That(File.ReadAllText(Path.Combine(folder, "info.json")), Is.EqualTo("{\"Version\":2}"));
+            Assert.That(Directory.Exists(Path.Combine(folder, "Documents")), Is.True);
+            Directory.Delete(folder, true);
+            File.Delete(archive);
+            File.Delete(newer);
+        }
     }
 }
