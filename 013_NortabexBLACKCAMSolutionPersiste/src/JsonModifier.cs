@@ -34,7 +34,14 @@ namespace Nortabex.BLACKCAMSolution.Persistence
             {
                 if (RemoveIfFrameGraphTokenAndIterateChildren(x))
                 {
-                    x.Remove();
+                    if (x.Parent is JProperty property)
+                    {
+                        property.Remove();
+                    }
+                    else
+                    {
+                        x.Remove();
+                    }
                 }
             });
 
