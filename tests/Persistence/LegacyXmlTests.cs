@@ -39,6 +39,22 @@ namespace Nortabex.Tests.Persistence
         }
 
         [Test]
+        public void CleansingKeepsAngleAndRadiusDimensionsAndDropsZeroLengthOnes()
+        {
+            var document = new System.Xml.XmlDocument();
+            document.LoadXml("<Project><Workpiece><NCG><Drawing><Dimensions>" +
+                "<DimensionLength Point1=\"1;2;0\" Point2=\"1;2;0\" Location=\"0;5;0\"/>" +
+                "<DimensionAngle LinePoint1=\"0;0;0\" LineDirection1=\"1;0;0\" LinePoint2=\"0;0;0\" LineDirection2=\"0;1;0\" Location=\"2;2;0\"/>" +
+                "<DimensionRadius Center=\"0;0;0\" Radius=\"5\" Location=\"3;4;0\"/>" +
+                "</Dimensions></Drawing></NCG></Workpiece></Project>");
+
+            new LegacyDataCleanser().Cleanse(document);
+
+            Assert.That(document.SelectSingleNode("/Project/Workpiece/NCG/Drawing/Dimensions").ChildNodes.Cast<System.Xml.XmlNode>().Select(x => x.Name),
+                Is.EqualTo(new[] { "DimensionAngle", "DimensionRadius" }));
+        }
+
+        [Test]
         public void TheDrawingOfAnOldWorkpieceIsReadAsItsContour()
         {
             // 028's ProjectTools writes an old project (EvdaRix.xml beside the tests) whose workpiece draws the fixture's contour.

@@ -22,8 +22,9 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
                     // Points closer than 0.00001 count as equal, and such dimensions are removed.
                     return point1.IsEqual(point2, 0.00001);
                 }
-            // A dimension missing either point attribute is always removed.
-            return true;
+            // Angle and radius dimensions have no point attributes and are kept; any other
+            // dimension missing either point attribute is removed.
+            return node.Name != "DimensionAngle" && node.Name != "DimensionRadius";
         }).ForEach(x => parentNode.RemoveChild(x)));
         }
     }
