@@ -92,9 +92,9 @@ namespace Nortabex.BLACKCAMSolution.Persistence
 
         public void Cleanup()
         {
-            // The parent of Path is the shared BLACKCAMSolutionTemp folder, so this deletes every
-            // instance's temp folder, not only this one.
-            string oldPath = this.FileSystemManager.GetParent(this.Path);
+            // Only this instance's folder is deleted; the shared BLACKCAMSolutionTemp folder and
+            // other instances' temp folders stay in place.
+            string oldPath = this.Path;
 
             this.FileSystemManager.DeleteDirectory(oldPath);
             // Recreated right away so later document operations find the folder in place.

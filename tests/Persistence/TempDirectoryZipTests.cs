@@ -32,6 +32,22 @@ namespace Nortabex.Tests.Persistence
         }
 
         [Test]
+        public void CleanupKeepsTheDocumentsOfAnotherTempFolder()
+        {
+            var fileSystemManager = new FileSystemManager();
+            var first = new TempDirectory(new TempFileGenerator(), fileSystemManager);
+            var second = new TempDirectory(new TempFileGenerator(), fileSystemManager);
+            var document = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+            File.WriteAllText(document, "drawing");
+            second.Add(new List<string> { document });
+
+            first.Cleanup();
+
+            Assert.That(second.DocumentExists(document), Is.True);
+            File.Delete(document);
+        }
+
+        [Test]
         public void ExtractingAgainReplacesTheFilesAndSkipsFolderEntries()
         {
             var zipper = new FileZipper(new FileSystemManager());
