@@ -48,9 +48,9 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion {
 			public KeyValuePair<int, ObservableNodeData> RoughingProgram { get; }
 
 			public ProfileWheelDesignerNodeChildren(RoughingNodeModeData profileWheelDesignerData, IDictionary<int, ObservableNodeData> nodeDatas, int versionNumber) {
-				// At version 3000 itself nothing is set, so every property keeps its default pair
+				// Before version 3000 nothing is set, so every property keeps its default pair
 				// with a null Value.
-				if (versionNumber > 3000) {
+				if (versionNumber >= 3000) {
 					// Children are read by fixed position: 0 technology, 1 left-to-right, 2
 					// right-to-left, 3 roughing technology, 4 roughing program. First throws if a
 					// child id has no node.
