@@ -28,10 +28,11 @@ namespace Nortabex.EnumerableExtensions {
 		/// <param name="map">A transform function to apply to the first element of the sequence.</param>
 		/// <returns>The projected first element of the sequence or the default value.</returns>
 		public static TResult SelectFirstOrDefault<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, object> map) {
-			TSource result = source.FirstOrDefault(x => map(x) is TResult);
+			List<TSource> matches = source.Where(x => map(x) is TResult).Take(1).ToList();
+			TSource result = matches.FirstOrDefault();
 			// A null element fails this check even when its mapped value is a TResult, so the
 			// method then returns default(TResult).
-			if (result != null) {
+			if (matches.Count > 0 && result != null) {
 				object mapped = map(result);
 				// map is called again here, so this repeats the type test on the fresh result
 				// rather than trusting the filter's call.
