@@ -201,8 +201,9 @@ namespace Nortabex.EventHandling
 				guid,
 				(s, o) =>
 				{
-					if (propertyName == null || o.PropertyName.Equals(propertyName))
-						action(((PropertyChangedExtendedEventArgs<T>)o).OldValue);
+					var e = o as PropertyChangedExtendedEventArgs<T>;
+					if (e != null && (propertyName == null || o.PropertyName.Equals(propertyName)))
+						action(e.OldValue);
 				});
 
 			this.PropertyChanged += this.Events[guid];
