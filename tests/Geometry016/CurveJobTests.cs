@@ -78,5 +78,14 @@ namespace Nortabex.Tests.Geometry016
             Assert.That(ys.Max(), Is.EqualTo(5).Within(1e-7));
             Assert.That(ys.Min(), Is.EqualTo(-5).Within(1e-7));
         }
+
+        [Test]
+        public void CuttingGeometryKeepsArcsInContourOrder()
+        {
+            var cutting = new CuttingGeometryFactory().Create(new List<ICurve> { L(10, 0, 5, 0), new Arc(new Point(0, 0, 0), 5, 0, Math.PI), L(-5, 0, -10, 0) });
+
+            Assert.That(cutting.Zip(cutting.Skip(1), (a, b) => a.EndPoint.Distance(b.StartPoint)), Is.All.LessThan(1e-7));
+            Assert.That(cutting.Last().EndPoint.Distance(cutting.First().StartPoint), Is.LessThan(1e-7));
+        }
     }
 }

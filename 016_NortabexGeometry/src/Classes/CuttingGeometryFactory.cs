@@ -25,10 +25,14 @@ namespace Nortabex.Geometry.Classes
         private static IReadOnlyList<ICurve> ConvertArcs(List<ICurve> cuttingGeometry)
         {
             List<Arc> arcsToConvert = cuttingGeometry.OfType<Arc>().ToList();
-            // Converted arc segments go at the end of the list, not where the arcs were, so the
-            // result is not in contour order.
-            arcsToConvert.ForEach(x => cuttingGeometry.RemoveAt(cuttingGeometry.IndexOf(x)));
-            cuttingGeometry.AddRange(arcsToConvert.Select(ArcConversionTools.Convert).Flatten());
+            // Converted arc segments replace each arc where it was, so the result stays in
+            // contour order.
+            arcsToConvert.ForEach(x =>
+            {
+                int index = cuttingGeometry.IndexOf(x);
+                cuttingGeometry.RemoveAt(index);
+                cuttingGeometry.InsertRange(index, ArcConversionTools.Convert(x));
+            });
             return cuttingGeometry;
         }
     }
