@@ -94,7 +94,7 @@ namespace Nortabex.Geometry.Classes.Intersections
             {
                 return new List<IPoint>
                 {
-                    new Point(SolutionX(1), SolutionY(1), 0)
+                    new Point(Determinant * YDistance / DistanceSquare, -Determinant * XDistance / DistanceSquare, 0)
                 };
             }
 
