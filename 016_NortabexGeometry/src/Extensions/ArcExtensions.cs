@@ -45,9 +45,9 @@ namespace Nortabex.Geometry.Extensions
             // Half of the angle each chord may cover so that its sagitta stays within
             // maxDistanceToArc. This needs 0 < maxDistanceToArc ≤ 2·Radius, or Acos returns NaN.
             var alpha = Math.Acos(1 - maxDistanceToArc / arc.Radius);
-            // Assuming unit radius so that Length stands for the swept angle, 2·alpha fits per
+            // Length divided by Radius gives the swept angle; 2·alpha fits per
             // segment, so this count gives at least twice as many segments as needed.
-            var numberOfSegments = Math.Ceiling(arc.Length / alpha);
+            var numberOfSegments = Math.Ceiling(arc.Length / arc.Radius / alpha);
             var parameterSteps = (arc.End - arc.Start) / numberOfSegments;
             for (var i = 0; i < numberOfSegments; i++)
             {
