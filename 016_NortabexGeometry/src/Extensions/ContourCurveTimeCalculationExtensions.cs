@@ -43,6 +43,8 @@ namespace Nortabex.Geometry.Extensions
         {
             var meter = curve.Length / 1000d;
             var meterPerMinute = curve.Feed / 60000d;
+            // Convert m/(min*s) to m/s² so it matches the speed in m/s.
+            acceleration /= 60d;
             var speedToAccel = meterPerMinute / acceleration;
             // This is the distance needed to reach full speed, v²/(2a). If the contour is shorter
             // than two of these, the motion is a triangular speed profile instead of a trapezoid.
@@ -50,7 +52,7 @@ namespace Nortabex.Geometry.Extensions
 
             // A zero feed or zero acceleration divides by zero here, and the result is then
             // infinity or NaN rather than an exception.
-            return meter < 2 * distance ? 2 * Math.Sqrt(2 * meter / acceleration) : 2 * speedToAccel + (meter - 2 * distance) / meterPerMinute;
+            return meter < 2 * distance ? 2 * Math.Sqrt(meter / acceleration) : 2 * speedToAccel + (meter - 2 * distance) / meterPerMinute;
         }
     }
 }
