@@ -8,6 +8,7 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Tools;
+using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.Dividing;
 using Nortabex.Geometry.Tools.Offset;
@@ -86,6 +87,15 @@ namespace Nortabex.Tests.Geometry016
 
             Assert.That(cutting.Zip(cutting.Skip(1), (a, b) => a.EndPoint.Distance(b.StartPoint)), Is.All.LessThan(1e-7));
             Assert.That(cutting.Last().EndPoint.Distance(cutting.First().StartPoint), Is.LessThan(1e-7));
+        }
+
+        [Test]
+        public void FullCircleIsSplitIntoArcsBelowPi()
+        {
+            var split = new List<ICurve> { new Arc(new Point(0, 0, 0), 5) }.SplitArcsGreaterEqualPi();
+
+            Assert.That(split.Select(c => c.End - c.Start), Is.All.LessThan(Math.PI - 1e-8));
+            Assert.That(split.Sum(c => c.End - c.Start), Is.EqualTo(2 * Math.PI).Within(1e-9));
         }
     }
 }

@@ -64,6 +64,7 @@ namespace Nortabex.Geometry.Extensions
             // second half at i+1 and splits it again if it is still too large.
             for (var i = 0; i < newList.Count; i++)
             {
+                var count = newList.Count;
                 if (newList[i] is Arc arc)
                 {
                     SplitArc(i, arc);
@@ -72,6 +73,11 @@ namespace Nortabex.Geometry.Extensions
                 if (newList[i] is Corner corner)
                 {
                     SplitCorner(i, corner);
+                }
+
+                if (newList.Count > count)
+                {
+                    i--;
                 }
             }
 
