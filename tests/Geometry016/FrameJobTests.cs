@@ -16,5 +16,14 @@ namespace Nortabex.Tests.Geometry016
             Assert.That(frame.OfType<Arc>().Select(a => a.Radius), Has.Some.EqualTo(0.5).Within(1e-9));
             Assert.That(frame.Zip(frame.Skip(1), (a, b) => a.EndPoint.Distance(b.StartPoint)), Is.All.LessThan(1e-7));
         }
+
+        [Test]
+        public void DownwardFormDresserRoughingFrameIsOneChain()
+        {
+            var frame = new FormDresserFrameBuilder(1, 2, 1, 10, 10, 6, DressingDirection.Downwards).GetContactFrameCurvesForRoughing();
+
+            Assert.That(frame.Count, Is.GreaterThan(2));
+            Assert.That(frame.Zip(frame.Skip(1), (a, b) => a.EndPoint.Distance(b.StartPoint)), Is.All.LessThan(1e-7));
+        }
     }
 }

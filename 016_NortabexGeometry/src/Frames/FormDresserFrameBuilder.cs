@@ -173,7 +173,7 @@ namespace Nortabex.Geometry.Frames
             // The order left edge, cutting edge, right edge keeps the curves end to end, which the
             // trimming above relies on.
             AddLeftEdgesToFrameCurves();
-            frameCurves.AddRange(GetCuttingFrameCurves());
+            frameCurves.AddRange(GetCuttingFrameCurves(0));
             AddRightEdgesToFrameCurve();
             ExtractStartAndEndLine();
 
