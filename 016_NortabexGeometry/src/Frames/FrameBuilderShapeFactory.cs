@@ -37,8 +37,12 @@ namespace Nortabex.Geometry.Frames
             // the solid spans from -widthLeft to +widthRight. Example: 2 and 3 give a prism from
             // Z=-2 to Z=3.
             var shapeToExtrude = CreateExtrudedFace(shapes, externalGrinding, -widthLeft);
-            // CreateExtrudedFace returns null on empty, gapped or failed input; the
-            // null-conditional then hands a null shape to the prism maker.
+            // CreateExtrudedFace returns null on empty, gapped or failed input; an empty
+            // shape is then returned, as MakeRevolvableFace does for such input.
+            if (shapeToExtrude == null)
+            {
+                return new Shape(new TopoDS_Shape());
+            }
             var prism = new BRepPrimAPI_MakePrism(shapeToExtrude?.DsShape, new gp_Vec(0, 0, widthLeft + widthRight));
             solid = new Shape(prism.Shape());
 
