@@ -51,10 +51,10 @@ namespace Nortabex.Geometry.Frames
                     return;
                 }
 
-                // The side edge starts at pnt0 when the wheel angle is zero within 1e-06, because
+                // The side edge starts at pnt0 when the wheel angle is not positive, because
                 // the bevel line from pnt0 to pnt1 is then not drawn; otherwise it starts at pnt1,
                 // where the bevel ends.
-                frameCurves.Add(Math.Abs(builderData.GrindingWheel.Angle) < 1e-06
+                frameCurves.Add(builderData.GrindingWheel.Angle <= 0
                     ? new Line(pnt0, builderData.UpperRightAxisPoint)
                     : new Line(pnt1, builderData.UpperRightAxisPoint));
             }
@@ -140,9 +140,9 @@ namespace Nortabex.Geometry.Frames
                     return;
                 }
 
-                // With a zero wheel angle (within 1e-06) the bevel is skipped, so the side edge
+                // With a wheel angle that is not positive the bevel is skipped, so the side edge
                 // continues from the end of the radius arc at pnt1 rather than from pnt2.
-                IPoint pntSideEdge = Math.Abs(builderData.GrindingWheel.Angle) < 1e-06 ? pnt1 : pnt2;
+                IPoint pntSideEdge = builderData.GrindingWheel.Angle <= 0 ? pnt1 : pnt2;
 
                 AddLineIfLengthAboveTolerance(frameCurves, pntSideEdge, builderData.UpperRightAxisPoint);
             }
