@@ -126,7 +126,7 @@ namespace Nortabex.Geometry.Frames
                 // The profile must start at or after fromX and end at or before toX, with 1e-8
                 // tolerance; for a width of 10 on a left edge, the X values 0 to 10 pass and 10.1
                 // fails.
-                return ((fromX - startPoint.X) > -1e-8) && ((toX - endPoint.X) < 1e-8);
+                return ((startPoint.X - fromX) > -1e-8) && ((endPoint.X - toX) < 1e-8);
             }
 
             // A null or empty profile is never valid.
