@@ -117,7 +117,8 @@ namespace Nortabex.Geometry.Tools
                 // tool; either half alone is just contact.
                 return (IsIntersection(preToolCurve, followingToolCurve, preProfileCurve) ||
                         IsIntersection(preToolCurve, followingToolCurve, followingProfileCurve)) &&
-                       IsIntersection(preProfileCurve, followingProfileCurve, preToolCurve);
+                       (IsIntersection(preProfileCurve, followingProfileCurve, preToolCurve) ||
+                        IsIntersection(preProfileCurve, followingProfileCurve, followingToolCurve));
             }
 
             // The joint first→second crosses baseCurve when both joining tangents make a nonzero
