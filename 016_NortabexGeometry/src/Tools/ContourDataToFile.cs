@@ -154,7 +154,7 @@ namespace Nortabex.Geometry.Tools
 
 
             IPoint previousPoint = curve.StartPoint;
-            for (int k = 0; k < nbKnots; k++)
+            for (int k = 1; k <= nbKnots; k++)
             {
                 double parameter = geomBSpline.Knot(k);
                 // Only knots strictly inside the trimmed parameter range are listed, which leaves
