@@ -53,7 +53,7 @@ namespace Nortabex.Geometry.Tools.Converting
                 from = to;
                 // Stepping past the last index is prevented here, so a piece started on the last
                 // point cannot be built.
-                to = to == derivatives.Count - 1 ? to : to + 1;
+                to = to >= derivatives.Count - 2 ? to : to + 1;
             }
             return Healing(result);
         }
