@@ -17,8 +17,8 @@ namespace Nortabex.Geometry.Tools.Curvature
             var curvatures = new List<double>();
                 
             var points = ExtractPoints(curves);
-            // A run whose first and last vertex coincide is fitted as a periodic spline.
-            var isPeriodic = points.First().IsEqual(points.Last(), 1e-10);
+            // A run whose last curve ends at the first curve's start is fitted as a periodic spline.
+            var isPeriodic = curves.First().StartPoint.IsEqual(curves.Last().EndPoint, 1e-10);
             var spline = BSplineFactory.MakeSpline(points, isPeriodic, false);
             
             void AddSplineParameterAtKnot(int index)
