@@ -113,10 +113,10 @@ namespace Nortabex.Geometry.Tools.Fairing
                 if (_typeOfPlanarPointSet == TypeOfPlanarPointSet.SmallClosedContour
                     || _typeOfPlanarPointSet == TypeOfPlanarPointSet.LargeClosedContour)
                 {
-                    // The element objects after the first are appended again, so the last point
-                    // gets real neighbours past the seam. GetRange copies references only, so
-                    // these entries are the same objects as elements 1 to _startOffset.
-                    _fairingElements.AddRange(_fairingElements.GetRange(1, _startOffset));
+                    // Copies of the elements after the first are appended, so the last point
+                    // gets real neighbours past the seam. They are new objects, faired apart
+                    // from elements 1 to _startOffset.
+                    _fairingElements.AddRange(_fairingElements.GetRange(1, _startOffset).Select(x => new FairingElement(new Point(x.OriginalPoint))));
                 }
                 else
                 {
@@ -308,8 +308,8 @@ namespace Nortabex.Geometry.Tools.Fairing
                 var y = j - 2;
                 if (x > 0)
                 {
-                    // The coupling to the previous unknown is weighted by k / Length[j].
-                    var matrix1 = new math_Matrix(0, 0, 0, 0, k / _currentSetFairingElements[j].Length);
+                    // The coupling to the previous unknown is weighted by k / Length[j - 1].
+                    var matrix1 = new math_Matrix(0, 0, 0, 0, k / _currentSetFairingElements[j - 1].Length);
                     matrixM.Set(y, y, x - 1, x - 1, matrix1);
                 }
 
@@ -329,7 +329,7 @@ namespace Nortabex.Geometry.Tools.Fairing
                 }
 
                 math_Vector vector;
-                // The first row moves the stored alpha of element 1 to the right-hand side. The
+                // The first row moves the stored alpha of element 0 to the right-hand side. The
                 // last row adds the stored beta of element _nMax. Both are whatever the elements
                 // hold at this point, which is zero on a fresh element.
                 if (j == 2)
@@ -339,7 +339,7 @@ namespace Nortabex.Geometry.Tools.Fairing
                         y,
                         (k + 1) / _currentSetFairingElements[j - 1].Length * _currentSetFairingElements[j - 1].Theta + k
                         / _currentSetFairingElements[j].Length * _currentSetFairingElements[j].Theta - k
-                        / _currentSetFairingElements[j - 1].Length * _currentSetFairingElements[j - 1].Alpha);
+                        / _currentSetFairingElements[j - 1].Length * _currentSetFairingElements[j - 2].Alpha);
                 }
                 else if (j == _nMax)
                 {
