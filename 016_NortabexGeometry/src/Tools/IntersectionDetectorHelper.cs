@@ -92,6 +92,11 @@ namespace Nortabex.Geometry.Tools
             var tempArc = new Arc(originalCurve.Axis, originalCurve.Radius, 0, 2 * Math.PI);
             var startParameter = StartParameter(tempArc, points.first);
             var endParameter = EndParameter(tempArc, points.second);
+            if (endParameter < startParameter)
+            {
+                endParameter += 2 * Math.PI;
+            }
+
             var arc = new Arc(originalCurve.Axis, originalCurve.Radius, startParameter, endParameter);
 
             // The midpoint must lie on both curves, otherwise the new arc could be the
