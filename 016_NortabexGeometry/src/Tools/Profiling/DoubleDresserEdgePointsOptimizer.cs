@@ -157,7 +157,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             var lastData = ProfileDatas[tag].LastOrDefault();
             // A curve covered by both tools' unprocessed parts is dropped entirely, then the new
             // last curve is examined.
-            if (lastData != null && lastData.PrimaryUnprocessed.Any(x => Contains(x, lastData.ContourCurve)) &&
+            if (lastData != null && ProfileDatas[tag].Count > 1 && lastData.PrimaryUnprocessed.Any(x => Contains(x, lastData.ContourCurve)) &&
                 lastData.SecondaryUnprocessed.Any(x => Contains(x, lastData.ContourCurve)))
             {
                 ProfileDatas[tag].Remove(lastData);
@@ -182,11 +182,11 @@ namespace Nortabex.Geometry.Tools.Profiling
         private bool IsFixStartPointWithMinimalProfileSuccessful(ProfilingTag tag)
         {
             var firstData = ProfileDatas[tag].FirstOrDefault();
-            if (firstData != null && firstData.PrimaryUnprocessed.Any(x => Contains(x, firstData.ContourCurve)) &&
+            if (firstData != null && ProfileDatas[tag].Count > 1 && firstData.PrimaryUnprocessed.Any(x => Contains(x, firstData.ContourCurve)) &&
                 firstData.SecondaryUnprocessed.Any(x => Contains(x, firstData.ContourCurve)))
             {
                 ProfileDatas[tag].Remove(firstData);
-                // Throws if the list held only the removed curve.
+                // The list holds at least one more curve here.
                 var oldFirstData = ProfileDatas[tag].First();
                 ProfileDatas[tag][0] = new DoubleDresserProfilingData(oldFirstData.ContourCurve.CreateContourCurve(oldFirstData.ContourCurve.Start, oldFirstData.ContourCurve.End), oldFirstData.PrimaryUnprocessed, oldFirstData.SecondaryUnprocessed, tag);
                 IsFixStartPointWithMinimalProfileSuccessful(tag);
@@ -240,9 +240,9 @@ namespace Nortabex.Geometry.Tools.Profiling
                 data.AddRange(initialData);
                 // Fix length is twice the tool radius, e.g. radius 1.5 gives a 3-unit run-out.
                 var fix = createFix(2 * ProfileDatas.Tools[tag].Radius, data.Last());
-                // Angle is measured against the last curve before the fix is added, compared with
+                // Angle is measured at the junction: the end of the fix's first curve, compared with
                 // the fix's final segment.
-                var angle = fix.Last().ContourCurve.StartDerivative.Tangent.GetIntersectionAngle(data.Last().ContourCurve.StartDerivative.Tangent);
+                var angle = fix.Last().ContourCurve.StartDerivative.Tangent.GetIntersectionAngle(fix.First().ContourCurve.EndDerivative.Tangent);
                 // Two-element fixes contain a copy or lengthened copy of the last curve, which
                 // replaces it.
                 if (fix.Count > 1)
