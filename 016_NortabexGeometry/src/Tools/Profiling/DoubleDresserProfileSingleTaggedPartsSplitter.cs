@@ -38,17 +38,17 @@ namespace Nortabex.Geometry.Tools.Profiling
                     return;
 
                 double start = profilingData.ContourCurve.Start;
-                start = CreateReplacementForUnprocessedParts(profilingData, start);
+                start = CreateReplacementForUnprocessedParts(profilingData, start, currentProfilingTag);
                 double end = profilingData.ContourCurve.End;
                 // The last piece runs from the end of the final unprocessed part to the curve end.
                 CreateReplacement(profilingData, start, end);
                 ReplaceData(profilingDatas, profilingData, currentProfilingTag);
             }
 
-            double CreateReplacementForUnprocessedParts(DoubleDresserProfilingData profilingData, double startParameter)
+            double CreateReplacementForUnprocessedParts(DoubleDresserProfilingData profilingData, double startParameter, ProfilingTag currentProfilingTag)
             {
 
-                foreach (var curvePair in profilingData.Unprocessed[profilingData.ProfilingTag])
+                foreach (var curvePair in profilingData.Unprocessed[currentProfilingTag])
                 {
                     // If projection finds no nearest point, the current parameter is reused, which
                     // yields an empty piece that CreateReplacement skips.
