@@ -31,6 +31,17 @@ namespace Nortabex.Tests.Geometry016
         }
 
         [Test]
+        public void FormDresserMirroredOnYAxisKeepsItsHeight()
+        {
+            var tip = new List<ICurve> { new Arc(new Point(2, 1, 0), 1, 0, Math.PI), new Arc(new Point(2, 1, 0), 1, Math.PI, 2 * Math.PI) };
+            var mirrored = new FormDresserTool(tip, tip, new Point(2, 1, 0), false, true, 1, 1, 0, 1).MirrorToolWithoutChangingSideOnYAxis();
+
+            Assert.That(mirrored.Tcp.X, Is.EqualTo(-2).Within(1e-9));
+            Assert.That(mirrored.Tcp.Y, Is.EqualTo(1).Within(1e-9));
+            Assert.That(mirrored.ContactGeometry.SelectMany(c => new[] { c.StartPoint, c.EndPoint }).Select(p => p.Y), Is.All.InRange(0 - 1e-9, 2 + 1e-9));
+        }
+
+        [Test]
         public void DoubleDresserProfileIsSharedBetweenBothDressers()
         {
             var profile = Profile(0, 0, 5, -5, 10, -5, 15, 0);

@@ -31,7 +31,7 @@ namespace Nortabex.Geometry.Tools.Profiling
 
         public override IProfilingTool MirrorToolWithoutChangingSideOnYAxis()
         {
-            var mirrorAxis = new SimpleAxis(new Vector(1, 0));
+            var mirrorAxis = new SimpleAxis(new Vector(0, 1));
             
             // Mirrors every curve and the TCP, runs the curve lists through ReverseDirection and
             // swaps RadiusLeft with RadiusRight, but keeps WorkpieceIsOnLeftSide as is, so the
