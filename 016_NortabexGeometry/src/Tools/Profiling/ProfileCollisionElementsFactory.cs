@@ -29,7 +29,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             for (var i = 0; i < curves2D.Count; i++)
             {
                 var offsetCurve2D = GetOffsetCurve(curves2D[i], offset);
-                var collisionElement = ConvertToICurve(offsetCurve2D);
+                var collisionElement = offsetCurve2D == null ? null : ConvertToICurve(offsetCurve2D);
 
                 // Curve types other than lines and arcs produce no offset and are skipped.
                 if (collisionElement == null || !OffsetCurveDoesNotCollide(offsetCurve2D))
