@@ -219,7 +219,7 @@ namespace Nortabex.Geometry.Tools.Profiling
                                        false,
                                        items.RadiusLeft.CurrentValue,
                                        items.RadiusRight.CurrentValue,
-                                       items.Width.CurrentValue,
+                                       items.FlatWidth.CurrentValue,
                                        items.RadiusLeft.CurrentValue,
                                        0);
         }
