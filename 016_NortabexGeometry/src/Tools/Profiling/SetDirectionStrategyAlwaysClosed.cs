@@ -53,7 +53,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             if (directionWithClosedProfile == Direction.NoDirection)
                 return profile;
 
-            if (directionWithClosedProfile != testDirection)
+            if (testDirection != Direction.NoDirection && directionWithClosedProfile != testDirection)
                 profile = profile.ReverseDirection();
 
             return profile;
