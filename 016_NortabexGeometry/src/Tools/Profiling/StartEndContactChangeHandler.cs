@@ -27,9 +27,8 @@ namespace Nortabex.Geometry.Tools.Profiling
         public List<ICurveContactChangeData> RemoveContactAtStartOld(List<ICurveContactChangeData> datas, IProfilingTool tool)
         {
             var indexOfFirstContact = 0;
-            // If every entry is non-cutting, the index runs past the end and indexing throws
-            // before the clamp below is reached.
-            while (datas.Any() && (!IsCuttingContact(datas[indexOfFirstContact].Previous.ContactBeforeChange, tool)
+            // If every entry is non-cutting, the walk stops at the last entry, which is kept.
+            while (indexOfFirstContact < datas.Count - 1 && datas.Any() && (!IsCuttingContact(datas[indexOfFirstContact].Previous.ContactBeforeChange, tool)
                                    && !IsCuttingContact(datas[indexOfFirstContact].Previous.ContactAfterChange, tool)
                                    && !IsCuttingContact(datas[indexOfFirstContact].Current.ContactAfterChange, tool)
                                    || datas[indexOfFirstContact].CurrentCurve is ContourCorner))
@@ -134,7 +133,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             var indexOfLastContact = datas.Count - 1;
             void FindLastContact()
             {
-                while (datas.Any() && (!IsCuttingContact(datas[indexOfLastContact].Current.ContactBeforeChange, tool)
+                while (indexOfLastContact > 0 && datas.Any() && (!IsCuttingContact(datas[indexOfLastContact].Current.ContactBeforeChange, tool)
                      || datas[indexOfLastContact].CurrentCurve is ContourCorner))
                 {
                     indexOfLastContact--;
