@@ -46,10 +46,10 @@ namespace Nortabex.Geometry.Tools.Purge
         new ProfilingWithToolOnLeftSideOfProfile(endProfile, _tool), out endProfileError);
       if (endProfileError != PurgeError.NoError)
       {
-        // A no-contact result for the end profile is reported as StartProfileInvalid; any other
+        // A no-contact result for the end profile is reported as EndProfileInvalid; any other
         // failure is reported as EndProfileInvalid.
         Error = endProfileError == PurgeError.StartProfileNoContactAtStartPoint
-          ? PurgeError.StartProfileInvalid
+          ? PurgeError.EndProfileInvalid
           : PurgeError.EndProfileInvalid;
         return new List<List<Common.ICurve>>();
       }
