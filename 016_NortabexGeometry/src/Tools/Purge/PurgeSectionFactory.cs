@@ -196,7 +196,10 @@ namespace Nortabex.Geometry.Tools.Purge
                 {
                     newSection.End = nextStartProfileMinimum;
                     AddSection(sections, newSection);
-                    MinimumStartProfile(sections, nextStartProfileMinimum);
+                    if (nextStartProfileMinimum != null)
+                    {
+                        MinimumStartProfile(sections, nextStartProfileMinimum);
+                    }
                     return;
                 }
 
