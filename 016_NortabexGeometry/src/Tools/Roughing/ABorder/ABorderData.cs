@@ -118,10 +118,10 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder {
       }
 
       foreach (var startBorderPart in startBorderParts) {
-        // A part whose end point starts no border curve keeps DividedBorder unassigned.
+        // A part whose end or start point starts no border curve keeps DividedBorder unassigned.
         var nextCurve = dividedRoughingBorder.FirstOrDefault(x => x.StartPoint.IsEqual(startBorderPart.EndPoint.Point, tolerance));
 
-        if (nextCurve != null) {
+        if (nextCurve != null && dividedRoughingBorder.Any(x => x.StartPoint.IsEqual(startBorderPart.StartPoint.Point, tolerance))) {
           MapDividedBorderToStartBorderPart(nextCurve, startBorderPart);
         }
       }
@@ -144,7 +144,7 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder {
       foreach (var endBorderCollection in endBorderParts) {
         var nextCurve = dividedRoughingBorder.FirstOrDefault(x => x.StartPoint.IsEqual(endBorderCollection.StartPoint.Point, tolerance));
 
-        if (nextCurve != null) {
+        if (nextCurve != null && dividedRoughingBorder.Any(x => x.StartPoint.IsEqual(endBorderCollection.EndPoint.Point, tolerance))) {
           MapDividedBorderToEndBorderPart(nextCurve, endBorderCollection);
         }
       }
