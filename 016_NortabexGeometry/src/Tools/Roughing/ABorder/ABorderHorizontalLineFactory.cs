@@ -78,8 +78,13 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
             var yRanges = this.GetYRange(this.YValues, section.Start.Point, section.End.Point);
             var min = yRanges.Item2;
             var localTolerance = this.GetToleranceForSection(section);
-            // Throws if no curve starts at the section start within the tolerance.
-            var nextCurve = dividedBorder.First(x => x.StartPoint.IsEqual(section.Start.Point, localTolerance));
+            // Yields no lines if no curve starts at the section start within the tolerance.
+            var nextCurve = dividedBorder.FirstOrDefault(x => x.StartPoint.IsEqual(section.Start.Point, localTolerance));
+            if (nextCurve == null)
+            {
+                return new List<ICurve>();
+            }
+
             // Skips curves still at the section's start height so the first line is not taken at
             // the start point itself.
             while (System.Math.Abs(nextCurve.StartPoint.Y - section.Start.Point.Y) < localTolerance)
@@ -114,7 +119,12 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
             var min = yRanges.Item2;
             var localTolerance = this.GetToleranceForSection(section);
             // Matches with the fixed tolerance, unlike the section-scaled one in ProcessCcw.
-            var nextCurve = dividedBorder.First(x => x.EndPoint.IsEqual(section.Start.Point, this.Tolerance));
+            var nextCurve = dividedBorder.FirstOrDefault(x => x.EndPoint.IsEqual(section.Start.Point, this.Tolerance));
+            if (nextCurve == null)
+            {
+                return new List<ICurve>();
+            }
+
             while (System.Math.Abs(nextCurve.EndPoint.Y - section.Start.Point.Y) < localTolerance)
             {
                 nextCurve = dividedBorder.GetPreviousCircular(nextCurve);
