@@ -120,7 +120,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             // A tie within 1e-10 at the top gives ContainedLine, which is counted under none of
             // the three tags.
             var maxParameter = allParameters.OrderByDescending(x => x.Item1).First();
-            return allParameters
+            return !double.IsNaN(maxParameter.Item1) && allParameters
                 .Count(x => x.Item1 > maxParameter.Item1 - 1e-10) <= 
                    1 ? maxParameter.Item2 : Tag.ContainedLine;
         }
