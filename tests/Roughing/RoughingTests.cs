@@ -13,7 +13,9 @@ using Nortabex.Geometry.Core;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
+using Nortabex.Geometry2D.Classes;
 using Nortabex.Geometry.Extensions;
+using Nortabex.Geometry.Tools.Roughing.CollisionPrevention;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
 using Nortabex.Localization;
@@ -94,6 +96,24 @@ namespace Nortabex.Tests.Roughing
         {
             AssertPassesBetweenStockAndProfile(Passes(wheel => new ProfileWheelRoughingDoubleDresserTechnologyData(0, 1, 100, 50, 2, false, 2, 2, true,
                 new DoubleDresser(3, 0, 3, 0, DresserLayoutPosition.A, Dresser(0), Dresser(0)), 0, "R", wheel, DressingDirection.Downwards), 4, 4));
+        }
+
+        [Test]
+        public void FusingMovesTheSinglePassAboveTheBaseTrackInFrontOfTheFusedPass()
+        {
+            // Section 1 (border 1) holds a pass at Y 6 and, below it, the pass at Y 5 that the pass of section 0 fuses with:
+            // the pass at Y 6 has to come before the fused pass, in section 0.
+            var tracks = new List<IndexedTcpTrack>
+            {
+                new IndexedTcpTrack(0, 0, new Line2D(new Point2D(0, 5), new Point2D(4, 5))),
+                new IndexedTcpTrack(1, 1, new Line2D(new Point2D(6, 6), new Point2D(10, 6))),
+                new IndexedTcpTrack(1, 1, new Line2D(new Point2D(5, 5), new Point2D(10, 5))),
+            };
+            var fused = new IndexedTcpTrackFuser(new List<IPoint> { new Point(4, 0, 0), new Point(10, 0, 0) }).FuseIndexedTcpTracks(tracks, 0);
+
+            Assert.That(fused.Select(t => t.Line.StartPoint.Y), Is.EqualTo(new[] { 6.0, 5.0 }));
+            Assert.That(fused.Select(t => t.SectionId), Is.All.EqualTo(0));
+            Assert.That(fused.Last().Line.EndPoint.X, Is.EqualTo(10).Within(1e-9));
         }
     }
 }

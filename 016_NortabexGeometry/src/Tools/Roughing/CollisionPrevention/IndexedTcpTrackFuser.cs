@@ -130,8 +130,8 @@ namespace Nortabex.Geometry.Tools.Roughing.CollisionPrevention
             var newIndexToFusionTrack = indexTcpTrack.IndexOf(
                 indexTcpTrack.First(x => x.SectionId == indexTcpTrack[nearestBaseTrackIndex].SectionId));
 
-            // Moves nothing when at most one track precedes the base track in its section.
-            if (newIndexToFusionTrack < nearestBaseTrackIndex - 1)
+            // Moves nothing when no track precedes the base track in its section.
+            if (newIndexToFusionTrack < nearestBaseTrackIndex)
             {
                 var tcpTracksToMoveToFront =
                     indexTcpTrack.GetRange(newIndexToFusionTrack, nearestBaseTrackIndex - newIndexToFusionTrack);
