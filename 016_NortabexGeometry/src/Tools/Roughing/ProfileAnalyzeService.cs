@@ -144,7 +144,7 @@ namespace Nortabex.Geometry.Tools.Roughing
             while (maxIndex > currentIndex)
             {
                 maxIndex--;
-                if (directions[maxIndex] == currentDirection && maxIndex != currentIndex)
+                if (directions[maxIndex] == currentDirection)
                 {
                     return maxIndex;
                 }
