@@ -101,9 +101,9 @@ namespace Nortabex.Geometry.Tools.Roughing
 
                 UpDateInitialProfile(intersectionPoint);
 
-                // The line is cut to run from the crossing to its own start, reversing its
+                // The line is cut to run from its own start to the crossing, keeping its
                 // direction.
-                return intersectionPoint.Distance(curve.StartPoint) > 1e-08 ? CurveFactory.CreateCurve(curve, intersectionPoint, curve.StartPoint) : curve;
+                return intersectionPoint.Distance(curve.StartPoint) > 1e-08 ? CurveFactory.CreateCurve(curve, curve.StartPoint, intersectionPoint) : curve;
             }
 
             void UpDateInitialProfile(IPoint intersectionPoint)
