@@ -166,10 +166,10 @@ namespace Nortabex.Geometry.Tools.Roughing
             SpecialRoughingProfilePoint nextEndProfileMaximumToRight = GetEndProfileMaximumFromEndMaximumToRight(sections, currentMaximum);
             SpecialRoughingProfilePoint nextEndProfileMinimumToRight =
                 RoughingSectionFactoryTools.GetEndProfileMinimumFromEndMaximumToRight(SpecialEndProfilePoints, currentMaximum);
-            // Takes the first remaining start point lower than the current maximum in list order,
-            // not the nearest one.
+            // Takes the first remaining start minimum in front of and lower than the current maximum
+            // in list order, not the nearest one.
             SpecialRoughingProfilePoint nextStartProfieMinimumInFront = SpecialStartProfilePoints.FirstOrDefault(
-                x => x.Point.Y < currentMaximum.Point.Y);
+                x => x.Type == TypeOfSpecialRoughingProfilePoint.Minimum && x.Point.X > currentMaximum.Point.X - 1e-08 && x.Point.Y < currentMaximum.Point.Y);
 
             SpecialRoughingProfilePoint nextPoint = new List<SpecialRoughingProfilePoint>
                                                     {
