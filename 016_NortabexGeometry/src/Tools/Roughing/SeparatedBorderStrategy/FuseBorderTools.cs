@@ -185,8 +185,8 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 
             var extremaTop = points.OrderByDescending(x => x.Y).First();
             // The second OrderBy replaces the first sort, and the earlier order only breaks ties.
-            // So this is the smallest X, and among equal X the highest Y. The three similar
-            // queries below work the same way.
+            // So this is the smallest X, and among equal X the highest Y. The top-right query
+            // below works the same way.
             var extremaTopLeft =
                 points.OrderByDescending(x => x.Y).OrderBy(x => x.X)
                     .First();
@@ -195,10 +195,10 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
                     .First();
             var extremaLowest = points.OrderBy(x => x.Y).First();
             var extremaLowestLeft =
-                points.OrderBy(x => x.Y).OrderBy(x => x.X)
+                points.OrderBy(x => x.Y).ThenBy(x => x.X)
                     .First();
             var extremaLowestRight =
-                points.OrderBy(x => x.Y).OrderByDescending(x => x.X)
+                points.OrderBy(x => x.Y).ThenByDescending(x => x.X)
                     .First();
             var mostLeft = points.OrderBy(x => x.X).First();
             var mostRight = points.OrderByDescending(x => x.X).First();
