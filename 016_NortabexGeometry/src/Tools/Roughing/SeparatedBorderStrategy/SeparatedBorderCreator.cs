@@ -150,14 +150,15 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 				borderCurves.RemoveAt(index);
 
 				var cutCurve = GeometryCoreTools.SplitCurve((IContourCurve)candidate, cuttingPoint, tolerance);
-				// If the split does not yield exactly two pieces, the candidate has already been
-				// removed from the list and is not put back.
+				// If the split does not yield exactly two pieces, the candidate is put back at its
+				// original index.
 				if (cutCurve.Count == 2)
 				{
 					borderCurves.InsertRange(index, cutCurve);
 					return (borderCurves[index], borderCurves[index + 1]);
 				}
 
+				borderCurves.Insert(index, candidate);
 				return (null, null);
 			}
 
