@@ -39,9 +39,9 @@ namespace Nortabex.Geometry.Tools.Rounding
             }
 
             // For a closed contour the last corner's trailing piece and the first corner's leading
-            // piece are merged into result[0]. This assumes result[0] is the first corner's
-            // Curve1; if that is null, the first corner's arc is replaced instead.
-            if (closedWithInnerCornerTransitionAtStartEnd && roundedInnerCorners.Last().Curve2 != null)
+            // piece are merged into result[0]. This applies only when both pieces exist, so
+            // result[0] is the first corner's Curve1.
+            if (closedWithInnerCornerTransitionAtStartEnd && roundedInnerCorners.Last().Curve2 != null && roundedInnerCorners.First().Curve1 != null)
             {
                 result.Remove(roundedInnerCorners.Last().Curve2);
                 result[0] = CurveFactory.CreateCurve<ICurve>(
