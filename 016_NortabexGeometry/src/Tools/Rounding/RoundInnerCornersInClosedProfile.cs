@@ -73,6 +73,7 @@ namespace Nortabex.Geometry.Tools.Rounding
             var startIndexToClosed = 0;
 
             var innerCornerWithStartEndConnected = false;
+            var innerCornerPointsRecorded = false;
             var index = 0;
             // Curves taken into the wrap-around chain are excluded from the end of the scan so
             // they are not emitted twice.
@@ -95,8 +96,10 @@ namespace Nortabex.Geometry.Tools.Rounding
                     {
                         // Corner points are recorded on the first pass only; each end point but
                         // the last is a joint between two chain curves.
-                        InnerCornerPoints = innerCornerCurves.Select(c => c.EndPoint).ToList();
-                        InnerCornerPoints.Remove(InnerCornerPoints.Last());
+                        var chainCornerPoints = innerCornerCurves.Select(c => c.EndPoint).ToList();
+                        chainCornerPoints.Remove(chainCornerPoints.Last());
+                        InnerCornerPoints = innerCornerPointsRecorded ? InnerCornerPoints.Concat(chainCornerPoints).ToList() : chainCornerPoints;
+                        innerCornerPointsRecorded = true;
                     }
 
                     MakeIndexRoundingLists(innerCornerCurves, out var startElementIndex, out var endElementIndex, out var roundingElements);
