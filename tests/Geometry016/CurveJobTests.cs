@@ -97,5 +97,15 @@ namespace Nortabex.Tests.Geometry016
             Assert.That(split.Select(c => c.End - c.Start), Is.All.LessThan(Math.PI - 1e-8));
             Assert.That(split.Sum(c => c.End - c.Start), Is.EqualTo(2 * Math.PI).Within(1e-9));
         }
+
+        [Test]
+        public void SortingKeepsAClosedLoopApartFromTheChain()
+        {
+            var chain = new[] { L(0, 0, 1, 0), L(1, 0, 2, 0) };
+            var loop = new[] { L(10, 10, 11, 10), L(11, 10, 11, 11), L(11, 11, 10, 11), L(10, 11, 10, 10) };
+            var sorted = new Nortabex.Geometry.Tools.SortContourCurves(chain.Concat(loop).Select(c => c.CreateContourCurve()), TypeOfContour.Open);
+
+            Assert.That(sorted.SortedCurves.Count, Is.EqualTo(6));
+        }
     }
 }

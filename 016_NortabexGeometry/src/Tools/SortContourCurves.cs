@@ -308,6 +308,14 @@ namespace Nortabex.Geometry.Tools
                                 connecetedSeries.InsertRange(idx + 1, newSortedSeriesToAdd);
                                 minimalDistance = 0;
                             }
+                            else if (fitAtStartOfConnectedSeries)
+                            {
+                                connecetedSeries.InsertRange(0, newSortedSeriesToAdd);
+                            }
+                            else
+                            {
+                                connecetedSeries.AddRange(newSortedSeriesToAdd);
+                            }
                         }
                         else if (fitAtStartOfConnectedSeries)
                         {
