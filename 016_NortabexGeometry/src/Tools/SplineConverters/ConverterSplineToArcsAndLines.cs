@@ -59,6 +59,8 @@ namespace Nortabex.Geometry.Tools.SplineConverters
                 {
                     var currentArcs =
                         ConvertBSpline(bSpline).ConvertToIContourCurve(curves[i].Feed, curves[i].BAngle);
+                    if (Error != SplineToArcsConvertingError.NoError)
+                        return (new List<IContourCurve>(), new List<int>());
                     list.AddRange(currentArcs);
                     currentArcs.ForEach(x => { newIndices.Add(correspondingIndex[i]); });
                 }
@@ -98,11 +100,11 @@ namespace Nortabex.Geometry.Tools.SplineConverters
                 while (GetMaxError(biArc, (BSpline)spline, firstParameter, lastParameter) < Accuracy / 2.0 &&
                        lastParameter < spline.End);
 
-                var pointHighParam = lastParameter;
+                var pointHighParam = Math.Min(lastParameter, spline.End);
                 var pointlowParam = lastParameter - deltaT;
-                // Past the end, the last biarc is fitted up to End exactly and bisection is
-                // skipped.
-                if (pointHighParam > spline.End)
+                // Past the end, the last biarc is fitted up to End exactly if it stays within the
+                // tolerance; otherwise it is bisected up to End.
+                if (lastParameter > spline.End && GetMaxError(new BiArc(derivative, spline.Derivative(spline.End)), (BSpline)spline, firstParameter, spline.End) <= Accuracy / 2.0)
                 {
                     lastParameter = spline.End;
                     var cursorDerivative = spline.Derivative(lastParameter);
@@ -128,6 +130,12 @@ namespace Nortabex.Geometry.Tools.SplineConverters
                         // limits the whole conversion.
                         i++;
                     } while (pointHighParam - pointlowParam > 0.0000001 && i < MaxIterations);
+
+                    if (pointHighParam - pointlowParam > 0.0000001)
+                    {
+                        Error = SplineToArcsConvertingError.MaximumIterationReached;
+                        return new List<ICurve>();
+                    }
                 }
 
                 if (i <= MaxIterations)
