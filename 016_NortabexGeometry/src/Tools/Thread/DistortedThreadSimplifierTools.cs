@@ -103,7 +103,9 @@ namespace Nortabex.Geometry.Tools.Thread
                 {
                     if (tmpPointCollection.Count > 0)
                     {
-                        splitParts.Add(tmpPointCollection);
+                        splitParts.Add(direction == 0
+                                           ? new List<IPoint> { tmpPointCollection.First(), tmpPointCollection.Last() }
+                                           : tmpPointCollection);
                     }
                 }
             }
