@@ -64,7 +64,7 @@ namespace Nortabex.Geometry.Tools.Thread
 
                 // A tooth length that is not a whole multiple of the pitch falls back to one
                 // single tooth.
-                if ((toothLength % Pitch) > GapTolerance && Round(toothLength / Pitch) * Pitch - toothLength < 0.00000000000001)
+                if ((toothLength % Pitch) > GapTolerance && Abs(Round(toothLength / Pitch) * Pitch - toothLength) > GapTolerance)
                 {
                     return CreateSingleToothProfile();
                 }
