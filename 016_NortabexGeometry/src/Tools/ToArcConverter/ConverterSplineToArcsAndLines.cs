@@ -52,10 +52,10 @@ namespace Nortabex.Geometry.Tools.ToArcConverter {
 				double lastOkayParam = d - addingParameter;
 				// Smallest parameter known to break the tolerance; bisection narrows the gap
 				// between this and lastOkayParam until it is below 1e-7.
-				double shittyParam = d;
-				// Growth ran past the spline end without exceeding the tolerance, so the last
-				// piece is clamped to End instead of bisected.
-				if (shittyParam > spline.End) {
+				double shittyParam = Math.Min(d, spline.End);
+				// Growth ran past the spline end; if the piece clamped to End stays within the
+				// tolerance it is used as is, otherwise it is bisected up to End.
+				if (d > spline.End && GetMaxError(new BiArc(derivative1, spline.Derivative(spline.End)), spline, last, spline.End) <= Accuracy/2) {
 					d = spline.End;
 					Derivative derivative2 = spline.Derivative(d);
 					biArc = new BiArc(derivative1, derivative2);
@@ -73,9 +73,12 @@ namespace Nortabex.Geometry.Tools.ToArcConverter {
 						}
 						iterationCount++;
 					} while (shittyParam - lastOkayParam > 0.000_000_1 && iterationCount < MaxIterations);
+					if (shittyParam - lastOkayParam > 0.000_000_1) {
+						Error = SplineToArcsConvertingError.MaxIterationsReached;
+						return new List<ICurve>();
+					}
 				}
-				// The bisection loop can leave with iterationCount equal to MaxIterations, which
-				// still passes this check; only a count above the limit is reported, and the count
+				// A bisection stopped by the limit is reported right after its loop; the count
 				// is shared across all pieces.
 				if (iterationCount <= MaxIterations) {
 					newCurves = AddBiArc(newCurves, (BiArc)biArc);
