@@ -45,7 +45,7 @@ namespace Nortabex.Geometry.Core.Classes
 
                 // An arc that still crosses the end of a turn is split into [start, 2π] and [0,
                 // end-2π].
-                if (arcEnd > Tau) return new List<Arc> { new Arc(new Axis(arc.Axis.Location, arc.Axis.Direction), arc.Radius, arcStart, UniTau), new Arc(new Axis(arc.Axis.Location, arc.Axis.Direction), arc.Radius, 0, arcEnd - UniTau) };
+                if (arcEnd > UniTau) return new List<Arc> { new Arc(new Axis(arc.Axis.Location, arc.Axis.Direction), arc.Radius, arcStart, UniTau), new Arc(new Axis(arc.Axis.Location, arc.Axis.Direction), arc.Radius, 0, arcEnd - UniTau) };
                 return new List<Arc> { new Arc(new Axis(arc.Axis.Location, arc.Axis.Direction), arc.Radius, arcStart, arcEnd) };
             }
         }
