@@ -110,7 +110,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
             if (curve is Corner cCurve)
             {
                 ICurve reverseCurve = cCurve.Reverse();
-                return IsEqual(reverseCurve);
+                return IsEqual(reverseCurve, tolerance);
             }
             return false;
         }
