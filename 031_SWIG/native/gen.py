@@ -88,7 +88,7 @@ def gen(name):
     cls = max((c for c in bases if name.startswith(c + '_') or re.match(r'(new|delete)_%s(__SWIG_\d+)?$' % c, name)), key=len)
     member = re.sub(r'__SWIG_\d+$', '', name[len(cls) + 1:]) if name.startswith(cls + '_') else ''
     cargs = [arg(c, n, e, params) for (c, n), e in zip(ps, args)]
-    if name.startswith('new_GCPnts_'):  # GCPnts' samplers take the adaptor curve by reference
+    if name.startswith(('new_GCPnts_', 'GCPnts_AbscissaPoint_Length')):  # GCPnts' samplers and lengths take the adaptor curve by reference
         cargs = [re.sub(r'^A<(\w+)>', r'*S<\1>', x) for x in cargs]
     own = cls  # a class that 7.6 lacks (merged, removed, Windows', the DXF translator's) is released through its nearest base
     while name.startswith('delete_') and bases.get(own) and (own.startswith(WINDOWS) or not os.path.exists(os.path.join(incdir, HEADER.get(own, own) + '.hxx'))):

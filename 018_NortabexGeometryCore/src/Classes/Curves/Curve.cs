@@ -5,6 +5,7 @@ using GeomAbs;
 using GeomLProp;
 using gp;
 using GProp;
+using GCPnts;
 using Nortabex.Geometry.Core.Extensions;
 
 namespace Nortabex.Geometry.Core.Classes.Curves
@@ -19,10 +20,9 @@ namespace Nortabex.Geometry.Core.Classes.Curves
             : base(Math.Abs(curve.LastParameter() - curve.FirstParameter()) > 1e-6 ?
                   curve : null)
         {
-            // With no points set, Length stays 0. Otherwise it is the chord from start to end, not
-            // the arc length.
+            // With no points set, Length stays 0. Otherwise it is the arc length along the curve.
             if (this.StartPoint != null)
-                this.Length = this.StartPoint.Distance(this.EndPoint);
+                this.Length = GCPnts_AbscissaPoint.Length(curve);
         }
         
         public override double Length { get; }
