@@ -81,7 +81,9 @@ namespace Nortabex.Geometry.Core.Classes.Curves
     		var directionOfThisLine = StartDerivative.Tangent;
     		var directionOfOtherLine = other.StartDerivative.Tangent;
 
-    		return directionOfThisLine.IsOppositeTo(directionOfOtherLine);
+    		var angle = this.GaCurve.Line().Direction().Angle(other.GaCurve.Line().Direction());
+
+    		return directionOfThisLine.IsOppositeTo(directionOfOtherLine) || angle < 1e-8;
     	}
 
     	/// <inheritdoc/>
