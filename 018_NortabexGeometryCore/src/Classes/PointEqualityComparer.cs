@@ -13,9 +13,9 @@ namespace Nortabex.Geometry.Core.Classes
 
         public int GetHashCode(IPoint obj)
         {
-            // The hash comes from the object, while Equals uses IsEqual, so points counted equal
-            // may hash differently.
-            return obj.GetHashCode();
+            // Equals uses IsEqual, whose rule is not known here, so every point shares one hash
+            // and points counted equal always hash alike.
+            return 0;
         }
     }
 }
