@@ -73,7 +73,7 @@ namespace Nortabex.Geometry.Core.Extensions
         {
             StringBuilder actualSb = new StringBuilder();
 
-            actualSb.Append("new ContactElementArc(\r\n");
+            actualSb.Append("new ContactElementCorner(\r\n");
             // Same layout as the arc variant, with the start point in the first slot instead of an
             // arc.
             actualSb.Append(contactElement.StartPoint.ToCode() + ",\r\n");
