@@ -53,10 +53,10 @@ namespace Nortabex.Geometry.Core.Extensions
             if (curve is Arc2D arc)
             {
                 // Start and end angles are written as multiples of pi rather than raw radians.
-                // Radius and axis use default formatting, not digits.
+                // Radius and axis ignore digits and use the invariant culture.
                 return "new Arc2D("
                 + arc.Axis.ToCode()
-                + ", " + arc.Radius
+                + ", " + arc.Radius.ToInvariantCultureString()
                 + ", " + CurveExtensions.ConvertToMultiplesOfPi(arc.Start)
                 + ", " + CurveExtensions.ConvertToMultiplesOfPi(arc.End)
                 + ", " + arc.CounterClockwise.ToString().ToLowerInvariant()
@@ -66,8 +66,8 @@ namespace Nortabex.Geometry.Core.Extensions
             if (curve is Ellipse2D ellipse)
             {
                 return "new Ellipse2D("
-                + ellipse.Major
-                + ", " + ellipse.Minor
+                + ellipse.Major.ToInvariantCultureString()
+                + ", " + ellipse.Minor.ToInvariantCultureString()
                 + ", " + ellipse.Axis.ToCode()
                 + ")";
             }
@@ -83,11 +83,11 @@ namespace Nortabex.Geometry.Core.Extensions
         /// <returns>Returns the code string.</returns>
         public static string ToCode(this IAxis2D axis2D)
         {
-            // Coordinates use default interpolation formatting, so the output follows the current
+            // Coordinates are formatted with the invariant culture, independent of the current
             // culture.
             return "new Axis2D("
-            + $"new Point2D({axis2D.Location.X}, {axis2D.Location.Y}), "
-            + $"new Vector2D({axis2D.Direction.X}, {axis2D.Direction.Y}))";
+            + FormattableString.Invariant($"new Point2D({axis2D.Location.X}, {axis2D.Location.Y}), ")
+            + FormattableString.Invariant($"new Vector2D({axis2D.Direction.X}, {axis2D.Direction.Y}))");
         }
 
         /// <summary>
