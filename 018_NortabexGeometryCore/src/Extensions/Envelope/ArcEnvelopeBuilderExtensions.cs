@@ -66,6 +66,14 @@ namespace Nortabex.Geometry.Core.Extensions.Envelope
                 curves.AddArea(new Arc(arc, secondParallelTangentAngle, arc.End).BuildEnvelope(path));
             }
 
+            // The arc starts past the second tangent and wraps past the first tangent plus 2π, so
+            // it is split there.
+            if (arc.Start > secondParallelTangentAngle - Tolerance && arc.End > firstParallelTangentAngle + 2 * Math.PI + Tolerance)
+            {
+                curves.AddArea(new Arc(arc, arc.Start, firstParallelTangentAngle + 2 * Math.PI).BuildEnvelope(path));
+                curves.AddArea(new Arc(arc, firstParallelTangentAngle + 2 * Math.PI, arc.End).BuildEnvelope(path));
+            }
+
             return curves;
         }
 
