@@ -150,6 +150,11 @@ namespace Nortabex.Geometry.Core.Tools
                     {
                         curves.Add(curves[0]);
                         curves.RemoveAt(0);
+                        if (correspondingIndex.Count > 0)
+                        {
+                            correspondingIndex.Add(correspondingIndex[0]);
+                            correspondingIndex.RemoveAt(0);
+                        }
                         lastToFirstFound = true;
                         i--;
                     }
@@ -499,7 +504,7 @@ namespace Nortabex.Geometry.Core.Tools
 
                 for (var i = 0; i < intersectionTangent2.IntersectionPoints.Count; i++)
                 {
-                    if (intersectionTangent2.Parameter2[i] > tangent2.Middle)
+                    if (intersectionTangent2.Parameter1[i] < tangent2.Middle)
                     {
                         possibleIntersectionPointsTangent1.Add((intersectionTangent2.IntersectionPoints[i], intersectionTangent2.Parameter1[i], intersectionTangent2.Parameter1[i]));
                     }
