@@ -110,9 +110,9 @@ namespace Nortabex.Geometry.Core.Tools
             {
                 return Math.Pow(CreateDenominator().Magnitude / directionOfLine.Magnitude, 2);
             }
-            // For a degenerate line this returns the plain, not squared, distance to the start
-            // point, unlike the main branch.
-            return startPoint.Distance(currentPoint);
+            // For a degenerate line this returns the squared distance to the start
+            // point, like the main branch.
+            return Math.Pow(startPoint.Distance(currentPoint), 2);
         }
     }
 }
