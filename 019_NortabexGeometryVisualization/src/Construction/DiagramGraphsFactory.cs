@@ -309,8 +309,12 @@ namespace Nortabex.Geometry.Visualization.Construction
             // The null-conditional guards only DsShape access; a shape that is neither Face nor
             // Shape still fails the cast with InvalidCastException.
             var shape2 = shape is Face ? ((Face)shape).Shape : ((Shape)shape)?.DsShape;
-            // If the converted shape is null, the displayable comes back null, but ToCurves on the
-            // next line is still called on that null shape.
+            // If the converted shape is null, no graph is built.
+            if (shape2 == null)
+            {
+                return null;
+            }
+
             var toolDisplayable = CreateGrindingWheelDisplayable(shape2, isDeletable);
             var curves = shape2.ToCurves().Select(CurveFactory.CreateCurve).ToList();
 
@@ -327,6 +331,11 @@ namespace Nortabex.Geometry.Visualization.Construction
             }
 
             var shape2 = shape is Face ? ((Face) shape).Shape : ((Shape) shape).DsShape;
+            if (shape2 == null)
+            {
+                return null;
+            }
+
             var toolDisplayable = CreateGrindingWheelDisplayable(shape2);
             var curves = shape2.ToCurves().Select(CurveFactory.CreateCurve).ToList();
 
