@@ -207,6 +207,7 @@ namespace Nortabex.Geometry.Visualization
             Func<IPoint2D, IPoint2D, MarkerCollection> createMarker)
         {
             // Init for even amount of descriptions
+            var sharedMaxWidth = _maxWidth;
             var totalBlockWidth = ((contours.Count + 1) / 2.0 * (_minDistanceBetweenDescriptionBlocks + _maxWidth)) - _minDistanceBetweenDescriptionBlocks;
             // Span uses first and last only, so the list is expected to run in contour order along
             // X.
@@ -220,13 +221,14 @@ namespace Nortabex.Geometry.Visualization
             if (distanceBetweenFirstAndLast > totalBlockWidth)
             {
                 // When the contours are spread wider than the labels need, the pitch is widened to
-                // match the span. This overwrites the shared _maxWidth, which the other direction
-                // then reuses.
+                // match the span. This temporarily overwrites the shared _maxWidth, which is
+                // restored once the labels of this direction are placed.
                 _maxWidth = 2.0 * distanceBetweenFirstAndLast / contours.Count;
                 displacement = middleHeightBetweenFirstAndLast - (distanceBetweenFirstAndLast / 2.0);
             }
 
             var tuples = ArrangeLabelsInTwoLevels(displacement, contours, createMarker).ToList();
+            _maxWidth = sharedMaxWidth;
             // ContourLabels is kept aligned index by index with tuples, because the overlap check
             // reads widths by position.
             ContourLabels = tuples.Select(x => x.CreateContourLabel(1.0 / DrawingData.Zoom, ScalingFactorSingleton.Instance.InvertedCurrent)).ToList();
