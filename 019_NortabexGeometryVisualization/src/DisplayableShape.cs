@@ -84,11 +84,11 @@ namespace Nortabex.Geometry.Visualization
         }
 
         /// <summary>
-        /// Releases the wrapped shape and AIS object even when Dispose was never called.
+        /// Leaves the wrapped shape and AIS object to their own finalizers when Dispose was never called.
         /// </summary>
         ~DisplayableShape()
         {
-            Dispose();
+            Dispose(false);
         }
 
         public bool IsInfinite => AisShape.IsInfinite();
@@ -168,6 +168,14 @@ namespace Nortabex.Geometry.Visualization
 
         public void Dispose()
         {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        private void Dispose(bool disposing)
+        {
+            if (!disposing)
+                return;
             Shape?.Dispose();
             AisShape?.Dispose();
         }
