@@ -171,9 +171,8 @@ namespace Nortabex.Geometry2D.Classes
 
         public override ICurve2D Multiply(double scalar)
         {
-            // The result gets the default direction and is counter-clockwise, so the orientation
-            // and axis direction of this arc are not kept.
-            return new Arc2D(new Axis2D(Axis.Location.Multiply(scalar)), Radius * scalar, Start, End);
+            // The result keeps the orientation and axis direction of this arc.
+            return new Arc2D(new Axis2D(Axis.Location.Multiply(scalar), Axis.Direction), Radius * scalar, Start, End, CounterClockwise);
         }
 
         public override string ToString(int digits)
