@@ -132,9 +132,9 @@ namespace Nortabex.Geometry2D.Classes
 
         public IPoint2D Point(double parameter)
         {
-            // Both bounds are exclusive, so passing exactly Start or End throws, as does any call
-            // when Start equals End.
-            if (parameter > this.Start && parameter < this.End)
+            // Both bounds are inclusive, so passing exactly Start or End returns the corner point,
+            // as does a call with that value when Start equals End.
+            if (parameter >= this.Start && parameter <= this.End)
             {
                 return this.StartPoint;
             }
