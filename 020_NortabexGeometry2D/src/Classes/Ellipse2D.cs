@@ -95,10 +95,10 @@ namespace Nortabex.Geometry2D.Classes
             {
                if (axis.Location.Y.Equals(this.Axis.Location.Y))
                 {
-                    // This is the standard 2D rotation of the direction taken from the rotation
-                    // axis; for example angle π/2 turns (1,0) into (0,1).
-                    var x = Math.Cos(angle) * axis.Direction.X - Math.Sin(angle) * axis.Direction.Y;
-                    var y = Math.Sin(angle) * axis.Direction.X + Math.Cos(angle) * axis.Direction.Y;
+                    // This is the standard 2D rotation of the ellipse's own axis direction;
+                    // for example angle π/2 turns (1,0) into (0,1).
+                    var x = Math.Cos(angle) * this.Axis.Direction.X - Math.Sin(angle) * this.Axis.Direction.Y;
+                    var y = Math.Sin(angle) * this.Axis.Direction.X + Math.Cos(angle) * this.Axis.Direction.Y;
                     return new Ellipse2D(Major, Minor, new Axis2D(axis.Location, new Vector2D(x, y)));
                 }
                 throw new NotImplementedException();
