@@ -269,11 +269,19 @@ namespace Nortabex.Geometry2D.Classes
             // The enclosed angle lies in [0, π]. Taking it modulo π makes parallel and opposite
             // directions both close to 0; the check against π catches values just below π.
             var temp = Direction.EnclosedAngle(line.Direction) % Math.PI;
-            if (Math.Abs(temp - Math.PI) < 1e-8)
+            if (Math.Abs(temp - Math.PI) >= 1e-8 && temp >= 1e-8)
             {
-                return true;
+                return false;
             }
-            return temp < 1e-8;
+            // The other line must lie on this line, and the parameter ranges must share at least
+            // a point, so collinear lines that only touch at an end still count.
+            var a = Parameter(line.StartPoint);
+            var b = Parameter(line.EndPoint);
+            if (double.IsNaN(a) || double.IsNaN(b))
+            {
+                return false;
+            }
+            return Math.Max(Math.Min(a, b), Start) <= Math.Min(Math.Max(a, b), End) + 1e-8;
         }
         #endregion
         #region Curve2D Overrides
