@@ -40,7 +40,7 @@ namespace Nortabex.Geometry2D.Tools
 		public static List<IPoint2D> IntersectionLineLine(Line2D line1, Line2D line2, double angularTolerance = 1E-8)
 		{
 			double angle = line1.Direction.EnclosedAngle(line2.Direction);
-			if (Double.IsNaN(angle) || angle < angularTolerance)          // the lines are parallel, no intersection points
+			if (Double.IsNaN(angle) || angle < angularTolerance || Math.PI - angle < angularTolerance)          // the lines are parallel, no intersection points
 			{
 				return new List<IPoint2D>();
 			}
@@ -108,7 +108,8 @@ namespace Nortabex.Geometry2D.Tools
 
 		public static List<IPoint2D> IntersectionArcArc(Arc2D arc1, Arc2D arc2, double linearTolerance = 1E-8)
 		{
-			if (arc1.Center.Distance(arc2.Center) - arc1.Radius - arc2.Radius > linearTolerance)
+			if (arc1.Center.Distance(arc2.Center) - arc1.Radius - arc2.Radius > linearTolerance
+				|| Math.Abs(arc1.Radius - arc2.Radius) - arc1.Center.Distance(arc2.Center) > linearTolerance)
 			{
 				return new List<IPoint2D>();
 			}
