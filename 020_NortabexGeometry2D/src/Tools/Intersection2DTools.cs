@@ -72,13 +72,13 @@ namespace Nortabex.Geometry2D.Tools
 
         /// <summary>
         /// Intersects the infinite carrier lines, not the segments. It returns null when the
-        /// directions are parallel within angularTolerance, or when the angle is NaN, for example
-        /// with a zero-length direction.
+        /// directions are parallel or opposite within angularTolerance, or when the angle is NaN,
+        /// for example with a zero-length direction.
         /// </summary>
         public static IPoint2D IntersectionLineLine(Line2D line1, Line2D line2, double angularTolerance = 1e-8)
         {
             var enclosedAngle = line1.Direction.EnclosedAngle(line2.Direction);
-            if (double.IsNaN(enclosedAngle) || enclosedAngle < angularTolerance) return null;
+            if (double.IsNaN(enclosedAngle) || enclosedAngle < angularTolerance || Math.PI - enclosedAngle < angularTolerance) return null;
             // An axis-aligned line1 pins one coordinate, so line2's parameter is solved directly.
             // This avoids the general formula's division by a near-zero component.
             if (Math.Abs(line1.Direction.X) < 1e-8)
@@ -154,13 +154,14 @@ namespace Nortabex.Geometry2D.Tools
 
 
         /// <summary>
-        /// Full circles are intersected; arc spans are not checked. Only centres too far apart are
-        /// rejected up front. For a circle nested inside the other, the square root goes negative
-        /// and returns NaN coordinates.
+        /// Full circles are intersected; arc spans are not checked. Centres too far apart, and a
+        /// circle nested inside the other without touching, are rejected up front.
         /// </summary>
         public static List<IPoint2D> IntersectionArcArc(Arc2D arc1, Arc2D arc2, double linearTolerance = 1e-8)
         {
             if (arc1.Center.Distance(arc2.Center) - arc1.Radius - arc2.Radius > linearTolerance)
+                return new List<IPoint2D>();
+            if (Math.Abs(arc1.Radius - arc2.Radius) - arc1.Center.Distance(arc2.Center) > linearTolerance)
                 return new List<IPoint2D>();
             var centerConnection = new Vector2D(arc1.Center, arc2.Center);
             // dFactor places the foot of the common chord along the centre connection, measured
