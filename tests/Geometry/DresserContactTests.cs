@@ -27,5 +27,14 @@ namespace Nortabex.Tests.Geometry
             Assert.That(cornerTcp.Y, Is.EqualTo(2).Within(1e-9));
             Assert.That(corner.CalculateContact(point, new Vector2D(1, -1)), Is.TypeOf<ContactInformationEmpty>());
         }
+
+        [Test]
+        public void CornersAtDifferentPointsAreNotEqual()
+        {
+            var corner = new ContactElementCorner(new Point2D(1, 0), new Point2D(), new Vector2D(-1, 1), new Vector2D(1, 1), true, 1, 1);
+            var other = new ContactElementCorner(new Point2D(-1, 0), new Point2D(), new Vector2D(-1, 1), new Vector2D(1, 1), true, 1, 1);
+
+            Assert.That(corner.IsEqual(other), Is.False);
+        }
     }
 }

@@ -55,8 +55,8 @@ namespace Nortabex.Geometry2D.Tools.Profiling.Contact
         public bool IsEqual(IContactElement otherContactElement)
         {
             return Tcp.IsEqual(otherContactElement.Tcp, 1.0E-12)
-                && StartPoint.IsEqual(StartPoint, 1.0E-12)
-                && EndPoint.IsEqual(EndPoint, 1.0E-12)
+                && StartPoint.IsEqual(otherContactElement.StartPoint, 1.0E-12)
+                && EndPoint.IsEqual(otherContactElement.EndPoint, 1.0E-12)
                 && StartNormal.IsEqual(otherContactElement.StartNormal, 1.0E-10)
                 && EndNormal.IsEqual(otherContactElement.EndNormal, 1.0E-10)
                 && CounterClockWise == otherContactElement.CounterClockWise
