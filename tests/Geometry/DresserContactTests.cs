@@ -36,5 +36,17 @@ namespace Nortabex.Tests.Geometry
 
             Assert.That(corner.IsEqual(other), Is.False);
         }
+
+        [Test]
+        public void InnerTangentArcsTouchAtTheirCommonPoint()
+        {
+            // Radius 1 about (0,1) touches radius 2 about the origin from inside at (0,2).
+            var outer = new Arc2D(2, 0, 2 * Math.PI);
+            var inner = new Arc2D(new Axis2D(new Point2D(0, 1)), 1, 0, 2 * Math.PI);
+
+            Assert.That(new SimpleContact().HasContactArcArc(outer, inner, out var parameterOuter, out var parameterInner));
+            Assert.That(parameterOuter, Is.EqualTo(Math.PI / 2).Within(1e-9));
+            Assert.That(parameterInner, Is.EqualTo(Math.PI / 2).Within(1e-9));
+        }
     }
 }

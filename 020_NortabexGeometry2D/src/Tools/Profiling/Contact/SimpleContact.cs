@@ -178,11 +178,15 @@ namespace Nortabex.Geometry2D.Tools.Profiling.Contact
                     Math.Abs(distanceOfCenters - (Math.Max(arc1.Radius, arc2.Radius) - Math.Min(arc1.Radius, arc2.Radius))) < Tolerance)
                 {
                     // For tangent circles the contact point lies on the line of centres, so
-                    // projecting each centre onto the other arc finds it.
-                    var projectedPointArc1 = arc1.ProjectPointOnCurve(arc2.Center);
+                    // projecting the smaller centre onto the larger arc finds it; that point is
+                    // then projected onto each arc.
+                    var contactPoint = arc1.Radius >= arc2.Radius
+                        ? arc1.ProjectPointOnCurve(arc2.Center)
+                        : arc2.ProjectPointOnCurve(arc1.Center);
+                    var projectedPointArc1 = arc1.ProjectPointOnCurve(contactPoint);
                     if (arc1.IsPointOnCurve(projectedPointArc1, out parameterArc1, Tolerance))
                     {
-                        projectedPointArc1 = arc2.ProjectPointOnCurve(arc1.Center);
+                        projectedPointArc1 = arc2.ProjectPointOnCurve(contactPoint);
                         if (arc2.IsPointOnCurve(projectedPointArc1, out parameterArc2, Tolerance))
                             return true;
                     }
