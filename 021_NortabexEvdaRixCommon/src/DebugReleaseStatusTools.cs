@@ -9,7 +9,7 @@ namespace Nortabex.EvdaRix.Common
             get
             {
 #if DEBUG
-                return false;
+                return true;
 #else
                 return false;
 #endif
