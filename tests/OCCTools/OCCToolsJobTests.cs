@@ -55,6 +55,21 @@ namespace Nortabex.Tests.OCCTools
         }
 
         [Test]
+        public void ClosedProfileOfAProfileRunningInMinusXIsAContinuousLoop()
+        {
+            // A line from (10, 0) to (0, 0) is closed by three lines below it.
+            var line = new GeomAdaptor_Curve(new Geom_Line(new gp_Pnt(10, 0, 0), new gp_Dir(-1, 0, 0)), 0, 10);
+            var closed = new Nortabex.OCCTools.Collections.GeomAdaptorToolCollection().MakeClosedProfile(new List<GeomAdaptor_Curve> { line });
+
+            Assert.That(closed.Count, Is.EqualTo(4));
+            for (int i = 0; i < closed.Count; i++)
+            {
+                var next = closed[(i + 1) % closed.Count];
+                Assert.That(closed[i].Value(closed[i].LastParameter()).Distance(next.Value(next.FirstParameter())), Is.LessThan(1e-7), "joint after curve " + i);
+            }
+        }
+
+        [Test]
         public void ShiftedActualCircleDeviatesMostOnTheShiftAxis()
         {
             // Actual circle moved by 0.5 along X: the largest deviation, 0.5, lies at (10, 0) or (-10, 0).

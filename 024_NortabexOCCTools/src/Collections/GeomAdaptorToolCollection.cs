@@ -266,9 +266,9 @@ namespace Nortabex.OCCTools.Collections
                         if (intersectionParameters.Count % 2 == 0)
                         {
                             int positionOfValueInList = sort.GetPositionOfValueInList(0.0);
-                            // The distance is measured from the origin, not from the point, to
+                            // The distance is measured from the point along the ray, to
                             // look up the foot position in the sorted parameters.
-                            double distance = list[0].Distance(new gp_Pnt(0.0, 0.0, 0.0));
+                            double distance = list[0].Distance(Point);
                             int positionOfDistance = sort.GetPositionOfValueInList(distance, 1E-06);
                             if (distance > Settings.Tolerance && (positionOfValueInList % 2 == 0 && Math.Abs(positionOfDistance - positionOfValueInList) % 2 == 1 || positionOfValueInList % 2 == 1 && Math.Abs(positionOfDistance - positionOfValueInList) % 2 == 0))
                             {
@@ -590,7 +590,7 @@ namespace Nortabex.OCCTools.Collections
                 {
                     for (int i = 0; i < si.IntersectionsX.Count; i++)
                     {
-                        FailurePoints.Add(new gp_Pnt(si.IntersectionsX[i], si.IntersectionsY[i], 0.0));
+                        FailurePoints.Add(new gp_Pnt(si.IntersectionsY[i], 0.0, si.IntersectionsX[i]));
                     }
                 }
             }
@@ -1160,14 +1160,14 @@ namespace Nortabex.OCCTools.Collections
                 Curve = new BRepAdaptor_Curve(new BRepBuilderAPI_MakeEdge(StartPoint, Point1).Edge()).Curve();
                 addedCurves.Add(Curve);
 
-                // The three closing lines run end → below end → below start → start. When the
-                // profile runs in −X they are prepended in reversed order; otherwise each one is
-                // reversed first, so the loop stays continuous.
+                // The three closing lines run end → below end → below start → start. In both
+                // branches each one is reversed and they are prepended so that the loop stays
+                // continuous.
                 if (StartPoint.X() > EndPoint.X())
                 {
                     for (int i = 0; i < addedCurves.Count; i++)
                     {
-                        Profile.Insert(0, addedCurves[i]);
+                        Profile.Insert(0, addedCurves[addedCurves.Count - 1 - i].ChangeDirection());
                     }
                 }
                 else
@@ -1455,10 +1455,16 @@ namespace Nortabex.OCCTools.Collections
                     case GeomAbs_CurveType.GeomAbs_Circle:
                         var center = curve.Circle().Location();
                         var trigonometry = new ToolCollection.TCMath.Algorithms.Trigonometry();
-                        // Rotating the tangent angle by −90° gives the radius angle. This is exact
-                        // for counter-clockwise arcs only.
-                        double fromAngle = trigonometry.GetAngle(startTangent.X(), startTangent.Y()) - Math.PI / 2;
-                        double toAngle = trigonometry.GetAngle(endTangent.X(), endTangent.Y()) - Math.PI / 2;
+                        // Rotating the tangent angle by −90° gives the radius angle of a
+                        // counter-clockwise arc, and by +90° that of a clockwise arc, which is
+                        // exported from its end to its start.
+                        bool clockwise = GetCircleDirection(curve, new gp_Vec(0.0, 0.0, 1.0)) == 1;
+                        double fromAngle = clockwise
+                            ? trigonometry.GetAngle(endTangent.X(), endTangent.Y()) + Math.PI / 2
+                            : trigonometry.GetAngle(startTangent.X(), startTangent.Y()) - Math.PI / 2;
+                        double toAngle = clockwise
+                            ? trigonometry.GetAngle(startTangent.X(), startTangent.Y()) + Math.PI / 2
+                            : trigonometry.GetAngle(endTangent.X(), endTangent.Y()) - Math.PI / 2;
                         while (toAngle < fromAngle)
                             toAngle += 2 * Math.PI;
                         // Equal start and end angles are read as a full circle.
@@ -1652,11 +1658,11 @@ namespace Nortabex.OCCTools.Collections
                     double Chord = curves[i].Value(curves[i].FirstParameter()).Distance(curves[i].Value(curves[i].LastParameter()));
                     double Radius = curves[i].Circle().Radius();
 
-                    // The sagitta of the arc is R − ½·√(4R² − c²). Example: R = 10 and c = 0.06
+                    // The sagitta of the arc is R·(1 − cos(φ/2)) with the angle span φ, which equals
+                    // R − ½·√(4R² − c²) for arcs up to half a circle. Example: R = 10 and c = 0.06
                     // give about 0.000045, which is above the default limit, so that arc is kept.
-                    // The formula assumes an arc of at most half a circle, because the chord of a
-                    // larger arc gives the same value.
-                    if (Radius - 0.5 * Math.Sqrt(4 * Math.Pow(Radius, 2) - Math.Pow(Chord, 2)) < segmentHeigth)
+                    // Using the angle span also covers arcs larger than half a circle.
+                    if (Radius * (1 - Math.Cos((curves[i].LastParameter() - curves[i].FirstParameter()) / 2)) < segmentHeigth)
                     {
                         //Das Bogensegment ist so klein, dass man es durch eine Linie ersetzen kann
                         curves[i] = new BRepAdaptor_Curve(new BRepBuilderAPI_MakeEdge(curves[i].Value(curves[i].FirstParameter()), curves[i].Value(curves[i].LastParameter())).Edge()).Curve();
