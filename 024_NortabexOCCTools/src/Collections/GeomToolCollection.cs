@@ -68,10 +68,11 @@ namespace Nortabex.OCCTools.Collections
                 }
             }
 
-            // If the first and last points coincide, the last one is dropped. For a closed curve
-            // the interpolation closes the loop itself and would otherwise get a duplicated point.
+            // If the curve is closed and the first and last points coincide, the last one is dropped.
+            // For a closed curve the interpolation closes the loop itself and would otherwise get a
+            // duplicated point.
             // With fewer than one point left, ps[0] throws.
-            if (ps[0].IsEqual(ps[ps.Count - 1], Settings.Tolerance)) ps.RemoveAt(ps.Count - 1);
+            if (Closed && ps[0].IsEqual(ps[ps.Count - 1], Settings.Tolerance)) ps.RemoveAt(ps.Count - 1);
 
             // The OCC array is 1-based, so list index i-1 maps to array index i.
             hpnts = new TColgp_HArray1OfPnt(1, ps.Count);
