@@ -458,9 +458,9 @@ namespace Nortabex.OCCTools.Collections
         {
             for (int i = 0; i < points.Count - 1; i++)
             {
-                // The condition stops before the last pair, so a duplicate in the final position
-                // is never removed. The fixed tolerance here is 1e-8.
-                while (i < points.Count - 2 && points[i].Distance(points[i + 1]) < 1e-8)
+                // The condition includes the last pair, so a duplicate in the final position
+                // is removed too. The fixed tolerance here is 1e-8.
+                while (i < points.Count - 1 && points[i].Distance(points[i + 1]) < 1e-8)
                 {
                     points.RemoveAt(i + 1);
                 }
