@@ -105,9 +105,15 @@ namespace Nortabex.OCCTools.Diagnostic
         {
             // The file at this fixed path is overwritten on every call. The output string is then
             // built a second time for the clipboard.
-            using (var file = new StreamWriter(@"c:/test.txt"))
+            try
             {
-                file.WriteLine(BuildCurveListInfoString(curves, withVectors));
+                using (var file = new StreamWriter(@"c:/test.txt"))
+                {
+                    file.WriteLine(BuildCurveListInfoString(curves, withVectors));
+                }
+            }
+            catch (UnauthorizedAccessException)
+            {
             }
             System.Windows.Forms.Clipboard.SetText(BuildCurveListInfoString(curves, withVectors));
         }
