@@ -201,11 +201,10 @@ namespace Nortabex.OCCTools.Diagnostic
         public static void CopyCurveToClipBoard(GeomAdaptor_Curve curve)
         {
            string outp = string.Empty;
-           // The converted shape is not kept, and the text placed on the clipboard comes from a
-           // new, empty ASCII string.
-           CurveConverter.GeomAdaptorCurveToShape(curve);
+           // The text placed on the clipboard is the string form of the converted shape.
+           var shape = CurveConverter.GeomAdaptorCurveToShape(curve);
            var tempStr = new TCollection_AsciiString();
-           outp += tempStr.ToCString();
+           outp += shape.ToStringExtension();
            outp += "&1;";
             Clipboard.SetData("DrawingEntries01", outp);
         }
