@@ -181,7 +181,7 @@ namespace Nortabex.OCCTools.Diagnostic
             // Arc length is radius times the swept angle, e.g. radius 10 from 0 to PI/2 gives
             // about 15.708. Unlike the other values, this one uses default number formatting, not
             // F12.
-            retVal += ";Radius;" + Radius.ToString("F12") + ";Start Angle;" + (StartAngle / Math.PI * 180d).ToString("F12") + ";End Angle;" + (EndAngle / Math.PI * 180d).ToString("F12") + ";;Length;" + Radius * (EndAngle - StartAngle) + "\r\n";
+            retVal += ";Radius;" + Radius.ToString("F12") + ";Start Angle;" + (StartAngle / Math.PI * 180d).ToString("F12") + ";End Angle;" + (EndAngle / Math.PI * 180d).ToString("F12") + ";;Length;" + Radius * (curve.LastParameter() - curve.FirstParameter()) + "\r\n";
 
             return retVal;
         }
@@ -209,7 +209,7 @@ namespace Nortabex.OCCTools.Diagnostic
             // A copy is taken because D1 overwrites point in place. point2 always holds the
             // previously written point.
             point2 = point.MakeCopy();
-            for (int i = 0; i < NbKnots; i++)
+            for (int i = 1; i <= NbKnots; i++)
             {
                 BSplineCurve.D1(BSplineCurve.Knot(i), ref point, ref vector);
                 // Only knots strictly inside the trimmed range are listed. Each listed length is
