@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using GeomAbs;
@@ -45,9 +46,9 @@ namespace Nortabex.OCCTools.Diagnostic
                         outp.Append(PointToString(curve.Circle().Location()) + ", ");
                         outp.Append(DirectionToString(curve.Circle().Axis().Direction()) + ", ");
                         outp.Append(DirectionToString(curve.Circle().XAxis().Direction()) + ", ");
-                        outp.Append(curve.Circle().Radius() + ", ");
-                        outp.Append(curve.FirstParameter() + ", ");
-                        outp.AppendLine(curve.LastParameter() + "),");
+                        outp.Append(curve.Circle().Radius().ToString(CultureInfo.InvariantCulture) + ", ");
+                        outp.Append(curve.FirstParameter().ToString(CultureInfo.InvariantCulture) + ", ");
+                        outp.AppendLine(curve.LastParameter().ToString(CultureInfo.InvariantCulture) + "),");
                         break;
                     default:
                         throw new NotImplementedException();
@@ -63,14 +64,14 @@ namespace Nortabex.OCCTools.Diagnostic
         }
         public static string PointToString(gp_Pnt pnt)
         {
-            // Numbers are formatted with the current culture, so a decimal comma can produce
-            // source code that does not compile.
-            return string.Format("new gp_Pnt({0}, {1}, {2})", pnt.X(), pnt.Y(), pnt.Z());
+            // Numbers are formatted with the invariant culture, so the generated source code
+            // always uses a decimal point.
+            return string.Format(CultureInfo.InvariantCulture, "new gp_Pnt({0}, {1}, {2})", pnt.X(), pnt.Y(), pnt.Z());
         }
 
         public static string DirectionToString(gp_Dir dir)
         {
-            return string.Format("new gp_Dir({0}, {1}, {2})", dir.X(), dir.Y(), dir.Z());
+            return string.Format(CultureInfo.InvariantCulture, "new gp_Dir({0}, {1}, {2})", dir.X(), dir.Y(), dir.Z());
         }
     }
 }
