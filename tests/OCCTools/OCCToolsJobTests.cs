@@ -143,5 +143,19 @@ namespace Nortabex.Tests.OCCTools
             Assert.That(Enumerable.Range(0, loaded.Count).Select(i => loaded[i].Type), Is.All.EqualTo(NCCurveType.Feed));
             Assert.That(loaded[0].Feed, Is.EqualTo(1000));
         }
+
+        [Test]
+        public void SplitSplineLinesKeepTheContourCurvesFeedAndBAngle()
+        {
+            // A B-spline contour curve from (40, 0) to (60, 0) with feed 1250.5 and B angle 0.25 goes into lines.
+            var spline = new GeomAdaptor_Curve(new Nortabex.OCCTools.Collections.GeomToolCollection().MakeSpline(new List<gp_Pnt> { new gp_Pnt(40, 0, 0), new gp_Pnt(45, 4, 0), new gp_Pnt(50, 0, 0), new gp_Pnt(55, -4, 0), new gp_Pnt(60, 0, 0) }, false, false));
+            var contourCurve = new ContourCurve((Nortabex.Geometry.Core.Classes.Curves.CurveBase)Nortabex.Geometry.Core.Tools.CurveFactory.CreateCurve(spline), 1250.5, 0.25);
+            var ncCurves = new NCCurveList();
+            ncCurves.MakeNCCurveList(new List<ContourCurve> { contourCurve }, true, NCCurveType.Feed);
+
+            Assert.That(ncCurves.Count, Is.GreaterThan(2));
+            Assert.That(Enumerable.Range(0, ncCurves.Count).Select(i => ncCurves[i].Feed), Is.All.EqualTo(1250.5));
+            Assert.That(Enumerable.Range(0, ncCurves.Count).Select(i => ncCurves[i].BAngle), Is.All.EqualTo(0.25));
+        }
     }
 }

@@ -248,10 +248,8 @@ namespace Nortabex.OCCTools.NCGeneration
                     var pnts = collection.SplitCurveToPoints_DeflectionAngle(item.Curve.GaCurve, Settings.MaximumSegmentHeight, Settings.MaximumAngleVariation * 0.95);
                     foreach (var line in collection.ConvertPointsToLines(pnts))
                     {
-                        // The feed is truncated to an integer here, so a fractional feed such as
-                        // 1250.7 becomes 1250 on the split lines only, while lines and circles
-                        // keep the contour curve's own feed.
-                        _NCCurveList.Add(new NCCurve(line, (int)item.Feed, toolRadiusCorrectionByControl, type));
+                        // The split lines keep the contour curve's own feed and B angle, as lines and circles do.
+                        _NCCurveList.Add(new NCCurve(line, item.Feed, toolRadiusCorrectionByControl, type) { BAngle = item.BAngle });
                     }
                 }
             }
