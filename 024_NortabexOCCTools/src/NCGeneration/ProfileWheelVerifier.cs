@@ -142,15 +142,15 @@ namespace Nortabex.OCCTools.NCGeneration
       gp_Pnt pnt = new gp_Pnt();
       gp_Vec vec = new gp_Vec();
 
-      // The tangent at the start parameter is compared with +X. An angle of 0 means horizontal,
-      // and an angle of pi/2 or pi means vertical. Any other angle is rejected.
+      // The tangent at the start parameter is compared with +X. An angle of 0 or pi means horizontal,
+      // and an angle of pi/2 means vertical. Any other angle is rejected.
       ContourCurves[0].Curve.GaCurve.D1(ContourCurves[0].Curve.Start, ref pnt, ref vec);
       var angle = vec.Angle(new gp_Vec(1, 0, 0));
-      if (angle < precision)
+      if (angle < precision || Math.Abs(angle - Math.PI) < precision)
       {
         LeftHorizontal = true;
       }
-      else if (Math.Abs(angle - Math.PI / 2) < precision || Math.Abs(angle - Math.PI) < precision)
+      else if (Math.Abs(angle - Math.PI / 2) < precision)
       {
         LeftHorizontal = false;
       }
@@ -164,11 +164,11 @@ namespace Nortabex.OCCTools.NCGeneration
       // follows the order of travel along the contour.
       ContourCurves[ContourCurves.Count - 1].Curve.GaCurve.D1(ContourCurves[ContourCurves.Count - 1].Curve.End, ref pnt, ref vec);
       angle = vec.Angle(new gp_Vec(1, 0, 0));
-      if (angle < precision)
+      if (angle < precision || Math.Abs(angle - Math.PI) < precision)
       {
         RightHorizontal = true;
       }
-      else if (Math.Abs(angle - Math.PI / 2) < precision || Math.Abs(angle - Math.PI) < precision)
+      else if (Math.Abs(angle - Math.PI / 2) < precision)
       {
         RightHorizontal = false;
       }
