@@ -484,13 +484,13 @@ namespace Nortabex.OCCTools.NCGeneration
             ((Adaptor3d.Adaptor3d_Curve)curves[0].Curve.GaCurve).D1(curves[0].Curve.Start, ref p, ref v);
             double angle = v.Angle(new gp.gp_Vec(1, 0, 0));
 
-            // Angle to +X in [0, π]; 0 means horizontal, π/2 or π vertical, anything else is
+            // Angle to +X in [0, π]; 0 or π means horizontal, π/2 vertical, anything else is
             // rejected.
-            if (angle < tolerance)
+            if (angle < tolerance || Math.Abs(angle - Math.PI) < tolerance)
             {
                 LeftHorizontal = true;
             }
-            else if (Math.Abs(angle - (Math.PI / 2)) < tolerance || Math.Abs(angle - Math.PI) < tolerance)
+            else if (Math.Abs(angle - (Math.PI / 2)) < tolerance)
             {
                 LeftHorizontal = false;
             }
@@ -503,11 +503,11 @@ namespace Nortabex.OCCTools.NCGeneration
             ((Adaptor3d.Adaptor3d_Curve)curves[curves.Count - 1].Curve.GaCurve).D1(curves[curves.Count - 1].Curve.End, ref p, ref v);
             angle = v.Angle(new gp.gp_Vec(1, 0, 0));
 
-            if (angle < tolerance)
+            if (angle < tolerance || Math.Abs(angle - Math.PI) < tolerance)
             {
                 RightHorizontal = true;
             }
-            else if (Math.Abs(angle - (Math.PI / 2)) < tolerance || Math.Abs(angle - Math.PI) < tolerance)
+            else if (Math.Abs(angle - (Math.PI / 2)) < tolerance)
             {
                 RightHorizontal = false;
             }
@@ -787,7 +787,7 @@ namespace Nortabex.OCCTools.NCGeneration
                 if (t != null)
                 {
                     double xMin = t.Min(tcp => tcp.StartPoint.X);
-                    double xMax = t.Min(tcp => tcp.EndPoint.X);
+                    double xMax = t.Max(tcp => tcp.EndPoint.X);
                     // Middle X of the last pass; the closing move goes at most halfway along the
                     // last curve towards it.
                     double xMittel = (xMin + xMax) / 2;
@@ -894,14 +894,14 @@ namespace Nortabex.OCCTools.NCGeneration
                 }
 
                 gp.gp_Pnt pL = ((Adaptor3d.Adaptor3d_Curve)NCCurves[NCCurves.Count - 1].Curve).Value(((Adaptor3d.Adaptor3d_Curve)NCCurves[NCCurves.Count - 1].Curve).LastParameter());
-                // Compared with pF's Y, but the drop goes to start.Y; any move at end of a track
-                // is always with feed 0.
-                if (Math.Abs(pL.Y() - pF.Y()) > 1e-8)
+                // Compared with start.Y, the height the drop goes to; the drop uses the infeed
+                // feed.
+                if (Math.Abs(pL.Y() - start.Y()) > 1e-8)
                 {
                     NCCurves.Add(new NCCurve(new BRepAdaptor.BRepAdaptor_Curve(
                         new BRepBuilderAPI.BRepBuilderAPI_MakeEdge(
                         pL, new gp.gp_Pnt(pL.X(), start.Y(), 0)).Edge()).Curve(),
-                        0, false, Geometry.Core.Enumeration.NCCurveType.RadiusCompensationDeactivated_TransVerticalDown));
+                        _feedInfeed, false, Geometry.Core.Enumeration.NCCurveType.RadiusCompensationDeactivated_TransVerticalDown));
                 }
 
                 if (Math.Abs(pL.X() - start.X()) > 1e-8)
