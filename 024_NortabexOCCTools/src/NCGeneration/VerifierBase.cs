@@ -138,17 +138,16 @@ namespace Nortabex.OCCTools.NCGeneration
 
         public List<int> ShiftCorrespondingList(List<int> values, int shiftValue)
         {
-            List<int> retValue = new List<int>();
-
+            // The list is shifted in place, as the callers expect, and returned.
             for (int i = 0; i < values.Count; i++)
             {
                 if (values[i] != -1)
                 {
-                    values[i] += 1;
+                    values[i] += shiftValue;
                 }
             }
 
-            return retValue;
+            return values;
         }
 
         /// <summary>
