@@ -201,9 +201,8 @@ namespace Nortabex.OCCTools.NCGeneration
 			//Smoothing
 			for (int i = curvesSmoothingAndSparkingOut.Count - 1; i >= 0; i--)
 			{
-				// This reads the last curve of NCCurves, which throws if both roughing and
-				// smoothing produced nothing before this point.
-				toolPositionEnd = NCCurves[NCCurves.Count - 1].Curve.Value(NCCurves[NCCurves.Count - 1].Curve.LastParameter());
+				// The infeed link reads the last curve of NCCurves, so it is only made when an
+				// earlier pass exists.
 				curveList = ReplaceFeed(curvesSmoothingAndSparkingOut[i], _feedRateSmoothing, -2);
 				if (!fromLeftToRight)
 				{
@@ -212,10 +211,14 @@ namespace Nortabex.OCCTools.NCGeneration
 					var index = GetPreviousIndexOfFirstValuedBAngle(curveList, -3, true);
 					if (index > -1) curveList[index].BAngle = LeftBAngle;
 				}
-				toolPositionStart = curveList[0].Curve.Value(curveList[0].Curve.FirstParameter());
-				if (toolPositionEnd.Distance(toolPositionStart) > 1e-10)
+				if (NCCurves.Count > 0)
 				{
-					NCCurves.Add(new NCCurve(new BRepAdaptor.BRepAdaptor_Curve(new BRepBuilderAPI.BRepBuilderAPI_MakeEdge(toolPositionEnd, toolPositionStart).Edge()).Curve(), _feedRateInfeed, false, NCCurveType.Feed));
+					toolPositionEnd = NCCurves[NCCurves.Count - 1].Curve.Value(NCCurves[NCCurves.Count - 1].Curve.LastParameter());
+					toolPositionStart = curveList[0].Curve.Value(curveList[0].Curve.FirstParameter());
+					if (toolPositionEnd.Distance(toolPositionStart) > 1e-10)
+					{
+						NCCurves.Add(new NCCurve(new BRepAdaptor.BRepAdaptor_Curve(new BRepBuilderAPI.BRepBuilderAPI_MakeEdge(toolPositionEnd, toolPositionStart).Edge()).Curve(), _feedRateInfeed, false, NCCurveType.Feed));
+					}
 				}
 				NCCurves.Add(curveList);
 				fromLeftToRight = !fromLeftToRight;
@@ -233,7 +236,7 @@ namespace Nortabex.OCCTools.NCGeneration
 				}
 				// Consecutive sparking-out passes follow the same contour and end where the next
 				// reversed pass starts, so only the first one needs an infeed link.
-				if (i == curvesSparkingOut.Count - 1)
+				if (i == curvesSparkingOut.Count - 1 && NCCurves.Count > 0)
 				{
 					toolPositionEnd = NCCurves[NCCurves.Count - 1].Curve.Value(NCCurves[NCCurves.Count - 1].Curve.LastParameter());
 					toolPositionStart = curveList[0].Curve.Value(curveList[0].Curve.FirstParameter());
