@@ -37,10 +37,10 @@ namespace Nortabex.OCCTools.Profiling
                                          , this.m_ID
                                          , this.GeometryIndex)
             {
-                m_ContactVector = this.m_ContactVector.MakeCopy(),
+                m_ContactVector = this.m_ContactVector?.MakeCopy(),
                 m_TCPToCenter = this.m_TCPToCenter.MakeCopy(),
                 m_Radius = this.m_Radius,
-                m_Location = this.Location.MakeCopy(),
+                m_Location = this.Location?.MakeCopy(),
                 m_GeometryIndex = this.GeometryIndex
             };
         }
@@ -54,9 +54,9 @@ namespace Nortabex.OCCTools.Profiling
                 // ends on the circle along the normal direction.
                 m_ContactVector.Add(Direction.Normalized().Multiplied(m_Curve.Circle().Radius()));
 
-                // This point is the contact vector taken as coordinates, i.e. relative to the
-                // origin rather than to the TCP.
-                gp_Pnt centerPoint = new gp_Pnt(m_ContactVector.XYZ());
+                // This point is the TCP moved by the contact vector, i.e. the contact point on
+                // the arc.
+                gp_Pnt centerPoint = m_TCP.Translated(m_ContactVector);
                 gp_Vec centerToPoint = new gp_Vec(centerPoint, Point);
 
                 // Location is Point moved back by the contact vector.
