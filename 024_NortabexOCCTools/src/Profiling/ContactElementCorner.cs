@@ -30,7 +30,7 @@ namespace Nortabex.OCCTools.Profiling
                                             , this.m_GeometryIndex)
             {
                 m_ContactVector = this.m_ContactVector.MakeCopy(),
-                m_Location = this.Location.MakeCopy()
+                m_Location = this.Location != null ? this.Location.MakeCopy() : null
             };            
         }
 
