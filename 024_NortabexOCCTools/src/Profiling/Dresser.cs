@@ -40,7 +40,7 @@ namespace Nortabex.OCCTools.Profiling
         public Dresser(List<GeomAdaptor_Curve> DresserGeometry, gp_Pnt TCP)
         {
             // The list is stored by reference, so the normals are worked out once here. Changing
-            // DresserGeometry later, or the caller's list, leaves them out of step.
+            // the caller's list in place later leaves them out of step.
             m_DresserGeometry = DresserGeometry;
             m_TCP = TCP;
 
@@ -64,6 +64,7 @@ namespace Nortabex.OCCTools.Profiling
             set
             {
                 this.m_DresserGeometry = value;
+                InitDresser();
             }
         }
 
