@@ -153,7 +153,7 @@ namespace Nortabex.OCCTools.Tools
                         NSP = new List<gp_Pnt>();
                     }
                 }
-                else if (index - firstIndex > 0)
+                else if (index - firstIndex > 1)
                 {
                     if (NSP.Count > 0)
                     {
@@ -290,9 +290,9 @@ namespace Nortabex.OCCTools.Tools
                     {
                         pointList.Add(curves[i].Value(curves[i].LastParameter()));
                         double maximalDistance = 0;
-                        // The loop stops before Count - 2, so the just-added point and the one
-                        // before it are left out of the deviation check.
-                        for (int j = 1; j < pointList.Count-2; j++)
+                        // The loop stops before Count - 1, so every intermediate point, including
+                        // the joint before the just-added point, is checked against the chord.
+                        for (int j = 1; j < pointList.Count-1; j++)
                         {
                             double distance = trigo.GetDistancePointLine(new Point3D(pointList[0].X(), pointList[0].Y(), pointList[0].Z()), new Point3D(pointList[pointList.Count-1].X(), pointList[pointList.Count - 1].Y(), pointList[pointList.Count - 1].Z()), new Point3D(pointList[j].X(), pointList[j].Y(), pointList[j].Z()));
                             if (distance>maximalDistance)
