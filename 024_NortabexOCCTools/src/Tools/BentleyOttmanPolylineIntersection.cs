@@ -141,9 +141,9 @@ namespace Nortabex.OCCTools.Tools
             }
 
             m_IL = new List<IntersectionElement>();
-            // Index of the first member event found inside the previous segment's x-range. Left
-            // end points only grow along tmpSegments, so events before it lie left of every later
-            // segment and need no rescan.
+            // Index of the first member event whose segment overlaps the previous segment's
+            // x-range. Left end points only grow along tmpSegments, so events before it lie left of
+            // every later segment and need no rescan.
             int lastIndex = 0;
 
             for (int segmentCounter = 0; segmentCounter < tmpSegments.Count; segmentCounter++)
@@ -152,9 +152,9 @@ namespace Nortabex.OCCTools.Tools
                 tmpSegmentList.Add(tmpSegments[segmentCounter]);
                 for (int memberEqCounter = lastIndex; memberEqCounter < m_EQ.Count; memberEqCounter++)
                 {
-                    // A member segment becomes a candidate when one of its end points lies within
-                    // the current segment's x-range, ends included.
-                    if ((m_EQ[memberEqCounter].X() >= tmpSegments[segmentCounter].LeftEndPoint.X()) && (m_EQ[memberEqCounter].X() <= tmpSegments[segmentCounter].RightEndPoint.X()))
+                    // A member segment becomes a candidate when its x-range overlaps the current
+                    // segment's x-range, ends included.
+                    if ((m_Segments[m_SegmentID[memberEqCounter]].LeftEndPoint.X() <= tmpSegments[segmentCounter].RightEndPoint.X()) && (m_Segments[m_SegmentID[memberEqCounter]].RightEndPoint.X() >= tmpSegments[segmentCounter].LeftEndPoint.X()))
                     {
                         if (tmpSegmentList.Count == 1) lastIndex = memberEqCounter;
                         // Both end points of one member segment can fall in range; IndexOf keeps
@@ -176,7 +176,13 @@ namespace Nortabex.OCCTools.Tools
                     BentleyOttmanPolylineIntersection tmpBO = new BentleyOttmanPolylineIntersection(tmpSegmentList);
                     if (tmpBO.Intersections.Count > 0)
                     {
-                        m_IL.AddRange(tmpBO.Intersections);
+                        foreach (IntersectionElement elem in tmpBO.Intersections)
+                        {
+                            if (!m_IL.Any(e => e.IntersectionPoint.IsEqual(elem.IntersectionPoint, 1e-12) && ((e.Segment1 == elem.Segment1 && e.Segment2 == elem.Segment2) || (e.Segment1 == elem.Segment2 && e.Segment2 == elem.Segment1))))
+                            {
+                                m_IL.Add(elem);
+                            }
+                        }
                     }
                 }
             }
@@ -332,6 +338,7 @@ namespace Nortabex.OCCTools.Tools
                     BOPointType tmpType = type[eqCounter + 1];
                     type[eqCounter + 1] = type[eqCounter];
                     type[eqCounter] = tmpType;
+                    eqCounter = Math.Max(eqCounter - 2, -1);
                 }
             }
         }
@@ -377,6 +384,7 @@ namespace Nortabex.OCCTools.Tools
                     BOPointType tmpType = m_Type[eqCounter + 1];
                     m_Type[eqCounter + 1] = m_Type[eqCounter];
                     m_Type[eqCounter] = tmpType;
+                    eqCounter = Math.Max(eqCounter - 2, -1);
                 }
             }
         }
@@ -445,13 +453,25 @@ namespace Nortabex.OCCTools.Tools
                     case BOPointType.LeftEndPoint:
                         #region LeftEndType
 
-                        // A new segment is appended at the end of m_SL and tested only against the
-                        // segment directly before it.
+                        // A new segment is inserted into m_SL by its y at the sweep position and
+                        // tested against the segments directly before and after it.
                         Segment segA = m_Segments[m_SegmentID[0]];
-                        m_SL.Add(segA);
-                        if (m_SL.Count > 1)
+                        int indexSL = 0;
+                        for (; indexSL < m_SL.Count && yAtX(m_SL[indexSL], eq.X()) < eq.Y(); indexSL++) ;
+                        m_SL.Insert(indexSL, segA);
+                        if (indexSL > 0)
                         {
-                            Segment segB = m_SL[m_SL.Count - 2];
+                            Segment segB = m_SL[indexSL - 1];
+
+                            intersectionPnt = calculateIntersection(segA, segB);
+                            if (intersectionPnt != null)
+                            {
+                                insertIntersectionPoint(intersectionPnt, segA, segB);
+                            }
+                        }
+                        if (indexSL < m_SL.Count - 1)
+                        {
+                            Segment segB = m_SL[indexSL + 1];
 
                             intersectionPnt = calculateIntersection(segA, segB);
                             if (intersectionPnt != null)
@@ -484,7 +504,7 @@ namespace Nortabex.OCCTools.Tools
                         if ((prevSeg != null) && (succSeg != null))
                         {
                             intersectionPnt = calculateIntersection(prevSeg, succSeg);
-                            if (intersectionPnt != null)
+                            if ((intersectionPnt != null) && ((intersectionPnt.X() > eq.X()) || ((intersectionPnt.X() == eq.X()) && (intersectionPnt.Y() > eq.Y()))))
                             {
                                 if (m_EQ.FirstOrDefault(e => e.IsEqual(intersectionPnt, 1e-12)) == null)
                                 {
@@ -509,6 +529,7 @@ namespace Nortabex.OCCTools.Tools
                         }
 
                         m_IL.Add(intersectionElem);
+                        tmpIntersectionList.Remove(intersectionElem);
 
                         int indexIntersecSeg1 = m_SL.IndexOf(intersectionElem.Segment1);
                         int indexIntersecSeg2 = m_SL.IndexOf(intersectionElem.Segment2);
@@ -534,7 +555,7 @@ namespace Nortabex.OCCTools.Tools
                         if (prevSeg != null)
                         {
                             intersectionPnt = calculateIntersection(prevSeg, m_SL[indexIntersecSeg1]);
-                            if (intersectionPnt != null)
+                            if ((intersectionPnt != null) && ((intersectionPnt.X() > eq.X()) || ((intersectionPnt.X() == eq.X()) && (intersectionPnt.Y() > eq.Y()))))
                             {
                                 if (m_EQ.FirstOrDefault(e => e.IsEqual(intersectionPnt, 1e-12)) == null)
                                 {
@@ -545,7 +566,7 @@ namespace Nortabex.OCCTools.Tools
                         if (succSeg != null)
                         {
                             intersectionPnt = calculateIntersection(succSeg, m_SL[indexIntersecSeg2]);
-                            if (intersectionPnt != null)
+                            if ((intersectionPnt != null) && ((intersectionPnt.X() > eq.X()) || ((intersectionPnt.X() == eq.X()) && (intersectionPnt.Y() > eq.Y()))))
                             {
                                 if (m_EQ.FirstOrDefault(e => e.IsEqual(intersectionPnt, 1e-12)) == null)
                                 {
@@ -565,6 +586,16 @@ namespace Nortabex.OCCTools.Tools
                 m_SegmentID.RemoveAt(index);
                 m_Type.RemoveAt(index);
             }
+        }
+
+        /// <summary>
+        /// Returns the y of the given segment at the given x; a vertical segment gives its left end y.
+        /// </summary>
+        private double yAtX(Segment seg, double x)
+        {
+            double dx = seg.RightEndPoint.X() - seg.LeftEndPoint.X();
+            if (dx == 0.0) return seg.LeftEndPoint.Y();
+            return seg.LeftEndPoint.Y() + (seg.RightEndPoint.Y() - seg.LeftEndPoint.Y()) * (x - seg.LeftEndPoint.X()) / dx;
         }
 
         /// <summary>
@@ -627,7 +658,7 @@ namespace Nortabex.OCCTools.Tools
             for (; index < m_EQ.Count && m_EQ[index].X() < intersectionPoint.X(); index++) ;
             if (m_EQ[index].X() == intersectionPoint.X())
             {
-                for (; index < m_EQ.Count && m_EQ[index].Y() < intersectionPoint.Y(); index++) ;
+                for (; index < m_EQ.Count && m_EQ[index].X() == intersectionPoint.X() && m_EQ[index].Y() < intersectionPoint.Y(); index++) ;
             }
             index = index < m_EQ.Count ? index : m_EQ.Count - 1;
 
