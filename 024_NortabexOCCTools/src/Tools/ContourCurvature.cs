@@ -247,8 +247,9 @@ namespace Nortabex.OCCTools.Tools
 
                             double angle = Math.Abs(_contour[j].CornerAngleAt(_contour[j + 1]));
 
-                            // This compares a non-negative angle against the negated boundary.
-                            if (angle <= -GlobalCalculationSettings.Instance.BoundaryAngleInnerCorner
+                            // Only corners between the tolerance angle and the inner-corner
+                            // boundary angle continue the run.
+                            if (angle <= GlobalCalculationSettings.Instance.BoundaryAngleInnerCorner
                                 &&
                                 angle > GlobalCalculationSettings.Instance.ToleranceRadian)
                             {
