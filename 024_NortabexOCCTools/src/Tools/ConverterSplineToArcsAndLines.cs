@@ -44,7 +44,7 @@ namespace Nortabex.OCCTools.Tools
         private double m_MaxRadius = 100000;
 
         /// <summary>
-        /// Non-B-spline input leaves both result lists null and Error at NoError.
+        /// Non-B-spline input leaves both result lists null and sets Error to NoSpline.
         /// </summary>
         public ConverterSplineToArcsAndLines(GeomAdaptor_Curve Spline, double Accuracy)
         {
@@ -60,6 +60,10 @@ namespace Nortabex.OCCTools.Tools
                 {
                     m_Error = ConversionError.ConversionFailed;
                 }
+            }
+            else
+            {
+                m_Error = ConversionError.NoSpline;
             }
         }
 
@@ -78,6 +82,10 @@ namespace Nortabex.OCCTools.Tools
                 {
                     m_Error = ConversionError.ConversionFailed;
                 }
+            }
+            else
+            {
+                m_Error = ConversionError.NoSpline;
             }
         }
 
@@ -146,15 +154,17 @@ namespace Nortabex.OCCTools.Tools
                 rightBoundParameter = leftBoundParameter - parameterStep;   //erste Führung eines BiArcs mit einer grösseren Step-Grösse
                 parameter2 = leftBoundParameter;
 
-                // Past the end: the segment is clamped to LastParameter without checking the
-                // error. The outer loop then ends.
-                if (parameter2 > m_Spline.LastParameter())              //falls das Spline-Ende erreicht wird, in der äusseren Iteration herausspringen
+                // Past the end: the segment is clamped to LastParameter. If that piece keeps the
+                // error bound the outer loop then ends; otherwise it is bisected up to LastParameter.
+                bool clampedToEnd = parameter2 > m_Spline.LastParameter();
+                if (clampedToEnd)              //falls das Spline-Ende erreicht wird, in der äusseren Iteration herausspringen
                 {
+                    parameter2 = m_Spline.LastParameter();
                     leftBoundParameter = m_Spline.LastParameter();
                     m_Spline.D1(leftBoundParameter, ref tangnetPoint2, ref tangentVector2);
                     biArc = new BiArc(tangnetPoint1, tangentVector1, tangnetPoint2, tangentVector2);
                 }
-                else
+                if (!clampedToEnd || getMaxError(biArc, m_Spline, parameter1, leftBoundParameter) > m_Accuracy / 2)
                 {
                     do
                     {
@@ -175,11 +185,16 @@ namespace Nortabex.OCCTools.Tools
                         counter++;
                     }
                     while (parameter2 - rightBoundParameter > 0.0000001 && counter < m_MaxIterations);
+
+                    if (parameter2 - rightBoundParameter > 0.0000001)
+                    {
+                        m_Error = ConversionError.MaxIterationsReached;
+                        break;
+                    }
                 }
 
                 // With counter < m_MaxIterations in the loop, this comparison stays true even when
-                // the cap is hit. MaxIterationsReached would only follow if the counter exceeded
-                // the cap.
+                // the cap is hit. An unconverged bisection is reported right after its loop.
                 if (counter <= m_MaxIterations)
                 {
                     if (biArc.ShapeType != BiArc.BiarcShapeType.Line)
