@@ -620,6 +620,14 @@ namespace Nortabex.OCCTools.Tools
 				// hold at least as many entries as _workpieceX.
 				_workpiecePnt[i].Rotate(axis, -_rotationAngle);
 			}
+
+			if (_splitedGrindingWheelTrack != null)
+			{
+				foreach (gp_Pnt trackPoint in _splitedGrindingWheelTrack)
+				{
+					trackPoint.Rotate(axis, -_rotationAngle);
+				}
+			}
 		}
 
 		#endregion private Methods
