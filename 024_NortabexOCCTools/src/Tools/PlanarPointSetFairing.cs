@@ -109,7 +109,7 @@ namespace Nortabex.OCCTools.Tools {
                     // A closed contour is padded by repeating the points after the duplicated
                     // start point, so the system near the seam sees real neighbours instead of a
                     // free end.
-                    _fairingElements.AddRange(_fairingElements.GetRange(1, _startOffset));
+                    _fairingElements.AddRange(_fairingElements.GetRange(1, _startOffset).Select(fe => new FairingElement(fe.OriginalPoint.MakeCopy())));
                 }
                 else {
                     // The normal to the given tangent in the XY plane is used as a mirror axis, so
@@ -256,7 +256,7 @@ namespace Nortabex.OCCTools.Tools {
                 int j = i - 2;
                 if(ii > 0) {
                     // Ein Element links der Diagonalen
-                    math.math_Matrix Ml = new math.math_Matrix(0, 0, 0, 0, lambda / _currentSetFairingElements[i].Length);
+                    math.math_Matrix Ml = new math.math_Matrix(0, 0, 0, 0, lambda / _currentSetFairingElements[i - 1].Length);
                     M.Set(j, j, ii - 1, ii - 1, Ml);
                 }
 
@@ -275,7 +275,7 @@ namespace Nortabex.OCCTools.Tools {
                 // 2. Die Tangenten an den Endknoten werden mit der benachbarten Faserrichtung fortgesetzt
                 if(i == 2) {
                     // 1. 
-                    Solution = new math.math_Vector(j, j, (lambda + 1) / _currentSetFairingElements[i - 1].Length * _currentSetFairingElements[i - 1].Theta + lambda / _currentSetFairingElements[i].Length * _currentSetFairingElements[i].Theta - lambda / _currentSetFairingElements[i - 1].Length * _currentSetFairingElements[i - 1].Alpha);
+                    Solution = new math.math_Vector(j, j, (lambda + 1) / _currentSetFairingElements[i - 1].Length * _currentSetFairingElements[i - 1].Theta + lambda / _currentSetFairingElements[i].Length * _currentSetFairingElements[i].Theta - lambda / _currentSetFairingElements[i - 1].Length * _currentSetFairingElements[i - 2].Alpha);
                 }
                 else if(i == _nMax) {
                     // 1. 
