@@ -261,9 +261,9 @@ namespace Nortabex.OCCTools.Tools
                 {
                     AddPolylineSegments(points, k, polyline, ref newPolyline);
                 }
-                // The loop stops two short of firstIndex because AddPolylineSegments reads
-                // points[k + 2].
-                for (int k = 0; k < firstIndex - 2; k++)
+                // The loop runs up to firstIndex and at most to the start of the last segment;
+                // AddPolylineSegments reads points[k + 2] only where it exists.
+                for (int k = 0; k < firstIndex && k < points.Count - 1; k++)
                 {
                     if (curvature.Radius[k] > -_smallestRadius)
                     {
@@ -290,13 +290,9 @@ namespace Nortabex.OCCTools.Tools
             }
             else
             {
+                // In a closed polyline the last point repeats the first, so these segments
+                // already close the polygon.
                 int segmentCount = points.Count - 1;
-                if (closedPolyline)
-                {
-                    // In a closed polyline the last point repeats the first, so the last segment
-                    // would duplicate the first.
-                    segmentCount--;
-                }
                 for (int k = 0; k < segmentCount; k++)
                 {
                     _modifiedContour.Add(MakeLineContourCurve(points[k], points[k + 1]));
@@ -316,7 +312,7 @@ namespace Nortabex.OCCTools.Tools
                 AddTooStrongSegment(points[k], points[k + 1], polyline);
                 newPolyline = false;
             }
-            if (!points[k + 1].IsEqual(points[k + 2], Settings.Tolerance))
+            if (k + 2 < points.Count && !points[k + 1].IsEqual(points[k + 2], Settings.Tolerance))
             {
                 AddTooStrongSegment(points[k + 1], points[k + 2], polyline);
             }
