@@ -199,7 +199,7 @@ namespace Nortabex.OCCTools.Tools
                             {
                                 // A closed start scans all samples, since the cut may lie before
                                 // the start parameter across the seam.
-                                while (!closedSplineHandled && uniDeflection.Parameter(i) < firstParameter + 0.00000001 && i <= uniDeflection.NbPoints())
+                                while (!closedSplineHandled && i <= uniDeflection.NbPoints() && uniDeflection.Parameter(i) < firstParameter + 0.00000001)
                                 {
                                     i++;
                                 }
@@ -409,11 +409,11 @@ namespace Nortabex.OCCTools.Tools
                             // Resumes from the first sample strictly after the arc end, so the
                             // same cut is not found again.
                             i = 1;
-                            while (uniDeflection.Parameter(i) < m_LastParameter + 0.00000001 && i <= uniDeflection.NbPoints())
+                            while (i <= uniDeflection.NbPoints() && uniDeflection.Parameter(i) < m_LastParameter + 0.00000001)
                             {
                                 i++;
                             }
-                            firstParameter = uniDeflection.Parameter(i);
+                            firstParameter = uniDeflection.Parameter(Math.Min(i, uniDeflection.NbPoints()));
                         }
                         else if (Math.Abs(m_LastParameter - (m_Spline.LastParameter() + closedSplineOffset)) > 0.00000001)
                         {
@@ -489,8 +489,8 @@ namespace Nortabex.OCCTools.Tools
             gp_Pnt mainPoint2 = new gp_Pnt();
 
             bool intersectionFound = false;
-            // Index 0 is passed to Parameter here, while sample indices elsewhere start at 1.
-            double firstParameter = uniDeflection.Parameter(0);
+            // Sample indices start at 1, so index 1 is the start point.
+            double firstParameter = uniDeflection.Parameter(1);
             int i;
 
             //Damit wird ein möglichst guter Startwert gefunden: d.h. eine erste Rundung innerhalb der rohen Kurve ohne Schnittpunkte zu erzeugen
@@ -582,11 +582,11 @@ namespace Nortabex.OCCTools.Tools
 
                 // Continues from the first sample after the touch point, 1e-8 past it.
                 i = 1;
-                while (uniDeflection.Parameter(i) < startRoundingCenterParameter + 0.00000001)
+                while (i <= uniDeflection.NbPoints() && uniDeflection.Parameter(i) < startRoundingCenterParameter + 0.00000001)
                 {
                     i++;
                 }
-                return uniDeflection.Parameter(i);
+                return uniDeflection.Parameter(Math.Min(i, uniDeflection.NbPoints()));
             }
             else
             {
