@@ -99,6 +99,17 @@ namespace Nortabex.Tests.OCCTools
         }
 
         [Test]
+        public void ScalingABSplineLeavesTheOriginalCurveAsItWas()
+        {
+            var spline = new GeomAdaptor_Curve(new Nortabex.OCCTools.Collections.GeomToolCollection().MakeSpline(new List<gp_Pnt> { new gp_Pnt(40, 0, 0), new gp_Pnt(45, 4, 0), new gp_Pnt(50, 0, 0) }, false, false));
+
+            var scaling = new Scaling(new List<GeomAdaptor_Curve> { spline }, 2);
+
+            Assert.That(scaling.ScaledCurves[0].Value(scaling.ScaledCurves[0].LastParameter()).Distance(new gp_Pnt(100, 0, 0)), Is.LessThan(1e-7));
+            Assert.That(spline.Value(spline.LastParameter()).Distance(new gp_Pnt(50, 0, 0)), Is.LessThan(1e-7));
+        }
+
+        [Test]
         public void WheelOnAStraightTrackGrindsAStraightProfile()
         {
             // The wheel's lower half circle (radius 5) with its TCP at the bottom runs along y = -0.5

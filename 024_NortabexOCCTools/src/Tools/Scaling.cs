@@ -2,6 +2,7 @@ using Nortabex.OCCTools.Collections;
 using BRepAdaptor;
 using BRepBuilderAPI;
 using GeomAdaptor;
+using Geom;
 using gp;
 using TopoDS;
 using System;
@@ -171,7 +172,7 @@ namespace Nortabex.OCCTools.Tools
         private GeomAdaptor_Curve ScaleBSpline(GeomAdaptor_Curve originalSpline, ref TopoDS_Shape scaledShape)
         {
             // Scale the control points of the BSpline
-            GeomAdaptor_Curve scaledCurve = new GeomAdaptor_Curve(originalSpline.Curve(), originalSpline.FirstParameter(), originalSpline.LastParameter());
+            GeomAdaptor_Curve scaledCurve = new GeomAdaptor_Curve(Geom_Curve.DownCast(originalSpline.Curve().Copy()), originalSpline.FirstParameter(), originalSpline.LastParameter());
 
             // OCCT poles are 1-based, so the loop runs from 1 to NbPoles inclusive.
             for (int i = 1; i <= scaledCurve.BSpline().NbPoles(); i++)
