@@ -58,7 +58,7 @@ namespace Nortabex.OCCTools.Tools {
                             endAngle += 2.0 * Math.PI;
                         }
 
-                        double arcLength = startAngle - endAngle;
+                        double arcLength = Math.Abs(startAngle - endAngle);
                         //Check, if you're dealing with an arc that has a radius below SmallestRadius or that is a major arc with a radius below 2*SmallestRadius
                         //case 2 ensures, that th radius remains small enough for the radius fixing to work below.
                         if (curve.Circle().Radius() < SmallestRadius || arcLength > Math.PI && firstPnt.Distance(lastPnt) < 2.0 * SmallestRadius) {
