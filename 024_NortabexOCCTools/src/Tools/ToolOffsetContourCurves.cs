@@ -110,10 +110,10 @@ namespace Nortabex.OCCTools.Tools
             // angle, no arc is inserted at the seam. The first line is instead rebuilt to start at
             // a shifted point, and the end is closed at the bottom of the loop.
             if (_typeOfContour == TypeOfContour.Closed && _rawContour[0].Curve.GaCurve.GetCurveType() == GeomAbs_CurveType.GeomAbs_Line && _rawContour[lastIndex].Curve.GaCurve.GetCurveType() == GeomAbs_CurveType.GeomAbs_Line &&
-                _rawContour[lastIndex].Curve.GaCurve.CornerAngleAt(_rawContour[0].Curve.GaCurve) <= Settings.BoundaryAngleInnerCorner)
+                Math.Abs(_rawContour[lastIndex].Curve.GaCurve.CornerAngleAt(_rawContour[0].Curve.GaCurve)) <= Settings.BoundaryAngleInnerCorner)
             {
                 mirroredCorner = true;
-                IVector mirrorDir = new Vector(_rawContour[lastIndex].Curve.GaCurve.GetCornerTangent(_rawContour[0].Curve.GaCurve)).Rotate(new Axis(), -Math.PI / 2).Normalize();
+                IVector mirrorDir = new Vector(_rawContour[lastIndex].Curve.GaCurve.GetCornerTangent(_rawContour[0].Curve.GaCurve)).Rotate(new Axis(), -Math.PI / 2).Normalize().Multiply(_offset);
                 IPoint newStartPoint = _rawContour[0].Curve.StartPoint.Translate(mirrorDir);
                 lastScontourCurve = OffsetContour[0].Clone();
                 Line line = new Line(newStartPoint, lastScontourCurve.Curve.EndPoint);
@@ -136,8 +136,7 @@ namespace Nortabex.OCCTools.Tools
                 divPoints.Add(new List<IPoint>());
                 divNormals.Add(new List<IVector>());
                 // dir stays a zero vector unless this corner is mirrored. The closing step at the
-                // last element translates by dir, so the closing point equals the raw end point
-                // when the last corner was not mirrored.
+                // last element ends at the start point of the first element.
                 bool mirroredCornerInner = false;
                 IVector dir = new Vector(0, 0, 0);
                 // Two lines meeting at a small angle are joined directly at the corner point
@@ -202,7 +201,7 @@ namespace Nortabex.OCCTools.Tools
                 //Kontur am Endpunkt schließen
                 if (i == _rawContour.Count - 1 & mirroredCorner)
                 {
-                    IPoint endPoint = _rawContour[i].Curve.EndPoint.Translate(dir);
+                    IPoint endPoint = OffsetContour[0].Curve.StartPoint;
                     lastScontourCurve = OffsetContour[OffsetContour.Count - 1];
                     Line line = new Line(lastScontourCurve.Curve.StartPoint, endPoint);
                     OffsetContour[OffsetContour.Count - 1].Curve = line;
@@ -252,19 +251,19 @@ namespace Nortabex.OCCTools.Tools
             }
             OffsetPoints = new List<List<gp_Pnt>>();
             _offsetNormals = new List<List<gp_Vec>>();
-            // When corner points exist for index i, they replace the curve points at position i in
-            // OffsetPoints and its normals.
+            // When corner points exist for index i, they are appended to the curve points at
+            // position i in OffsetPoints and its normals.
             for (int i = 0; i < rawDivPoints.Count; i++)
             {
                 OffsetPoints.Add(rawDivPoints[i].Select(p => ((Point)(object)p).GpPoint).ToList());
                 _offsetNormals.Add(rawDivNormals[i].Select(v => ((Vector)(object)v).GpVector).ToList());
 
-                if (divPoints[i].Count > 0 && OffsetPoints.Count > 0)
+                if (divPoints[i].Count > 0 && OffsetPoints[i].Count > 0)
                 {
-                    OffsetPoints.RemoveAt(OffsetPoints.Count - 1);
-                    _offsetNormals.RemoveAt(_offsetNormals.Count - 1);
-                    OffsetPoints.Add(divPoints[i].Select(p => ((Point)(object)p).GpPoint).ToList());
-                    _offsetNormals.Add(divNormals[i].Select(v => ((Vector)(object)v).GpVector).ToList());
+                    OffsetPoints[i].RemoveAt(OffsetPoints[i].Count - 1);
+                    _offsetNormals[i].RemoveAt(_offsetNormals[i].Count - 1);
+                    OffsetPoints[i].AddRange(divPoints[i].Select(p => ((Point)(object)p).GpPoint));
+                    _offsetNormals[i].AddRange(divNormals[i].Select(v => ((Vector)(object)v).GpVector));
                 }
 
                 //letzten Punkt entfernen
