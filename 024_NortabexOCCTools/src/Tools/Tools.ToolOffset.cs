@@ -190,7 +190,7 @@ namespace Nortabex.OCCTools.Tools
             if (_typeOfContour == TypeOfContour.Outer &&
                 _rawContour[0].GetCurveType() == GeomAbs_CurveType.GeomAbs_Line &&
                 _rawContour[_rawContour.Count - 1].GetCurveType() == GeomAbs_CurveType.GeomAbs_Line &&
-                _rawContour[_rawContour.Count - 1].CornerAngleAt(_rawContour[0]) <= Settings.BoundaryAngleInnerCorner)
+                Math.Abs(_rawContour[_rawContour.Count - 1].CornerAngleAt(_rawContour[0])) <= Settings.BoundaryAngleInnerCorner)
             {
                 FlagArcLastFirstPoint = true;
                 // Rotating the corner tangent by -90 degrees about the plane axis gives the offset
