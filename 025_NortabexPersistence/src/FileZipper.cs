@@ -51,9 +51,10 @@ namespace Nortabex.Persistence
                         var directory = Path.GetDirectoryName(archivePathAndEntry);
                         this.FileSystemManager.CreateDirectory(directory);
                     }
-                    // Without the overwrite flag, ExtractToFile throws when the file already
-                    // exists.
-                    entry.ExtractToFile(archivePathAndEntry);
+                    // Folder entries have an empty Name; their folder was created above. An
+                    // existing file is overwritten.
+                    if (!string.IsNullOrEmpty(entry.Name))
+                        entry.ExtractToFile(archivePathAndEntry, true);
                 });
             }
         }
