@@ -92,8 +92,9 @@ namespace Nortabex.Persistence
 
         public void Cleanup()
         {
-            // GetParent is called on the Guid folder path, and that parent is what gets deleted.
-            var directoryToBeRemoved = FileSystemManager.GetParent(Path);
+            // Only this instance's Guid folder is deleted; the shared temp root and the other
+            // instances' folders stay in place.
+            var directoryToBeRemoved = Path;
 
             // Handlers are dropped before deletion so the removal raises nothing to earlier
             // subscribers; later Add and Remove calls then notify no one.
