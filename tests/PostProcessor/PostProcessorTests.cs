@@ -54,6 +54,16 @@ namespace Nortabex.Tests.PostProcessor
         }
 
         [Test]
+        public void OutOfRoundArcOverHalfCircle()
+        {
+            // A 270 degree arc of radius 5 from (5, 0) to (0, -5): its height over the chord is r + sqrt(r^2 - (c/2)^2) = 5 + 3.5355339059.
+            var settings = new ProgramSettingsOutOfRound("OOR2", 4, true, true, 60, false, false, ConstFeed.TrackFeed, false, 400, DressingDirection.Upwards);
+            var curves = new List<INumericalControlCurve> {PropertyCurveFactory.CreateNumericalControlCurve(-1, NcCurveType.Profile, 100, new Arc(new Point(0, 0), 5, 0, 1.5 * System.Math.PI))};
+            var nc = Factory().CreateOutOfRoundPostprocessor(Fanuc, curves, settings, false).CreateNcProgram();
+            Assert.That(nc.Split('\n').Select(l => l.Trim()).Any(l => l.StartsWith("0.0000000000\t-5.0000000000\t8.5355339059\t")), nc);
+        }
+
+        [Test]
         public void WorkpieceProfileLoop()
         {
             var settings = new ProgramSettingsWorkpieceProfile("WP1", 4, true, false, false, DressingDirection.Upwards);

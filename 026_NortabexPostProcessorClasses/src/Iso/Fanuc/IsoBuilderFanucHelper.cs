@@ -22,10 +22,10 @@ namespace Nortabex.PostProcessor.Classes.Iso.Fanuc
 			if (arcDegrees < 0) arcDegrees = arcDegrees + 2 * Math.PI;
 
 			// For a sweep over pi the height is measured past the center, so r is added; this uses
-			// the short-side sagitta, e.g. 2+5=7 for the example above.
+			// the long-side height 2r - h, e.g. 10-2=8 for the example above.
 			if (arcDegrees > Math.PI)
 			{
-				h = h + arc.Radius;
+				h = 2 * arc.Radius - h;
 			}
 
 			// Normal at the arc midpoint, unit length.
