@@ -127,11 +127,11 @@ namespace Nortabex.PostProcessor.Classes.Iso.Fanuc
 			// carries its own minus: offset -1.5 with XFactor 1 gives "X[#140*2-1.5] ".
 			if (offset * XFactor > 0)
 			{
-				return AddString("X[#140*2 +" + (offset * XFactor) + "] ");
+				return AddString("X[#140*2 +" + ScalableToString(offset, XFactor) + "] ");
 			}
 			else
 			{
-				return AddString("X[#140*2" + (offset * XFactor) + "] ");
+				return AddString("X[#140*2" + ScalableToString(offset, XFactor) + "] ");
 			}
 		}
 
@@ -298,7 +298,7 @@ namespace Nortabex.PostProcessor.Classes.Iso.Fanuc
 
 		public IIsoBuilderFanucXZ G268(int q, int e, double x, double z)
 		{
-			return G(268).Q(q).E(0).X(x).Z(z);
+			return G(268).Q(q).E(e).X(x).Z(z);
 		}
 
 		public IIsoBuilderFanucXZ G0_ZX_118(double z, double x)
