@@ -59,9 +59,9 @@ public class Fanuc31i300OutOfRound : PostProcessor
             else
                 throw new NotImplementedException();
 
-            // The line index is written to the returned curve. When an arc was replaced by a line,
-            // the new object gets it and the element in Curves keeps its old index.
-            currentCurve.LineIndex = GetNcLineIndex();
+            // The line index is written to the returned curve and to the element in Curves, so an
+            // arc that was replaced by a line still maps to its output line.
+            curve.LineIndex = currentCurve.LineIndex = GetNcLineIndex();
         }
 
         return ncCode.ToString();
