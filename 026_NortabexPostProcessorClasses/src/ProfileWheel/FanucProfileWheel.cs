@@ -234,9 +234,11 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel
 
                 ncCode.Append(IsoBuilder.LineFeed());
                 Curves[currentIndex].LineIndex = GetNcLineIndex();
-                // LastFeed is updated for rapid moves too, so a cutting curve after a rapid with
-                // the same feed writes no F.
-                LastFeed = Curves[currentIndex].Feed.ToString("R");
+                // LastFeed is updated only for cutting moves, since rapid moves write no F.
+                if (!currentCurve.Type.HasFlag(NcCurveType.RapidCurvePath))
+                {
+                    LastFeed = Curves[currentIndex].Feed.ToString("R");
+                }
                 currentIndex++;
             }
 

@@ -192,15 +192,18 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel
                     }
                 }
 
-                // Feed is written only when it changes and the move is not rapid, but LastFeed is
-                // updated for every curve.
+                // Feed is written only when it changes and the move is not rapid; LastFeed is
+                // updated only for cutting moves.
                 if (LastFeed != currentCurve.Feed &&
                     !currentCurve.Type.HasFlag(NcCurveType.RapidCurvePath))
                 {
                     IsoBuilder.F(currentCurve.Feed);
                 }
 
-                LastFeed = currentCurve.Feed;
+                if (!currentCurve.Type.HasFlag(NcCurveType.RapidCurvePath))
+                {
+                    LastFeed = currentCurve.Feed;
+                }
 
                 ncCode.Append(IsoBuilder.LineFeed());
                 Curves[currentIndex].LineIndex = GetNcLineIndex();
