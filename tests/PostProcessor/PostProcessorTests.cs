@@ -106,6 +106,15 @@ namespace Nortabex.Tests.PostProcessor
         }
 
         [Test]
+        public void ProfileWheelWithoutSafetyTrack()
+        {
+            // The track opens with the G41/G42 point, so the rapid to its start point (20, 30) comes first.
+            var settings = new ProgramSettingsProfileWheel("PW3", 4, true, false, true, 20, DressingDirection.Upwards);
+            Holds(Factory().CreateProfileWheelPostprocessor(Fanuc, Track().Skip(1).ToList(), settings, false).CreateNcProgram(),
+                "N50 G00 Z-20.0000000000 X-60.0000000000", "N60 G00 G42 Z-20.0000000000 X-50.0000000000");
+        }
+
+        [Test]
         public void ProfileWheelDoubleDresser()
         {
             var settings = new ProgramSettingsProfileWheelDoubleDresser("PW2", 4, true, false, true, 20, DressingDirection.Upwards);

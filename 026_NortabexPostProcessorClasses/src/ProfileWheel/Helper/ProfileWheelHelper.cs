@@ -109,9 +109,9 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Helper
                 }
                 else
                 {
-                    // This builder call is not appended to ncCode here, unlike the append-based
+                    // This builder call is appended to ncCode here, like the append-based
                     // calls in the other steps.
-                    dresserHelper.IsoBuilder.LineNumber().G00_ZX(curves[currentIndex].StartPoint).LineFeed();
+                    ncCode.Append(dresserHelper.IsoBuilder.LineNumber().G00_ZX(curves[currentIndex].StartPoint).LineFeed());
                 }
             }
 
