@@ -71,9 +71,9 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing
                 var angleTransformationAndWheelEdge = new Vector(-Math.Sin(ProgramSettings.WheelAngle),
                     Math.Cos(ProgramSettings.WheelAngle), 0).GetIntersectionAngle(ProgramSettings.OriginTransformation);
                 var b = 2.0 * transformation * Math.Cos(angleTransformationAndWheelEdge);
-                // When the angle is not zero, X is corrected by the Y part projected along the
-                // wheel angle; otherwise the raw X is used.
-                double direction = Math.Abs(angleTransformationAndWheelEdge) > 1e-10 ? ProgramSettings.OriginTransformation.X - ProgramSettings.OriginTransformation.Y * Math.Tan(-ProgramSettings.WheelAngle) : ProgramSettings.OriginTransformation.X;
+                // When the wheel angle is not zero, X is corrected by the Y part projected along
+                // the wheel angle; otherwise the raw X is used.
+                double direction = Math.Abs(ProgramSettings.WheelAngle) > 1e-10 ? ProgramSettings.OriginTransformation.X - ProgramSettings.OriginTransformation.Y * Math.Tan(-ProgramSettings.WheelAngle) : ProgramSettings.OriginTransformation.X;
                 var c = transformation * Math.Sin(angleTransformationAndWheelEdge);
 
                 var ncCode = new StringBuilder();

@@ -65,9 +65,9 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing
 				double angleBetweenVectors = rotatedVector.GetIntersectionAngle(ProgramSettings.OriginTransformation);
 
 				double offsetZ = -2 * distance * Math.Cos(angleBetweenVectors);
-				// With a zero angle the tangent term is left out and the plain X shift is used;
+				// With a zero wheel angle the tangent term is left out and the plain X shift is used;
 				// otherwise Y is projected along the wheel angle.
-				double offsetXreduceZ = Math.Abs(angleBetweenVectors) > 1e-10
+				double offsetXreduceZ = Math.Abs(ProgramSettings.WheelAngle) > 1e-10
 					? ProgramSettings.OriginTransformation.X - ProgramSettings.OriginTransformation.Y * Math.Tan(-ProgramSettings.WheelAngle)
 					: ProgramSettings.OriginTransformation.X;
 				double offsetXincreaseZ = distance * Math.Sin(angleBetweenVectors);

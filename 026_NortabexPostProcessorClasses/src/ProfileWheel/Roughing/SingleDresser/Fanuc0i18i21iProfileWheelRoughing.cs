@@ -67,8 +67,8 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
         // Unlike the shared Fanuc version, Z is positive here; only its absolute value is written,
         // so the sign makes no difference to the output.
         var translationZ = 2 * magnitude * Math.Cos(angle);
-        // At angle zero the tangent term is skipped and X is used directly.
-        var translationX = Math.Abs(angle) > 1e-10
+        // At a zero wheel angle the tangent term is skipped and X is used directly.
+        var translationX = Math.Abs(ProgramSettings.WheelAngle) > 1e-10
           ? ProgramSettings.OriginTransformation.X -
             ProgramSettings.OriginTransformation.Y * Math.Tan(-ProgramSettings.WheelAngle)
           : ProgramSettings.OriginTransformation.X;

@@ -46,7 +46,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
 
         // Example: magnitude 1 at angle 0 gives translationZ -2 and rotationZ 0.
         var translationZ = -2 * magnitude * Math.Cos(angle);
-        var translationX = Math.Abs(angle) > 1e-10
+        var translationX = Math.Abs(ProgramSettings.WheelAngle) > 1e-10
           ? ProgramSettings.OriginTransformation.X -
             ProgramSettings.OriginTransformation.Y * Math.Tan(-ProgramSettings.WheelAngle)
           : ProgramSettings.OriginTransformation.X;
