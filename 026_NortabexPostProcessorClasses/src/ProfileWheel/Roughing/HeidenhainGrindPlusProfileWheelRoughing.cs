@@ -120,8 +120,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing
 					}
 				}
 
-				// Rapid moves never write a feed, yet LastFeed still takes their value below, so
-				// the next feed move may skip its F word when the values match.
+				// Rapid moves never write a feed and do not update LastFeed.
 				if ((LastFeed != curve.Feed) && !curve.Type.HasFlag(NcCurveType.RapidMove))
 				{
 					IsoBuilder.F(curve.Feed);
@@ -129,7 +128,10 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing
 
 				ncCode.Append(IsoBuilder.LineFeed());
 
-				LastFeed = curve.Feed;
+				if (!curve.Type.HasFlag(NcCurveType.RapidMove))
+				{
+					LastFeed = curve.Feed;
+				}
 				curves[i1].LineIndex = GetNcLineIndex();
 				i1++;
 			}

@@ -118,12 +118,13 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
             break;
         }
 
-        // Lift-up lines never write an F word, but they still update LastFeed.
+        // Lift-up lines never write an F word and do not update LastFeed.
         if (LastFeed != curve.Feed && !curve.NcType.HasFlag(NcCurveType.LiftUp))
           IsoBuilder.F(curve.Feed);
 
         ncCode.Append(IsoBuilder.LineFeed());
-        LastFeed = curve.Feed;
+        if (!curve.NcType.HasFlag(NcCurveType.LiftUp))
+          LastFeed = curve.Feed;
         curves[i1].LineIndex = GetNcLineIndex();
       }
 
