@@ -29,7 +29,7 @@ namespace Nortabex.ProgramGeneration.Factories
 			var sparkingOutNcCurves = GetSparkingOutCurves(reversedCurve);
 			var smoothingNcCurves = GetSmoothingCurves(reversedCurve);
 			//Return list of all ncCurves
-			return (GetRoughingCurves(baseTcpTrack), smoothingNcCurves, sparkingOutNcCurves);
+			return (GetRoughingCurves(reversedCurve), smoothingNcCurves, sparkingOutNcCurves);
 		}
 
 		private List<List<INumericalControlCurve>> GetSparkingOutCurves(List<IContourCurve> baseTrack)
