@@ -259,8 +259,8 @@ namespace Nortabex.ProgramGeneration.Factories
 			programCurveDataDresser2.NcTrack.Add(numPartDresser2Start);
 			programCurveDataDresser2.NcTrack.Add(numPartDresser2End);
 
-			// This start point is taken from dresser 1's NC track, not its tool-centre track.
-			IPoint dresser1TcpTrackStart2 = programCurveDataDresser1.NcTrack.First().StartPoint;
+			// This start point is taken from dresser 1's tool-centre track.
+			IPoint dresser1TcpTrackStart2 = programCurveDataDresser1.TcpTrack.First().StartPoint;
 			IPoint dresser2TcpTrackEnd2 = programCurveDataDresser2.TcpTrack.Last().EndPoint.Translate(new Vector(
 																	isRoughing ? -doubleDresser.OffsetX
 																				: -doubleDresser.OffsetXRadiusCenter, isRoughing
