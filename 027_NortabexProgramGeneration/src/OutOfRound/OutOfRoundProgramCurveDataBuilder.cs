@@ -228,9 +228,8 @@ namespace Nortabex.ProgramGeneration.OutOfRound
             // The feed is the RPM times the whole profile length. For example, 2 rpm on a 150 mm
             // profile gives 300 per minute.
             var initialFeed = rpm * profileLength;
-            // Curves with a positive feed keep it. Zero and negative feeds are replaced. A NaN
-            // feed compares false here, so it is not replaced.
-            foreach (var contourCurve in contourCurves.Where(contourCurve => contourCurve.Feed <= 0))
+            // Curves with a positive feed keep it. Zero, negative and NaN feeds are replaced.
+            foreach (var contourCurve in contourCurves.Where(contourCurve => double.IsNaN(contourCurve.Feed) || contourCurve.Feed <= 0))
             {
                 contourCurve.Feed = initialFeed;
             }
