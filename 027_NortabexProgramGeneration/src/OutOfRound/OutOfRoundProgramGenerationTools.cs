@@ -197,6 +197,9 @@ namespace Nortabex.ProgramGeneration.OutOfRound {
             var positiveIndexes = programCurveData.TcpTrack.Select(x => x.CorrespondingNumericalControlCurveIndex).Where(x => x > -1).ToList();
 
             void FixIndexes(int min, int max) {
+                if (min == max) {
+                    return;
+                }
                 if (positiveIndexes.First() == max) {
                     programCurveData.TcpTrack.First().CorrespondingNumericalControlCurveIndex = positiveIndexes.First(x => x != max);
                 } else if (positiveIndexes.First() == min) {
