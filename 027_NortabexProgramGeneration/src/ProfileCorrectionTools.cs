@@ -44,7 +44,7 @@ namespace Nortabex.ProgramGeneration
                             (Geometry.Core.Classes.Curves.Arc) arc, minimalRadius) as IContourCurve;
                     var result = directionOfArc == Direction.ClockWise
                         ? replacementCurve
-                        : (ContourArc) arc.Reverse();
+                        : (IContourCurve) replacementCurve.Reverse();
 
                     ncCurves[i] = result;
                 }
