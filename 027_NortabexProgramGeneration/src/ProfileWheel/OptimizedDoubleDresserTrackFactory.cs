@@ -112,7 +112,9 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             // becomes the end of the range.
             if (endCurve is null)
             {
-                oldSplitCurve = Track.FirstOrDefault(curve =>
+                // A curve split at the start is also searched, since the end point may lie in it.
+                var startSplitCurve = startCurve is null ? oldSplitCurve : null;
+                oldSplitCurve = Track.Prepend(startSplitCurve).Where(curve => curve != null).FirstOrDefault(curve =>
                 {
                     var (wasProjected, projection) = Project(replacementEndPoint, curve);
                     if (wasProjected && projection.Point.Distance(curve.EndPoint) > 1e-8)
@@ -122,7 +124,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
                     return wasProjected;
                 });
-                endIndex = Track.IndexOf(oldSplitCurve);
+                endIndex = oldSplitCurve != null && oldSplitCurve == startSplitCurve ? startIndex : Track.IndexOf(oldSplitCurve);
                 Track.Remove(oldSplitCurve);
             }
 
