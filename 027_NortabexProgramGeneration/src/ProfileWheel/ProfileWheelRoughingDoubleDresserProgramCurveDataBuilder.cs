@@ -205,7 +205,7 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 // TCP curve moves up by one NC index.
                 for (int i = curveToSplitIndex + 2; i < programCurveDataSlave.TcpTrack.Count; i++)
                 {
-                    programCurveDataSlave.TcpTrack[i].CorrespondingNumericalControlCurveIndex++;
+                    programCurveDataSlave.TcpTrack[i].CorrespondingNumericalControlCurveIndex += programCurveDataSlave.TcpTrack[i].CorrespondingNumericalControlCurveIndex > -1 ? 1 : 0;
                 }
             }
         }
