@@ -44,6 +44,8 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
         private IRoughingCurves RoughingCurves { get; set;  }
 
+        private bool profilesExtended;
+
         private ProfileWheelRoughingTechnologyData TechnologyData { get; }
 
         private IProfilingToolBase ProfilingTool { get; }
@@ -100,7 +102,10 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             {
                 // The end allowance is added before the overtravel lines, so the allowance itself
                 // does not widen the overtravel.
-                RoughingCurves = RoughingTools.AddEndAlowanceToTargetProfile(RoughingCurves, TechnologyData.EndAllowance);
+                if (!profilesExtended)
+                {
+                    RoughingCurves = RoughingTools.AddEndAlowanceToTargetProfile(RoughingCurves, TechnologyData.EndAllowance);
+                }
 
                 if (RoughingCurves.HasError)
                 {
@@ -111,8 +116,12 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                     return programCurveData;
                 }
 
-                RoughingCurves.InitialProfile = ProgramGenerationTools.AddStartEndLine(RoughingCurves.InitialProfile, TechnologyData.OvertravelLeft, TechnologyData.OvertravelRight);
-                RoughingCurves.TargetProfile = ProgramGenerationTools.AddStartEndLine(RoughingCurves.TargetProfile, TechnologyData.OvertravelLeft, TechnologyData.OvertravelRight);
+                if (!profilesExtended)
+                {
+                    RoughingCurves.InitialProfile = ProgramGenerationTools.AddStartEndLine(RoughingCurves.InitialProfile, TechnologyData.OvertravelLeft, TechnologyData.OvertravelRight);
+                    RoughingCurves.TargetProfile = ProgramGenerationTools.AddStartEndLine(RoughingCurves.TargetProfile, TechnologyData.OvertravelLeft, TechnologyData.OvertravelRight);
+                    profilesExtended = true;
+                }
 
                 InitialProfileError = IsProfileValid(RoughingCurves.InitialProfile);
 
