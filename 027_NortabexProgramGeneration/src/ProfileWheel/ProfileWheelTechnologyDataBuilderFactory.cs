@@ -51,10 +51,9 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             List<IDresserPanelItemCollection> dressers = DresserItemsUpdater.Invoke();
 
             // With double dressing on, slots 1 and 2 must both hold a dresser; slot 0 is still
-            // read below by IsToolRadiusCorrection. With it off, slot 0 is not checked, so a null
-            // there reaches the single-dresser builders. The list must hold at least three
-            // entries, or the indexing throws.
-            if ((TechnologyPanelItemCollection.DoubleDresser.CurrentValue && dressers[0] == null) ||
+            // read below by IsToolRadiusCorrection. Slot 0 must hold a dresser in either mode.
+            // The list must hold at least three entries, or the indexing throws.
+            if (dressers[0] == null ||
                 TechnologyPanelItemCollection.DoubleDresser.CurrentValue && (dressers[1] == null || dressers[2] == null))
             {
                 throw new NoDresserDefinedException();
@@ -134,8 +133,8 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
             // Each dresser is built with a fixed side, so the origin point follows the slot and
             // not the wheel edge.
-            IProfilingToolBase dresserLeft = CreateDresser(true, isToolRadiusCorrection, dresser1, radiusLeft);
-            IProfilingToolBase dresserRight = CreateDresser(false, isToolRadiusCorrection, dresser2, radiusRight);
+            IProfilingToolBase dresserLeft = CreateDresser(true, isToolRadiusCorrection, dresser1, indexOfLeftDresserItemsCollection == 1 ? radiusLeft : radiusRight);
+            IProfilingToolBase dresserRight = CreateDresser(false, isToolRadiusCorrection, dresser2, indexOfLeftDresserItemsCollection == 1 ? radiusRight : radiusLeft);
 
             return new ProfileWheelDoubleDresserTechnologyData(TechnologyPanelItemCollection.IsDoubleProcessing.CurrentValue,
                                                                          TechnologyPanelItemCollection.OvertravelLeft.CurrentValue,
@@ -227,9 +226,14 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                 double flatWidth = formItems.FlatWidth.CurrentValue;
 
                 // The origin lies at the right radius centre, or at the far right end when
-                // correction is on. For example, left radius 1, flat 3 and right radius 2 give 6
-                // with correction and 2 without.
-                return new ProfilingToolBase(formItems.GetGeometry(), new Point(radiusLeft + flatWidth + (isToolRadiusCorrection ? radiusRight : -radiusRight), 0, 0), true, radius);
+                // correction is on. For example, left radius 1, flat 3 and right radius 2 give
+                // (6, 0) with correction and (4, -2) without.
+                return new ProfilingToolBase(formItems.GetGeometry(),
+                    isToolRadiusCorrection
+                    ? new Point(radiusLeft + flatWidth + radiusRight, 0, 0)
+                    : new Point(radiusLeft + flatWidth, -radiusRight, 0),
+                    true,
+                    radius);
             }
         }
     }
