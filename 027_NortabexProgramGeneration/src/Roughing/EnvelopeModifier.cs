@@ -33,7 +33,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 
 			// One single pair with fewer than two points means the envelope only touches the
 			// initial profile once, so there is no gap to fill.
-			if (firstIntersectionPoint == null ||
+			if (firstIntersectionPoint == null || lastIntersectionPoint == null ||
 				(firstIntersectionPoint == lastIntersectionPoint && 
 					firstIntersectionPoint.IntersectionPoints.Count < 2))
 			{
@@ -143,6 +143,10 @@ namespace Nortabex.ProgramGeneration.Roughing
 		{
 			// Takes the initial profile curves from the first to the last intersected one,
 			// inclusive; for example indices 2 and 5 give 4 curves.
+			if (lastIntersection.IndexCurve2 < firstIntersection.IndexCurve2)
+			{
+				return new List<IContourCurve>();
+			}
 			var cutInitialProfile = initialProfile.GetRange(firstIntersection.IndexCurve2,
 				(lastIntersection.IndexCurve2 - firstIntersection.IndexCurve2) + 1);
 
