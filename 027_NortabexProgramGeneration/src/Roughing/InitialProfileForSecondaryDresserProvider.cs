@@ -66,9 +66,10 @@ namespace Nortabex.ProgramGeneration.Roughing
 						unprocessableParts[indexUnprocessableParts], initialProfile, tool);
 
 					// Bridges from the start of the skipped profile to the envelope when they
-					// differ by more than 1e-08, using the current target curve as shape template.
+					// differ by more than 1e-08, using the first skipped profile curve as shape template.
 					if (envelopeTrimmed.First().StartPoint.IsEqual(startPointSkippedProfile, 1e-08) == false)
-						newCurves.Add(CurveFactory.CreateCurve(targetProfile[indexTargetProfile],
+						newCurves.Add(CurveFactory.CreateCurve(unprocessableParts[indexUnprocessableParts]
+							.ProfileParts.First().Partner,
 							startPointSkippedProfile, envelopeTrimmed.First().StartPoint));
 
 					newCurves.AddRange(envelopeTrimmed);
