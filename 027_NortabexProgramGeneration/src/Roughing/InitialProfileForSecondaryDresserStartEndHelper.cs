@@ -47,9 +47,10 @@ namespace Nortabex.ProgramGeneration.Roughing
         {
             (List<ReferencedIntersection> onLine, List<ReferencedIntersection> others) = AllIntersectionsWithLastLine(intersections);
             var intersectionCloserToEnd = others.OrderBy(x => x.IndexCurve1).Last();
-            // Only hits further along the line than that point are chained forward, in the order
-            // CreateReferencedIntersections produced.
-            var otherIntersectionsOnLine = onLine.Where(x => x.Parameter1.First() > intersectionCloserToEnd.Parameter1.First());
+            // Only hits further along the line than that point are chained forward, nearest
+            // first.
+            var otherIntersectionsOnLine = onLine.Where(x => x.Parameter1.First() > intersectionCloserToEnd.Parameter1.First())
+                .OrderBy(x => x.Parameter1.First()).ToList();
 
             ReferencedIntersection originIntersection = intersectionCloserToEnd;
             List<ICurve> curvesBetween = new List<ICurve>();
