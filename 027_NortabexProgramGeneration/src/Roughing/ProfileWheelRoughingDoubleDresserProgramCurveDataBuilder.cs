@@ -112,12 +112,12 @@ namespace Nortabex.ProgramGeneration.Roughing
             var primaryTool = InitialTechnologyData.ToolContainer.PrimaryTool.MirrorToolAtXAxis();
             var secondaryTool = InitialTechnologyData.ToolContainer.SecondaryTool.MirrorToolAtXAxis();
             
-            // OffsetXRadiusCenter is passed in both radius-center slots.
+            // The X and Y radius-center offsets are passed in their own slots.
             var dd = new DoubleDresser(
                 this.InitialTechnologyData.ToolContainer.OffsetX,
                 this.InitialTechnologyData.ToolContainer.OffsetY,
                 this.InitialTechnologyData.ToolContainer.OffsetXRadiusCenter,
-                this.InitialTechnologyData.ToolContainer.OffsetXRadiusCenter,
+                this.InitialTechnologyData.ToolContainer.OffsetYRadiusCenter,
                 this.InitialTechnologyData.ToolContainer.DresserLayoutPosition,
                 primaryTool,
                 secondaryTool);
