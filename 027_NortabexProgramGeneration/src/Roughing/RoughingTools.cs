@@ -39,7 +39,7 @@ public static class RoughingTools
         var lastPosition = ncCurves.Count > 0 ? ncCurves.Last().EndPoint : new Point(0, 0, 0);
 
         // Start on the side that is closer from the last position, cause we may have backlash on the y tool axis
-        return firstTcpTrack.EndPoint.Distance(firstTcpTrack.StartPoint) <= lastPosition.Distance(firstTcpTrack.EndPoint);
+        return lastPosition.Distance(firstTcpTrack.StartPoint) <= lastPosition.Distance(firstTcpTrack.EndPoint);
     }
 
     /// <summary>
@@ -101,7 +101,10 @@ public static class RoughingTools
             // moved.
             var trackCurves = inversePrograminvProgramCurveData.NumericalControlCurves.Select(x => PropertyCurveFactory.CreateContourCurve(x.Clone().Translate(curveTranslation))).ToList();
 
-            ModifySmoothingStartEnd(numericalControlCurves, feed, trackCurves);
+            if (trackCurves.Count > 0)
+            {
+                ModifySmoothingStartEnd(numericalControlCurves, feed, trackCurves);
+            }
 
             return numericalControlCurves;
         }
