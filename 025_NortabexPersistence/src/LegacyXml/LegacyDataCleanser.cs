@@ -30,7 +30,8 @@ namespace Nortabex.Persistence.LegacyXml
         }
 
         /// <summary>
-        /// A dimension is removed when it lacks either point or when both points are equal.
+        /// A dimension is removed when both points are equal, or when it lacks either point and is
+        /// not an angle or radius dimension.
         /// </summary>
         internal static bool ShouldNodeBeRemoved(XmlNode childNode)
         {
@@ -41,8 +42,9 @@ namespace Nortabex.Persistence.LegacyXml
                 return point1.IsEqual(point2);
             }
 
-            // Any node without both point attributes is removed, text and comment nodes included.
-            return true;
+            // Angle and radius dimensions have no point attributes and are kept; any other node
+            // without both point attributes is removed, text and comment nodes included.
+            return childNode.Name != "DimensionAngle" && childNode.Name != "DimensionRadius";
         }
 
         #endregion Public Methods
