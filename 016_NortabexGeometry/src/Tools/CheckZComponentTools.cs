@@ -42,7 +42,7 @@ namespace Nortabex.Geometry.Tools
             if (curve is BSpline spline)
             {
                 // For splines only points at the knots are checked, not points between them.
-                return Enumerable.Range(0, spline.NumberOfKnots).Any(x => spline.GetPointAtKnot(x).Has3D());
+                return Enumerable.Range(1, spline.NumberOfKnots).Any(x => spline.GetPointAtKnot(x).Has3D());
             }
 
             if (curve is Arc arc)
