@@ -144,8 +144,8 @@ namespace Nortabex.Geometry.Tools.Purge
     }
 
     /// <summary>
-    /// Searches backwards from maxIndex for the last entry in the current direction after
-    /// currentIndex; returns -1 if there is none.
+    /// Searches backwards from maxIndex for the last entry in the current direction from
+    /// currentIndex on; returns -1 if there is none.
     /// </summary>
     public static int GetLastCurrentDirectionIndex(List<ProfileDirection> directions, ProfileDirection currentDirection,
       int currentIndex, int maxIndex)
@@ -155,8 +155,7 @@ namespace Nortabex.Geometry.Tools.Purge
         maxIndex--;
         if (directions[maxIndex] == currentDirection)
         {
-          if (maxIndex != currentIndex)
-            return (maxIndex);
+          return (maxIndex);
         }
       }
 
