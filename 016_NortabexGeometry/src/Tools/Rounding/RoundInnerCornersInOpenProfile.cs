@@ -47,8 +47,9 @@ namespace Nortabex.Geometry.Tools.Rounding
 
                     if (Iteration == 0)
                     {
-                        InnerCornerPoints = innerCornerCurves.Select(c => c.EndPoint).ToList();
-                        InnerCornerPoints.Remove(InnerCornerPoints.Last());
+                        var chainCornerPoints = innerCornerCurves.Select(c => c.EndPoint).ToList();
+                        chainCornerPoints.Remove(chainCornerPoints.Last());
+                        InnerCornerPoints.AddRange(chainCornerPoints);
                     }
 
                     MakeIndexRoundingLists(innerCornerCurves, out var startElementIndex, out var endElementIndex, out var roundingElements);
