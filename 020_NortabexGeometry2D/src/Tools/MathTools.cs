@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Nortabex.Annotations;
 
 namespace Nortabex.Geometry2D.Tools
@@ -28,13 +29,13 @@ namespace Nortabex.Geometry2D.Tools
 
         /// <summary>
         /// -1 requests G17, enough digits to round-trip a double. Other negative values are
-        /// rejected. Output uses the current culture, so the decimal separator can be a comma and
-        /// clash with the "," delimiter.
+        /// rejected. Output uses the invariant culture, so the decimal separator is always a point
+        /// and cannot clash with the "," delimiter.
         /// </summary>
         public static string RoundDouble(this double x, int digits)
         {
             if (digits < -1) throw new NotSupportedException();
-            return digits == -1 ? x.ToString("G17") : x.ToString("G" + digits);
+            return digits == -1 ? x.ToString("G17", CultureInfo.InvariantCulture) : x.ToString("G" + digits, CultureInfo.InvariantCulture);
         }
     }
 }
