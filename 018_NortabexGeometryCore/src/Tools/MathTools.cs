@@ -20,7 +20,7 @@ namespace Nortabex.Geometry.Core.Tools
 			// rounding and print the raw values.
 			if (digits < 16)
 				return $"{Math.Round(x, digits).ToInvariantCultureString()},{Math.Round(y, digits).ToInvariantCultureString()},{Math.Round(z, digits).ToInvariantCultureString()}";
-			return $"{x},{y},{z}";
+			return FormattableString.Invariant($"{x},{y},{z}");
 		}
 
 		#endregion Methods
