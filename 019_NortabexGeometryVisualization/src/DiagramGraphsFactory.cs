@@ -474,9 +474,13 @@ namespace Nortabex.Geometry.Visualization
         return null;
       }
 
-      // The null-conditional on the cast does not protect ToCurves below; a shape whose DsShape is
-      // null throws there.
+      // A shape whose DsShape is null gives no graph.
       TopoDS_Shape ds = shape is Face ? ((Face)shape).Shape : ((Shape)shape)?.DsShape;
+      if (ds == null)
+      {
+        return null;
+      }
+
       IDisplayable grindingWheel = this.CreateGrindingWheelDisplayable(ds, isDeletable);
       var curves = ds.ToCurves().Select(CurveFactory.NewCurve).ToList().Cast<CurveBase>().ToList();
 
@@ -491,6 +495,11 @@ namespace Nortabex.Geometry.Visualization
       }
 
       TopoDS_Shape ds = shape is Face ? ((Face)shape).Shape : ((Shape)shape).DsShape;
+      if (ds == null)
+      {
+        return null;
+      }
+
       IDisplayable grindingWheel = this.CreateGrindingWheelDisplayable(ds);
       var curves = ds.ToCurves().Select(CurveFactory.NewCurve).ToList().Cast<CurveBase>().ToList();
 
