@@ -165,6 +165,8 @@ namespace Nortabex.OCCTools.Profiling
                         GeomAdaptor.GeomAdaptor_Curve temp1 = new GeomAdaptor.GeomAdaptor_Curve(CuttingGeometry[i].Curve(), MidParam, CuttingGeometry[i].LastParameter());
                         CuttingGeometry[i] = temp0;
                         CuttingGeometry.Insert(i + 1, temp1);
+                        // The first half at i is checked again, as it can still span PI or more.
+                        i--;
 
                     }
                 }
