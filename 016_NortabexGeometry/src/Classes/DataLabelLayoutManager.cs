@@ -60,8 +60,8 @@ namespace Nortabex.Geometry.Classes
             Initialize(data, contours);
             ComputeLayoutParameters();
 
-            // Negative runs before positive; both share _placementHeightLevel1/2 and _maxWidth, so
-            // each pass overwrites them.
+            // Negative runs before positive; each pass sets _placementHeightLevel1/2 for itself and
+            // leaves _maxWidth as it found it.
             if (_contoursInNegativeDirection.Any())
             {
                 ArrangeLabelsInNegativeDirection();
@@ -159,6 +159,7 @@ namespace Nortabex.Geometry.Classes
         {
             // Labels alternate rows, so each row holds about half of them; for 3 labels 20 wide
             // with gap 10: 2 * 30 - 10 = 50.
+            var sharedMaxWidth = _maxWidth;
             var accumulatedWidth = (contours.Count + 1) / 2.0 * (_minDistanceBetweenDescriptionBlocks + _maxWidth) - _minDistanceBetweenDescriptionBlocks;
 
             var contourSpread = Math.Abs(contours.Last().ContourCurve.Curve.MiddlePoint.X -
@@ -167,7 +168,8 @@ namespace Nortabex.Geometry.Classes
             var displacement = averageX - accumulatedWidth / 2;
 
             // When the curves spread wider than the label block, the label width step is stretched
-            // so labels span the curves instead of bunching in the center.
+            // so labels span the curves instead of bunching in the center, until this direction's
+            // labels are placed.
             if (contourSpread > accumulatedWidth)
             {
                 _maxWidth = 2.0 * contourSpread / contours.Count;
@@ -175,6 +177,7 @@ namespace Nortabex.Geometry.Classes
             }
 
             ArrangeLabelsInTwoLevels(displacement, contours, createMarker);
+            _maxWidth = sharedMaxWidth;
 
             // Runs once per contour because each pass reads DataLabel locations that earlier
             // SetSimpleMarker calls may have moved.
