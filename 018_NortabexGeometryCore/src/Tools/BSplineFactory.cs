@@ -22,9 +22,10 @@ namespace Nortabex.Geometry.Core.Tools
                     i--;
                 }
             }
-            // A last point repeating the first is removed because closure comes from the closed
-            // flag; the list passed in is modified in place.
-            if (points[0].IsEqual(points[points.Count - 1], 1e-8))
+            // For a closed spline a last point repeating the first is removed because closure comes
+            // from the closed flag; an open spline keeps it and returns to its start. The list passed
+            // in is modified in place.
+            if (closed && points[0].IsEqual(points[points.Count - 1], 1e-8))
                 points.RemoveAt(points.Count - 1);
 
             // The Open CASCADE array is 1-based, hence the shifted index.
