@@ -39,8 +39,7 @@ namespace Nortabex.Topology
 
             // The root point is taken at the middle of the UV range, e.g. u in [0,10] and v in
             // [2,4] give (5,3), the same point where the normal was taken.
-            var p = new GeomLProp_SLProps(surface, (p1 + p2) / 2, (p3 + p4) / 2, 1, 0.01);
-            rootPoint = p.Value();
+            rootPoint = surfaceProps.Value();
 
             return normalDir;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
-using System.Threading.Tasks;
 using Nortabex.Annotations;
 using Nortabex.BLACKCAMSolution.Persistence.Common;
 

@@ -203,7 +203,6 @@ namespace Nortabex.OCCTools.Diagnostic
            string outp = string.Empty;
            // The text placed on the clipboard is the string form of the converted shape.
            var shape = CurveConverter.GeomAdaptorCurveToShape(curve);
-           var tempStr = new TCollection_AsciiString();
            outp += shape.ToStringExtension();
            outp += "&1;";
             Clipboard.SetData("DrawingEntries01", outp);

@@ -504,7 +504,7 @@ namespace Nortabex.OCCTools.Tools
                         if ((prevSeg != null) && (succSeg != null))
                         {
                             intersectionPnt = calculateIntersection(prevSeg, succSeg);
-                            if ((intersectionPnt != null) && ((intersectionPnt.X() > eq.X()) || ((intersectionPnt.X() == eq.X()) && (intersectionPnt.Y() > eq.Y()))))
+                            if ((intersectionPnt != null) && isAheadOfSweep(intersectionPnt, eq))
                             {
                                 if (m_EQ.FirstOrDefault(e => e.IsEqual(intersectionPnt, 1e-12)) == null)
                                 {
@@ -555,7 +555,7 @@ namespace Nortabex.OCCTools.Tools
                         if (prevSeg != null)
                         {
                             intersectionPnt = calculateIntersection(prevSeg, m_SL[indexIntersecSeg1]);
-                            if ((intersectionPnt != null) && ((intersectionPnt.X() > eq.X()) || ((intersectionPnt.X() == eq.X()) && (intersectionPnt.Y() > eq.Y()))))
+                            if ((intersectionPnt != null) && isAheadOfSweep(intersectionPnt, eq))
                             {
                                 if (m_EQ.FirstOrDefault(e => e.IsEqual(intersectionPnt, 1e-12)) == null)
                                 {
@@ -566,7 +566,7 @@ namespace Nortabex.OCCTools.Tools
                         if (succSeg != null)
                         {
                             intersectionPnt = calculateIntersection(succSeg, m_SL[indexIntersecSeg2]);
-                            if ((intersectionPnt != null) && ((intersectionPnt.X() > eq.X()) || ((intersectionPnt.X() == eq.X()) && (intersectionPnt.Y() > eq.Y()))))
+                            if ((intersectionPnt != null) && isAheadOfSweep(intersectionPnt, eq))
                             {
                                 if (m_EQ.FirstOrDefault(e => e.IsEqual(intersectionPnt, 1e-12)) == null)
                                 {
@@ -586,6 +586,14 @@ namespace Nortabex.OCCTools.Tools
                 m_SegmentID.RemoveAt(index);
                 m_Type.RemoveAt(index);
             }
+        }
+
+        /// <summary>
+        /// A crossing is queued only ahead of the sweep: right of the event, or above it at the same x.
+        /// </summary>
+        private static bool isAheadOfSweep(gp_Pnt point, gp_Pnt eq)
+        {
+            return (point.X() > eq.X()) || ((point.X() == eq.X()) && (point.Y() > eq.Y()));
         }
 
         /// <summary>

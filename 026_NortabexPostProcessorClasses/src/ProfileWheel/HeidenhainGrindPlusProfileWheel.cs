@@ -194,14 +194,12 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel
 
                 // Feed is written only when it changes and the move is not rapid; LastFeed is
                 // updated only for cutting moves.
-                if (LastFeed != currentCurve.Feed &&
-                    !currentCurve.Type.HasFlag(NcCurveType.RapidCurvePath))
-                {
-                    IsoBuilder.F(currentCurve.Feed);
-                }
-
                 if (!currentCurve.Type.HasFlag(NcCurveType.RapidCurvePath))
                 {
+                    if (LastFeed != currentCurve.Feed)
+                    {
+                        IsoBuilder.F(currentCurve.Feed);
+                    }
                     LastFeed = currentCurve.Feed;
                 }
 

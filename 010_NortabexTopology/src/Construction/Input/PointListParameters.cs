@@ -25,13 +25,7 @@ namespace Nortabex.Topology.Construction.Input
 
         public void UpdateLast(IPoint point)
         {
-            if (Collection.Count > 0)
-            {
-                var kept = Collection.Take(Collection.Count - 1).ToList();
-                Collection.Clear();
-                foreach (var item in kept)
-                    Collection.Add(item);
-            }
+            DropLast();
             Collection.Add(point);
             RaiseCollectionChanged();
         }
@@ -40,12 +34,21 @@ namespace Nortabex.Topology.Construction.Input
         {
             if (Collection.Count > 0)
             {
-                var kept = Collection.Take(Collection.Count - 1).ToList();
-                Collection.Clear();
-                foreach (var item in kept)
-                    Collection.Add(item);
+                DropLast();
                 RaiseCollectionChanged();
             }
+        }
+
+        /// <summary>
+        /// Removes the last point, not the first one equal to it: ICollection has no RemoveAt, so the
+        /// others are put back in their order.
+        /// </summary>
+        private void DropLast()
+        {
+            var kept = Collection.Take(Collection.Count - 1).ToList();
+            Collection.Clear();
+            foreach (var item in kept)
+                Collection.Add(item);
         }
 
         private void RaiseCollectionChanged()

@@ -28,7 +28,7 @@ namespace Nortabex.Geometry.Tools.Profiling
         {
             var indexOfFirstContact = 0;
             // If every entry is non-cutting, the walk stops at the last entry, which is kept.
-            while (indexOfFirstContact < datas.Count - 1 && datas.Any() && (!IsCuttingContact(datas[indexOfFirstContact].Previous.ContactBeforeChange, tool)
+            while (indexOfFirstContact < datas.Count - 1 && (!IsCuttingContact(datas[indexOfFirstContact].Previous.ContactBeforeChange, tool)
                                    && !IsCuttingContact(datas[indexOfFirstContact].Previous.ContactAfterChange, tool)
                                    && !IsCuttingContact(datas[indexOfFirstContact].Current.ContactAfterChange, tool)
                                    || datas[indexOfFirstContact].CurrentCurve is ContourCorner))
@@ -133,7 +133,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             var indexOfLastContact = datas.Count - 1;
             void FindLastContact()
             {
-                while (indexOfLastContact > 0 && datas.Any() && (!IsCuttingContact(datas[indexOfLastContact].Current.ContactBeforeChange, tool)
+                while (indexOfLastContact > 0 && (!IsCuttingContact(datas[indexOfLastContact].Current.ContactBeforeChange, tool)
                      || datas[indexOfLastContact].CurrentCurve is ContourCorner))
                 {
                     indexOfLastContact--;

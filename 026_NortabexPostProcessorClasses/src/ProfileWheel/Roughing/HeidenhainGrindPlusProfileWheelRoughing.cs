@@ -121,17 +121,16 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing
 				}
 
 				// Rapid moves never write a feed and do not update LastFeed.
-				if ((LastFeed != curve.Feed) && !curve.Type.HasFlag(NcCurveType.RapidMove))
+				if (!curve.Type.HasFlag(NcCurveType.RapidMove))
 				{
-					IsoBuilder.F(curve.Feed);
+					if (LastFeed != curve.Feed)
+					{
+						IsoBuilder.F(curve.Feed);
+					}
+					LastFeed = curve.Feed;
 				}
 
 				ncCode.Append(IsoBuilder.LineFeed());
-
-				if (!curve.Type.HasFlag(NcCurveType.RapidMove))
-				{
-					LastFeed = curve.Feed;
-				}
 				curves[i1].LineIndex = GetNcLineIndex();
 				i1++;
 			}

@@ -119,12 +119,14 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.Roughing.SingleDresser
         }
 
         // Lift-up lines never write an F word and do not update LastFeed.
-        if (LastFeed != curve.Feed && !curve.NcType.HasFlag(NcCurveType.LiftUp))
-          IsoBuilder.F(curve.Feed);
+        if (!curve.NcType.HasFlag(NcCurveType.LiftUp))
+        {
+          if (LastFeed != curve.Feed)
+            IsoBuilder.F(curve.Feed);
+          LastFeed = curve.Feed;
+        }
 
         ncCode.Append(IsoBuilder.LineFeed());
-        if (!curve.NcType.HasFlag(NcCurveType.LiftUp))
-          LastFeed = curve.Feed;
         curves[i1].LineIndex = GetNcLineIndex();
       }
 
