@@ -122,14 +122,20 @@ namespace Nortabex.Tests.Visualization
             Assert.That(!handler.IsActive && line.StartPoint.IsEqual(new Point(2, 2, 0)) && line.EndPoint.IsEqual(new Point(6, 2, 0)));
         });
 
-        [Test]
-        public void RoundCornerOfTwoLines() => InWindow(() =>
+        /// <summary>Two lines meeting at (10, 0), both picked for Round, and the radius 2 typed.</summary>
+        private void RoundCornerWithRadius2()
         {
             Lines(0, 0, 10, 0, 10, 0, 10, 10);
             handler.Start(BuilderType.Round);
             handler.Current.Update(Hover(5, 0));
             handler.Current.Update(Hover(10, 5));
             ((IKeyboardDriven)handler.Current).Update("2");
+        }
+
+        [Test]
+        public void RoundCornerOfTwoLines() => InWindow(() =>
+        {
+            RoundCornerWithRadius2();
             ((IConfirmable)handler.Current).Confirm();
 
             var round = Contour.OfType<Arc>().Single();
@@ -140,32 +146,36 @@ namespace Nortabex.Tests.Visualization
         [Test]
         public void RoundCornerWithTooLargeRadiusCommitsNoEarlierRounding() => InWindow(() =>
         {
-            Lines(0, 0, 10, 0, 10, 0, 10, 10);
-            handler.Start(BuilderType.Round);
-            handler.Current.Update(Hover(5, 0));
-            handler.Current.Update(Hover(10, 5));
-            ((IKeyboardDriven)handler.Current).Update("2");
+            RoundCornerWithRadius2();
             ((IKeyboardDriven)handler.Current).Update("50");
             ((IConfirmable)handler.Current).Confirm();
 
             Assert.That(Contour.OfType<Arc>(), Is.Empty);
         });
 
-        [Test]
-        public void MoveDimensionToClickedLocation() => InWindow(() =>
+        private double DimensionTop() => Diagram.GetCurves<IDimensionGraph>().Max(x => Math.Max(x.StartPoint.Y, x.EndPoint.Y));
+
+        /// <summary>Draws a length dimension at y = 10, picks it for MoveDimension and previews it at y = 20; gives its top before the move.</summary>
+        private double PreviewMovingDimensionUp()
         {
             Run(BuilderType.LengthDimension, new Point(0, 0, 0), new Point(30, 0, 0), new Point(15, 10, 0));
             view.FitAll(0.2, true);
-            double Top() => Diagram.GetCurves<IDimensionGraph>().Max(x => Math.Max(x.StartPoint.Y, x.EndPoint.Y));
-            var before = Top();
+            var before = DimensionTop();
             handler.Start(BuilderType.MoveDimension);
             Select(5, 10);
             ((IConfirmable)handler.Current).Confirm();
             ((IPreviewable)handler.Current).Preview(new Point(15, 20, 0));
+            return before;
+        }
+
+        [Test]
+        public void MoveDimensionToClickedLocation() => InWindow(() =>
+        {
+            var before = PreviewMovingDimensionUp();
             handler.Current.Update(new Point(15, 20, 0));
 
             Assert.That(!handler.IsActive && Diagram.GetGraphs<IDimensionGraph>().Count() == 1);
-            Assert.That(Top() - before, Is.EqualTo(10).Within(1e-6));
+            Assert.That(DimensionTop() - before, Is.EqualTo(10).Within(1e-6));
             // The shipped dimension size gives the text its size: no curve of it shrinks to a point.
             Assert.That(Diagram.GetCurves<IDimensionGraph>().Where(x => x.StartPoint.IsEqual(x.MiddlePoint) && x.MiddlePoint.IsEqual(x.EndPoint)), Is.Empty);
         });
@@ -173,17 +183,10 @@ namespace Nortabex.Tests.Visualization
         [Test]
         public void BackAfterMovingDimensionPutsItBack() => InWindow(() =>
         {
-            Run(BuilderType.LengthDimension, new Point(0, 0, 0), new Point(30, 0, 0), new Point(15, 10, 0));
-            view.FitAll(0.2, true);
-            double Top() => Diagram.GetCurves<IDimensionGraph>().Max(x => Math.Max(x.StartPoint.Y, x.EndPoint.Y));
-            var before = Top();
-            handler.Start(BuilderType.MoveDimension);
-            Select(5, 10);
-            ((IConfirmable)handler.Current).Confirm();
-            ((IPreviewable)handler.Current).Preview(new Point(15, 20, 0));
+            var before = PreviewMovingDimensionUp();
             handler.Current.Revert();
 
-            Assert.That(Top(), Is.EqualTo(before).Within(1e-6));
+            Assert.That(DimensionTop(), Is.EqualTo(before).Within(1e-6));
         });
 
         [Test]
