@@ -22,8 +22,8 @@ namespace Nortabex.ProgramGeneration
          List<int> ncIndices)
       {
          // The bound is re-read each pass because the list shrinks or grows as arcs are replaced.
-         // Index i-1 must exist, so an uncut arc at index 0 would throw.
-         for (var i = 0; i < ncCurves.Count - 1; i++)
+         // Index i-1 must exist, so the walk starts at index 1.
+         for (var i = 1; i < ncCurves.Count - 1; i++)
          {
             if (!IsCurveUncut(i)) continue;
 
