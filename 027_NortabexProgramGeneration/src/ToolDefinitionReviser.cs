@@ -106,8 +106,8 @@ namespace Nortabex.ProgramGeneration
             double radiusRight = collectionTmp.RadiusRight.CurrentValue;
 
             bool isValid = CheckSide(angleLeft, radiusLeft) && CheckSide(angleRight, radiusRight);
-            // The result is always true, whatever the side checks return.
-            return true;
+            // The result is valid only when both side checks pass.
+            return isValid;
         }
 
 		private bool IsSingleDresserValid(ISingleDresserPanelItemCollection singleDresserItems)
