@@ -25,7 +25,9 @@ namespace Nortabex.ProgramGeneration.Tools
 			oldCurves.Where(x => !(x.Feed == -1.0)).ForEach(currentCurveWithFeed =>
 			{
 				int indexOfNearestProjectionOfStartPoint = GetIndexOfNearestProjection(lastIndex, currentCurveWithFeed, currentCurveWithFeed.StartPointTangentNormal, distortedCurves);
-				if (indexOfNearestProjectionOfStartPoint == -1)
+				if (indexOfNearestProjectionOfStartPoint == -1
+					&& GetNearestProjectionOfPoint(lastIndex, currentCurveWithFeed.StartPointTangentNormal, distortedCurves).Item2 == -1
+					&& GetNearestProjectionAlongCurve(lastIndex, currentCurveWithFeed, currentCurveWithFeed.StartPointTangentNormal, distortedCurves).Item2 == -1)
 					return;
 				// The start projection returns the last curve before the start point, so the range
 				// begins one after it.
