@@ -22,9 +22,9 @@ namespace Nortabex.ProgramGeneration.Tools
          double cuttingRadius,
          List<int> ncIndices)
       {
-         // The last curve is never tested because a replacement needs a following neighbour; a
-         // match at index 0 has no preceding neighbour and fails on i - 1.
-         for (int i = 0; i < ncCurves.Count - 1; i++)
+         // The first and last curves are never tested because a replacement needs a preceding
+         // and a following neighbour.
+         for (int i = 1; i < ncCurves.Count - 1; i++)
          {
             var x = i;
             if (ncCurves[x] is Arc arc &&
