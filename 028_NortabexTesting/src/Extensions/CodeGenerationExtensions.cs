@@ -38,7 +38,7 @@ namespace Nortabex.Testing.Extensions
             // The casts pick the IContourCurve and ICurve overloads explicitly, so the inner
             // constructor text is produced by the shape dispatcher rather than by this method
             // again.
-            return "PropertyCurveFactory.CreateNumericalControlCurve(" + curve.LineIndex + ", " + nctypestring + ", " + ((IContourCurve)curve).Feed + ", " + ((ICurve)curve).ToCode() + ")";
+            return "PropertyCurveFactory.CreateNumericalControlCurve(" + curve.LineIndex + ", " + nctypestring + ", " + ((IContourCurve)curve).Feed.ToInvariantCultureString() + ", " + ((ICurve)curve).ToCode() + ")";
         }
 
         public static void ToCode(this IEnumerable<ITcpTrackCurve> curves)
@@ -118,7 +118,7 @@ namespace Nortabex.Testing.Extensions
 
         public static string ToCode(this Arc arc)
         {
-            return "new Arc(" + arc.Axis.ToCode() + ", " + arc.Radius + ", " + ConvertToMultiplesOfPi(arc.Start) + ", " + ConvertToMultiplesOfPi(arc.End) + ")";
+            return "new Arc(" + arc.Axis.ToCode() + ", " + arc.Radius.ToInvariantCultureString() + ", " + ConvertToMultiplesOfPi(arc.Start) + ", " + ConvertToMultiplesOfPi(arc.End) + ")";
         }
 
         public static string ToCode(this BSpline bSpline)
@@ -148,7 +148,7 @@ namespace Nortabex.Testing.Extensions
         {
             // NaN is written as "double.NaN" because its plain ToString text would not compile as
             // C#.
-            return " PropertyCurveFactory.CreateContourCurve(" + curve.Feed + ", " + (double.IsNaN(curve.BAngle) ? "double.NaN" : curve.BAngle.ToString()) + ", " + ((ICurve)curve).ToCode() + ")";
+            return " PropertyCurveFactory.CreateContourCurve(" + curve.Feed.ToInvariantCultureString() + ", " + (double.IsNaN(curve.BAngle) ? "double.NaN" : curve.BAngle.ToInvariantCultureString()) + ", " + ((ICurve)curve).ToCode() + ")";
         }
 
         /// <summary>
