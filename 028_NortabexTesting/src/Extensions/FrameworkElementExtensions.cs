@@ -38,6 +38,7 @@ namespace Nortabex.Testing.Extensions
 
             var stream = new MemoryStream();
             encoder.Save(stream);
+            stream.Position = 0;
             return stream;
         }
 
