@@ -246,10 +246,10 @@ namespace Nortabex.Testing.Tools
 							}
 						}
 
-						// The flag is overwritten for every candidate with the same type and
-						// endpoints, so only the last such candidate decides; it ends false, and
-						// nothing is thrown, only when that candidate's parameters matched.
-						isFound = !isParamsEqual;
+						// The flag is cleared by any candidate with the same type and endpoints
+						// whose parameters matched; later candidates do not set it again.
+						if (isParamsEqual)
+							isFound = false;
 					}
 				}
 
