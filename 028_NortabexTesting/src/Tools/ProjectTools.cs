@@ -4,6 +4,7 @@ using System.IO;
 using System.Xml;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Text;
 using System.Windows;
 using GeomAdaptor;
@@ -368,16 +369,16 @@ namespace Nortabex.Testing.Tools
 
 		private static double GetAngle(XmlNode node)
 		{
-			// The literal "NaN" maps to double.NaN. Any other value is parsed with the current
+			// The literal "NaN" maps to double.NaN. Any other value is parsed with the invariant
 			// culture's number format.
-			return !node.Attributes["BAngle"].Value.Equals("NaN") ? Convert.ToDouble(node.Attributes["BAngle"].Value) : double.NaN;
+			return !node.Attributes["BAngle"].Value.Equals("NaN") ? Convert.ToDouble(node.Attributes["BAngle"].Value, CultureInfo.InvariantCulture) : double.NaN;
 		}
 
 
 		private static double GetFeed(XmlNode node)
 		{
-			// Parsed with the current culture's number format.
-			return Convert.ToDouble(node.Attributes["Feed"].Value);
+			// Parsed with the invariant culture's number format.
+			return Convert.ToDouble(node.Attributes["Feed"].Value, CultureInfo.InvariantCulture);
 		}
 
 		public static GeomAdaptor_Curve StringToGemAdaptorCurve(string curve)
