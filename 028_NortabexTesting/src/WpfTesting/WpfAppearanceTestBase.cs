@@ -120,7 +120,7 @@ namespace Nortabex.Testing.WpfTesting
             // Solution path climbs back into the source tree so new and failed images land where
             // they can be checked in.
             ReferenceBitmapsTestingPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Data\TestImages\";
-            ReferenceBitmapsSolutionPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"..\..\..\..\..\Source\Nortabex.Testing\Data\TestImages\";
+            ReferenceBitmapsSolutionPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\..\..\..\..\..\Source\Nortabex.Testing\Data\TestImages\";
             // Every png is opened and kept open for the whole run; an absent directory makes the
             // static constructor throw and the type unusable.
             _referenceImages = Directory.GetFiles(ReferenceBitmapsTestingPath, @"*.png")
