@@ -441,9 +441,9 @@ namespace ChFiDS {
             return SWIG.OCCwrapCSharpPINVOKE.ChFiDS_Stripe_get_type_name();
         }
         public static new ChFiDS_Stripe DownCast(Standard.Standard_Transient T) {
-            // The result is always wrapped as owning, even if the native cast yields no object, so
-            // check the result before use.
-            ChFiDS_Stripe ret = new ChFiDS_Stripe(SWIG.OCCwrapCSharpPINVOKE.ChFiDS_Stripe_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+            // A zero native result gives null; any other result is wrapped as owning.
+            IntPtr cPtr = SWIG.OCCwrapCSharpPINVOKE.ChFiDS_Stripe_DownCast(Standard.Standard_Transient.getCPtr(T));
+            ChFiDS_Stripe ret = (cPtr == IntPtr.Zero) ? null : new ChFiDS_Stripe(cPtr, true);
             // Native errors raised during the cast are rethrown here, after the wrapper has
             // already been built.
             if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
