@@ -529,7 +529,8 @@ public class Geom_BSplineCurve : Geom_BoundedCurve {
   /// type.
   /// </summary>
   public static Geom_BSplineCurve DownCast(Standard.Standard_Transient T) {
-    Geom_BSplineCurve ret = new Geom_BSplineCurve(SWIG.OCCwrapCSharpPINVOKE.Geom_BSplineCurve_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+    IntPtr cPtr = SWIG.OCCwrapCSharpPINVOKE.Geom_BSplineCurve_DownCast(Standard.Standard_Transient.getCPtr(T));
+    Geom_BSplineCurve ret = (cPtr == IntPtr.Zero) ? null : new Geom_BSplineCurve(cPtr, true);
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
