@@ -436,11 +436,12 @@ namespace Geom {
 
         
         /// <summary>
-        /// The result always owns its pointer and is never null here, even when the native cast
-        /// yields no object; check it before use.
+        /// The result owns its pointer and is null when the native cast yields no object; check it
+        /// before use.
         /// </summary>
         public static Geom_BezierSurface DownCast(Standard.Standard_Transient T) {
-          Geom_BezierSurface ret = new Geom_BezierSurface(SWIG.OCCwrapCSharpPINVOKE.Geom_BezierSurface_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+          nint cPtr = SWIG.OCCwrapCSharpPINVOKE.Geom_BezierSurface_DownCast(Standard.Standard_Transient.getCPtr(T));
+          Geom_BezierSurface ret = (cPtr == System.IntPtr.Zero) ? null : new Geom_BezierSurface(cPtr, true);
           if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
           return ret;
         }
