@@ -46,10 +46,11 @@ namespace Geom {
   }
 
   /// <summary>
-  /// Native errors raised here are not checked for after the call, unlike SetParab.
+  /// Native errors raised here are checked for after the call, as in SetParab.
   /// </summary>
   public void SetFocal(double Focal) {
     SWIG.OCCwrapCSharpPINVOKE.Geom_Parabola_SetFocal(swigCPtr, Focal);
+    if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void SetParab(gp.gp_Parab Prb) {
@@ -128,10 +129,12 @@ namespace Geom {
   }
 
   /// <summary>
-  /// N is passed unchecked, and there is no pending-exception check after the call.
+  /// N is passed unchecked, and native errors are rethrown from the pending slot after the call.
   /// </summary>
   public override gp.gp_Vec DN(double U, int N) {
-    return new gp.gp_Vec(SWIG.OCCwrapCSharpPINVOKE.Geom_Parabola_DN(swigCPtr, U, N), true);
+    global::System.IntPtr cPtr = SWIG.OCCwrapCSharpPINVOKE.Geom_Parabola_DN(swigCPtr, U, N);
+    if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+    return new gp.gp_Vec(cPtr, true);
   }
 
   public override void Transform(gp.gp_Trsf T) {
