@@ -47,9 +47,9 @@ public class Geom_SphericalSurface : Geom_ElementarySurface {
   }
 
   public void SetRadius(double R) {
-    // No pending-exception check follows here, so a native error raised by this call is not
-    // rethrown at this point.
+    // A native error raised by this call is rethrown at this point as a managed exception.
     SWIG.OCCwrapCSharpPINVOKE.Geom_SphericalSurface_SetRadius(swigCPtr, R);
+    if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void SetSphere(gp.gp_Sphere S) {
@@ -149,7 +149,9 @@ public class Geom_SphericalSurface : Geom_ElementarySurface {
   }
 
   public override gp.gp_Vec DN(double U, double V, int Nu, int Nv) {
-    return new gp.gp_Vec(SWIG.OCCwrapCSharpPINVOKE.Geom_SphericalSurface_DN(swigCPtr, U, V, Nu, Nv), true);
+    global::System.IntPtr cPtr = SWIG.OCCwrapCSharpPINVOKE.Geom_SphericalSurface_DN(swigCPtr, U, V, Nu, Nv);
+    if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+    return new gp.gp_Vec(cPtr, true);
   }
 
   public override void Transform(gp.gp_Trsf T) {
