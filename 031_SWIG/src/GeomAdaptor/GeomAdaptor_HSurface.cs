@@ -65,9 +65,10 @@ public class GeomAdaptor_HSurface : GeomAdaptor_GHSurface {
   }
 
   public static new GeomAdaptor_HSurface DownCast(Standard.Standard_Transient T) {
-    // The wrapper owns its handle; a failed cast produces a zero pointer, so callers should check
-    // before using it.
-    GeomAdaptor_HSurface ret = new GeomAdaptor_HSurface(SWIG.OCCwrapCSharpPINVOKE.GeomAdaptor_HSurface_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+    // The wrapper owns its handle; a failed cast produces a zero pointer, and null is returned, so
+    // callers should check before using it.
+    IntPtr cPtr = SWIG.OCCwrapCSharpPINVOKE.GeomAdaptor_HSurface_DownCast(Standard.Standard_Transient.getCPtr(T));
+    GeomAdaptor_HSurface ret = (cPtr == IntPtr.Zero) ? null : new GeomAdaptor_HSurface(cPtr, true);
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
