@@ -84,8 +84,9 @@ public class Graphic3d_HighlightStyle : Standard.Standard_Transient {
   }
 
   public static Graphic3d_HighlightStyle DownCast(Standard.Standard_Transient T) {
-    // The result is always a new wrapper, even if the native cast yields no object.
-    Graphic3d_HighlightStyle ret = new Graphic3d_HighlightStyle(SWIG.OCCwrapCSharpPINVOKE.Graphic3d_HighlightStyle_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+    // The result is a new wrapper, or null if the native cast yields no object.
+    global::System.IntPtr cPtr = SWIG.OCCwrapCSharpPINVOKE.Graphic3d_HighlightStyle_DownCast(Standard.Standard_Transient.getCPtr(T));
+    Graphic3d_HighlightStyle ret = (cPtr == global::System.IntPtr.Zero) ? null : new Graphic3d_HighlightStyle(cPtr, true);
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
