@@ -429,9 +429,10 @@ namespace Graphic3d {
         }
 
         public static new Graphic3d_Structure DownCast(Standard.Standard_Transient T) {
-            // The result is always wrapped as owned, even when the native cast finds no match.
+            // The result is wrapped as owned; null is returned when the native cast finds no match.
             // Callers should check the result and not assume a non-null, usable object.
-            Graphic3d_Structure ret = new Graphic3d_Structure(SWIG.OCCwrapCSharpPINVOKE.Graphic3d_Structure_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+            nint cPtr = SWIG.OCCwrapCSharpPINVOKE.Graphic3d_Structure_DownCast(Standard.Standard_Transient.getCPtr(T));
+            Graphic3d_Structure ret = (cPtr == 0) ? null : new Graphic3d_Structure(cPtr, true);
             if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
