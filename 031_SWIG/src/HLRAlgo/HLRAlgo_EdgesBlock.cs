@@ -130,11 +130,14 @@ public class HLRAlgo_EdgesBlock : MMgt.MMgt_TShared {
 	public class MinMaxIndices  : System.IDisposable {
 		private System.Runtime.InteropServices.HandleRef swigCPtr;
 		protected bool swigCMemOwn;
+		protected object swigParent;
 
 		internal MinMaxIndices(System.IntPtr cPtr, bool cMemoryOwn) {
 			swigCMemOwn = cMemoryOwn;
 			swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
 		}
+
+		internal MinMaxIndices(System.IntPtr cPtr, bool cMemoryOwn, object Parent) : this(cPtr, cMemoryOwn) { if (!cMemoryOwn) swigParent = Parent; }
 
 		internal static System.Runtime.InteropServices.HandleRef getCPtr(HLRAlgo_EdgesBlock.MinMaxIndices obj) {
 			return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;

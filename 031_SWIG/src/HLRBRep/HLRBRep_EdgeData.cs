@@ -208,10 +208,10 @@ public class HLRBRep_EdgeData : IDisposable {
   }
 
   /// <summary>
-  /// The MinMax view has no parent reference, so it must not outlive this edge data.
+  /// The MinMax view holds this edge data as parent, so the edge stays alive as long as the view does.
   /// </summary>
   public HLRAlgo.HLRAlgo_EdgesBlock.MinMaxIndices MinMax() {
-    return new HLRAlgo.HLRAlgo_EdgesBlock.MinMaxIndices(OCCwrapCSharpPINVOKE.HLRBRep_EdgeData_MinMax(swigCPtr), false);
+    return new HLRAlgo.HLRAlgo_EdgesBlock.MinMaxIndices(OCCwrapCSharpPINVOKE.HLRBRep_EdgeData_MinMax(swigCPtr), false, this);
   }
 
   public HLRAlgo.HLRAlgo_EdgeStatus Status() {
