@@ -120,11 +120,11 @@ public class HLRBRep_ShapeBounds : IDisposable {
   }
 
   /// <summary>
-  /// The result does not own its memory and keeps no reference to this record, so it must not be
+  /// The result does not own its memory and keeps a reference to this record, so it must not be
   /// used after this record is disposed.
   /// </summary>
   public HLRAlgo.HLRAlgo_EdgesBlock.MinMaxIndices MinMax() {
-    return new HLRAlgo.HLRAlgo_EdgesBlock.MinMaxIndices(SWIG.OCCwrapCSharpPINVOKE.HLRBRep_ShapeBounds_MinMax(swigCPtr), false);
+    return new HLRAlgo.HLRAlgo_EdgesBlock.MinMaxIndices(SWIG.OCCwrapCSharpPINVOKE.HLRBRep_ShapeBounds_MinMax(swigCPtr), false, this);
   }
 
 }
