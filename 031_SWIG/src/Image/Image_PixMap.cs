@@ -291,8 +291,9 @@ public class Image_PixMap : Standard.Standard_Transient {
   }
 
   public static Image_PixMap DownCast(Standard.Standard_Transient T) {
-    // Always returns a new owning wrapper, never null, whatever the native cast yields.
-    Image_PixMap rtValue = new Image_PixMap(SWIG.OCCwrapCSharpPINVOKE.Image_PixMap_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+    IntPtr cPtr = SWIG.OCCwrapCSharpPINVOKE.Image_PixMap_DownCast(Standard.Standard_Transient.getCPtr(T));
+    // Returns null when the native cast yields no object, otherwise a new owning wrapper.
+    Image_PixMap rtValue = (cPtr == IntPtr.Zero) ? null : new Image_PixMap(cPtr, true);
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
     return rtValue;
   }
