@@ -66,7 +66,8 @@ public class NCollection_BaseAllocator : Standard.Standard_Transient {
   }
 
   public static NCollection_BaseAllocator DownCast(Standard.Standard_Transient T) {
-    NCollection_BaseAllocator ret = new NCollection_BaseAllocator(OCCwrapCSharpPINVOKE.NCollection_BaseAllocator_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+    IntPtr cPtr = OCCwrapCSharpPINVOKE.NCollection_BaseAllocator_DownCast(Standard.Standard_Transient.getCPtr(T));
+    NCollection_BaseAllocator ret = (cPtr == IntPtr.Zero) ? null : new NCollection_BaseAllocator(cPtr, true);
     if (OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
