@@ -46,7 +46,8 @@ public class DxfData_Cell : Standard.Standard_Transient {
   }
 
   public static DxfData_Cell DownCast(Standard.Standard_Transient T) {
-    DxfData_Cell ret = new DxfData_Cell(OCCwrapCSharpPINVOKE.DxfData_Cell_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+    global::System.IntPtr cPtr = OCCwrapCSharpPINVOKE.DxfData_Cell_DownCast(Standard.Standard_Transient.getCPtr(T));
+    DxfData_Cell ret = (cPtr == global::System.IntPtr.Zero) ? null : new DxfData_Cell(cPtr, true);
     if (OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
