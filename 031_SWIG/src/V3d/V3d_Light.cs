@@ -97,11 +97,12 @@ public class V3d_Light : MMgt.MMgt_TShared {
   }
 
   /// <summary>
-  /// The result always owns its pointer. With a zero pointer, its Dispose deletes nothing.
+  /// A non-null result always owns its pointer. With a zero pointer, null is returned.
   /// </summary>
   public static V3d_Light DownCast(Standard.Standard_Transient T) {
-    V3d_Light ret = new V3d_Light(SWIG.OCCwrapCSharpPINVOKE.V3d_Light_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+    IntPtr cPtr = SWIG.OCCwrapCSharpPINVOKE.V3d_Light_DownCast(Standard.Standard_Transient.getCPtr(T));
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
+    V3d_Light ret = (cPtr == IntPtr.Zero) ? null : new V3d_Light(cPtr, true);
     return ret;
   }
 
