@@ -121,7 +121,7 @@ namespace Nortabex.Tests.ProgramGeneration
             }
         }
 
-        /// <summary>The infeed check reads the dresser's angles alone; the designer graphs serve the other checks.</summary>
+        /// <summary>The infeed check reads the dresser's angles, and a form dresser's edges against the infeed; the designer graphs serve the other checks.</summary>
         [Test]
         public void DresserAnglesAreCheckedForRoughing()
         {
@@ -136,6 +136,15 @@ namespace Nortabex.Tests.ProgramGeneration
                 Assert.That(reviser.IsDresserValidWithInfeed(dresser, A.Fake<IWheelRoughingTechnologyPanelItemCollection>()), Is.True);
                 A.CallTo(() => dresser.Angle.CurrentValue).Returns(75.0);
                 Assert.That(reviser.IsDresserValidWithInfeed(dresser, A.Fake<IWheelRoughingTechnologyPanelItemCollection>()), Is.False);
+
+                // A form dresser's rounded edge, radius 1 at 30 degrees, rises 0.5 above its flank: more than an infeed of 0.4, less than 0.6.
+                var formDresser = A.Fake<IFormDresserPanelItemCollection>();
+                A.CallTo(() => formDresser.RadiusRight.CurrentValue).Returns(1.0);
+                A.CallTo(() => formDresser.AngleRight.CurrentValue).Returns(30.0);
+                var technology = A.Fake<IWheelRoughingTechnologyPanelItemCollection>();
+                A.CallTo(() => technology.InfeedAmount.CurrentValue).ReturnsNextFromSequence(0.4, 0.6);
+                Assert.That(reviser.IsDresserValidWithInfeed(formDresser, technology), Is.True);
+                Assert.That(reviser.IsDresserValidWithInfeed(formDresser, technology), Is.False);
             }
         }
     }

@@ -106,9 +106,7 @@ namespace Nortabex.ProgramGeneration.Tools
          var angleRight = collectionTmp.AngleRight.CurrentValue;
          var radiusRight = collectionTmp.RadiusRight.CurrentValue;
 
-         var result = CheckSide(angleLeft, radiusLeft) && CheckSide(angleRight, radiusRight);
-
-         return true;
+         return CheckSide(angleLeft, radiusLeft) && CheckSide(angleRight, radiusRight);
       }
 
       private bool IsSingleDresserValid(ISingleDresserPanelItemCollection singleDresserItems)
