@@ -1160,22 +1160,12 @@ namespace Nortabex.OCCTools.Collections
                 Curve = new BRepAdaptor_Curve(new BRepBuilderAPI_MakeEdge(StartPoint, Point1).Edge()).Curve();
                 addedCurves.Add(Curve);
 
-                // The three closing lines run end → below end → below start → start. In both
-                // branches each one is reversed and they are prepended so that the loop stays
-                // continuous.
-                if (StartPoint.X() > EndPoint.X())
+                // The three closing lines run end → below end → below start → start. Whichever
+                // way the profile runs, each one is reversed and they are prepended so that the
+                // loop stays continuous.
+                for (int i = addedCurves.Count - 1; i >= 0; i--)
                 {
-                    for (int i = 0; i < addedCurves.Count; i++)
-                    {
-                        Profile.Insert(0, addedCurves[addedCurves.Count - 1 - i].ChangeDirection());
-                    }
-                }
-                else
-                {
-                    for (int i = addedCurves.Count - 1; i >= 0; i--)
-                    {
-                        Profile.Insert(0, addedCurves[i].ChangeDirection());
-                    }
+                    Profile.Insert(0, addedCurves[i].ChangeDirection());
                 }
 
                 // addedCurves returns the three prepended elements as they appear in the profile,
@@ -1655,7 +1645,6 @@ namespace Nortabex.OCCTools.Collections
                     && curves[i].GetCurveType() == GeomAbs_CurveType.GeomAbs_Circle)
                 {
                     //Aktuelles Element ist ein Bogen
-                    double Chord = curves[i].Value(curves[i].FirstParameter()).Distance(curves[i].Value(curves[i].LastParameter()));
                     double Radius = curves[i].Circle().Radius();
 
                     // The sagitta of the arc is R·(1 − cos(φ/2)) with the angle span φ, which equals
