@@ -105,8 +105,9 @@ public class HLRAlgo_EdgesBlock : MMgt.MMgt_TShared {
 
 	public HLRAlgo_EdgesBlock.MinMaxIndices MinMax() {
 		// Built with ownership false, so disposing this wrapper never frees the ranges; they stay
-		// owned by the block and must not be used after the block is disposed.
-		HLRAlgo_EdgesBlock.MinMaxIndices ret = new HLRAlgo_EdgesBlock.MinMaxIndices(SWIG.OCCwrapCSharpPINVOKE.HLRAlgo_EdgesBlock_MinMax(swigCPtr), false);
+		// owned by the block, which the view keeps alive, and must not be used after the block is
+		// disposed.
+		HLRAlgo_EdgesBlock.MinMaxIndices ret = new HLRAlgo_EdgesBlock.MinMaxIndices(SWIG.OCCwrapCSharpPINVOKE.HLRAlgo_EdgesBlock_MinMax(swigCPtr), false, this);
 		return ret;
 	}
 
