@@ -1,12 +1,10 @@
 namespace Nortabex.BLACKCAMSolution.Common
 {
-	/// <summary>
-	/// Read-only view of a ChangingValue for code that only needs its persisted defaults and change
-	/// state.
-	/// </summary>
-	public interface IChangingValue<T>
+	public interface IChangingValue
 	{
-		PersistentValue<T> PersistentValue { get; }
+		/// <summary>
+		/// Reports whether the value differs from its last accepted state.
+		/// </summary>
 		bool IsChanged();
 	}
 }
