@@ -23,7 +23,7 @@ namespace Nortabex.Tests.Persistence
             File.WriteAllText(file, "<Project Version=\"2000\" Inch=\"True\"><Machine><ControlUnit Type=\"1\"/></Machine><Tools>" +
                 "<SingleDresser Guid=\"2b1f6c1e-0d6a-4c55-9d7e-1f5a0e8a0c11\" Label=\"D1\" Radius=\"0,5\"/>" +
                 "<DefaultWheel Guid=\"7c7e2a52-5b55-4b8e-a1b4-0a0f3b3f6d22\" Label=\"W1\" Diameter=\"400\"/></Tools></Project>");
-            // DiagramXmlToDataMapper is not built yet (019, core); a project without workpieces and profile or thread wheels never calls it.
+            // A project without workpieces and profile or thread wheels never calls DiagramXmlToDataMapper.
             var reader = new LegacyXmlReader(new ObservableScalingFactor(1), new OutOfRoundXmlToDataMapper(null), new ProfileXmlToDataMapper(null),
                 new NoProgramToolXmlToDataMapper(), new ProfileWheelXmlToDataMapper(null), new ThreadWheelXmlToDataMapper(null), new LegacyDataCleanser());
 

@@ -12,10 +12,10 @@ using Nortabex.Geometry.Tools.Roughing.ABorder;
 using Nortabex.Geometry.Tools.Roughing.CollisionPrevention;
 using NUnit.Framework;
 
-namespace Nortabex.Tests.Geometry016
+namespace Nortabex.Tests.GeometryJobs
 {
     // Left out of the build: see tests/Nortabex.Tests.csproj.
-    public class BlockedJobTests
+    public class RoughingJobTests
     {
         [Test]
         public void RoughingLinesStayBetweenStockAndProfile()

@@ -9,7 +9,7 @@ using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Tools.Profiling;
 using NUnit.Framework;
 
-namespace Nortabex.Tests.Geometry016
+namespace Nortabex.Tests.GeometryJobs
 {
     public class ProfilingJobTests
     {

@@ -16,7 +16,7 @@ using Nortabex.Geometry.Tools.Rounding;
 using Nortabex.Testing.Tools;
 using NUnit.Framework;
 
-namespace Nortabex.Tests.Geometry016
+namespace Nortabex.Tests.GeometryJobs
 {
     public class CurveJobTests
     {

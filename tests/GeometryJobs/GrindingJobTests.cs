@@ -10,7 +10,7 @@ using Nortabex.Geometry.Tools.OutOfRoundGrindingAnalysis;
 using Nortabex.Geometry.Tools.Thread;
 using NUnit.Framework;
 
-namespace Nortabex.Tests.Geometry016
+namespace Nortabex.Tests.GeometryJobs
 {
     public class GrindingJobTests
     {

@@ -4,7 +4,7 @@ using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Frames;
 using NUnit.Framework;
 
-namespace Nortabex.Tests.Geometry016
+namespace Nortabex.Tests.GeometryJobs
 {
     public class FrameJobTests
     {
