@@ -28,7 +28,7 @@ namespace Nortabex.Geometry.Classes
             // keep the track's order.
             var cuts = new CurvePairCollection<INumericalControlCurve>(
                 data.ProgramCurveData.TcpTrack.Select(x => x.CorrespondingNumericalControlCurveIndex).ToList(),
-                data.ProgramCurveData.TcpTrack.Select(x => (ICurve) x.Clone().Translate(new Vector(0,0,-x.StartPoint.Z))).ToList(),
+                data.ProgramCurveData.TcpTrack.Select(x => x.Clone().Translate(new Vector(0,0,-x.StartPoint.Z))).ToList(),
                 data.ProgramCurveData.NcTrack
                     .Select(x => PropertyCurveFactory.CreateNumericalControlCurve(x.LineIndex, x.NcType, x))
             .ToList()

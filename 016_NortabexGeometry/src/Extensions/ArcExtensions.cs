@@ -16,7 +16,7 @@ namespace Nortabex.Geometry.Extensions
             }
 
             // An axis with positive Z is taken as clockwise.
-            var isClockWise = ((Arc)arc).Axis.Direction.Z > 0;
+            var isClockWise = arc.Axis.Direction.Z > 0;
 
             var tangentAngle = Math.PI * 0.5 + angle;
             if (!isClockWise)

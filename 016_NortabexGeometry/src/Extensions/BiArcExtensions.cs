@@ -38,7 +38,7 @@ namespace Nortabex.Geometry.Extensions
                 {
                     // This is the half of the angle subtended by the chord. Below 1e-5 degrees the
                     // arc is built as a line. The second part uses a threshold of 1e-7 degrees.
-                    if (Math.Abs(GetHalfSegmentAngle(distance, biArc.Radius1)) > 1.7453292519943297E-07)
+                    if (Math.Abs(GetHalfSegmentAngle(distance, biArc.Radius1)) > Constants2D.AngularTolerance)
                     {
                         return GetArc();
                     }
@@ -70,8 +70,7 @@ namespace Nortabex.Geometry.Extensions
                 }
                 else
                 {
-                    var geom1 = CurveFactory.CreateCurve<Arc>(arc, biArc.Point1, biArc.MiddlePoint);
-                    return geom1;
+                    return CurveFactory.CreateCurve<Arc>(arc, biArc.Point1, biArc.MiddlePoint);
                 }
             }
 
@@ -91,7 +90,7 @@ namespace Nortabex.Geometry.Extensions
             {
                 try
                 {
-                    if (Math.Abs(GetHalfSegmentAngle(distance, biArc.Radius2)) > 1.7453292519943297E-09)
+                    if (Math.Abs(GetHalfSegmentAngle(distance, biArc.Radius2)) > Constants2D.FineAngularTolerance)
                     {
                         return GetArc();
                     }
@@ -119,8 +118,7 @@ namespace Nortabex.Geometry.Extensions
                 }
                 else
                 {
-                    var geom1 = CurveFactory.CreateCurve<Arc>(arc, biArc.MiddlePoint, biArc.Point2);
-                    return geom1;
+                    return CurveFactory.CreateCurve<Arc>(arc, biArc.MiddlePoint, biArc.Point2);
                 }
             }
 

@@ -29,8 +29,7 @@ namespace Nortabex.Geometry.Extensions
 
         public static string ToCode(this ICurveContactChangeData curveContactChangeData)
         {
-            var curveContactChangeDataString  = $"new CurveContactChangeData({curveContactChangeData.CurrentCurve.ToCode()}, {ToCode(curveContactChangeData.LastContact)}, {ToCode(curveContactChangeData.Previous)}, {ToCode(curveContactChangeData.Current)})";
-            return curveContactChangeDataString;
+            return $"new CurveContactChangeData({curveContactChangeData.CurrentCurve.ToCode()}, {ToCode(curveContactChangeData.LastContact)}, {ToCode(curveContactChangeData.Previous)}, {ToCode(curveContactChangeData.Current)})";
         }
 
         public static string ToCode(this IContactChange contactChange)
@@ -87,8 +86,7 @@ namespace Nortabex.Geometry.Extensions
 
         public static string ToCode(this ICollisionElement collisionElement)
         {
-            var collisionElementString = $"new CollisionElement({collisionElement.CollisionPoint.ToCode()}, {collisionElement.TcpToCollisionPoint.ToCode()})";
-            return collisionElementString;
+            return $"new CollisionElement({collisionElement.CollisionPoint.ToCode()}, {collisionElement.TcpToCollisionPoint.ToCode()})";
         }
     }
 }

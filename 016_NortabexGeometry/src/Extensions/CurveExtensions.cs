@@ -29,7 +29,7 @@ namespace Nortabex.Geometry.Extensions
             }
 
             // For corners this step is 1e-7 degrees, given in radians.
-            return curve is Corner ? 1.7453292519943297e-9 : 1e-10;
+            return curve is Corner ? Constants2D.FineAngularTolerance : 1e-10;
         }
 
         /// <summary>

@@ -354,8 +354,7 @@ namespace Nortabex.Geometry.Frames
                 return workpiece;
             }
 
-            IShape resultShape = new Shape(cut.Shape());
-            return resultShape;
+            return new Shape(cut.Shape());
         }
 
         private static Shape MakeCompound(Shape solid1, Shape solid2)

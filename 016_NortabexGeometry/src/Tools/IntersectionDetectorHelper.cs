@@ -49,7 +49,7 @@ namespace Nortabex.Geometry.Tools
                                 // The constant is 1e-5 degrees in radians, so with factor 1 an arc
                                 // whose angle length/radius is under 1e-5 degrees is replaced by
                                 // its chord, keeping feed and B angle.
-                                if (x is ContourArc contourArc && contourArc.Length / contourArc.Radius < 1.7453292519943297e-07 * factor)
+                                if (x is ContourArc contourArc && contourArc.Length / contourArc.Radius < Constants2D.AngularTolerance * factor)
                                 {
                                     return (ICurve)PropertyCurveFactory.CreateContourCurve(contourArc.Feed, contourArc.BAngle, new Line(contourArc.StartPoint, contourArc.EndPoint));
                                 }
@@ -101,7 +101,7 @@ namespace Nortabex.Geometry.Tools
 
             // The midpoint must lie on both curves, otherwise the new arc could be the
             // complementary side of the circle; spans of 1e-5 degrees or less are dropped.
-            if (originalCurve.IsPointOnCurve(arc.MiddlePoint) && secondaryCurve.IsPointOnCurve(arc.MiddlePoint) && endParameter - startParameter > 1.7453292519943297e-07)
+            if (originalCurve.IsPointOnCurve(arc.MiddlePoint) && secondaryCurve.IsPointOnCurve(arc.MiddlePoint) && endParameter - startParameter > Constants2D.AngularTolerance)
             {
                 return new List<ICurve> { arc };
             }

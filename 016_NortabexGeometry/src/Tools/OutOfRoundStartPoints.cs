@@ -87,7 +87,7 @@ namespace Nortabex.Geometry.Tools
                                 // The start point is taken only when the curve joins the previous
                                 // one without a change in derivative.
                                 if (!curvePoint.IsEqual(curve.StartPoint)
-                                || ((IContourCurve)SortedCurves.GetPreviousCircular(curve)).EndDerivative == curve.StartDerivative)
+                                || SortedCurves.GetPreviousCircular(curve).EndDerivative == curve.StartDerivative)
                                     AddNewStartPointOnly(startPoints, curvePoint, curve);
                             }
 
@@ -101,7 +101,7 @@ namespace Nortabex.Geometry.Tools
                     {
                         if (arc.Center.IsEqual(new Point(0, 0, 0)))
                         {
-                            if (((IContourCurve)SortedCurves.GetPreviousCircular(curve)).EndDerivative == curve.StartDerivative)
+                            if (SortedCurves.GetPreviousCircular(curve).EndDerivative == curve.StartDerivative)
                                 AddNewStartPointOnly(startPoints, curve.StartPoint, curve);
                             AddNewStartPointOnly(startPoints, curve.MiddlePoint, curve);
                         }

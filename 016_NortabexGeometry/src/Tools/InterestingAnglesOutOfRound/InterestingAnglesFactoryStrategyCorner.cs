@@ -59,8 +59,7 @@ namespace Nortabex.Geometry.Tools.InterestingAnglesOutOfRound
             // the sign of the dividend, so the result may be negative.
             var arc = (Corner)curve;
             var startPointAngle = QuadrantAndAngleFactory.CreateQuadrant(arc.Axis.XDirection);
-            var result = (phi - startPointAngle.Angle) % (2 * Math.PI);
-            return result;
+            return (phi - startPointAngle.Angle) % (2 * Math.PI);
         }
 
         private CurveAndInterestingAngles CreateBundleAndTransformBackCorner(double radiusWheel, ICurve newCorner, double transformationAngle, Corner corner, List<double> listOfAnglesToCheck, bool isExternalGrinding)

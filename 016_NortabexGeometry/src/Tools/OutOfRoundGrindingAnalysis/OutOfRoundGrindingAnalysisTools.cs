@@ -74,8 +74,7 @@ namespace Nortabex.Geometry.Tools.OutOfRoundGrindingAnalysis
       double maximumLength = toolOffsetRadius * System.Math.Sin(System.Math.Acos(1 - maximalDeviation / toolOffsetRadius));
 
       Divide d = new Divide(toolOffsetCurves.ToList(), 10e-5, maximumLength);
-      var points = d.Points;
-      return points;
+      return d.Points;
     }
 
     public static List<IPoint> MakeRawWorkpiecePoints(List<ICurve> nominalWorkpiece, double allowance, bool externalGrinding)

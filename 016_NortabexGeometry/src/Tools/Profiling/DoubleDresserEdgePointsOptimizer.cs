@@ -20,7 +20,7 @@ namespace Nortabex.Geometry.Tools.Profiling
         /// Angular slack subtracted before the open-range test on the crossing angle, so an angle
         /// of exactly zero counts as invalid.
         /// </summary>
-        private const double AngleTolerance = 1.7453292519943297e-07;
+        private const double AngleTolerance = Constants2D.AngularTolerance;
 
         public DoubleDresserEdgePointsOptimizer()
         {

@@ -20,10 +20,10 @@ namespace Nortabex.Geometry.Tools.Profiling
         {
             ReplacementData = new List<DoubleDresserProfilingData>();
 
-            // Runs twice, first for UpperFront, then for LowerFront.
+            // Runs twice, first for Primary, then for Secondary.
             for (int i = 1; i < 3; i++)
             {
-                var currentProfilingTag = (ProfilingTag)((i == 1) ? (int)ProfilingTag.Primary : (int)ProfilingTag.Secondary);
+                var currentProfilingTag = (i == 1) ? ProfilingTag.Primary : ProfilingTag.Secondary;
                 for (int j = 0; j < profilingDatas[currentProfilingTag].Count; j++)
                     CreateReplacements(currentProfilingTag, j);
             }
@@ -32,7 +32,7 @@ namespace Nortabex.Geometry.Tools.Profiling
             {
                 var profilingData = profilingDatas[currentProfilingTag][index];
 
-                // Entries with a tag beyond LowerFront or with no unprocessed part for this tag
+                // Entries with a tag beyond Secondary or with no unprocessed part for this tag
                 // are left unchanged.
                 if (profilingData.ProfilingTag > ProfilingTag.Secondary || profilingData.Unprocessed[currentProfilingTag].Count == 0)
                     return;

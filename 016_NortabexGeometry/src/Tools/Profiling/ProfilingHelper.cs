@@ -347,8 +347,7 @@ namespace Nortabex.Geometry.Tools.Profiling {
                 if (Math.Abs(endPointParameter - startPointParameter) > 1e-6) {
                     // The piece is cut from newPartnerCurve, not from the unprocessed curve, so
                     // its geometry comes from the new curve.
-                    ICurve shortenedCurve = PropertyCurveFactory.CreateContourCurve((IContourCurve)newPartnerCurve, startPointParameter, endPointParameter);
-                    return shortenedCurve;
+                    return PropertyCurveFactory.CreateContourCurve((IContourCurve)newPartnerCurve, startPointParameter, endPointParameter);
                 }
                 else {
                     return null;

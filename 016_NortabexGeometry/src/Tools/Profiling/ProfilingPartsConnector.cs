@@ -89,9 +89,9 @@ namespace Nortabex.Geometry.Tools.Profiling
             // properties.
             return new List<DoubleDresserProfilingData>
             {
-                new DoubleDresserProfilingData(PropertyCurveFactory.CreateContourCurve(9999.99, double.NaN, takeOff) ,primary),
-                new DoubleDresserProfilingData(PropertyCurveFactory.CreateContourCurve(9999.99, double.NaN, takeOffTransition), primary),
-                new DoubleDresserProfilingData(PropertyCurveFactory.CreateContourCurve(9999.99, double.NaN, diveIn), primary)
+                new DoubleDresserProfilingData(PropertyCurveFactory.CreateContourCurve(Constants2D.MaxFeed, double.NaN, takeOff) ,primary),
+                new DoubleDresserProfilingData(PropertyCurveFactory.CreateContourCurve(Constants2D.MaxFeed, double.NaN, takeOffTransition), primary),
+                new DoubleDresserProfilingData(PropertyCurveFactory.CreateContourCurve(Constants2D.MaxFeed, double.NaN, diveIn), primary)
             };
         }
 

@@ -166,7 +166,7 @@ namespace Nortabex.Geometry.Tools.Roughing
                         var tangent = curve.Derivative(param).Tangent.Normalize();
                         // The threshold is about 1e-05 degrees in radians. A flat tangent on a
                         // non-line is sampled 1% into the curve to get its direction.
-                        if (Math.Abs(tangent.Y) > 1.7453292519943297e-07)
+                        if (Math.Abs(tangent.Y) > Constants2D.AngularTolerance)
                             directions.Add(tangent.Y > 0 ? ProfileDirection.Up : ProfileDirection.Down);
                         else if (curve is Core.Classes.Curves.Line)
                             directions.Add(ProfileDirection.Straight);

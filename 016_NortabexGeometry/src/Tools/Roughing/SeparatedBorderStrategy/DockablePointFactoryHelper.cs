@@ -22,8 +22,7 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 
             // The first pair accepted for the requested side wins; when no pair fits, the default
             // tuple holds two nulls.
-            var solutionPair = posibleStartAndEnds.Select(x => TryToGetCurveCouple(x.firstCurve, x.secondCurve, side)).FirstOrDefault(x => x.firstCurve != null && x.secondCurve != null);
-            return solutionPair;
+            return posibleStartAndEnds.Select(x => TryToGetCurveCouple(x.firstCurve, x.secondCurve, side)).FirstOrDefault(x => x.firstCurve != null && x.secondCurve != null);
         }
 
         public static List<ICurve> GetSurroundingCurves(IPoint point, List<ICurve> curves)
