@@ -42,9 +42,7 @@ namespace Nortabex.Geometry.Visualization
             // takes its own curve collection next to the displayable.
             var curves = EnumerableExtensions.Flatten<ICurve>(graphs).ToList();
 
-            var dottedGraph = DisplayableGraphFactory.Create(firstGraph, displayable, curves);
-
-            return dottedGraph;
+            return DisplayableGraphFactory.Create(firstGraph, displayable, curves);
         }
     }
 }

@@ -212,10 +212,9 @@ namespace Nortabex.Geometry.Visualization
             // Span uses first and last only, so the list is expected to run in contour order along
             // X.
             var distanceBetweenFirstAndLast = Math.Abs(contours.Last().ContourCurve.MiddlePoint.X - contours.First().ContourCurve.MiddlePoint.X);
-            // Despite its name, this is the X midpoint between the first and last contour.
-            var middleHeightBetweenFirstAndLast = contours.First().ContourCurve.MiddlePoint.X + (distanceBetweenFirstAndLast / 2.0);
+            var middleXBetweenFirstAndLast = contours.First().ContourCurve.MiddlePoint.X + (distanceBetweenFirstAndLast / 2.0);
             // Left X of the label row, chosen so that the row is centred on the contours.
-            var displacement = middleHeightBetweenFirstAndLast - (totalBlockWidth / 2.0);
+            var displacement = middleXBetweenFirstAndLast - (totalBlockWidth / 2.0);
 
             // Adjust if the distance between the contours is larger than the total width of the description blocks
             if (distanceBetweenFirstAndLast > totalBlockWidth)
@@ -224,7 +223,7 @@ namespace Nortabex.Geometry.Visualization
                 // match the span. This temporarily overwrites the shared _maxWidth, which is
                 // restored once the labels of this direction are placed.
                 _maxWidth = 2.0 * distanceBetweenFirstAndLast / contours.Count;
-                displacement = middleHeightBetweenFirstAndLast - (distanceBetweenFirstAndLast / 2.0);
+                displacement = middleXBetweenFirstAndLast - (distanceBetweenFirstAndLast / 2.0);
             }
 
             var tuples = ArrangeLabelsInTwoLevels(displacement, contours, createMarker).ToList();
@@ -311,10 +310,10 @@ namespace Nortabex.Geometry.Visualization
 
             // Both lists must be updated together so that later neighbour checks see the new
             // location and width.
-            void UpdateContourLabel(int br)
+            void UpdateContourLabel(int index)
             {
-                contours[br] = SetSimpleMarker(contours[br], createMarker);
-                ContourLabels[br] = contours[br].CreateContourLabel(1.0 / DrawingData.Zoom, ScalingFactorSingleton.Instance.InvertedCurrent);
+                contours[index] = SetSimpleMarker(contours[index], createMarker);
+                ContourLabels[index] = contours[index].CreateContourLabel(1.0 / DrawingData.Zoom, ScalingFactorSingleton.Instance.InvertedCurrent);
             }
         }
 

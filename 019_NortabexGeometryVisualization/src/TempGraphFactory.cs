@@ -50,11 +50,11 @@ namespace Nortabex.Geometry.Visualization
 		/// </summary>
 		public IDisplayableGraph CreatePointMarkGraph(double scale, IPoint point)
 		{
-			double a = 2 * scale;
+			double length = 2 * scale;
 			var curves = new List<ICurve>
 			{
-				new Line(new Point(point.X - a, point.Y - a, 0), new Point(point.X + a, point.Y + a, 0)),
-				new Line(new Point(point.X - a, point.Y + a, 0), new Point(point.X + a, point.Y - a, 0)),
+				new Line(new Point(point.X - length, point.Y - length, 0), new Point(point.X + length, point.Y + length, 0)),
+				new Line(new Point(point.X - length, point.Y + length, 0), new Point(point.X + length, point.Y - length, 0)),
 			};
 			return CreateTempHelpGraph(curves);
 		}

@@ -24,8 +24,7 @@ namespace Nortabex.Geometry.Visualization
         {
             TopoDS_Shape CreateSnapPointShape()
             {
-                var shape = CreateSnapPointFace(3 * scale, point).Shape;
-                return shape;
+                return CreateSnapPointFace(3 * scale, point).Shape;
             }
 
             var ss = CreateSnapPointShape();
@@ -45,8 +44,7 @@ namespace Nortabex.Geometry.Visualization
             TopoDS_Shape CreateSnapPointShape()
             {
                 var r = 3 * scale;
-                var shape = CreateSnapPointFace(r, point).Shape.ToCompoundAdd(new Arc(point, r));
-                return shape;
+                return CreateSnapPointFace(r, point).Shape.ToCompoundAdd(new Arc(point, r));
             }
 
             var ss = CreateSnapPointShape();

@@ -17,7 +17,7 @@ namespace Nortabex.Geometry.Core.Classes
     }
 
     /// <summary>
-    /// Offsets lines, arcs and B-splines by a signed distance along tangent x Z (as 024's OffsetCurve).
+    /// Offsets lines, arcs and B-splines by a signed distance along tangent x Z (as Nortabex.OCCTools.Tools.OffsetCurve).
     /// A contour curve keeps its B angle; its feed is scaled by the given feed scaling.
     /// </summary>
     public class OffsetCurveFactory : IOffsetCurveFactory

@@ -60,20 +60,20 @@ namespace Nortabex.Geometry.Core.Extensions
       public static Arc2D ToArc2D(this Core.Classes.Curves.Arc arc)
       {
          // The sign of the axis Z decides orientation; a Z of exactly 0 counts as negative.
-         bool positive = ((ISimpleAxis)arc.Axis).Direction.Z > 0.0;
+         bool positive = arc.Axis.Direction.Z > 0.0;
 
          var xDirection = new Vector2D(arc.Axis.XDirection.X, arc.Axis.XDirection.Y);
 
-         return new Arc2D(new Axis2D(((ISimpleAxis)arc.Axis).Location.ToPoint2D(), xDirection), arc.Radius, arc.Start, arc.End, positive);
+         return new Arc2D(new Axis2D(arc.Axis.Location.ToPoint2D(), xDirection), arc.Radius, arc.Start, arc.End, positive);
       }
 
       public static Corner2D ToCorner2D(this Core.Classes.Curves.Corner corner)
       {
-         bool positive = ((ISimpleAxis)corner.Axis).Direction.Z > 0.0;
+         bool positive = corner.Axis.Direction.Z > 0.0;
 
          var xDirection = new Vector2D(corner.Axis.XDirection.X, corner.Axis.XDirection.Y);
 
-         return new Corner2D(new Axis2D(((ISimpleAxis)corner.Axis).Location.ToPoint2D(), xDirection), corner.Start, corner.End, positive);
+         return new Corner2D(new Axis2D(corner.Axis.Location.ToPoint2D(), xDirection), corner.Start, corner.End, positive);
       }
 
       public static GeomAdaptor_Curve StringToGemAdaptorCurve(string curve)

@@ -35,7 +35,7 @@ namespace Nortabex.Geometry.Core.Extensions
         {
             // Translating a copy leaves the source geometry untouched; the original parameter
             // range is kept on the translated copy.
-            var copy = (Geom_Geometry)curve.Curve().Copy();
+            var copy = curve.Curve().Copy();
             copy.Translate(translation);
             return new GeomAdaptor_Curve(Geom_Curve.DownCast(copy), curve.FirstParameter(), curve.LastParameter());
         }

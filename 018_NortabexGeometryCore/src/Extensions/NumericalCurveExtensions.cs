@@ -16,7 +16,7 @@ namespace Nortabex.Geometry.Core.Extensions
 
          for (int i = numericalControlCurves.Count - 1; i >= 0; --i)
          {
-            newcurves.Add((INumericalControlCurve)((IReversible)numericalControlCurves[i]).Reverse());
+            newcurves.Add((INumericalControlCurve)numericalControlCurves[i].Reverse());
          }
 
          return newcurves;

@@ -19,7 +19,7 @@ using TopoDS;
 namespace Nortabex.Geometry.Core.Extensions
 {
     [ExcludedFromCodeAnalysis]
-    public static class TodoDsShapeExtensions
+    public static class TopoDsShapeExtensions
     {
         /// <summary>
         /// Gets a string representation of the shape. Use this if <see cref="TopoDS_Shape.ToString"/> is returning TopoDS_Shape
@@ -148,7 +148,7 @@ namespace Nortabex.Geometry.Core.Extensions
             {
                 // ToEdge is given the whole shape, so this only succeeds when the shape itself is
                 // an edge; any other kind of shape throws and yields null.
-                return TodoDsShapeExtensions.ToCurves(TopoDS.TopoDS.ToEdge(shape)).FirstOrDefault();
+                return TopoDsShapeExtensions.ToCurves(TopoDS.TopoDS.ToEdge(shape)).FirstOrDefault();
             }
             catch (Exception)
             {

@@ -594,8 +594,7 @@ namespace Nortabex.Geometry.Core.Tools
 
                 // Curve1 and the bridge replace curve1, and curve2 alone replaces itself. This
                 // matches the list shape the caller expects.
-                var returnOfFunction = (listDummy.GetRange(0, 2), listDummy.GetRange(2, 1));
-                return returnOfFunction;
+                return (listDummy.GetRange(0, 2), listDummy.GetRange(2, 1));
             }
 
             return (null, null);

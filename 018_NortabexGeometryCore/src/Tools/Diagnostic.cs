@@ -50,7 +50,7 @@ namespace Nortabex.Geometry.Core.Tools
                     List<Common.Derivative> derivatives = new List<Common.Derivative>();
                     contactChangeDatas.ForEach(x =>
                     {
-                        Common.ICurve curve = (Common.ICurve)x.Current.Curve;
+                        Common.ICurve curve = x.Current.Curve;
                         // Contacts whose point does not project onto the curve within 1e-08 get no
                         // marker.
                         if (curve.Parameter(x.Current.ContactBeforeChange.Point.ToPoint(0), out double parameter, 1e-08))
@@ -63,12 +63,12 @@ namespace Nortabex.Geometry.Core.Tools
                     });
                     // A circle of radius 0.2 marks each contact point, and a line from point plus
                     // normal back to the point shows the side.
-                    var b = derivatives.Select(x => new Arc(x.Point, 0.2));
-                    var d = derivatives.Select(x => new Line(x.Point.Translate(x.Tangent), x.Point)).ToList();
+                    var contactCircles = derivatives.Select(x => new Arc(x.Point, 0.2));
+                    var sideLines = derivatives.Select(x => new Line(x.Point.Translate(x.Tangent), x.Point)).ToList();
                     var all = new List<Common.ICurve>();
                     all.AddRange(contourCurves);
-                    all.AddRange(b);
-                    all.AddRange(d);
+                    all.AddRange(contactCircles);
+                    all.AddRange(sideLines);
                     // Corners are dropped here instead of being converted as in the ICurve case.
                     return all.Where(x => !(x is Corner)).OfType<CurveBase>().Select(cc => cc.GaCurve).ToList();
                 }
@@ -151,7 +151,7 @@ namespace Nortabex.Geometry.Core.Tools
             {
                 // The edge is rebuilt over the adaptor's own parameter range, so trimmed curves
                 // export only their used part.
-                var edge = TopoDsFactory.CreateEdge(curve.Curve(), ((global::Adaptor3d.Adaptor3d_Curve)curve).FirstParameter(), ((global::Adaptor3d.Adaptor3d_Curve)curve).LastParameter());
+                var edge = TopoDsFactory.CreateEdge(curve.Curve(), curve.FirstParameter(), curve.LastParameter());
                 // Each curve is written as its edge text followed by "&1;", with no separator
                 // beyond that.
                 stringBuilder.Append(edge.ToStringExtension() + "&" + 1 + ";");

@@ -93,7 +93,7 @@ namespace Nortabex.Geometry.Core.Tools
         public static double GetSquareDistance(IPoint startPoint, IPoint endPoint, IPoint currentPoint)
         {
             Vector directionOfLine = new Vector(startPoint, endPoint);
-            Vector CreateDenominator()
+            Vector CreateNumerator()
             {
                 Vector vector1 = new Vector(new Point(0, 0, 0), startPoint);
                 Vector vectorToMeassure = new Vector(new Point(0, 0, 0), currentPoint);
@@ -108,7 +108,7 @@ namespace Nortabex.Geometry.Core.Tools
             }
             if (!(directionOfLine.Magnitude < 1e-08))//not really needed, but prevents a division by zero. This can only happen if we start and end the line with the same coordinates, which makes no sense.
             {
-                return Math.Pow(CreateDenominator().Magnitude / directionOfLine.Magnitude, 2);
+                return Math.Pow(CreateNumerator().Magnitude / directionOfLine.Magnitude, 2);
             }
             // For a degenerate line this returns the squared distance to the start
             // point, like the main branch.

@@ -360,7 +360,7 @@ namespace Nortabex.Geometry.Core.Tools
     {
       var arc1 = (Arc) Curve1;
       var arc2 = (Arc) Curve2;
-      double centerDistance = ((ISimpleAxis) arc1.Axis).Location.Distance(((ISimpleAxis) arc2.Axis).Location);
+      double centerDistance = arc1.Axis.Location.Distance(arc2.Axis.Location);
       double smallerRadius = Math.Min(arc1.Radius, arc2.Radius);
       double largerRadius = Math.Max(arc1.Radius, arc2.Radius);
 

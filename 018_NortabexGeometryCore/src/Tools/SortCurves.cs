@@ -139,10 +139,10 @@ namespace Nortabex.Geometry.Core.Tools
         {
             // Each curve has two data sets with the same IndexInList; this finds the partner of
             // the set at currentStartIndex. If the first match is the start set itself, the last
-            // match is the partner. FindIndex already returns int, and -1 when nothing matches.
-            int currentEndIndex = Convert.ToInt32(curveDataSet.FindIndex(idx => idx.IndexInList == currentCurveId));
+            // match is the partner. FindIndex returns -1 when nothing matches.
+            int currentEndIndex = curveDataSet.FindIndex(idx => idx.IndexInList == currentCurveId);
             if (currentEndIndex == currentStartIndex)
-                currentEndIndex = Convert.ToInt32(curveDataSet.FindLastIndex(idx => idx.IndexInList == currentCurveId));
+                currentEndIndex = curveDataSet.FindLastIndex(idx => idx.IndexInList == currentCurveId);
             return currentEndIndex;
         }
 

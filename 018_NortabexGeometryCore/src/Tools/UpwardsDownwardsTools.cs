@@ -64,9 +64,9 @@ namespace Nortabex.Geometry.Core.Tools
             var xAxis = new SimpleAxis(new Vector(1, 0, 0));
 
             var inputCurves = roughingCurves.RawInitialProfile.Select(x => (IContourCurve)x.Mirror(xAxis)).ToList();
-            var targetProfiles = roughingCurves.RawTargetProfile.Select(x => (IContourCurve)((IContourCurve)x.Mirror(xAxis)));
-            var initialProfiles = roughingCurves.InitialProfile.Select(x => (IContourCurve)((IContourCurve)x.Mirror(xAxis)));
-            var targetProfile = roughingCurves.TargetProfile.Select(x => (IContourCurve)((IContourCurve)x.Mirror(xAxis)));
+            var targetProfiles = roughingCurves.RawTargetProfile.Select(x => (IContourCurve)x.Mirror(xAxis));
+            var initialProfiles = roughingCurves.InitialProfile.Select(x => (IContourCurve)x.Mirror(xAxis));
+            var targetProfile = roughingCurves.TargetProfile.Select(x => (IContourCurve)x.Mirror(xAxis));
 
             // All four profile lists are mirrored, and the standard-initial flag is copied
             // unchanged.

@@ -58,7 +58,7 @@ namespace Nortabex.Geometry.Visualization.Construction
 
             var origin = new Point(0, 0, 0);
             // The marker is two opposite quarter sectors, the first quadrant and the third, so the
-            // origin shows as alternating filled quarters inside the full circle added at line 83.
+            // origin shows as alternating filled quarters inside the full circle added below.
             Face createOriginFace()
             {
                 return new Face(new List<ICurve>
@@ -377,7 +377,7 @@ namespace Nortabex.Geometry.Visualization.Construction
             return (IContourLabelGraph)
                 DisplayableGraphBuilder
                     .LabelSettings().Create<ContourLabelGraph>(
-                        contourLabel.Select(x => (ICurve) CurveFactory.CreateCurve(x)).ToList());
+                        contourLabel.Select(x => CurveFactory.CreateCurve(x)).ToList());
         }
 
         public ITempHelpGraph CreateUnsupportedContour(IReadOnlyList<ICurve> curves)

@@ -98,7 +98,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
             Axis = new Axis(((Axis)axis).GpAxis);
         }
 
-        public override bool Parameter(IPoint point, out double parameter, double distanceTolerance = 1E-08)
+        public override bool Parameter(IPoint point, out double parameter, double distanceTolerance = Constants2D.DistanceTolerance)
         {
             double getParameter()
             {

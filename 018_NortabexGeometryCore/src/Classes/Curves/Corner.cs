@@ -92,7 +92,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
             return new Corner(Axis.Rotate(axis, angle), Start, End);
         }
 
-        public override bool IsEqual(ICurve curve, double tolerance = 1e-10)
+        public override bool IsEqual(ICurve curve, double tolerance = Constants2D.FineLinearTolerance)
         {
             if (curve is Corner cCurve)
             {
@@ -105,7 +105,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
             return false;
         }
 
-        public override bool IsReverseEqual(ICurve curve, double tolerance = 1e-10)
+        public override bool IsReverseEqual(ICurve curve, double tolerance = Constants2D.FineLinearTolerance)
         {
             if (curve is Corner cCurve)
             {
@@ -167,7 +167,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
             return StartPoint;
         }
 
-        public override bool Parameter(IPoint point, out double parameter, double distanceTolerance = 1e-08)
+        public override bool Parameter(IPoint point, out double parameter, double distanceTolerance = Constants2D.DistanceTolerance)
         {
             if (StartPoint.Distance(point) > distanceTolerance)
             {

@@ -113,7 +113,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
         public virtual IPoint Point(double parameter) => new Point(this.GaCurve.Value(parameter));
 
         /// <inheritdoc/>
-        public virtual bool Parameter(IPoint point, out double parameter, double distanceTolerance = 1e-8)
+        public virtual bool Parameter(IPoint point, out double parameter, double distanceTolerance = Constants2D.DistanceTolerance)
         {
             parameter = double.NaN;
             var result = GeomLib_Tool.Parameter(this.GaCurve.Curve(), ((Point)point).GpPoint, distanceTolerance, ref parameter);
@@ -122,8 +122,8 @@ namespace Nortabex.Geometry.Core.Classes.Curves
             parameter = result ? parameter : double.NaN;
             return result;
         }
-    	public bool IsPointOnCurve(IPoint point, double distanceTolerance = 1e-8) => IsPointOnCurve(point, out var parameter, distanceTolerance);
-    	public bool IsPointOnCurve(IPoint point, out double parameter, double distanceTolerance = 1e-8)
+    	public bool IsPointOnCurve(IPoint point, double distanceTolerance = Constants2D.DistanceTolerance) => IsPointOnCurve(point, out var parameter, distanceTolerance);
+    	public bool IsPointOnCurve(IPoint point, out double parameter, double distanceTolerance = Constants2D.DistanceTolerance)
     	{
     		var withinParameter = this.Parameter(point, out parameter, distanceTolerance);
             // Ends are tested by distance as well, because a parameter that lands exactly on Start
@@ -177,7 +177,7 @@ namespace Nortabex.Geometry.Core.Classes.Curves
     	/// Comparing only start, middle and end points can make two different curves that share
     	/// those three points count as equal.
     	/// </summary>
-    	public virtual bool IsEqual(ICurve other, double tolerance = 1e-10) => StartPoint.IsEqual(other.StartPoint, tolerance) && MiddlePoint.IsEqual(other.MiddlePoint, tolerance) && EndPoint.IsEqual(other.EndPoint, tolerance);
-    	public virtual bool IsReverseEqual(ICurve other, double tolerance = 1e-10) => this.StartPoint.IsEqual(other.EndPoint, tolerance) && this.MiddlePoint.IsEqual(other.MiddlePoint, tolerance) && this.EndPoint.IsEqual(other.StartPoint, tolerance);
+    	public virtual bool IsEqual(ICurve other, double tolerance = Constants2D.FineLinearTolerance) => StartPoint.IsEqual(other.StartPoint, tolerance) && MiddlePoint.IsEqual(other.MiddlePoint, tolerance) && EndPoint.IsEqual(other.EndPoint, tolerance);
+    	public virtual bool IsReverseEqual(ICurve other, double tolerance = Constants2D.FineLinearTolerance) => this.StartPoint.IsEqual(other.EndPoint, tolerance) && this.MiddlePoint.IsEqual(other.MiddlePoint, tolerance) && this.EndPoint.IsEqual(other.StartPoint, tolerance);
     }
 }

@@ -22,7 +22,7 @@ namespace Nortabex.Geometry.Core.Classes.PropertyCurves {
     InitialProfile, // semantic meaning: initial input profile
     TargetProfile, // semantic meaning: ground profile
     Unknown, // don't know what it is
-    // roughing borders (016 Tools/Roughing)
+    // roughing borders (Nortabex.Geometry Tools/Roughing)
     Normal, ToBeCut, NonEmpty, NonContained, ContainedLine, Right, StartProfileAboveEndProfile, EndProfileBelowStartProfile, Isocurve, FuseLine
   }
 }

@@ -143,8 +143,7 @@ namespace Nortabex.Geometry.Core.Classes.PropertyCurves
             var testCurve = GeomAdaptorCurveFactory.CreateCurve(((CurveBase)curve).GaCurve, start, end);
             // Only feed and B-angle carry over; tags, line indices or other properties of a richer
             // curve type are dropped.
-            IContourCurve newCurve = CreateContourCurve(curve.Feed, curve.BAngle, CurveFactory.CreateCurve(testCurve));
-            return newCurve;
+            return CreateContourCurve(curve.Feed, curve.BAngle, CurveFactory.CreateCurve(testCurve));
         }
 
         /// <summary>
@@ -390,9 +389,8 @@ namespace Nortabex.Geometry.Core.Classes.PropertyCurves
         /// <returns></returns>
         public static ITaggedCurve CreateTaggedCurve(ITaggedCurve baseCurve, ICurve curve)
         {
-            // The cast requires every tagged curve to be a contour curve; the tag is kept and only
-            // the geometry changes.
-            return CreateTaggedCurve((IContourCurve)baseCurve, baseCurve.Tag, curve);
+            // The tag is kept and only the geometry changes.
+            return CreateTaggedCurve(baseCurve, baseCurve.Tag, curve);
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace Nortabex.Geometry.Core.Extensions.Envelope
         {
             // A collinear profile and path sweep no area, so an empty list is returned.
             if (!line.IsCollinear(path)) return line.BuildEnvelope(path);
-            ICollection<ICurve> curves = new List<ICurve>();
-            return curves;
+            return new List<ICurve>();
         }
     }
 }

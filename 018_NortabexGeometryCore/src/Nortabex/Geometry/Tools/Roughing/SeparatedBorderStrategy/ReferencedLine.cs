@@ -35,7 +35,7 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
             return true;
         }
 
-        public override bool IsEqual(ICurve other, double tolerance = 1E-10)
+        public override bool IsEqual(ICurve other, double tolerance = Constants2D.FineLinearTolerance)
         {
             if (other is ReferencedLine otherReference)
             {
