@@ -877,16 +877,14 @@ namespace Nortabex.OCCTools
       var gaMin = new GeomAdaptor_Curve(new Geom_Line(gpMin), -1000, 1000);
       var gaMax = new GeomAdaptor_Curve(new Geom_Line(gpMax), -1000, 1000);
 
-      var maxCurveNr = -1;
-      var maxParam   = double.NaN;
-      // The sentinels lie far outside any contour, so the first real hit always replaces them.
-      // Hits on the min line fill the max* variables, and hits on the max line fill the min*
-      // variables.
-      var maxPoint   = new gp_Pnt(1E10, -1E10, 0);
-
       var minCurveNr = -1;
       var minParam   = double.NaN;
-      var minPoint   = new gp_Pnt(-1E10, -1E10, 0);
+      // The sentinels lie far outside any contour, so the first real hit always replaces them.
+      var minPoint   = new gp_Pnt(1E10, -1E10, 0);
+
+      var maxCurveNr = -1;
+      var maxParam   = double.NaN;
+      var maxPoint   = new gp_Pnt(-1E10, -1E10, 0);
 
       for (int i = 0; i < curves.Count; i++)
       {
@@ -899,13 +897,13 @@ namespace Nortabex.OCCTools
             // smallest X wins, and ties go to the larger Y.
             if (intersection.IntersectionPoints[j].Distance(((Point)(curves[i].Curve.EndPoint)).GpPoint) > 0.00000001)
             {
-              if (intersection.IntersectionPoints[j].X() < maxPoint.X() - 0.00000001 ||
-                (Math.Abs(intersection.IntersectionPoints[j].X() - maxPoint.X()) < 0.00000001 &&
-                intersection.IntersectionPoints[j].Y() > maxPoint.Y()))
+              if (intersection.IntersectionPoints[j].X() < minPoint.X() - 0.00000001 ||
+                (Math.Abs(intersection.IntersectionPoints[j].X() - minPoint.X()) < 0.00000001 &&
+                intersection.IntersectionPoints[j].Y() > minPoint.Y()))
               {
-                maxCurveNr = i;
-                maxPoint = intersection.IntersectionPoints[j];
-                maxParam = intersection.Parameter1[j];
+                minCurveNr = i;
+                minPoint = intersection.IntersectionPoints[j];
+                minParam = intersection.Parameter1[j];
               }
             }
           }
@@ -919,13 +917,13 @@ namespace Nortabex.OCCTools
             // largest X wins, and ties go to the larger Y.
             if (intersection.IntersectionPoints[j].Distance(((Point)(curves[i].Curve.StartPoint)).GpPoint) > 0.00000001)
             {
-              if (intersection.IntersectionPoints[j].X() > minPoint.X() + 0.00000001 ||
-                (Math.Abs(intersection.IntersectionPoints[j].X() - minPoint.X()) < 0.00000001 &&
-                intersection.IntersectionPoints[j].Y() > minPoint.Y()))
+              if (intersection.IntersectionPoints[j].X() > maxPoint.X() + 0.00000001 ||
+                (Math.Abs(intersection.IntersectionPoints[j].X() - maxPoint.X()) < 0.00000001 &&
+                intersection.IntersectionPoints[j].Y() > maxPoint.Y()))
               {
-                minCurveNr = i;
-                minPoint = intersection.IntersectionPoints[j];
-                minParam = intersection.Parameter1[j];
+                maxCurveNr = i;
+                maxPoint = intersection.IntersectionPoints[j];
+                maxParam = intersection.Parameter1[j];
               }
             }
           }
@@ -934,35 +932,35 @@ namespace Nortabex.OCCTools
 
       // When both lines cut the same curve, the result is that curve clamped to its own range
       // between the two hits. If that span is 1e-8 or less, the general case below runs instead.
-      if (maxCurveNr >= 0 &&
-          maxCurveNr == minCurveNr)
+      if (minCurveNr >= 0 &&
+          minCurveNr == maxCurveNr)
       {
-        if (doNotReturnTooShortProfiles && maxParam < curves[maxCurveNr].Curve.Start - 0.00000001 && minParam > curves[maxCurveNr].Curve.End + 0.00000001)
+        if (doNotReturnTooShortProfiles && minParam < curves[minCurveNr].Curve.Start - 0.00000001 && maxParam > curves[minCurveNr].Curve.End + 0.00000001)
         {
           return new List<ContourCurve>();
         }
         else
         {
-          var min = maxParam >= curves[maxCurveNr].Curve.Start ? maxParam : curves[maxCurveNr].Curve.Start;
-          var max = minParam <= curves[maxCurveNr].Curve.End ? minParam : curves[maxCurveNr].Curve.End;
+          var min = minParam >= curves[minCurveNr].Curve.Start ? minParam : curves[minCurveNr].Curve.Start;
+          var max = maxParam <= curves[minCurveNr].Curve.End ? maxParam : curves[minCurveNr].Curve.End;
           if (Math.Abs(min - max) > 0.00000001)
           {
-            var c = curves[maxCurveNr].Clone();
-            c.Curve = (CurveBase)CurveFactory.CreateCurve(c.Curve, new GeomAdaptor_Curve(curves[maxCurveNr].Curve.GaCurve.Curve(), min, max));
+            var c = curves[minCurveNr].Clone();
+            c.Curve = (CurveBase)CurveFactory.CreateCurve(c.Curve, new GeomAdaptor_Curve(curves[minCurveNr].Curve.GaCurve.Curve(), min, max));
             ret.Add(c);
             return ret;
           }
         }
       }
 
-      if (maxCurveNr >= 0)
+      if (minCurveNr >= 0)
       {
         // The first piece runs from the min-line hit to the curve's end. It is dropped when it is
         // within 1e-6 of the end in parameter.
-        if (Math.Abs(curves[maxCurveNr].Curve.End - maxParam) > 0.000001)
+        if (Math.Abs(curves[minCurveNr].Curve.End - minParam) > 0.000001)
         {
-          var c = curves[maxCurveNr].Clone();
-          c.Curve = (CurveBase)CurveFactory.CreateCurve(c.Curve, new GeomAdaptor_Curve(curves[maxCurveNr].Curve.GaCurve.Curve(), maxParam, curves[maxCurveNr].Curve.End));
+          var c = curves[minCurveNr].Clone();
+          c.Curve = (CurveBase)CurveFactory.CreateCurve(c.Curve, new GeomAdaptor_Curve(curves[minCurveNr].Curve.GaCurve.Curve(), minParam, curves[minCurveNr].Curve.End));
           ret.Add(c);
         }
       }
@@ -974,23 +972,23 @@ namespace Nortabex.OCCTools
         {
           return new List<ContourCurve>();
         }
-        maxCurveNr = 0;
-        ret.Add(curves[maxCurveNr]);
+        minCurveNr = 0;
+        ret.Add(curves[minCurveNr]);
       }
 
-      if (minCurveNr >= 0)
+      if (maxCurveNr >= 0)
       {
         // Curves lying strictly between the two cut curves are taken unchanged.
-        if (minCurveNr - maxCurveNr > 1)
+        if (maxCurveNr - minCurveNr > 1)
         {
-          ret.AddRange(curves.GetRange(maxCurveNr + 1, minCurveNr - maxCurveNr - 1));
+          ret.AddRange(curves.GetRange(minCurveNr + 1, maxCurveNr - minCurveNr - 1));
         }
         // The last piece ends at the max-line hit. It is skipped when the hit sits at the curve's
         // start or the max-line curve does not come after the min-line curve.
-        if (Math.Abs(curves[minCurveNr].Curve.Start - minParam) > 0.00000001 && maxCurveNr < minCurveNr)
+        if (Math.Abs(curves[maxCurveNr].Curve.Start - maxParam) > 0.00000001 && minCurveNr < maxCurveNr)
         {
-          var c = curves[maxCurveNr].Clone();
-          c.Curve = (CurveBase)CurveFactory.CreateCurve(c.Curve, new GeomAdaptor_Curve(curves[minCurveNr].Curve.GaCurve.Curve(), curves[minCurveNr].Curve.Start, minParam));
+          var c = curves[minCurveNr].Clone();
+          c.Curve = (CurveBase)CurveFactory.CreateCurve(c.Curve, new GeomAdaptor_Curve(curves[maxCurveNr].Curve.GaCurve.Curve(), curves[maxCurveNr].Curve.Start, maxParam));
           ret.Add(c);
         }
       }
@@ -1002,10 +1000,10 @@ namespace Nortabex.OCCTools
         }
         // Without a max-line hit, everything after the first curve up to the end of the list is
         // taken.
-        minCurveNr = curves.Count - 1;
-        if (minCurveNr != maxCurveNr)
+        maxCurveNr = curves.Count - 1;
+        if (maxCurveNr != minCurveNr)
         {
-          ret.AddRange(curves.GetRange(maxCurveNr + 1, minCurveNr - maxCurveNr));
+          ret.AddRange(curves.GetRange(minCurveNr + 1, maxCurveNr - minCurveNr));
         }
       }
       return ret;

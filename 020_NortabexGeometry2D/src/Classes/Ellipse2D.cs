@@ -61,9 +61,7 @@ namespace Nortabex.Geometry2D.Classes
         /// <returns></returns>
         public override ICurve2D Multiply(double scalar)
         {
-            // The axis must also implement IScalable of IAxis2D; if it does not, the cast throws
-            // InvalidCastException.
-            return new Ellipse2D(Major * scalar, Minor * scalar, ((IScalable<IAxis2D>)Axis).Multiply(scalar));
+            return new Ellipse2D(Major * scalar, Minor * scalar, Axis.Multiply(scalar));
         }
 
         /// <summary>
@@ -75,8 +73,7 @@ namespace Nortabex.Geometry2D.Classes
         /// </returns>
         public override ICurve2D Translate(IVector2D translation)
         {
-            // As with Multiply, the axis must also implement ITranslatable, or the cast throws.
-            return new Ellipse2D(Major, Minor, ((ITranslatable<IAxis2D, IVector2D>)Axis).Translate(translation));
+            return new Ellipse2D(Major, Minor, Axis.Translate(translation));
         }
 
         /// <summary>

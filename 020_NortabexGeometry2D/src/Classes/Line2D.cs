@@ -275,13 +275,13 @@ namespace Nortabex.Geometry2D.Classes
             }
             // The other line must lie on this line, and the parameter ranges must share at least
             // a point, so collinear lines that only touch at an end still count.
-            var a = Parameter(line.StartPoint);
-            var b = Parameter(line.EndPoint);
-            if (double.IsNaN(a) || double.IsNaN(b))
+            var startParameter = Parameter(line.StartPoint);
+            var endParameter = Parameter(line.EndPoint);
+            if (double.IsNaN(startParameter) || double.IsNaN(endParameter))
             {
                 return false;
             }
-            return Math.Max(Math.Min(a, b), Start) <= Math.Min(Math.Max(a, b), End) + 1e-8;
+            return Math.Max(Math.Min(startParameter, endParameter), Start) <= Math.Min(Math.Max(startParameter, endParameter), End) + 1e-8;
         }
         #endregion
         #region Curve2D Overrides

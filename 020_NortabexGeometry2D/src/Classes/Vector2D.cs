@@ -132,8 +132,7 @@ namespace Nortabex.Geometry2D.Classes
             // the degree signs above.
             var movedThisToX = Math.Atan2(Y, X);
             var vecperp = vector.Rotate(new Axis2D(), -movedThisToX);
-            var perp = Math.Atan2(vecperp.Y, vecperp.X);
-            return perp;
+            return Math.Atan2(vecperp.Y, vecperp.X);
         }
 
         /// <summary>

@@ -14,18 +14,18 @@ namespace Nortabex.Geometry2D.Extensions
         /// </summary>
         public static bool IsBetweenVectors(this IVector2D vector, IVector2D vector1, IVector2D vector2, double angularTolerance = 1.0E-06)
         {
-            var num1 = vector1.DeltaAngle(vector2);
-            var num2 = vector1.DeltaAngle(vector);
+            var sweepAngle = vector1.DeltaAngle(vector2);
+            var vectorAngle = vector1.DeltaAngle(vector);
 
-            if (Math.Abs(num2) < angularTolerance)
+            if (Math.Abs(vectorAngle) < angularTolerance)
                 return true;
             // Opposite signs put vector on the other side of vector1 from the sweep.
-            if (num1 > 0d && num2 < 0d || num1 < 0d && num2 > 0d)
+            if (sweepAngle > 0d && vectorAngle < 0d || sweepAngle < 0d && vectorAngle > 0d)
                 return false;
 
-            if (num1 > 0)
-                return num1 - num2 > -angularTolerance;
-            return num1 - num2 < angularTolerance;
+            if (sweepAngle > 0)
+                return sweepAngle - vectorAngle > -angularTolerance;
+            return sweepAngle - vectorAngle < angularTolerance;
         }
     }
 }

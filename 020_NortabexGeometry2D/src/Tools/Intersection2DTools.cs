@@ -27,9 +27,7 @@ namespace Nortabex.Geometry2D.Tools
 
             if (!IsIntersection()) return null;
 
-            var intersectionPoint = IntersectionLineLine(line1, line2);
-
-            return intersectionPoint;
+            return IntersectionLineLine(line1, line2);
         }
 
         /// <summary>
@@ -201,8 +199,7 @@ namespace Nortabex.Geometry2D.Tools
         private static bool IsCounterClockWise(IPoint2D p1, IPoint2D p2, IPoint2D p3)
         {
             // The sign of the cross product (p2-p1)x(p3-p1). Collinear points give false.
-            var counterClockWise = (p3.Y - p1.Y) * (p2.X - p1.X) > (p2.Y - p1.Y) * (p3.X - p1.X);
-            return counterClockWise;
+            return (p3.Y - p1.Y) * (p2.X - p1.X) > (p2.Y - p1.Y) * (p3.X - p1.X);
         }
 
         private static IPoint2D IntersectWithVertical(Line2D line, double at)

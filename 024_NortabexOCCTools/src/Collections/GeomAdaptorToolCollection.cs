@@ -311,7 +311,7 @@ namespace Nortabex.OCCTools.Collections
                     // arc-per-segment length formula below. A smaller value gives more points and
                     // a more accurate length.
                     double deflection = 0.0001;
-                    var GCPnts_UniformDeflection = new GCPnts_UniformDeflection((Adaptor3d_Curve)Curve, deflection);
+                    var GCPnts_UniformDeflection = new GCPnts_UniformDeflection(Curve, deflection);
                     var discretedPoints = new List<gp_Pnt>();
 
                     for (int i = 1; i <= GCPnts_UniformDeflection.NbPoints(); i++)

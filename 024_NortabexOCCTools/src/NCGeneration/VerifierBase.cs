@@ -218,7 +218,7 @@ namespace Nortabex.OCCTools.NCGeneration
 					cons.AddRange(lines);
 				}
 				else
-					cons.Add((GeomAdaptor.GeomAdaptor_Curve)item.Curve.GaCurve);
+					cons.Add(item.Curve.GaCurve);
 
 			}
 			return GeomAdaptorToolCollection.Default.SelfIntersection2D(cons);

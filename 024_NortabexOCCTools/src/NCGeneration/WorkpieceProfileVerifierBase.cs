@@ -283,12 +283,12 @@ namespace Nortabex.OCCTools.NCGeneration
             var pnt = new gp_Pnt();
             var vec = new gp_Vec();
             curves[0].D1(curves[0].FirstParameter(), ref pnt, ref vec);
-            double num = vec.Angle(new gp_Vec(1.0, 0.0, 0.0));
-            if (num < standardPrecision || Math.Abs(Math.PI - num) < standardPrecision)
+            double angle = vec.Angle(new gp_Vec(1.0, 0.0, 0.0));
+            if (angle < standardPrecision || Math.Abs(Math.PI - angle) < standardPrecision)
             {
                 horizontalStart = true;
             }
-            else if (Math.Abs(num - 1.5707963267948966) < standardPrecision)
+            else if (Math.Abs(angle - Math.PI / 2) < standardPrecision)
             {
                 horizontalStart = false;
             }
@@ -297,12 +297,12 @@ namespace Nortabex.OCCTools.NCGeneration
                 error = VerifierError.NoHorizontalOrVerticalStartOrEnd;
             }
             curves[curves.Count - 1].D1(curves[curves.Count - 1].LastParameter(), ref pnt, ref vec);
-            num = vec.Angle(new gp_Vec(1.0, 0.0, 0.0));
-            if (num < standardPrecision || Math.Abs(Math.PI - num) < standardPrecision)
+            angle = vec.Angle(new gp_Vec(1.0, 0.0, 0.0));
+            if (angle < standardPrecision || Math.Abs(Math.PI - angle) < standardPrecision)
             {
                 horizontalEnd = true;
             }
-            else if (Math.Abs(num - 1.5707963267948966) < standardPrecision)
+            else if (Math.Abs(angle - Math.PI / 2) < standardPrecision)
             {
                 horizontalEnd = false;
             }

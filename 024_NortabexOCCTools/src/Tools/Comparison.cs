@@ -314,7 +314,7 @@ namespace Nortabex.OCCTools.Tools
                     zw = true;
                 }
                 // Wenn Geometriekurve LineElement ist und Elementlänge nicht größer als 1, dann wird kein neuer Punkt hinzugefügt
-                else if (curve.GetCurveType() == GeomAbs_CurveType.GeomAbs_Line && _geomAdaptorTools.GetElementLength(curve) <= (Double)1)
+                else if (curve.GetCurveType() == GeomAbs_CurveType.GeomAbs_Line && _geomAdaptorTools.GetElementLength(curve) <= 1)
                 {
                     curve.D1(curve.FirstParameter(), ref p, ref v);
 

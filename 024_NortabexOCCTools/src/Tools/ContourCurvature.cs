@@ -191,15 +191,15 @@ namespace Nortabex.OCCTools.Tools
                     // first line into one polyline.
                     if (j == 0 && _contour[_contour.Count - 1].GetCurveType() == GeomAbs.GeomAbs_CurveType.GeomAbs_Line)
                     {
-                        int sorset = 0;
-                        // sorset is the segment that the current i must connect to; it moves back
+                        int successor = 0;
+                        // successor is the segment that the current i must connect to; it moves back
                         // with each accepted segment.
                         for (; i >= 0 && _contour[i].GetCurveType() == GeomAbs.GeomAbs_CurveType.GeomAbs_Line; --i)
                         {
-                            if (!_contour[i].Value(_contour[i].LastParameter()).IsEqual(_contour[sorset].Value(_contour[sorset].FirstParameter()), GlobalCalculationSettings.Instance.Tolerance))
+                            if (!_contour[i].Value(_contour[i].LastParameter()).IsEqual(_contour[successor].Value(_contour[successor].FirstParameter()), GlobalCalculationSettings.Instance.Tolerance))
                                 break;
 
-                            double angle = Math.Abs(_contour[i].CornerAngleAt(_contour[sorset]));
+                            double angle = Math.Abs(_contour[i].CornerAngleAt(_contour[successor]));
 
                             // Only corners between the tolerance angle and the inner-corner
                             // boundary angle count as polyline corners. A straight joint or a
@@ -217,15 +217,15 @@ namespace Nortabex.OCCTools.Tools
                             else
                                 break;
 
-                            sorset = i;
+                            successor = i;
                         }
 
                         // The loop inserts only end points, so the start point of the earliest
                         // accepted segment is added as well.
-                        if (sorset != 0)
+                        if (successor != 0)
                         {
                             // we need to add the actual point again
-                            polyLine.Insert(0, _contour[sorset].Value(_contour[sorset].FirstParameter()));
+                            polyLine.Insert(0, _contour[successor].Value(_contour[successor].FirstParameter()));
                         }
 
                         // i reaches -1 only when every segment was a chained line. The whole

@@ -149,7 +149,7 @@ namespace Nortabex.OCCTools.Tools
                 }
                 newPoint = points[idx];
 
-                GeomAPI_ProjectPointOnCurve proj = new GeomAPI_ProjectPointOnCurve(newPoint, (Geom_Curve)curve1.Curve.GaCurve.Curve(), curve1.Curve.Start, curve1.Curve.End);
+                GeomAPI_ProjectPointOnCurve proj = new GeomAPI_ProjectPointOnCurve(newPoint, curve1.Curve.GaCurve.Curve(), curve1.Curve.Start, curve1.Curve.End);
                 refPntCurve1 = proj.NearestPoint();
 
                 vec = new gp_Vec(newPoint, refPntCurve1);
@@ -163,13 +163,13 @@ namespace Nortabex.OCCTools.Tools
                 // If the tangent point falls on curve1's start, nothing of curve1 remains and it
                 // is left out.
                 if (Math.Abs(curve1.Curve.Start - parOnCurve1) > GlobalCalculationSettings.Instance.Tolerance)
-                    curve1new = new GeomAdaptor_Curve((Geom_Curve)curve1.Curve.GaCurve.Curve(), curve1.Curve.Start, parOnCurve1);
+                    curve1new = new GeomAdaptor_Curve(curve1.Curve.GaCurve.Curve(), curve1.Curve.Start, parOnCurve1);
                 else
                     curve1new = null;
 
                 proj.Dispose();
 
-                proj = new GeomAPI_ProjectPointOnCurve(newPoint, (Geom_Curve)curve2.Curve.GaCurve.Curve(), curve2.Curve.Start, curve2.Curve.End);
+                proj = new GeomAPI_ProjectPointOnCurve(newPoint, curve2.Curve.GaCurve.Curve(), curve2.Curve.Start, curve2.Curve.End);
                 refPntCurve2 = proj.NearestPoint();
 
                 vec3 = new gp_Vec(newPoint, refPntCurve2);
@@ -183,7 +183,7 @@ namespace Nortabex.OCCTools.Tools
                 proj.Dispose();
 
                 if (Math.Abs((curve2.Curve.End) - parOnCurve2) > GlobalCalculationSettings.Instance.Tolerance)
-                    curve2new = new GeomAdaptor_Curve((Geom_Curve)curve2.Curve.GaCurve.Curve(), parOnCurve2, curve2.Curve.End);
+                    curve2new = new GeomAdaptor_Curve(curve2.Curve.GaCurve.Curve(), parOnCurve2, curve2.Curve.End);
                 else
                     curve2new = null;                
 
@@ -193,12 +193,12 @@ namespace Nortabex.OCCTools.Tools
                 // is reversed so it runs from curve1 toward curve2.
                 if (sign > 0)
                 {
-                    curve = new GeomAdaptor_Curve((Geom_Curve)circle, angle, (angle + dp));
+                    curve = new GeomAdaptor_Curve(circle, angle, (angle + dp));
                     curve.ChangeDirection();
                 }
                 else
                 {
-                    curve = new GeomAdaptor_Curve((Geom_Curve)circle, startAngle, (startAngle + dp));
+                    curve = new GeomAdaptor_Curve(circle, startAngle, (startAngle + dp));
                     curve.ChangeDirection();
                 }
 

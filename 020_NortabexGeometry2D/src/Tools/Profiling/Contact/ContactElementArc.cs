@@ -51,8 +51,7 @@ namespace Nortabex.Geometry2D.Tools.Profiling.Contact
         {
             var arc = (Arc2D)Arc.Copy();
             var t = new Vector2D(Tcp, tcpLocation);
-            var explicitArc = (Arc2D)arc.Translate(t);
-            return explicitArc;
+            return (Arc2D)arc.Translate(t);
         }
     }
 }
