@@ -29,7 +29,7 @@ namespace Nortabex.TorveNo
         /// </summary>
         public static IList<Curve> GetCurves(IEnumerable<GeomAdaptor_Curve> curves)
         {
-            return curves.Select(x => new Curve { Shape = x.ToStringExtension() }).ToList() as IList<Curve>;
+            return curves.Select(x => new Curve { Shape = x.ToStringExtension() }).ToList();
         }
         public static List<GeomAdaptor_Curve> GetCurves(IList<Curve> curves)
         {

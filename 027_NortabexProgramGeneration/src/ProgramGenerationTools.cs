@@ -206,7 +206,7 @@ namespace Nortabex.ProgramGeneration
       /// </summary>
       private static void CorrectTrackFeedAndBAngles(Nortabex.ProgramGeneration.Data.ProgramCurveData programCurveData, List<NcCurveType> types)
       {
-         var defaultRapidFeed = 2000.0;
+         var defaultRapidFeed = ConstantsProgramGeneration.G0Feed;
          var correctedTcpTrack = new List<ITcpTrackCurve>();
          var currentFeed = defaultRapidFeed;
          var currentBAngle = double.NaN;

@@ -270,8 +270,7 @@ namespace Nortabex.ProgramGeneration.Animation
             var frameBuilder = FrameBuilderFactory.CreateProfileWheelFrameBuilder(WheelPanelItemCollection, wheelProfile);
             var diagramGraphGraph2D = DiagramGraphFactory.CreateProfileWheel2D(frameBuilder, translationVector);
             var diagramGraphGraph3D = DiagramGraphFactory.CreateProfileWheel(frameBuilder, translationVector);
-            var diagramGraphPair = new DisplayableGraphPair(diagramGraphGraph2D, diagramGraphGraph3D);
-            return diagramGraphPair;
+            return new DisplayableGraphPair(diagramGraphGraph2D, diagramGraphGraph3D);
         }
     }
 }

@@ -70,7 +70,7 @@ namespace Nortabex.ProgramGeneration.Animation
             // Contours are first moved by the program's curve translation, then pushed 0.001 below
             // z 0 so they do not overlap the NC track in depth.
             var contourDisplayables = inputCurves.Curves.Select(x =>
-                    (ICurve)x.Translate(programCurveData.CurveTranslation)).ToList()
+                    x.Translate(programCurveData.CurveTranslation)).ToList()
                 .Select(x => ContourGraphFactory.CreateContourForAnimation(
                     x.Translate(new Vector(0, 0, -0.001)), false));
 

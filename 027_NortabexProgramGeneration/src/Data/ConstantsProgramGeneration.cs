@@ -10,6 +10,6 @@ namespace Nortabex.ProgramGeneration.Data
         /// <summary>
         /// Pi rad/s, that is half a revolution per second.
         /// </summary>
-        public const double MaxAngleVelocity = 3.141592653589793; // rad/s -> 180°/s
+        public const double MaxAngleVelocity = System.Math.PI; // rad/s -> 180°/s
     }
 }

@@ -19,7 +19,7 @@ namespace Nortabex.ProgramGeneration.Factories
         /// <summary>
         /// Equals pi / 180, so an input of 90 degrees becomes about 1.5708 radians.
         /// </summary>
-        private const double DegreesToRadians = 0.017453292519943295;
+        private const double DegreesToRadians = MathConstants.DegreeToRadiantFactor;
 
         /// <summary>
         /// The container mirrors the working side unless dressing is upwards, as the panel's rear

@@ -78,7 +78,7 @@ namespace Nortabex.ProgramGeneration.Loop
 			// Arcs are sampled finer than lines; both steps are in curve parameter units.
 			var stepWidth = tcpTrack is Arc ? 0.05 : 0.2;
 
-			bool HasCollision()
+			bool IsFreeOfCollision()
 			{
 				// The start point is always checked, even when the track has zero length; the end
 				// point is checked only when a step lands before End.
@@ -87,8 +87,8 @@ namespace Nortabex.ProgramGeneration.Loop
 					var tcpPositionedToolCurves = tool.TranslateToolToLocation(tcpTrack.Point(currentParameter)
 						.ToPoint2D());
 					currentParameter = currentParameter + stepWidth;
-					// Returns false when a collision is found, so HasCollision actually yields
-					// true for a free track, matching the method result.
+					// Returns false when a collision is found, so a free track yields true,
+					// matching the method result.
 					if (ToolDoesCollide(tcpPositionedToolCurves))
 						return false;
 				} while (currentParameter < tcpTrack.End);
@@ -107,7 +107,7 @@ namespace Nortabex.ProgramGeneration.Loop
 				return false;
 			}
 
-			return HasCollision();
+			return IsFreeOfCollision();
 		}
 
 		/// <summary>

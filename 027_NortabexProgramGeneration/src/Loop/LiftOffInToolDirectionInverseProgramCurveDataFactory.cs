@@ -76,13 +76,12 @@ namespace Nortabex.ProgramGeneration.Loop
       // segment: it lifts straight from the contact point, and both NC curves map one-to-one onto
       // the two TCP lines.
       bool hasCornerPointInToolDirection = DiveInOutHelper.HasCornerPointInToolDirection(invertedToolDirection, contactPoint.Tangent, CuttingRadius);
-      InverseProgramCurveData programCurveData = new InverseProgramCurveData
+      return new InverseProgramCurveData
       {
         TcpTrack = CreateTcpTrack(),
         NumericalControlCurves = hasCornerPointInToolDirection ? CreateSpecialNumericalTrackCurves() : CreateNumericalTrackCurve(),
         NcCurveCorrespondingTcpTrackCurveIndex = !hasCornerPointInToolDirection ? new List<int> { -1, 0, 1 } : new List<int> { 0, 1 },
       };
-      return programCurveData;
     }
 
     #endregion Public Methods

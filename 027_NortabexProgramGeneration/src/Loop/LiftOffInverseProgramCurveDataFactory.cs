@@ -83,7 +83,6 @@ namespace Nortabex.ProgramGeneration.Loop
         return numericalControlCurves;
       }
 
-      LiftOffToSafetyInverseProgramCurveDataFactory liftOffToSafetyInverseProgramCurveDataFactory = ToSafetyInverseProgramCurveDataFactory;
       InverseProgramCurveData programCurveData = new InverseProgramCurveData
       {
         TcpTrack = CreateTcpTrack(),
@@ -92,8 +91,7 @@ namespace Nortabex.ProgramGeneration.Loop
       };
       // The move from the lift-off point to the safety position is appended afterwards by the
       // injected factory.
-      InverseProgramCurveData result = liftOffToSafetyInverseProgramCurveDataFactory.AddLiftOffToSafetyPositionTrackVertical(programCurveData);
-      return result;
+      return ToSafetyInverseProgramCurveDataFactory.AddLiftOffToSafetyPositionTrackVertical(programCurveData);
     }
 
     #endregion Private Methods

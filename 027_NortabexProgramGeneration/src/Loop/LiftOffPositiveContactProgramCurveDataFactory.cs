@@ -57,11 +57,10 @@ namespace Nortabex.ProgramGeneration.Loop {
                 NumericalControlCurves = CreateNumericalTrackCurve()
             };
 
-            InverseProgramCurveData result = programCurveData;
             // The index list maps each NC curve to its tcp-track curve. -1 marks the profile NC
             // curve, which has no tcp counterpart, and it is left out together with that curve for
             // a zero radius.
-            result.NcCurveCorrespondingTcpTrackCurveIndex = System.Math.Abs(CuttingRadius) < 1e-6 ? new List<int> { 0 } : new List<int> { -1, 0 };
+            programCurveData.NcCurveCorrespondingTcpTrackCurveIndex = System.Math.Abs(CuttingRadius) < 1e-6 ? new List<int> { 0 } : new List<int> { -1, 0 };
 
             return programCurveData;
 
@@ -89,8 +88,7 @@ namespace Nortabex.ProgramGeneration.Loop {
             InverseProgramCurveData CreateInverseProgramCurveData() {
                 var programCurveData = new InverseProgramCurveData { TcpTrack = CreateTcpTrack(), NumericalControlCurves = CreateNumericalTrackCurve() };
 
-                InverseProgramCurveData result = programCurveData;
-                result.NcCurveCorrespondingTcpTrackCurveIndex = System.Math.Abs(CuttingRadius) < 1e-6 ? new List<int> { 0 } : new List<int> { -1, 0 };
+                programCurveData.NcCurveCorrespondingTcpTrackCurveIndex = System.Math.Abs(CuttingRadius) < 1e-6 ? new List<int> { 0 } : new List<int> { -1, 0 };
 
                 return programCurveData;
             }

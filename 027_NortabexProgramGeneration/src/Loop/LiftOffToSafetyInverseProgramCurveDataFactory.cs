@@ -294,8 +294,8 @@ namespace Nortabex.ProgramGeneration.Loop
 					// For a tool left of the curve the arc is built the other way round and
 					// reversed so it still runs from the line's end to tcpStartPoint.
 					Arc arc = toolLeftOfCurve
-						? (Arc)((CurveBase)new Arc(new Axis(ncChangingPoint), CuttingRadius, tcpStartPoint,
-							ncChangingPointWithTcpOffset)).Reverse()
+						? (Arc)new Arc(new Axis(ncChangingPoint), CuttingRadius, tcpStartPoint,
+							ncChangingPointWithTcpOffset).Reverse()
 						: new Arc(new Axis(ncChangingPoint), CuttingRadius, ncChangingPointWithTcpOffset,
 							tcpStartPoint);
 					inverseProgramCurveData.TcpTrack.Add(new ContourArc(arc));

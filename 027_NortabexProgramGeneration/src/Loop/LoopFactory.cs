@@ -1,5 +1,4 @@
 using System;
-using Nortabex.ProgramGeneration.ProfileWheel;
 using System.Collections.Generic;
 using System.Linq;
 

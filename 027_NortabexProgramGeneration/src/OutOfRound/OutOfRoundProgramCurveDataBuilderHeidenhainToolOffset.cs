@@ -2,7 +2,6 @@ namespace Nortabex.ProgramGeneration.OutOfRound
 {
     #region Using Directives
 
-    using Nortabex.ProgramGeneration.Common.Exceptions;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -7,6 +7,7 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.ProgramGeneration.Common.Data;
+using Nortabex.ProgramGeneration.Data;
 
 namespace Nortabex.ProgramGeneration.OutOfRound
 {
@@ -73,9 +74,9 @@ namespace Nortabex.ProgramGeneration.OutOfRound
                             double maxFeed = GetMaxArcFeed(arc);
                             curve.Feed = curve.Feed > maxFeed ? maxFeed : curve.Feed;
                         }
-                        else if (curve.Feed > 3000)
+                        else if (curve.Feed > ConstantsProgramGeneration.MaxLineFeedOutOfRound)
                         {
-                            curve.Feed = 3000;
+                            curve.Feed = ConstantsProgramGeneration.MaxLineFeedOutOfRound;
                         }
                     }
                     break;

@@ -56,9 +56,9 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
             // primary tool is mirrored at the X axis, so the normal-direction builder below can
             // generate the curves unchanged. Both changes belong together; mirroring the tool
             // without switching the wheel, or the reverse, mixes the two directions.
-            var dd = TechnologyData.GrindingWheel;
-            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Downwards,
-                dd.GrindingWheelType);
+            var grindingWheelContainer = TechnologyData.GrindingWheel;
+            var reversedGrindingWheel = new GrindingWheelContainer(grindingWheelContainer.GrindingWheel, DressingDirection.Downwards,
+                grindingWheelContainer.GrindingWheelType);
 
             var mirroredPrimaryTool = new SingleDresser(TechnologyData.ToolContainer.PrimaryTool.MirrorToolAtXAxis());
             var primaryTechnologyData = new ProfileWheelContourParallelTechnologyData(TechnologyData.OvertravelLeft,
@@ -100,8 +100,8 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
                     new OptimizedDoubleDresserTrackFactory(ProfilingTag.Secondary, OptimizedDoubleDresserProfile, TechnologyData), ToolArcsDeleter, ProgramStatus);
                 return newBuilder.BuildProgramCurveDataWithoutRawProfileCheck(OptimizedDoubleDresserProfile.SecondaryProfile.ToList(), true);
             }
-            var dd = TechnologyData.GrindingWheel;
-            var reversedGrindingWheel = new GrindingWheelContainer(dd.GrindingWheel, DressingDirection.Downwards, dd.GrindingWheelType);
+            var grindingWheelContainer = TechnologyData.GrindingWheel;
+            var reversedGrindingWheel = new GrindingWheelContainer(grindingWheelContainer.GrindingWheel, DressingDirection.Downwards, grindingWheelContainer.GrindingWheelType);
             // The secondary tool is mirrored the same way as the primary one, while its travel
             // direction and profile origin stay inverted as in the normal branch.
             var secondaryTool = TechnologyData.ToolContainer.SecondaryTool.MirrorToolAtXAxis();

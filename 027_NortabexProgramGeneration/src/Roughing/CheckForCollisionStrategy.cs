@@ -23,10 +23,10 @@ namespace Nortabex.ProgramGeneration.Roughing
             bool hasCollision = false;
             // One ExtendedCurveInformation per curve, built once so the bounding box and 2D curve
             // are reused for every check.
-            var i = curves.Select(x => new ExtendedCurveInformation(x)).ToList();
+            var curveInformations = curves.Select(x => new ExtendedCurveInformation(x)).ToList();
             // Only curves that pass CollisionRestriction can be hit. They are the same instances
-            // as in i, so Remove below finds them by reference.
-            var collidableData = i.Where(x => CollisionRestriction(x.Curve)).ToList();
+            // as in curveInformations, so Remove below finds them by reference.
+            var collidableData = curveInformations.Where(x => CollisionRestriction(x.Curve)).ToList();
             void HasCollision(INumericalControlCurve curve)
             {
                 if (CheckCollisionOfLineAgainstLines(curve, collidableData, profilingTool))
@@ -37,10 +37,10 @@ namespace Nortabex.ProgramGeneration.Roughing
             // Removing the current curve first keeps a curve from colliding with itself and drops
             // curves already visited. Curves excluded by the restriction are never in the list,
             // and removing them does nothing.
-            foreach (var s in i)
+            foreach (var curveInformation in curveInformations)
             {
-                collidableData.Remove(s);
-                HasCollision(s.Curve);
+                collidableData.Remove(curveInformation);
+                HasCollision(curveInformation.Curve);
             }
             // Any collision at all gives the same single error code. An empty curve list gives
             // None.

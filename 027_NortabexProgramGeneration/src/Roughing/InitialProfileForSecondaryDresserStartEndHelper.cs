@@ -74,8 +74,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             // Only IContourCurve pieces are appended; other curve types from the helper are
             // dropped.
             sorted.AddRange(curvesBetween.OfType<IContourCurve>());
-            var List = sorted.ToList();
-            return List;
+            return sorted.ToList();
         }
 
         private static (List<ReferencedIntersection>, List<ReferencedIntersection>) AllIntersectionsWithLastLine(

@@ -20,7 +20,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 		/// One degree expressed in radians (pi / 180), used both as the angular gap in the built
 		/// arcs and as the degree-to-radian factor for the tool angle.
 		/// </summary>
-		private const double OneDegreeOffsetInRadiant = 0.01745329251994329576923690768489;
+		private const double OneDegreeOffsetInRadiant = MathConstants.DegreeToRadiantFactor;
 
 		/// <summary>
 		/// Creates the modified tool for initial profiling.

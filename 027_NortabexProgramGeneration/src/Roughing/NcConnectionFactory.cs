@@ -159,9 +159,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             List<INumericalControlCurve> numericalControlCurves = new List<INumericalControlCurve>();
 
             // Safety is used as an absolute Y, not an offset from either point.
-            double safetyY = safety; 
-            ProfileWheelRoughingTechnologyData data = technologyData;
-            
+
             void AddLiftOff(IPoint liftOffPoint)
             {
                 // if liftOffPoint is far away
@@ -186,15 +184,15 @@ namespace Nortabex.ProgramGeneration.Roughing
                     // Runs along the safety Y from the last X to the first X, keeping each point's
                     // Z.
                     numericalControlCurves.Add(GetSafetyCurve(new Line(
-                        new Point(lastPnt.X, safetyY, lastPnt.Z),
-                        new Point(firstPnt.X, safetyY, firstPnt.Z)))
+                        new Point(lastPnt.X, safety, lastPnt.Z),
+                        new Point(firstPnt.X, safety, firstPnt.Z)))
                     );
                 }
             }
 
             void AddDiveIn()
             {
-                Point safetyPosition = new Point(firstPnt.X, safetyY, firstPnt.Z);
+                Point safetyPosition = new Point(firstPnt.X, safety, firstPnt.Z);
                 // Same rule as the start approach: dive in from 0.1 below the first point, or
                 // straight from the safety position when that is within 0.1.
                 Point diveInPnt = safetyPosition.Distance(firstPnt) > 0.1 ? (Point)firstPnt.Translate(new Vector(0, -0.1, 0.0)) : safetyPosition;
@@ -204,15 +202,15 @@ namespace Nortabex.ProgramGeneration.Roughing
                 {
                     numericalControlCurves.Add(GetSafetyCurve(new Line(safetyPosition, diveInPnt)));
                 }
-                numericalControlCurves.Add(GetDiveInCurve(new Line(diveInPnt, firstPnt), data.FeedInfeed));
+                numericalControlCurves.Add(GetDiveInCurve(new Line(diveInPnt, firstPnt), technologyData.FeedInfeed));
             }
 
             // if the points are lying on the same x position we don't need a move:
             // the y position is in profiling zone, the x position is the same
             if (System.Math.Abs(lastPnt.X - firstPnt.X) > 1e-8)
             {
-                var lastPntY = new Point(lastPnt.X, safetyY, lastPnt.Z);
-                var firstPntY = new Point(firstPnt.X, safetyY, firstPnt.Z);
+                var lastPntY = new Point(lastPnt.X, safety, lastPnt.Z);
+                var firstPntY = new Point(firstPnt.X, safety, firstPnt.Z);
 
                 AddLiftOff(lastPntY);
                 AddSafetyYTravel(lastPntY, firstPntY);

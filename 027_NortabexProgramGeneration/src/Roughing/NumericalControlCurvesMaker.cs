@@ -93,8 +93,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 
         public List<ICurve> GetConnection(IPoint lastPnt, IPoint firstPnt, int lastBorderId)
         {
-            var connection = RoughingConnectionFinder.GetConnectionBetweenPoints(lastPnt, firstPnt, lastBorderId);
-            return connection;
+            return RoughingConnectionFinder.GetConnectionBetweenPoints(lastPnt, firstPnt, lastBorderId);
         }
 
         private bool CreateConnectionToNextSection(int trackIndex, List<ICurve> connection, List<INumericalControlCurve> numericalControlCurves)

@@ -147,8 +147,7 @@ namespace Nortabex.ProgramGeneration.Roughing
             }
             else
             {
-                var mirroredCurves = ((IRoughingCurves)curves).MirrorRoughingCurves();                
-                return mirroredCurves;
+                return ((IRoughingCurves)curves).MirrorRoughingCurves();
             }
         }
 
@@ -205,11 +204,9 @@ namespace Nortabex.ProgramGeneration.Roughing
                                         startPointSlave,
                                         technologyData);
 
-                var programCurveDataRoughing = this.ConnectProgramCurveData(
+                return this.ConnectProgramCurveData(
                                 programCurveDataMaster,
                                 programCurveDataSlave);
-
-                return programCurveDataRoughing;
             }
             catch (Exception)
             {
@@ -223,7 +220,7 @@ namespace Nortabex.ProgramGeneration.Roughing
         {
             var profileWheelRoughingSingleDresserProgramCurveDataBuilder = this.CreateProfileWheelRoughingSingleDresserProgramCurveDataBuilderMaster(technologyData);
 
-            var programCurve = (ProgramCurveDataRoughing)profileWheelRoughingSingleDresserProgramCurveDataBuilder.BuildProgramCurveDataMainMethod(localRoughingCurves);
+            var programCurve = profileWheelRoughingSingleDresserProgramCurveDataBuilder.BuildProgramCurveDataMainMethod(localRoughingCurves);
 
             // Stores the first tool's translation. BuildProgramCurveDataSlave shifts the second
             // tool's curves by it, so this must run before that call.
@@ -292,15 +289,13 @@ namespace Nortabex.ProgramGeneration.Roughing
 
             // Only the NC track, TCP track, profile and translation are carried over. The other
             // data of both parts is not part of the joined result.
-            var retProgramCurveData = new ProgramCurveDataRoughing(null, tcpsAllTracks, ncsAllTracks, null, null)
+            return new ProgramCurveDataRoughing(null, tcpsAllTracks, ncsAllTracks, null, null)
             {
                 NcTrack = ncsAllTracks,
                 TcpTrack = tcpsAllTracks,
                 Profile = programCurveDataPart1.Profile,
                 CurveTranslation = programCurveDataPart1.CurveTranslation
             };
-
-            return retProgramCurveData;
         }
 
         private void AddStartTransition(
@@ -343,7 +338,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 
             return new ProfileWheelRoughingSingleDresserProgramCurveDataBuilder(
                 technologyDataMaster,
-                (IProfilingTool)singleDresser.PrimaryTool,
+                singleDresser.PrimaryTool,
                 this.ConverterSplines,
                 this.PrecedenceStrategy,
                 this.RoughingFactory,
@@ -378,7 +373,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 
             return new ProfileWheelRoughingSingleDresserProgramCurveDataBuilder(
                 technologyDataSlave,
-                (IProfilingTool)singleDresser.PrimaryTool,
+                singleDresser.PrimaryTool,
                 this.ConverterSplines,
                 this.PrecedenceStrategy,
                 this.RoughingFactory,

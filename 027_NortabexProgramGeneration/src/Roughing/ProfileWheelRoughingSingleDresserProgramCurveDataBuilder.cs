@@ -179,15 +179,13 @@ namespace Nortabex.ProgramGeneration.Roughing
             }
 
             // The TCP track indices are simply 0..n-1, one for each NC curve in order.
-            var programCurveData = new ProgramCurveDataRoughing(null, null, null, null, null)
+            return new ProgramCurveDataRoughing(null, null, null, null, null)
                 {
                     NcTrack = ncCurves,
                     TcpTrack = PropertyCurveFactory.CreateTcpTrackCurves(ncCurves.ToList<IContourCurve>(),
                         ncCurves.Select((c, i) => i).ToList()),
                     CurveTranslation = CurveTranslation
-                }
-                ;
-            return programCurveData;
+                };
         }
 
         private ExtremumCollection GetAdjustedExtrema(IEnumerable<IContourCurve> profileCurves,

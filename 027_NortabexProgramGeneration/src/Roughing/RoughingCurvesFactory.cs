@@ -130,7 +130,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 
 			// The result is cloned so that the later extension works on new curve objects and not
 			// on the caller's curves.
-			preparedTargetProfile = cutOffCurves.Select(c => ((ICloneable<ICurve>) c).Clone()).OfType<IContourCurve>().ToList();
+			preparedTargetProfile = cutOffCurves.Select(c => c.Clone()).OfType<IContourCurve>().ToList();
 
 			// Extension only happens for a user-supplied initial profile. The flat standard start
 			// already spans the wheel.
@@ -168,12 +168,12 @@ namespace Nortabex.ProgramGeneration.Roughing
 				// A line counts as horizontal when its unit tangent has |X| within 1e-8 of 1. A
 				// horizontal leading line is lengthened in place, so no extra joint is added. Any
 				// other leading curve gets a new horizontal line prepended at the same Y.
-				bool isRightFirstLineHorizontal = (componentCurves.First() is Line) &&
-				                                  (Math.Abs(
-					                                  1f -
-					                                  Math.Abs(componentCurves[0].Derivative(componentCurves[0].Start)
-						                                  .Tangent.X)) < 1e-8);
-				if (isRightFirstLineHorizontal)
+				bool isFirstLineHorizontal = (componentCurves.First() is Line) &&
+				                             (Math.Abs(
+					                             1f -
+					                             Math.Abs(componentCurves[0].Derivative(componentCurves[0].Start)
+						                             .Tangent.X)) < 1e-8);
+				if (isFirstLineHorizontal)
 				{
 					// Moves the line's start parameter back by one wheel width, so the line
 					// reaches Width further toward lower X. With Width 20 and start 0, the new
@@ -197,16 +197,16 @@ namespace Nortabex.ProgramGeneration.Roughing
 					                                                                        componentCurves[0].StartPoint)));
 				}
 				int last = componentCurves.Count - 1;
-				// Second horizontality test, on the last curve; the name says Left but it checks
-				// the trailing end of the sorted profile. Note that last is taken after a curve
-				// may have been inserted at index 0, so it always points at the real tail.
-				bool isLeftFirstLineHorizontal = (componentCurves.Last() is Line) &&
-				                                 (Math.Abs(
-					                                 1f -
-					                                 Math.Abs(
-						                                 componentCurves[last].Derivative(componentCurves.Last().Start).Tangent
-							                                 .X)) < 1e-8);
-				if (isLeftFirstLineHorizontal)
+				// Second horizontality test, on the last curve of the sorted profile. Note that
+				// last is taken after a curve may have been inserted at index 0, so it always
+				// points at the real tail.
+				bool isLastLineHorizontal = (componentCurves.Last() is Line) &&
+				                            (Math.Abs(
+					                            1f -
+					                            Math.Abs(
+						                            componentCurves[last].Derivative(componentCurves.Last().Start).Tangent
+							                            .X)) < 1e-8);
+				if (isLastLineHorizontal)
 				{
 					componentCurves[last] = PropertyCurveFactory.CreateContourCurve(componentCurves.Last(),
 					                                                                componentCurves[last].Start,

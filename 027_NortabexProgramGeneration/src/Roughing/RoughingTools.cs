@@ -88,18 +88,18 @@ public static class RoughingTools
     {
         if (targetProfile.Count > 0)
         {
-            var inversePrograminvProgramCurveData = new InverseProgramCurveData(GetSmoothingTrackCurves(targetProfile, profilingTool));
+            var inverseProgramCurveData = new InverseProgramCurveData(GetSmoothingTrackCurves(targetProfile, profilingTool));
 
             if (profileOriginOnLeftSide)
             {
                 // The track is built with the tool on the right of the profile, so it is reversed
                 // when the profile origin lies on the left.
-                inversePrograminvProgramCurveData.ChangeDirection();
+                inverseProgramCurveData.ChangeDirection();
             }
 
             // Curves are cloned before translation so the track held in the curve data is not
             // moved.
-            var trackCurves = inversePrograminvProgramCurveData.NumericalControlCurves.Select(x => PropertyCurveFactory.CreateContourCurve(x.Clone().Translate(curveTranslation))).ToList();
+            var trackCurves = inverseProgramCurveData.NumericalControlCurves.Select(x => PropertyCurveFactory.CreateContourCurve(x.Clone().Translate(curveTranslation))).ToList();
 
             if (trackCurves.Count > 0)
             {

@@ -26,13 +26,12 @@ namespace Nortabex.ProgramGeneration.Tools
          // and a following neighbour.
          for (int i = 1; i < ncCurves.Count - 1; i++)
          {
-            var x = i;
-            if (ncCurves[x] is Arc arc &&
+            if (ncCurves[i] is Arc arc &&
                 System.Math.Abs(arc.Radius - cuttingRadius) < 10e-9 &&
-                profileCurves.Count(c => c is Arc axis && axis.Axis.Location.Distance(arc.Axis.Location) < 10e-9) == 0)
+                profileCurves.Count(c => c is Arc profileArc && profileArc.Axis.Location.Distance(arc.Axis.Location) < 10e-9) == 0)
             {
-               var curvesBetween = profileCurves.GetCurvesBetween(ncCurves[x].StartPoint.ToPoint2D(),
-                                                                  ncCurves[x].EndPoint.ToPoint2D());
+               var curvesBetween = profileCurves.GetCurvesBetween(ncCurves[i].StartPoint.ToPoint2D(),
+                                                                  ncCurves[i].EndPoint.ToPoint2D());
 
                if (curvesBetween.Count > 0)
                {
@@ -63,7 +62,7 @@ namespace Nortabex.ProgramGeneration.Tools
 
       private List<ICurve> GetCurvesOfOpenProfile(int i, List<ICurve> curvesBetween, List<ICurve> ncCurves)
       {
-         var curvesForResult = Points(i, curvesBetween, ncCurves);
+         var curvesForResult = JoinWithNeighbours(i, curvesBetween, ncCurves);
 
          // The following neighbour goes first so that index i still points at the arc; removing
          // index i - 1 last leaves earlier indices unchanged for the insert.
@@ -77,14 +76,13 @@ namespace Nortabex.ProgramGeneration.Tools
          return curvesForResult;
       }
 
-      private List<ICurve> Points(int i, List<ICurve> curvesBetween, List<ICurve> ncCurves)
+      private List<ICurve> JoinWithNeighbours(int i, List<ICurve> curvesBetween, List<ICurve> ncCurves)
       {
          var curves = new List<ICurve>() { ncCurves[i - 1] };
          curves.AddRange(curvesBetween);
          curves.Add(ncCurves[i + 1]);
 
-         var curvesForResult = curves.JoinCurves();
-         return curvesForResult;
+         return curves.JoinCurves();
       }
    }
 }

@@ -160,7 +160,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
                 var lastEnd = programCurveData.NcTrack.Count > 0 ? programCurveData.NcTrack.Last().EndPoint : ncCurvesSmoothing[0].First().StartPoint;
 
                 // reset the feed according to value used by smoothing
-                ncCurvesSmoothing[i].ForEach(c => ((IContourCurve)c).Feed = ((IContourCurve)c).Feed > 0 ? ((IContourCurve)c).Feed * smoothingFeedRatio : ((IContourCurve)c).Feed);
+                ncCurvesSmoothing[i].ForEach(c => c.Feed = c.Feed > 0 ? c.Feed * smoothingFeedRatio : c.Feed);
                 var newTrack = ncCurvesSmoothing[i].ReplaceFeed(EquidistantTechnologyData.FeedRateSmoothing, -2);
                 if (!leftToRight)
                 {
@@ -207,7 +207,7 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
             for (var i = ncCurvesSparkingOut.Count - 1; i >= 0; i--)
             {
                 // reset the feed according to value used by sparking out
-                ncCurvesSparkingOut[i].ForEach(c => ((IContourCurve)c).Feed = ((IContourCurve)c).Feed > 0 ? ((IContourCurve)c).Feed * sparkingOutFeedRation : ((IContourCurve)c).Feed);
+                ncCurvesSparkingOut[i].ForEach(c => c.Feed = c.Feed > 0 ? c.Feed * sparkingOutFeedRation : c.Feed);
                 var newTrack = ncCurvesSparkingOut[i].ReplaceFeed(EquidistantTechnologyData.FeedRateSparkingOut, -2);
 
                 if (!leftToRight)
@@ -368,9 +368,9 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
 
             // After the last pass flips leftToRight, false means the last pass ran left to right
             // and ended at the right side, which is where the lift-up is needed.
-            var endedRightToLeft = !leftToRight;
+            var endedLeftToRight = !leftToRight;
             // Add first and end curves
-            AddStartAndEndCurves(programCurveData, EquidistantTechnologyData, TechnologyData.SafetyPrePosition, endedRightToLeft);
+            AddStartAndEndCurves(programCurveData, EquidistantTechnologyData, TechnologyData.SafetyPrePosition, endedLeftToRight);
             return programCurveData;
         }
 

@@ -85,15 +85,13 @@ namespace Nortabex.ProgramGeneration.WorkpieceProfile
                 throw new ProgramGenerationException(ProgramGenerationError.GrindingWheelTooLarge);
             }
 
-            var programData = new InverseProgramCurveData
+            return new InverseProgramCurveData
             {
                 NumericalControlCurves = ProgramGenerationTools.CreateINumericalControlCurves(
                                          trackOffsetCurves.OfType<IContourCurve>().ToList(), NcCurveType.Profile),
                 TcpTrack = trackCurves,
                 NcCurveCorrespondingTcpTrackCurveIndex = correspondingIndex
             };
-
-            return programData;
         }
 
         /// <summary>
