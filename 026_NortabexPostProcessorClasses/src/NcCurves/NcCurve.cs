@@ -51,7 +51,7 @@ namespace Nortabex.PostProcessor.Classes.NcCurves
 		{
 			return new NcCurve
 			       {
-						Curve = (IContourCurve)((ICloneable<ICurve>)Curve).Clone(),
+						Curve = (IContourCurve)Curve.Clone(),
 						Feed = Feed,
 						BAngle = BAngle,
 						NeedsToolRadiusCompensation = NeedsToolRadiusCompensation,

@@ -49,7 +49,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
 
             while (_curves[i].NcType.HasFlag(NcCurveType.DiveIn))
             {
-                oldFeed = ((IContourCurve)_curves[i]).Feed;
+                oldFeed = _curves[i].Feed;
                 ncCode.Append(_isoBuilder.LineNumber().G01_ZX(_curves[i].EndPoint).F(oldFeed).LineFeed());
                 _curves[i].LineIndex = GetNcLineIndex();
                 i++;
@@ -80,8 +80,8 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 var customNcCurveData = _curves[i];
                 // Feed is modal, so F is emitted only when it changes; 100,100,80 writes F100,
                 // nothing, F80.
-                var writeFeed = oldFeed != ((IContourCurve) customNcCurveData).Feed;
-                oldFeed = ((IContourCurve) customNcCurveData).Feed;
+                var writeFeed = oldFeed != customNcCurveData.Feed;
+                oldFeed = customNcCurveData.Feed;
 
                 _isoBuilder.LineNumber();
 
@@ -102,7 +102,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 }
 
                 if (writeFeed)
-                    _isoBuilder.F(((IContourCurve)customNcCurveData).Feed);
+                    _isoBuilder.F(customNcCurveData.Feed);
 
                 ncCode.Append(_isoBuilder.LineFeed());
                 customNcCurveData.LineIndex = GetNcLineIndex();

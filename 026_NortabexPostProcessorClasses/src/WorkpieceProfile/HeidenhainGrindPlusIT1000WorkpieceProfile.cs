@@ -52,7 +52,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 // Only the first rapid carries the B angle; later rapids keep it modally.
                 if (first)
                 {
-                    _isoBuilder.B(((IContourCurve) _curves[i]).BAngle);
+                    _isoBuilder.B(_curves[i].BAngle);
                 }
 
                 ncCode.Append(_isoBuilder.LineFeed());
@@ -64,7 +64,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
 
             while (_curves[i].NcType.HasFlag(NcCurveType.DiveIn))
             {                                      // Engagement curves
-                oldFeed = ((IContourCurve) _curves[i]).Feed;
+                oldFeed = _curves[i].Feed;
                 ncCode.Append(_isoBuilder.LineNumber().G01_ZX(_curves[i].EndPoint).F(oldFeed).LineFeed());
                 _curves[i].LineIndex = GetNcLineIndex();
 
@@ -98,11 +98,11 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 var customNcCurveData = _curves[i];
                 // A feed of -1 means no feed of its own: F is skipped and the previous feed stays
                 // current, so 100,-1,100 writes F100 once.
-                var writeFeed = oldFeed != ((IContourCurve) customNcCurveData).Feed && !(((IContourCurve) customNcCurveData).Feed == -1);
+                var writeFeed = oldFeed != customNcCurveData.Feed && !(customNcCurveData.Feed == -1);
                 // A NaN angle means no B word; the last angle is not stored here, so an unchanged
                 // angle is written again on every line.
-                var writeAngle = oldAngle != ((IContourCurve) customNcCurveData).BAngle && !double.IsNaN(((IContourCurve) customNcCurveData).BAngle);
-                oldFeed = ((IContourCurve) customNcCurveData).Feed != -1 ? ((IContourCurve) customNcCurveData).Feed : oldFeed;
+                var writeAngle = oldAngle != customNcCurveData.BAngle && !double.IsNaN(customNcCurveData.BAngle);
+                oldFeed = customNcCurveData.Feed != -1 ? customNcCurveData.Feed : oldFeed;
 
                 _isoBuilder.LineNumber();
 
@@ -121,10 +121,10 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 }
 
                 if (writeAngle)
-                    _isoBuilder.B(((IContourCurve) customNcCurveData).BAngle);
+                    _isoBuilder.B(customNcCurveData.BAngle);
 
                 if (writeFeed)
-                    _isoBuilder.F(((IContourCurve) customNcCurveData).Feed);
+                    _isoBuilder.F(customNcCurveData.Feed);
 
                 
                 ncCode.Append(_isoBuilder.LineFeed());
@@ -149,7 +149,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 // angle at the end.
                 if (i == _curves.Count - 1)
                 {
-                    _isoBuilder.B(((IContourCurve) _curves[i]).BAngle);
+                    _isoBuilder.B(_curves[i].BAngle);
                 }
 
                 ncCode.Append(_isoBuilder.LineFeed());

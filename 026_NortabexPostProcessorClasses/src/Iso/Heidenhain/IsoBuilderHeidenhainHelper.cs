@@ -24,16 +24,16 @@ namespace Nortabex.PostProcessor.Classes.Iso.Heidenhain
         /// <summary>
         /// return the M120-String.
         /// </summary>
-        /// <param name="lockAhead">Number of blocks for look ahead (between 0 and 99)</param>
-        public static string M120String(int lockAhead)
+        /// <param name="lookAhead">Number of blocks for look ahead (between 0 and 99)</param>
+        public static string M120String(int lookAhead)
         {
             // A negative value becomes 1, not 0, so zero passes through unchanged but -5 gives
             // "LA1".
-            lockAhead = lockAhead < 0 ? 1 : lockAhead;
+            lookAhead = lookAhead < 0 ? 1 : lookAhead;
             // Values above 99 are clamped, for example 150 gives "M120 LA99 ".
-            lockAhead = lockAhead > 99 ? 99 : lockAhead; // maximum number of blocks for heidenhain controls
+            lookAhead = lookAhead > 99 ? 99 : lookAhead; // maximum number of blocks for heidenhain controls
 
-            return "M120 LA" + lockAhead + " ";
+            return "M120 LA" + lookAhead + " ";
         }
 
         /// <summary>

@@ -74,10 +74,10 @@ namespace Nortabex.PostProcessor.Classes.Iso.Heidenhain
         /// <summary>
         /// Adds the M120 Function.
         /// </summary>
-        /// <param name="lockAhead">Number of blocks for look ahead (between 0 and 99)</param>
+        /// <param name="lookAhead">Number of blocks for look ahead (between 0 and 99)</param>
         /// <returns>Iso-Builder to go ahead with the program</returns>
-        public virtual IIsoBuilderHeidenhainXZ M120(int lockAhead = 99)
-            => AddString(IsoBuilderHeidenhainHelper.M120String(lockAhead));
+        public virtual IIsoBuilderHeidenhainXZ M120(int lookAhead = 99)
+            => AddString(IsoBuilderHeidenhainHelper.M120String(lookAhead));
 
         /// <summary>
         /// Sets a 'Q'-Parameter.

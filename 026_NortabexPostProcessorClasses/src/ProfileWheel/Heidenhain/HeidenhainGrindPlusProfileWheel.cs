@@ -104,12 +104,12 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
                 }
 
                 // F is written only on a change of feed and never on a rapid move.
-                if (LastFeed != ((IContourCurve)contourCurve).Feed && !contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
-                    IsoBuilder.F(((IContourCurve)contourCurve).Feed);
+                if (LastFeed != contourCurve.Feed && !contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
+                    IsoBuilder.F(contourCurve.Feed);
 
                 // Set for rapid moves too, so a rapid between two cuts of equal feed does not
                 // repeat F.
-                LastFeed = ((IContourCurve)contourCurve).Feed;
+                LastFeed = contourCurve.Feed;
                 ncCode.Append(IsoBuilder.LineFeed());
                 Curves[currentIndex].LineIndex = GetNcLineIndex();
                 currentIndex++;

@@ -167,14 +167,14 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
                 }
 
                 // A feed is written only when it changes, and never on rapid moves.
-                if (LastFeed != ((IContourCurve)contourCurve).Feed.ToString("R") && !contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
+                if (LastFeed != contourCurve.Feed.ToString("R") && !contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
                     DresserHelper.SetFeed(contourCurve);
 
                 ncCode.Append(IsoBuilder.LineFeed());
                 Curves[currentIndex].LineIndex = GetNcLineIndex();
                 // Updated for rapid moves too, so the feed is not repeated after a rapid between
                 // two cuts at the same feed.
-                LastFeed = ((IContourCurve)Curves[currentIndex]).Feed.ToString("R");
+                LastFeed = Curves[currentIndex].Feed.ToString("R");
                 currentIndex++;
             }
             return currentIndex;
