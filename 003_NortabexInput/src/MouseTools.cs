@@ -26,7 +26,7 @@ namespace Nortabex.Input
 
             public static implicit operator Point(CPoint cPoint)
             {
-                return new Point((double)cPoint.X, cPoint.Y);
+                return new Point(cPoint.X, cPoint.Y);
             }
         }
     }

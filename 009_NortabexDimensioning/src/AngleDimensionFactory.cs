@@ -67,8 +67,7 @@ namespace Nortabex.Dimensioning
 		/// </summary>
 		private (Line, Line) GetLines(int orientation, Line line1, Line line2)
 		{
-			var lines = ((orientation == 0 || orientation == 3) ? line1 : (Line)line1.Reverse(), (orientation == 0 || orientation == 1) ? line2 : (Line)line2.Reverse());
-			return lines;
+			return ((orientation == 0 || orientation == 3) ? line1 : (Line)line1.Reverse(), (orientation == 0 || orientation == 1) ? line2 : (Line)line2.Reverse());
 		}
 
 		private (ICurve Selectable, IReadOnlyList<ICurve> Curves) GetCurves((Line, Line) lines)
@@ -176,7 +175,7 @@ namespace Nortabex.Dimensioning
 		{
 			// Moves the text by half its width along the tangent and three display units against
 			// the normal, so it sits beside the arc.
-			var translation = tangent.Multiply(0.5 * width).Add(normal.Multiply(-3 * DisplayScale)).ToPoint();
+			var translation = tangent.Multiply(0.5 * width).Add(normal.Multiply(-DistanceToMarker * DisplayScale)).ToPoint();
 			return TextPosition.Add(translation);
 		}
 	}

@@ -99,12 +99,12 @@ namespace Nortabex.Dimensioning
 				return curves
 					.Translate(translation)
 					.Rotate(new SimpleAxis(Start, new Vector(0, 0, 1)), Angle)
-					.Translate(normal.Multiply(-3 * DisplayScale))
+					.Translate(normal.Multiply(-DistanceToMarker * DisplayScale))
 					.Translate(tangent.Multiply(dimension.Width));
 			return curves
 				.Translate(translation)
 				.Rotate(new SimpleAxis(Start, new Vector(0, 0, 1)), Angle + Math.PI)
-				.Translate(normal.Multiply(3 * DisplayScale));
+				.Translate(normal.Multiply(DistanceToMarker * DisplayScale));
 		}
 
 		private bool IsAngleLeft()

@@ -310,9 +310,7 @@ namespace Nortabex.Visualization
                 Context.GetMarkedShapes()
                     .Select(x => x.ToCurves(false).Select(y => CurveFactory.CreateCurve(y)))
                     .ToList();
-            var result = curves.Select(x => Graphs.FirstOrDefault(y => y.IsEqual(x))).Where(x => x != null).ToList();
-
-            return result;
+            return curves.Select(x => Graphs.FirstOrDefault(y => y.IsEqual(x))).Where(x => x != null).ToList();
         }
 
         /// <summary>

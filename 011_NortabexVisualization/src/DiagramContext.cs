@@ -241,7 +241,7 @@ namespace Nortabex.Visualization
                 // then recomputed so the new tolerance takes effect.
                 if (displayable.SelectionMode != SelectionMode.None)
                 {
-                    Context.SetSelectionSensitivity(displayable.AisShape, 0, 10);
+                    Context.SetSelectionSensitivity(displayable.AisShape, (int)SelectionType.Shape, 10);
                     Context.SetSelectionSensitivity(displayable.AisShape, (int)SelectionType.Edge, 10);
                     Context.RecomputeSelectionOnly(displayable.AisShape);
                 }
@@ -325,8 +325,7 @@ namespace Nortabex.Visualization
 
             if (SelectionManager.IsSnapPointIntersection)
             {
-                var empty = ClearHighlightReturnNoMarkedShapes();
-                return empty;
+                return ClearHighlightReturnNoMarkedShapes();
             }
 
             return GetMarkedShapesFromContext();

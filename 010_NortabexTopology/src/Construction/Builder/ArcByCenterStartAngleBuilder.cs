@@ -67,7 +67,7 @@ namespace Nortabex.Topology.Construction.Builder
                     {
                         // The radian angle is converted to degrees, since Angle holds degrees; for
                         // example, π/2 becomes 90.
-                        Angle.Value = startVector.GetNegativeAngleTo(currentVector) * 57.29577951308232;
+                        Angle.Value = startVector.GetNegativeAngleTo(currentVector) * MathConstants.RadiantToDegreeFactor;
                     }
                 }
             }
@@ -111,7 +111,7 @@ namespace Nortabex.Topology.Construction.Builder
             var angleToX = xAxis.GetNegativeAngleTo(vector);
             // The start direction measured from the x axis is added to the sweep in radians, then
             // taken modulo 2π. For example, 6 rad plus 180° (about 3.14 rad) gives about 2.86.
-            return (angleToX + (double)Angle.Value / 57.29577951308232) % 6.283185307179586;
+            return (angleToX + (double)Angle.Value / MathConstants.RadiantToDegreeFactor) % (2 * System.Math.PI);
         }
     }
 }

@@ -111,7 +111,7 @@ namespace Nortabex.Topology.Construction.Builder
             {
                 // The upper tangent is built with a negated length. The angle is converted from
                 // degrees to radians; for example, 90 becomes π/2.
-                ICurve tangent = TangentConstructionTools.ConstructTangent(IsUpperTangent ? -(double)Length.Value : (double)Length.Value, (Arc)Arc.Value, (double)Angle.Value * 0.017453292519943295);
+                ICurve tangent = TangentConstructionTools.ConstructTangent(IsUpperTangent ? -(double)Length.Value : (double)Length.Value, (Arc)Arc.Value, (double)Angle.Value * MathConstants.DegreeToRadiantFactor);
                 HelpLine = CreateLine(tangent.StartPoint, tangent.EndPoint);
                 ObservablePreview.RaisePreviewAvailable(HelpLine);
                 if (HelpLine != null)
@@ -152,7 +152,7 @@ namespace Nortabex.Topology.Construction.Builder
                 if (tangent != null)
                 {
                     double angleOnNormalArc = GetAngleOnNormalArc(arc, tangent.StartPoint);
-                    Angle.Value = angleOnNormalArc * 57.29577951308232;
+                    Angle.Value = angleOnNormalArc * MathConstants.RadiantToDegreeFactor;
                     // The length is stored negated so that the negation in Build for the upper
                     // case restores the measured sign.
                     Length.Value = -tangent.Length;

@@ -114,7 +114,7 @@ namespace Nortabex.Topology.Construction.Builder {
       if (current?.Count == 1 && Location.Value != null && Parameters.Current == Location) {
         // Dividing by the zoom keeps the on-screen size steady while the view is zoomed, e.g.
         // scale 2 at zoom 4 is built with 0.5.
-        var transformed = current.Select(x => DiagramGraphFactory.CreateDimensionGraph(1 / Diagram.Perspective.Zoom * ((IScalableCurveCollection)(IDimension)x.Curves).Scale, Orientation, (IPoint)Location.Value, (IDimension)x.Curves)).ToList();
+        var transformed = current.Select(x => DiagramGraphFactory.CreateDimensionGraph(1 / Diagram.Perspective.Zoom * ((IDimension)x.Curves).Scale, Orientation, (IPoint)Location.Value, (IDimension)x.Curves)).ToList();
         // A dimension that produced no curves for this location is not applied, so the previous
         // placement stays visible.
         if (transformed.All(x => x.Curves.Any())) {

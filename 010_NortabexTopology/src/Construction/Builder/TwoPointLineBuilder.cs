@@ -15,8 +15,8 @@ namespace Nortabex.Topology.Construction.Builder
             ObservablePreview = observablePreview;
             // The collection must hold the start parameter at index 0 and the end at index 1;
             // fewer entries fail here.
-            Start = (IParameter)parameters.ElementAt(0);
-            End = (IParameter)parameters.ElementAt(1);
+            Start = parameters.ElementAt(0);
+            End = parameters.ElementAt(1);
         }
         private IObservablePreview ObservablePreview { get; }
 

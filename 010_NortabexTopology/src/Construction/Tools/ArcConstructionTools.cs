@@ -216,8 +216,7 @@ namespace Nortabex.Topology.Construction.Tools
             // first yields no center.
             IPoint center = GetCenterFrom(p1, p2, p3);
             IPoint center2 = GetCenterFrom(p1, p3, p2);
-            var result = (center != null) ? center : center2;
-            return result;
+            return (center != null) ? center : center2;
         }
 
         private static IPoint GetCenterFrom(IPoint p1, IPoint p2, IPoint p3)

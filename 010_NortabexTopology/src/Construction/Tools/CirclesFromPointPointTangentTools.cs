@@ -105,11 +105,9 @@ namespace Nortabex.Topology.Construction.Tools
                     return result;
                 }
 
-                var lineCircles =
-                    intersections.Select(x => ArcConstructionTools.CreateCircle(p1, p2, x))
-                        .Where(x => x != null)
-                        .ToList();
-                return lineCircles;
+                return intersections.Select(x => ArcConstructionTools.CreateCircle(p1, p2, x))
+                    .Where(x => x != null)
+                    .ToList();
             }
             else
             {
@@ -187,8 +185,7 @@ namespace Nortabex.Topology.Construction.Tools
             // When there is no radical centre, the touch points are taken where the perpendicular
             // bisector of the two points meets the arc.
             var circle = new InfiniteLineArcIntersectionCollection(LineConstructionTools.CreatePerpendicular(temp, midPt), arc);
-            var circles = circle.Select(x => ArcConstructionTools.CreateCircle(p1, p2, x)).Where(x => x != null).ToList();
-            return circles;
+            return circle.Select(x => ArcConstructionTools.CreateCircle(p1, p2, x)).Where(x => x != null).ToList();
         }
 
         /// <summary>

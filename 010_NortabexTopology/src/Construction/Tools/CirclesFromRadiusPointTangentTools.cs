@@ -104,9 +104,8 @@ namespace Nortabex.Topology.Construction.Tools
             var circleOuter = new Arc(point, radius);
             // The radius is taken from the actual distance to the point rather than the input
             // value.
-            var result = circleInner.Intersect(circleOuter).Select(x => new Arc(x.Point, x.Point.Distance(point)))
+            return circleInner.Intersect(circleOuter).Select(x => new Arc(x.Point, x.Point.Distance(point)))
                 .ToList();
-            return result;
         }
 
         #endregion

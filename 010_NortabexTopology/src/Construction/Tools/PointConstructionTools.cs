@@ -24,18 +24,18 @@ namespace Nortabex.Topology.Construction.Tools
         {
             // The text is split on single spaces: one value gives a point on the X axis, two give
             // X and Y, and any other count returns null.
-            var x = text.Split(' ');
-            if (x.Length == 1)
+            var splits = text.Split(' ');
+            if (splits.Length == 1)
             {
-                return CreatePointFrom(scalingFactor, x[0]);
+                return CreatePointFrom(scalingFactor, splits[0]);
             }
 
-            if (x.Length != 2)
+            if (splits.Length != 2)
             {
                 return null;
             }
 
-            return CreatePointFrom(scalingFactor, (IReadOnlyList<string>)x);
+            return CreatePointFrom(scalingFactor, splits);
         }
 
         /// <summary>

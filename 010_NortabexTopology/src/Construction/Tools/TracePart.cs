@@ -47,9 +47,7 @@ namespace Nortabex.Topology.Construction.Tools
                 case Line _:
                     Curve = new Line(StartPoint, EndPoint);
                     return;
-                case Arc curve:
-                    var arc = curve;
-
+                case Arc arc:
                     var newTargetArc = new Arc(arc.Axis, arc.Radius, StartPoint, EndPoint);
                     var inverseArc = new Arc(arc.Axis, arc.Radius, EndPoint, StartPoint);
                     var distance = StartPoint.Distance(EndPoint);
