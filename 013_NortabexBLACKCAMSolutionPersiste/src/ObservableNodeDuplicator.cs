@@ -101,7 +101,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence
             ((AnalysisContainerNodeData)ObservableNodeMapper.ChildNodesData[analysisContainerIndex]).Children.ForEach(x =>
             {
 
-                IObservableNode analysisContainner = ((IObservableNode)workpieceParent).Children.First(y => y is IAnalysisContainerNode);
+                IObservableNode analysisContainner = workpieceParent.Children.First(y => y is IAnalysisContainerNode);
                 // Each analysis item is rebuilt from its own data through the analysis mapper and
                 // placed under the copied panel's analysis container, which has to exist already
                 // on the copied node.

@@ -20,7 +20,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence
         /// Takes the first child's value of every LinkedDoc element at any depth; an element with
         /// no child node throws.
         /// </summary>
-        public static IReadOnlyList<string> GetDocuments(this XmlNode node) => node.SelectMany(".//LinkedDoc").Select(x => (string)x.ChildNodes[0].Value).ToList();
+        public static IReadOnlyList<string> GetDocuments(this XmlNode node) => node.SelectMany(".//LinkedDoc").Select(x => x.ChildNodes[0].Value).ToList();
 
         [ExcludedFromCodeAnalysis]
         public static T Get<T>(this XmlNode xmlNode, string attribute, T fallback = default(T))

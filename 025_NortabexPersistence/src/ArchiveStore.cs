@@ -24,16 +24,16 @@ namespace Nortabex.Persistence
         }
 
         /// <summary>
-        /// settings becomes the user file path and userSettings the shipped path relative to the
+        /// archivePath becomes the user file path and solutionPath the shipped path relative to the
         /// base directory.
         /// </summary>
-        public void Add<T>(string settings, string userSettings)
+        public void Add<T>(string archivePath, string solutionPath)
         {
             Archives.Add(new Lazy<object>(() =>
             {
                 var archive = new Archive<T>(
-                    settings, 
-                    userSettings,
+                    archivePath, 
+                    solutionPath,
                     new BasicJsonCodec()
                 );
                  // This runs Load a second time after the constructor.

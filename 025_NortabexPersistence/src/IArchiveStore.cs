@@ -9,6 +9,6 @@ namespace Nortabex.Persistence
         /// <summary>
         /// Registers a lazily created archive for T.
         /// </summary>
-        void Add<T>(string settings, string userSettings);
+        void Add<T>(string archivePath, string solutionPath);
     }
 }

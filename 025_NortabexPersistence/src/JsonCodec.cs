@@ -25,9 +25,7 @@ namespace Nortabex.Persistence
 
             jsonToAdd.Merge(mainJson);
 
-            var jsonMerged = jsonToAdd.ToString();
-
-            return jsonMerged;
+            return jsonToAdd.ToString();
         }
 
         public string Encode(object obj) => JsonConvert.SerializeObject(obj, this.Settings);

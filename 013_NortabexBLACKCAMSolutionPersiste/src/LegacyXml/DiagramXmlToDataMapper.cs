@@ -38,7 +38,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
             var graphData = GetGraphData(drawingNode);
 
             // The second argument is always "0;0;0;0;0;1", whatever the XML holds.
-            var diagramData = new EditableDiagramData(
+            return new EditableDiagramData(
                 drawingNode.Get("ShowHelpGeometries", false), 
                 "0;0;0;0;0;1",
                 new DiagramGridData(
@@ -50,8 +50,6 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
                     contextNode.Get("VProjection", "0;0;1"),
                     contextNode.Get("ViewPoint", "0;0;0")),
                 graphData);
-
-            return diagramData;
         }
 
         private List<DisplayableGraphData> GetGraphData(XmlNode drawingNode)
@@ -172,11 +170,11 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
             var centerString = xmlNode.Get<string>(center);
             // The radius is read as a number with 0.0 as fallback, so a missing value produces a
             // zero-radius arc.
-            var radiusString = xmlNode.Get(radius, 0.0);
+            var radiusValue = xmlNode.Get(radius, 0.0);
 
             var centerPoint = BasicObjectsMapper.ToPoint(centerString);    
 
-            var arc = new Arc(centerPoint, radiusString);
+            var arc = new Arc(centerPoint, radiusValue);
 
             return BasicObjectsMapper.ToCurveData(arc);
         }
@@ -189,7 +187,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
         {
             var bottomLineShape = new Line(new Point(0.0, 0.0, 0.0), new Point(1.0, 0.0, 0.0)).ToOccString();
 
-            var curveData = new DisplayableShapeData(
+            return new DisplayableShapeData(
                 false,
                 false,
                 true,
@@ -199,8 +197,6 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
                 SelectionMode.None,
                 0,
                 bottomLineShape);
-
-            return curveData;
         }
 
         private DisplayableGraphData GetContourGraphData(string shape, XmlNode graphNode, TopoDS.TopoDS_Shape topoDsShape)

@@ -6,10 +6,10 @@ using System.Xml;
 using Nortabex.BLACKCAMSolution.Persistence.Common.Data;
 
 /// <summary>
-/// Each result pairs a workpiece panel root node with its csYAxis node data; the list of wheel
+/// Each result pairs a workpiece panel root node with its child node data; the list of wheel
 /// Guids is also passed in.
 /// </summary>
 public interface IWorkpieceXmlToDataMapper
 {
-    IReadOnlyList<(DisplayablePanelRootNodeData dataNodes, IReadOnlyList<ObservableNodeData> csYAxis)> Map(IEnumerable<XmlNode> node, List<Guid> wheelsGuids);
+    IReadOnlyList<(DisplayablePanelRootNodeData dataNodes, IReadOnlyList<ObservableNodeData> children)> Map(IEnumerable<XmlNode> node, List<Guid> wheelsGuids);
 }

@@ -31,7 +31,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 						});
 						// The element's identifier becomes the key of the result, pairing it with
 						// the built node.
-						return (node.GetGuid(), gc<SingleDresserDesignerNodeData>(node, items));
+						return (node.GetGuid(), CreateDisplayableNode<SingleDresserDesignerNodeData>(node, items));
 					}),
 				x => new TypeMapping<XmlNode, (Guid, DisplayablePanelNodeData)>(
 					from: x,
@@ -47,7 +47,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 							new PanelItemData(),
 							new ValuePanelItemData<double>(node.Get("Width", 0.0)),
 						});
-						return (node.GetGuid(), gc<FormDresserDesignerNodeData>(node, items));
+						return (node.GetGuid(), CreateDisplayableNode<FormDresserDesignerNodeData>(node, items));
 					}),
 				x => new TypeMapping<XmlNode, (Guid, DisplayablePanelNodeData)>(
 					from: x,
@@ -67,7 +67,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 							new ValuePanelItemData<double>(node.Get("RightRadius", 0.0)),
 							new ValuePanelItemData<double>(node.Get("RightHeight", 0.0)),
 						});
-						return (node.GetGuid(), gc<StandardWheelDesignerNodeData>(node, items));
+						return (node.GetGuid(), CreateDisplayableNode<StandardWheelDesignerNodeData>(node, items));
 					}),
 				x => new TypeMapping<XmlNode, (Guid, DisplayablePanelNodeData)>(
 					from: x,
@@ -84,7 +84,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 							new ValuePanelItemData<double>(node.Get("AngleRight", 0.0)),
 							new ValuePanelItemData<double>(node.Get("RadiusPosition", 0.0)),
 						});
-						return (node.GetGuid(), gc<RadiusWheelDesignerNodeData>(node, items));
+						return (node.GetGuid(), CreateDisplayableNode<RadiusWheelDesignerNodeData>(node, items));
 					}),
 			};
 		}
@@ -99,11 +99,10 @@ namespace Nortabex.BLACKCAMSolution.Persistence.LegacyXml
 			// Each node is offered to every mapping; only mappings whose element name matches
 			// survive, so unrecognised elements are dropped silently and an element matching
 			// several mappings would yield several results.
-			var result = nodes.Select(x => XmlMappings.Select(y => y(x))).Flatten().Where(x => x.CanMap()).Select(x => x.Create()).ToList();
-			return result;
+			return nodes.Select(x => XmlMappings.Select(y => y(x))).Flatten().Where(x => x.CanMap()).Select(x => x.Create()).ToList();
 		}
 
-		internal static DisplayablePanelNodeData gc<T>(XmlNode node, PanelItemCollectionData items) {
+		internal static DisplayablePanelNodeData CreateDisplayableNode<T>(XmlNode node, PanelItemCollectionData items) {
 			// Every imported tool gets the same default diagram view with an empty graph list.
 			var perspective = new DiagramPerspectiveData(4, 0, "0;0;1", "0;0;0");
 			var diagram = new DiagramData(true, "0;0;0;0;0;1", perspective, new List<DisplayableGraphData>());

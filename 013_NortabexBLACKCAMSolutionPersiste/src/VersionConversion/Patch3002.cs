@@ -42,12 +42,12 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
                     // Read before the inserts, which shift later items but not index 2.
                     var item = itemsData.ElementAt(2);
 
-                    var itemCopy = new PanelItemData();
+                    var emptyItem = new PanelItemData();
                     
                     itemsData.Insert(5, item);
                     // Inserting twice at 5 leaves the empty item at 5 and the reused item 2 at 6;
                     // the same instance then appears at positions 2 and 6.
-                    itemsData.Insert(5, itemCopy);
+                    itemsData.Insert(5, emptyItem);
                 });
         }
     }

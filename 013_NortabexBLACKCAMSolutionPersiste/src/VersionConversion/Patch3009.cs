@@ -144,7 +144,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion {
 					// Master and slave move by the same offset in opposite directions. For
 					// example, an offset of (2, 5) gives master (-2, -5, 0) and slave (2, 5, 0).
 					var vectorMaster = new Vector(vectorX, vectorZ, 0).Multiply(-1);
-					var vectorSlave = (IVector)new Vector(vectorX, vectorZ, 0);
+					var vectorSlave = new Vector(vectorX, vectorZ, 0);
 					return (vectorMaster, vectorSlave);
 				}
 			}
@@ -203,8 +203,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion {
 			List<CurveData> curveDatas = translatedCurves.Select(x => basicObjectMapper.ToCurveData(x)).ToList();
 			// Display flags, transparency and selection settings are copied from the source shape,
 			// so the outline looks like the active dresser apart from its position.
-			var output2 = new DresserInactiveGraphData(new DisplayableShapeData(displayableShapeData.IsInfinite, displayableShapeData.IsZoomPersistent, displayableShapeData.IsCapturing, displayableShapeData.IsDeletable, displayableShapeData.IsRecordable, displayableShapeData.SelectionPriority, displayableShapeData.SelectionMode, displayableShapeData.Transparency, faceString), curveDatas);
-			return output2;
+			return new DresserInactiveGraphData(new DisplayableShapeData(displayableShapeData.IsInfinite, displayableShapeData.IsZoomPersistent, displayableShapeData.IsCapturing, displayableShapeData.IsDeletable, displayableShapeData.IsRecordable, displayableShapeData.SelectionPriority, displayableShapeData.SelectionMode, displayableShapeData.Transparency, faceString), curveDatas);
 		}
 		
 		#endregion
@@ -217,8 +216,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion {
 		/// <returns></returns>
 		[ExcludedFromCodeAnalysis]
 		private static ProfileWheelDesignerNodeChildren MapChildrenOfProfileDesignerNode(RoughingNodeModeData profileWheelDesignerData, IDictionary<int,ObservableNodeData> nodeDatas, int versionNumber) {
-			var output = new ProfileWheelDesignerNodeChildren(profileWheelDesignerData, nodeDatas, versionNumber);
-			return output;
+			return new ProfileWheelDesignerNodeChildren(profileWheelDesignerData, nodeDatas, versionNumber);
 		}
 	}
 }

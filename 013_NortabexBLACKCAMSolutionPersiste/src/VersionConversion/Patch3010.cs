@@ -50,19 +50,19 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
         public void AddFormDresser(List<ObservableNodeData> dresserDatas)
         {
             var upwardsDownwards = new ValuePanelItemData<int>(0);
-            var singleDremsers = dresserDatas.OfType<FormDresserDesignerNodeData>().ToList();
-            singleDremsers.ForEach(x => x.ItemsData.Insert(0, upwardsDownwards));
-            singleDremsers.ForEach(x => x.ItemsData.Insert(0, EmptyPanelItemData));
+            var formDressers = dresserDatas.OfType<FormDresserDesignerNodeData>().ToList();
+            formDressers.ForEach(x => x.ItemsData.Insert(0, upwardsDownwards));
+            formDressers.ForEach(x => x.ItemsData.Insert(0, EmptyPanelItemData));
         }
         public void AddDoubleDresser(List<ObservableNodeData> dresserDatas)
         {
             var upwardsDownwards = new ValuePanelItemData<int>(0);
-            var singleDremsers = dresserDatas.OfType<DoubleDresserDesignerNodeData>().ToList();
+            var doubleDressers = dresserDatas.OfType<DoubleDresserDesignerNodeData>().ToList();
             // Three inserts at 0 give empty, direction, empty at indices 0 to 2, shifting the old
             // items down by three.
-            singleDremsers.ForEach(x => x.ItemsData.Insert(0, EmptyPanelItemData));
-            singleDremsers.ForEach(x => x.ItemsData.Insert(0, upwardsDownwards));
-            singleDremsers.ForEach(x => x.ItemsData.Insert(0, EmptyPanelItemData));
+            doubleDressers.ForEach(x => x.ItemsData.Insert(0, EmptyPanelItemData));
+            doubleDressers.ForEach(x => x.ItemsData.Insert(0, upwardsDownwards));
+            doubleDressers.ForEach(x => x.ItemsData.Insert(0, EmptyPanelItemData));
         }
 
         public void AddProfileWheel(List<ObservableNodeData> roughingNodeModeDatas)

@@ -115,11 +115,11 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
                         IEnumerable<DisplayablePanelRootNodeData> resultingUsage = oorInternalBehindCenter;
                         resultingUsage.ForEach(y =>
                         {
-                            PanelNodeData oor = (PanelNodeData)children[y.Children[0]];
+                            PanelNodeData oor = (PanelNodeData)children[y.Children[TechnologyPositionOor]];
                             // Technology item 2 holds the wheel index; it is replaced to point at
                             // the copy.
-                            oor.ItemsData.RemoveAt(2);
-                            oor.ItemsData.Insert(2, new ValuePanelItemData<int>(newWheelIndex));
+                            oor.ItemsData.RemoveAt(PositionOfWheelInOorWorkpieceTechnology);
+                            oor.ItemsData.Insert(PositionOfWheelInOorWorkpieceTechnology, new ValuePanelItemData<int>(newWheelIndex));
                         });
                     }
                 }
@@ -133,8 +133,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
         private static void ChangeWheel(int index, List<ObservableNodeData> wheels)
         {
             ObservableNodeData oldWheel = wheels.ToList()[index];
-            ((PanelNodeData)(DisplayablePanelNodeData)oldWheel).ItemsData.RemoveAt(1);
-            ((PanelNodeData)(DisplayablePanelNodeData)oldWheel).ItemsData.Insert(1, new ValuePanelItemData<int>(1));
+            ((DisplayablePanelNodeData)oldWheel).ItemsData.RemoveAt(PositionOfFrontRearInStandardWheelDesignerNodeData);
+            ((DisplayablePanelNodeData)oldWheel).ItemsData.Insert(PositionOfFrontRearInStandardWheelDesignerNodeData, new ValuePanelItemData<int>(1));
 
             wheels.RemoveAt(index);
             wheels.Insert(index, oldWheel);
@@ -146,8 +146,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
         /// </summary>
         private static bool IsInternalAndRear(OutOfRoundWorkpieceDesignerNodeData y)
         {
-            bool isInternal = ((ValuePanelItemData<int>)y.ItemsData.ToList()[1]).Value == 1;
-            bool isRear = ((ValuePanelItemData<int>)y.ItemsData.ToList()[2]).Value == 1;
+            bool isInternal = ((ValuePanelItemData<int>)y.ItemsData.ToList()[PositionOfInternalExternalInOorWorkpieceItems]).Value == 1;
+            bool isRear = ((ValuePanelItemData<int>)y.ItemsData.ToList()[PositionOfFrontRearInOorWorkpieceItems]).Value == 1;
 
             return !isRear && isInternal;
         }
@@ -159,16 +159,16 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
         private static void RemoveBehindCenterAndAddFrontRear(List<ObservableNodeData> workpieces, IDictionary<int, ObservableNodeData> children)
         {
             workpieces.OfType<OutOfRoundWorkpieceDesignerNodeData>().
-            Select(x => (x, (PanelNodeData)children.First(y => y.Key == x.Children[0]).Value)).
+            Select(x => (x, (PanelNodeData)children.First(y => y.Key == x.Children[TechnologyPositionOor]).Value)).
             ForEach(x =>
             {
                 PanelItemCollectionData  technology = x.Item2.ItemsData;
                 // Read before RemoveAt, which drops the item from the technology.
-                ValuePanelItemData<bool> fixturePosition = (ValuePanelItemData<bool>)technology.ToList()[6];
-                technology.RemoveAt(6);
+                ValuePanelItemData<bool> fixturePosition = (ValuePanelItemData<bool>)technology.ToList()[PositionOfIsBehindCenterInOorWorkpieceTechnology];
+                technology.RemoveAt(PositionOfIsBehindCenterInOorWorkpieceTechnology);
                 bool isBehindCenter = fixturePosition.Value;
 
-                AddValuesOfTechnology(((ValuePanelItemData<int>)x.Item1.ItemsData.ToList()[1]).Value == 1, x, isBehindCenter);
+                AddValuesOfTechnology(((ValuePanelItemData<int>)x.Item1.ItemsData.ToList()[PositionOfInternalExternalInOorWorkpieceItems]).Value == 1, x, isBehindCenter);
             });
         }
 
@@ -180,7 +180,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
         /// </summary>
         private DisplayablePanelNodeData CreateNewWheelWithRear(ObservableNodeData oldWheel)
         {
-            List<PanelItemData> oldData = ((PanelNodeData)(DisplayablePanelNodeData)oldWheel).ItemsData.ToList();
+            List<PanelItemData> oldData = ((DisplayablePanelNodeData)oldWheel).ItemsData.ToList();
 
             DisplayablePanelNodeData CreateStandardWheelDesignerNodeData()
             {
@@ -203,7 +203,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
 
             string CreateStringForWheelCopy(ObservableNodeData localOldWheel)
             {
-                string label = ((PanelNodeData)(DisplayablePanelNodeData)localOldWheel).Label;
+                string label = ((DisplayablePanelNodeData)localOldWheel).Label;
                 // Appends the localized rear profiling position to the old label, e.g. "W1"
                 // becomes "W1 " followed by the localized "label.ProfilingPosition", ": " and the
                 // localized "combo." entry for DressingPosition.Rear.
@@ -223,7 +223,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
             IEnumerable<ProfileWorkpieceDesignerNodeData> usageProfile = workpieces.OfType<ProfileWorkpieceDesignerNodeData>().
                             Where(x =>
                             {
-                                int value = ((ValuePanelItemData<int>)((PanelNodeData)children[x.Children[0]]).ItemsData.ToList()[PositionOfWheelInProfileWorkpieceTechnology]).Value;
+                                int value = ((ValuePanelItemData<int>)((PanelNodeData)children[x.Children[TechnologyPositionWorkpiece]]).ItemsData.ToList()[PositionOfWheelInProfileWorkpieceTechnology]).Value;
                                 // A wheel index of -1 counts as wheel 0.
                                 value = value == -1 ? 0 : value;
                                 return value == index;
@@ -232,7 +232,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
             IEnumerable<OutOfRoundWorkpieceDesignerNodeData> usageOor = workpieces.OfType<OutOfRoundWorkpieceDesignerNodeData>().
                             Where(x =>
                             {
-                                int value = ((ValuePanelItemData<int>)((PanelNodeData)children[x.Children[0]]).ItemsData.ToList()[2]).Value;
+                                int value = ((ValuePanelItemData<int>)((PanelNodeData)children[x.Children[TechnologyPositionOor]]).ItemsData.ToList()[PositionOfWheelInOorWorkpieceTechnology]).Value;
                                 value = value == -1 ? 0 : value;
                                 return value == index;
                             });

@@ -40,8 +40,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.VersionConversion
                 ForEach(x =>
                 {
                     // Item 1 must be an int value item, or the cast fails.
-                    ValuePanelItemData<int> isBehindExpected = new ValuePanelItemData<int>(((ValuePanelItemData<int>)((PanelNodeData)x).ItemsData.ToList()[1]).Value == 0 ? 0 : 1);
-                    ((PanelNodeData)x).ItemsData.Insert(2, isBehindExpected);
+                    ValuePanelItemData<int> isBehindExpected = new ValuePanelItemData<int>(((ValuePanelItemData<int>)x.ItemsData.ToList()[1]).Value == 0 ? 0 : 1);
+                    x.ItemsData.Insert(2, isBehindExpected);
                 });
         }
     }

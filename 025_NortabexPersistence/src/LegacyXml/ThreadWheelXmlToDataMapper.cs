@@ -90,9 +90,8 @@ namespace Nortabex.Persistence.LegacyXml
         {
             var panelItemCollectionData = createPanelItemCollectionData(xmlNode);
             var analysisProtocolData = new T();
-            var child = new AnalysisNodeData(false, true, xmlNode.Get("Label", (string) null), panelItemCollectionData,
+            return new AnalysisNodeData(false, true, xmlNode.Get("Label", (string) null), panelItemCollectionData,
                 analysisProtocolData);
-            return child;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Nortabex.Persistence.LegacyXml
 
         private IDiagramXmlToDataMapper DiagramXmlToDataMapper { get; }
 
-        public IReadOnlyList<(DisplayablePanelRootNodeData dataNodes, IReadOnlyList<ObservableNodeData> csYAxis)>
+        public IReadOnlyList<(DisplayablePanelRootNodeData dataNodes, IReadOnlyList<ObservableNodeData> children)>
             Map(
                 IEnumerable<XmlNode> ncgNodes, List<Guid> wheelGuids) => ncgNodes
             .Select(node =>

@@ -35,10 +35,9 @@ namespace Nortabex.Testing.Extensions
             // Drops the trailing " | ". A flags value printed as "Rapid, Linear" becomes
             // "NcCurveType.Rapid | NcCurveType.Linear".
             nctypestring = nctypestring.Remove(nctypestring.Length - 3, 3);
-            // The casts pick the IContourCurve and ICurve overloads explicitly, so the inner
-            // constructor text is produced by the shape dispatcher rather than by this method
-            // again.
-            return "PropertyCurveFactory.CreateNumericalControlCurve(" + curve.LineIndex + ", " + nctypestring + ", " + ((IContourCurve)curve).Feed.ToInvariantCultureString() + ", " + ((ICurve)curve).ToCode() + ")";
+            // The cast picks the ICurve overload explicitly, so the inner constructor text is
+            // produced by the shape dispatcher rather than by this method again.
+            return "PropertyCurveFactory.CreateNumericalControlCurve(" + curve.LineIndex + ", " + nctypestring + ", " + curve.Feed.ToInvariantCultureString() + ", " + ((ICurve)curve).ToCode() + ")";
         }
 
         public static void ToCode(this IEnumerable<ITcpTrackCurve> curves)

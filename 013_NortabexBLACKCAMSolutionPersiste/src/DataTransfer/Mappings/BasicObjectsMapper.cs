@@ -86,9 +86,7 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
 
             // Needs at least three values; a shorter string throws on indexing, and extra values
             // are ignored.
-            IVector v = new Vector(c[0].ToDoubleForFileReading(), c[1].ToDoubleForFileReading(), c[2].ToDoubleForFileReading());
-
-            return v;
+            return new Vector(c[0].ToDoubleForFileReading(), c[1].ToDoubleForFileReading(), c[2].ToDoubleForFileReading());
         }
 
         public ICurve ToCurve(CurveData data)
@@ -102,12 +100,10 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
 
             // First throws if no mapping matches; the catch-all entry prevents that while it stays
             // last.
-            var c = CurveMappings
+            return CurveMappings
                 .Select(x => x(tuple))
                 .First(x => x.CanMap())
                 .Create();
-
-            return c;
         }
 
         public CurveData ToCurveData(ICurve curve)
@@ -118,12 +114,10 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
 
             var tuple = new Tuple<string, ICurve>(s, curve);
 
-            var c = CurveDataMappings
+            return CurveDataMappings
                 .Select(x => x(tuple))
                 .First(x => x.CanMap())
                 .Create();
-
-            return c;
         }
 
         public DiagramPerspectiveData ToDiagramPerspectiveData(
@@ -185,11 +179,9 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
 
             // The stored SelectionPriority is cast back to DisplayPriority; on save it holds the
             // int value of DisplayPriority, so both sides must keep the same enum values.
-            var shape = new DisplayableShape((DisplayPriority)displayableShapeData.SelectionPriority, s, displayableShapeData.IsInfinite,
+            return new DisplayableShape((DisplayPriority)displayableShapeData.SelectionPriority, s, displayableShapeData.IsInfinite,
                 displayableShapeData.IsZoomPersistent, displayableShapeData.SelectionMode, displayableShapeData.IsDeletable,
                 displayableShapeData.IsCapturing, displayableShapeData.IsRecordable, displayableShapeData.Transparency);
-
-            return shape;
         }
 
         public string ToString(IPlane plane)
@@ -206,9 +198,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
 
             // The first three values are the location and the next three the direction, matching
             // the order written by ToString(IPlane); fewer than six values throws.
-            IPlane p = new Plane(new Point(c[0].ToDoubleForFileReading(), c[1].ToDoubleForFileReading(), c[2].ToDoubleForFileReading()),
+            return new Plane(new Point(c[0].ToDoubleForFileReading(), c[1].ToDoubleForFileReading(), c[2].ToDoubleForFileReading()),
                 new Vector(c[3].ToDoubleForFileReading(), c[4].ToDoubleForFileReading(), c[5].ToDoubleForFileReading()));
-            return p;
         }
 
         public TopoDS.TopoDS_Shape ToShape(string s)
@@ -279,8 +270,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
         {
             return new NumericalControlCurveData(
                 ((INumericalControlCurve) tuple.Item2).LineIndex, ((INumericalControlCurve) tuple.Item2).NcType,
-                ((IContourCurve) (INumericalControlCurve) tuple.Item2).Feed,
-                ((IContourCurve) (INumericalControlCurve) tuple.Item2).BAngle,
+                ((IContourCurve) tuple.Item2).Feed,
+                ((IContourCurve) tuple.Item2).BAngle,
                 tuple.Item1);
         }
 
@@ -292,8 +283,8 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
         {
             return new TrackCurveData(
                 ((ITcpTrackCurve) tuple.Item2).CorrespondingNumericalControlCurveIndex,
-                ((IContourCurve) (ITcpTrackCurve) tuple.Item2).Feed,
-                ((IContourCurve) (ITcpTrackCurve) tuple.Item2).BAngle,
+                ((IContourCurve) tuple.Item2).Feed,
+                ((IContourCurve) tuple.Item2).BAngle,
                 tuple.Item1);
         }
 

@@ -105,10 +105,9 @@ namespace Nortabex.BLACKCAMSolution.Persistence.DataTransfer.Mappings
 			// Every factory is invoked for each call, but only the first mapping whose CanMap is
 			// true is created. A null graph matches no rule, so First throws
 			// InvalidOperationException.
-			var graphData = Mappings.Select(x => x(displayableGraph))
+			return Mappings.Select(x => x(displayableGraph))
 				.First(x => x.CanMap())
 				.Create();
-			return graphData;
 		}
 
 		/// <summary>

@@ -42,11 +42,11 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
 			// the factory receives the stored label and the workpiece parent.
 			AnalysisNodeMappings = new List<Func<(AnalysisNodeData data, IDisplayablePanelNode workpieceParent), ITypeMapping<IObservableNode>>>()
 			{
-				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is GrindingAnalysisProtocolData, y => analysisNodeFactory.CreateGrindingAnalysisNode(((PanelNodeData)y.Item1).Label, y.Item2)),
-				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is NumericalAnalysisProtocolData, y => analysisNodeFactory.CreateNumericalAnalysisNode(((PanelNodeData)y.Item1).Label, y.Item2)),
-				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is ContourAnalysisProtocolData, y => analysisNodeFactory.CreateContourAnalysisNode(((PanelNodeData)y.Item1).Label, y.Item2)),
-				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is CircularGrooveAnalysisProtocolData, y => analysisNodeFactory.CreateCircularGrooveAnalysisNode(((PanelNodeData)y.Item1).Label, y.Item2)),
-				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is ThreadAnalysisProtocolData, y => analysisNodeFactory.CreateThreadAnalysisNode(((PanelNodeData)y.Item1).Label, y.Item2)),
+				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is GrindingAnalysisProtocolData, y => analysisNodeFactory.CreateGrindingAnalysisNode(y.Item1.Label, y.Item2)),
+				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is NumericalAnalysisProtocolData, y => analysisNodeFactory.CreateNumericalAnalysisNode(y.Item1.Label, y.Item2)),
+				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is ContourAnalysisProtocolData, y => analysisNodeFactory.CreateContourAnalysisNode(y.Item1.Label, y.Item2)),
+				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is CircularGrooveAnalysisProtocolData, y => analysisNodeFactory.CreateCircularGrooveAnalysisNode(y.Item1.Label, y.Item2)),
+				(x) => new TypeMapping<(AnalysisNodeData, IDisplayablePanelNode), IObservableNode>(x, y => y.Item1?.ProtocolData is ThreadAnalysisProtocolData, y => analysisNodeFactory.CreateThreadAnalysisNode(y.Item1.Label, y.Item2)),
 			};
 		}
 
@@ -54,9 +54,7 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
 		{
 			// First throws InvalidOperationException when no mapping fits, e.g. a node that is not
 			// an IAnalysisNode or has an unlisted protocol type.
-			var nodeDataMapping = AnalysisNodeDataMappings.Select(x => x(node)).First(x => x.CanMap()).Create();
-
-			return nodeDataMapping;
+			return AnalysisNodeDataMappings.Select(x => x(node)).First(x => x.CanMap()).Create();
 		}
 
 		public IObservableNode ToAnalysisNode(AnalysisNodeData data, IDisplayablePanelNode workpieceParent)
@@ -84,9 +82,7 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
 			// protocol's values, which ToAnalysisNode rebuilds by calling Calculate.
 			var analysisProtocolData = (AnalysisProtocolData)Activator.CreateInstance<T>();
 
-			var nodeDataMapping = new AnalysisNodeData(node.IsSelected, node.IsExpanded, node.Label, panelItemCollectionData, analysisProtocolData);
-
-			return nodeDataMapping;
+			return new AnalysisNodeData(node.IsSelected, node.IsExpanded, node.Label, panelItemCollectionData, analysisProtocolData);
 		}
 	}
 }

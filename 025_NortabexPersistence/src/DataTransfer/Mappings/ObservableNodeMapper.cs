@@ -142,9 +142,7 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
             // data type: specific node types must come before the general panel mapping and the
             // catch-all ObservableNodeData mapping, which always matches. If no mapping matches,
             // First throws InvalidOperationException.
-            var data = ObservableNodeDataMappings.Select(x => x(node)).First(x => x.CanMap()).Create();
-
-            return data;
+            return ObservableNodeDataMappings.Select(x => x(node)).First(x => x.CanMap()).Create();
         }
         #endregion
 
@@ -223,9 +221,7 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
         {
             var diagramData = DiagramMapper.ToDiagramData(((IDisplayableNode)node).Diagram);
             var panelItemCollectionData = PanelItemCollectionMapper.ToPanelItemCollectionData(((IPanelNode)node).Items);
-            var data = (T)Activator.CreateInstance(typeof(T), node.IsSelected, node.IsExpanded, node.Label, diagramData, panelItemCollectionData, ((IDocumentNode)node).DocumentsBag.Items.ToList());
-
-            return data;
+            return (T)Activator.CreateInstance(typeof(T), node.IsSelected, node.IsExpanded, node.Label, diagramData, panelItemCollectionData, ((IDocumentNode)node).DocumentsBag.Items.ToList());
         }
 
         /// <summary>
@@ -289,8 +285,8 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
                 var graphs = roughingDiagram.GetGraphs<IContourGraph>().ToList();
                 roughingDiagram.ClearDisplayableGraphs();
                 roughingDiagram.Add(graphs, new GraphOperationOptions(false, false));
-                var node = (IRoughingModeDesignerNode)nodeFactory(data.IsInRoughingMode, data.Label, diagram, roughingDiagram);
-                ((IMultipleProgramsNode) node).SelectedProgramIndex = data.SelectedProgramIndex;
+                var node = nodeFactory(data.IsInRoughingMode, data.Label, diagram, roughingDiagram);
+                node.SelectedProgramIndex = data.SelectedProgramIndex;
 
                 // The trigger is switched off before the properties are restored.
                 node.Trigger.IsOn = false;
@@ -361,7 +357,7 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
             {
                 var workpieceDiagram = DiagramMapper.CreateWorkpieceProfileDiagram(data.DiagramData);
                 var node = (IProfileWorkpieceDesignerNode)nodeFactory(data.Label, workpieceDiagram);
-                ((IMultipleProgramsNode) node).SelectedProgramIndex = data.SelectedProgramIndex;
+                node.SelectedProgramIndex = data.SelectedProgramIndex;
 
                 MappingTools.SetPanelNodeProperties(data, node);
                 MappingTools.SetPanelNodeProperties((PanelNodeData)ChildNodesData[data.Children[0]], (IPanelNode)node.Children[0]);
@@ -427,30 +423,24 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
         private T CreateRoughingModeNodeData<T>(IObservableNode node)
         {
             var roughingModeNode = (IRoughingModeDesignerNode)node;
-            var diagramData = DiagramMapper.ToDiagramData(((IDisplayableNode)roughingModeNode).Diagram);
+            var diagramData = DiagramMapper.ToDiagramData(roughingModeNode.Diagram);
             var roughingDiagramData = DiagramMapper.ToDiagramData(roughingModeNode.RoughingDiagram);
-            var panelItemCollectionData = PanelItemCollectionMapper.ToPanelItemCollectionData(((IPanelNode)roughingModeNode).Items);
-            var data = (T)Activator.CreateInstance(typeof(T), ((IObservableNode)roughingModeNode).IsSelected, ((IObservableNode)roughingModeNode).IsExpanded, ((IMultipleProgramsNode) roughingModeNode).SelectedProgramIndex, ((IObservableNode)roughingModeNode).Label, ((IObservableNode)roughingModeNode).Children.Select(x => x.GetHashCode()).ToList(), panelItemCollectionData, diagramData, ((IDocumentNode)node).DocumentsBag.Items.ToList(), roughingDiagramData, roughingModeNode.IsInRoughingMode);
-
-            return data;
+            var panelItemCollectionData = PanelItemCollectionMapper.ToPanelItemCollectionData(roughingModeNode.Items);
+            return (T)Activator.CreateInstance(typeof(T), roughingModeNode.IsSelected, roughingModeNode.IsExpanded, roughingModeNode.SelectedProgramIndex, roughingModeNode.Label, roughingModeNode.Children.Select(x => x.GetHashCode()).ToList(), panelItemCollectionData, diagramData, ((IDocumentNode)node).DocumentsBag.Items.ToList(), roughingDiagramData, roughingModeNode.IsInRoughingMode);
         }
 
         private ProfileWorkpieceDesignerNodeData CreateProfileWorkpieceDesignerNodeData(IObservableNode node)
         {
             var diagramData = DiagramMapper.ToDiagramData(((IDisplayableNode)node).Diagram);
             var panelItemCollectionData = PanelItemCollectionMapper.ToPanelItemCollectionData(((IPanelNode)node).Items);
-            var data = new ProfileWorkpieceDesignerNodeData(node.IsSelected, node.IsExpanded, ((IMultipleProgramsNode) (IProfileWorkpieceDesignerNode)node).SelectedProgramIndex, node.Label, node.Children.Select(x => x.GetHashCode()).ToList(), panelItemCollectionData, diagramData, ((IDocumentNode)node).DocumentsBag.Items.ToList());
-
-            return data;
+            return new ProfileWorkpieceDesignerNodeData(node.IsSelected, node.IsExpanded, ((IProfileWorkpieceDesignerNode)node).SelectedProgramIndex, node.Label, node.Children.Select(x => x.GetHashCode()).ToList(), panelItemCollectionData, diagramData, ((IDocumentNode)node).DocumentsBag.Items.ToList());
         }
 
         private OutOfRoundWorkpieceDesignerNodeData CreateOutOfRoundWorkpieceDesignerNodeData(IObservableNode node)
         {
             var diagramData = DiagramMapper.ToDiagramData(((IDisplayableNode)node).Diagram);
             var panelItemCollectionData = PanelItemCollectionMapper.ToPanelItemCollectionData(((IPanelNode)node).Items);
-            var data = new OutOfRoundWorkpieceDesignerNodeData(node.IsSelected, node.IsExpanded, node.Label, node.Children.Select(x => x.GetHashCode()).ToList(), panelItemCollectionData, diagramData, ((IDocumentNode)node).DocumentsBag.Items.ToList());
-
-            return data;
+            return new OutOfRoundWorkpieceDesignerNodeData(node.IsSelected, node.IsExpanded, node.Label, node.Children.Select(x => x.GetHashCode()).ToList(), panelItemCollectionData, diagramData, ((IDocumentNode)node).DocumentsBag.Items.ToList());
         }
         #endregion
 

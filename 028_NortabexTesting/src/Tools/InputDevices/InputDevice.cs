@@ -29,9 +29,7 @@ namespace Nortabex.Testing.Tools.InputDevices
         
         private static Input CreateInput(uint flags, ushort key)
         {
-            Input input;
-
-            input = new Input
+            return new Input
             {
                 Type = 1,
                 Data = new InputData
@@ -43,15 +41,12 @@ namespace Nortabex.Testing.Tools.InputDevices
                     }
                 }
             };
-            return input;
         }
 
         private static Input CreateInput(uint flags, Point point)
 		{
 			var abosultePoint = ConvertToAbsoluteCoordinates(point);
-			Input input;
-
-			input = new Input
+			return new Input
 			{
 				Type = 0,
 				Data = new InputData
@@ -67,7 +62,6 @@ namespace Nortabex.Testing.Tools.InputDevices
 							}
 					}
 			};
-			return input;
 		}
 
 		/// <summary>
