@@ -27,13 +27,11 @@ namespace Nortabex.ProgramGeneration.OutOfRound
 
         /// <summary>
         /// Gets the allowed angle in degree.
-        /// {IPP:..:bl:bcc:db:55053}
         /// </summary>
         private static double AllowedAngle => 70;
 
         /// <summary>
         /// Determines whether [is contact point valid] [the specified wrapper].
-        /// {IPP:..:bl:bcc:db:55057}
         /// </summary>
         /// <param name="programCurveData">The program curve data.</param>
         /// <param name="technology">The technology.</param>

@@ -29,7 +29,6 @@ namespace Nortabex.ProgramGeneration.OutOfRound
         /// <param name="profile">The profile.</param>
         /// <returns>List of ICurves</returns>
         /// <exception cref="ProgramGenerationException">
-        /// {IPP:..:kpn:bcc:db:55058}
         /// </exception>
         public override List<ICurve> PreArrangeProfile(List<ICurve> profile)
         {

@@ -55,7 +55,6 @@ namespace Nortabex.ProgramGeneration.ProfileWheel
 
         /// <summary>
         /// Generates CO and NC data
-        /// {IPP:..:processing:bcc:db:52961}
         /// </summary>
         public InverseProgramCurveData CreateProgramDataForToolOffsetByControlUnit(
             List<IContourCurve> trackCurves,
