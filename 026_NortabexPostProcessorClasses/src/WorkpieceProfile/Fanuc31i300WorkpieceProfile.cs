@@ -31,7 +31,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
 
             // -1 ensures the first contour curve always writes its feed.
             var oldFeed = -1.0;
-            var dressingAxisWarningWasAdded = false;
+            var compensationWasTurnedOn = false;
             
             ncCode.Append(_isoBuilder.Header().LineFeed());
             ncCode.Append(_isoBuilder.ProgramName(_programSettings.ProgramName).LineFeed());
@@ -58,7 +58,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
             // left-to-right matches clockwise dressing, otherwise G42.
             if (_curves[i].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
-                dressingAxisWarningWasAdded = true;
+                compensationWasTurnedOn = true;
                 // The builder accumulates words until LineFeed returns the finished line.
                 _isoBuilder.LineNumber().G01_ZX(_curves[i].EndPoint);
                 if (_programSettings.FromLeftToRight == (_programSettings.DressingDirection == DressingDirection.Upwards))
@@ -112,7 +112,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 ncCode.Append(_isoBuilder.LineNumber().G90().LineFeed());
 
             // G40 is written only if compensation was turned on, keeping G41/G42 and G40 paired.
-            if (dressingAxisWarningWasAdded)
+            if (compensationWasTurnedOn)
                 ncCode.Append(_isoBuilder.LineNumber().G40().LineFeed());
 
             // Either retract or rapid curves may follow; anything else stops output before M99.

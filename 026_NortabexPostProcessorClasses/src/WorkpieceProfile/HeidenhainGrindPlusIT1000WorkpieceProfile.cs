@@ -30,7 +30,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
         {
             var ncCode = new StringBuilder();
             var oldFeed = -1.0;
-            var dressingAxisWarningWasAdded = false;
+            var compensationWasTurnedOn = false;
             ncCode.Append(_isoBuilder.Header(_programSettings.ProgramName).LineFeed());        // BEGIN PGM
             ncCode.Append(_isoBuilder.LineNumber().M120(10).LineFeed());                       // LA 10
 
@@ -74,7 +74,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
             // the Fanuc output.
             if (_curves[i].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {                                    // Dressing curve
-                dressingAxisWarningWasAdded = true;
+                compensationWasTurnedOn = true;
                 if (_programSettings.FromLeftToRight == (_programSettings.DressingDirection == DressingDirection.Upwards))
                     _isoBuilder.LineNumber().G41();
                 else
@@ -137,7 +137,7 @@ namespace Nortabex.PostProcessor.Classes.WorkpieceProfile
                 ncCode.Append(_isoBuilder.LineNumber().G90().LineFeed());          // Abs positioning 
             }
 
-            if (dressingAxisWarningWasAdded)
+            if (compensationWasTurnedOn)
             {
                 ncCode.Append(_isoBuilder.LineNumber().G40().LineFeed());          // Cancel dresser offset
             }

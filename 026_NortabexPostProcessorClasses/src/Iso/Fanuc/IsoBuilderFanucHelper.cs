@@ -12,9 +12,9 @@ namespace Nortabex.PostProcessor.Classes.Iso.Fanuc
         public static IsoFanucOutOfRoundDataLine GetArcData(ContourArc arc)
 		{
 			// Chord length between the arc ends, used for the arc height below.
-			Double chordSeconds = arc.StartPoint.Distance(arc.EndPoint);
+			Double chordLength = arc.StartPoint.Distance(arc.EndPoint);
 			// Sagitta h = r - sqrt(r^2 - (c/2)^2); for example r=5 and c=8 give h=5-3=2.
-			Double h = arc.Radius - Math.Pow(Math.Pow(arc.Radius, 2) - (Math.Pow(chordSeconds / 2, 2)), 0.5);
+			Double h = arc.Radius - Math.Pow(Math.Pow(arc.Radius, 2) - (Math.Pow(chordLength / 2, 2)), 0.5);
 
 			Double arcDegrees = arc.End- arc.Start;
 
