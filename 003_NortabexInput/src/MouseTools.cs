@@ -10,8 +10,6 @@ namespace Nortabex.Input
 
         public static Point GetMousePositionOnScreen()
         {
-            // The return value of GetCursorPos is ignored, so if the call fails the result is the
-            // zeroed default point.
             // user32 does not exist under Mono on Linux: WinForms' MousePosition reads the pointer there.
             var position = System.Windows.Forms.Control.MousePosition;
             return new Point(position.X, position.Y);
