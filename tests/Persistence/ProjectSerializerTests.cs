@@ -46,6 +46,18 @@ namespace Nortabex.Tests.Persistence
         }
 
         [Test]
+        public void AProjectFileThatNamesAForeignTypeIsRefused()
+        {
+            using (var container = Program.BuildContainer())
+            {
+                // A panel item of the program's own generic type, but holding a type from outside the program.
+                var json = "{\"$type\":\"Nortabex.BLACKCAMSolution.Persistence.Common.Data.ValuePanelItemData`1[[System.Uri, System]], Nortabex.BLACKCAMSolution.Persistence.Common\",\"Value\":\"http://example.com\"}";
+
+                Assert.That(() => container.Resolve<ICodec>().Decode<PanelItemData>(json), Throws.InstanceOf<Newtonsoft.Json.JsonSerializationException>());
+            }
+        }
+
+        [Test]
         public void TheConvertCommandSavesAnOldXmlProjectInTheCurrentFormat()
         {
             var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
