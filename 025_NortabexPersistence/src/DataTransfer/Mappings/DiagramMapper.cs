@@ -118,13 +118,23 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
 
 			// The graphs and perspective values go onto whichever builder the matching mapping
 			// passed in; Create() then builds the concrete diagram kind.
-			return builder
+			var diagram = builder
 				.AddGraphs(diagramGraphs)
 				.ShowHelpGraphs(diagramData.ShowHelpGraphs)
 				.SetZoom(diagramPerspective.Zoom)
 				.SetTwist(diagramPerspective.Twist)
 				.SetProjection(diagramPerspective.Projection)
 				.SetLocation(diagramPerspective.Location).Create();
+
+			// The saved working plane and, for an editable diagram, the saved grid replace the
+			// builder's defaults.
+			diagram.WorkingPlane = BasicObjectsMapper.ToPlane(diagramData.WorkingPlane);
+			if (diagram is IEditableDiagram editableDiagram && diagramData is EditableDiagramData editableDiagramData)
+			{
+				editableDiagram.Grid.IsOn = editableDiagramData.DiagramGridData.IsOn;
+				editableDiagram.Grid.Distance = editableDiagramData.DiagramGridData.Distance;
+			}
+			return diagram;
 		}
 	}
 }
