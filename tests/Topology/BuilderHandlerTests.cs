@@ -98,6 +98,20 @@ namespace Nortabex.Tests.Topology
             Assert.That(circles.Select(x => Math.Abs(x.Center.X - 10) - x.Radius).Concat(circles.Select(x => Math.Abs(x.Center.Y - 5) - x.Radius)), Is.All.EqualTo(0).Within(1e-9));
         }
 
+        [Test]
+        public void CirclesThroughTwoPointsInLineWithTheCentreOrInsideTouchTheCircle()
+        {
+            var circle = new Arc(new Point(0, 0, 0), 5);
+            foreach (var points in new[] { new[] { new Point(6, 0, 0), new Point(8, 0, 0) }, new[] { new Point(1, 0, 0), new Point(1.5, 0.5, 0) } })
+            {
+                var circles = CirclesFromPointPointTangentTools.CreateCircles(points[0], points[1], circle);
+
+                Assert.That(circles.Count, Is.EqualTo(2));
+                // Touching from outside puts the centres 5 + r apart, touching from inside 5 - r.
+                Assert.That(circles.Select(x => Math.Min(Math.Abs(x.Center.Distance(circle.Center) - 5 - x.Radius), Math.Abs(x.Center.Distance(circle.Center) - 5 + x.Radius))), Is.All.EqualTo(0).Within(1e-9));
+            }
+        }
+
         private class NothingMarked : ISelectable
         {
             public IEnumerable<IDisplayableGraph> GetSelected() => new IDisplayableGraph[0];

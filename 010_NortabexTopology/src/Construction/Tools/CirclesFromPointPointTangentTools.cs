@@ -158,20 +158,26 @@ namespace Nortabex.Topology.Construction.Tools
             var temp = new Line(p1, p2);
 
             var midPt = temp.MiddlePoint;
-            // The circle through both points centred on the arc's centre is used to find the
-            // radical axis of the two points' circles and the arc.
-            var newArc = ArcConstructionTools.CreateCircle(p1, p2, arc.Center);
-            var intersections = newArc?.Intersect(arc).ToList();
-            if (intersections?.Count > 1)
+            // The radical centre is the point on the chord's line whose power to the arc's circle
+            // equals its power to every circle through both points. At p1 + t * (p2 - p1) this
+            // gives t = (|p1c|² - r²) / (|p1c|² - |p2c|²), so it exists unless both points are
+            // equally far from the centre c.
+            var d1 = p1.Distance(arc.Center).Square();
+            var d2 = p2.Distance(arc.Center).Square();
+            if (Math.Abs(d1 - d2) > 1e-10)
             {
-                // Where the chord meets the common chord of the two circles lies the radical
-                // centre, and its tangent points on the arc are the touch points.
-                var line = new Line(intersections[0].Point, intersections[1].Point);
-                var intPt = temp.Intersect(line);
-                if (intPt != null)
+                // The tangent points of the radical centre on the arc are the touch points.
+                var intPt = p1.Translate(new Vector(p1, p2).Multiply((d1 - arc.Radius.Square()) / (d1 - d2)));
+                if (Math.Abs(intPt.Distance(arc.Center) - arc.Radius) < 1e-10)
                 {
-                    return GetTangetPoints(intPt, arc).Select(x => ArcConstructionTools.CreateCircle(p1, p2, x)).ToList();
+                    // A radical centre on the arc's circle is the given point lying there, and it is
+                    // itself the touch point, so the centre lies on the line from the arc's centre
+                    // through it.
+                    var center = LineConstructionTools.CreatePerpendicular(temp, midPt).Intersect(new Line(arc.Center, intPt));
+                    return center == null ? result : new List<Arc> { new Arc(center, center.Distance(p1)) };
                 }
+
+                return GetTangetPoints(intPt, arc).Select(x => ArcConstructionTools.CreateCircle(p1, p2, x)).ToList();
             }
 
             // With one point inside the arc's circle and one outside, no circle through both can
