@@ -1,7 +1,12 @@
 using System.Linq;
+using Bnd;
 using Nortabex.Geometry.Common;
+using Nortabex.Geometry.Core;
+using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Core.Classes.Shapes;
 using Nortabex.Geometry.Frames;
+using Nortabex.ToolCollection.TCGrinding.Tools.GrindingWheel;
 using NUnit.Framework;
 
 namespace Nortabex.Tests.GeometryJobs
@@ -24,6 +29,20 @@ namespace Nortabex.Tests.GeometryJobs
 
             Assert.That(frame.Count, Is.GreaterThan(2));
             Assert.That(frame.Zip(frame.Skip(1), (a, b) => a.EndPoint.Distance(b.StartPoint)), Is.All.LessThan(1e-7));
+        }
+
+        [Test]
+        public void TranslatedWheelSolidIsTheWheelMovedByTheTranslation()
+        {
+            var builder = new GrindingWheelFrameBuilder(new GrindingWheelContainer(new GrindingWheel(100, 10, 0), DressingDirection.Upwards, GrindingWheelType.StandardWheel),
+                new GrindingWheelFrameBuilderDataFactory(), new GrindingWheelEdgeFrameBuilderLeft(), new GrindingWheelEdgeFrameBuilderRight(), new Vector(5, 20, 0));
+            var box = new Bnd_Box();
+            BRepBndLib.BRepBndLib.AddOptimal(((Shape)builder.Get3DShape()).DsShape, ref box, false, false);
+            double xMin = 0, yMin = 0, zMin = 0, xMax = 0, yMax = 0, zMax = 0;
+            box.Get(ref xMin, ref yMin, ref zMin, ref xMax, ref yMax, ref zMax);
+
+            // The untranslated wheel spans x 0..10 and y 0..100 about its axis at y = 50.
+            Assert.That(new[] { xMin, xMax, yMin, yMax, zMin, zMax }, Is.EqualTo(new[] { 5, 15, 20, 120, -50, 50.0 }).Within(1e-6));
         }
     }
 }

@@ -165,11 +165,14 @@ namespace Nortabex.Geometry.Frames
         public override IShape Get3DShape()
         {
             Wire wire = new Wire(GetWheelHalfFrameCurves());
+            // The wire carries the frame translation, so the axis it is revolved about is moved by
+            // it as well.
+            gp.gp_Ax1 axis = new SimpleAxis(Axis.Location.Translate(Translation), Axis.Direction).ToGpAx1();
             // When dressing from the inside, the revolved solid is turned half a turn about Z so
             // that it faces the opposite dressing side.
             if (GrindingWheelContainer.DressingDirection == DressingDirection.Upwards)
-                return new Shape(new BRepPrimAPI.BRepPrimAPI_MakeRevol(wire.Shape, Axis.ToGpAx1(), Math.PI * 2.0).Shape());
-            return new Shape(new BRepPrimAPI.BRepPrimAPI_MakeRevol(wire.Shape, Axis.ToGpAx1(), Math.PI * 2.0).Shape())
+                return new Shape(new BRepPrimAPI.BRepPrimAPI_MakeRevol(wire.Shape, axis, Math.PI * 2.0).Shape());
+            return new Shape(new BRepPrimAPI.BRepPrimAPI_MakeRevol(wire.Shape, axis, Math.PI * 2.0).Shape())
                 .Rotate(new Axis(new Point(0.0, 0.0, 0.0), new Vector(0.0, 0.0, 1.0)), Math.PI);
         }
 
