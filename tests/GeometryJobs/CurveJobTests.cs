@@ -63,6 +63,17 @@ namespace Nortabex.Tests.GeometryJobs
         }
 
         [Test]
+        public void DividingByAngleVariationBoundsTheTangentTurn()
+        {
+            var parameters = DividingTools.DividingParametersMaximumTransitionAngleVariation(new Arc(new Point(0, 0, 0), 10, 0, 1), 0.01);
+
+            Assert.That(parameters.First(), Is.EqualTo(0).Within(1e-9));
+            Assert.That(parameters.Last(), Is.EqualTo(1).Within(1e-9));
+            // An arc's parameter is its angle, so each step is the tangent's turn.
+            Assert.That(parameters.Zip(parameters.Skip(1), (a, b) => b - a), Is.All.LessThanOrEqualTo(0.01 + 1e-9));
+        }
+
+        [Test]
         public void DeviationOfShiftedLineIsTheShift()
         {
             var errors = new DeviationCalculator().CalculateErrors(new List<ICurve> { L(0, 0, 10, 0) }, new List<ICurve> { L(-1, 0.1, 11, 0.1) });

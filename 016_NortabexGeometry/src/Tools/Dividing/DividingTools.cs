@@ -162,7 +162,8 @@ namespace Nortabex.Geometry.Tools.Dividing
 
     public static System.Collections.Generic.List<double> DividingParametersMaximumTransitionAngleVariation(ICurve curve, double maximalAngleVariation)
     {
-      GCPnts.GCPnts_UniformDeflection td = new GCPnts.GCPnts_UniformDeflection(((CurveBase)curve).GaCurve, maximalAngleVariation, curve.Start, curve.End);
+      // Only the tangent angle bounds the division; the chord deflection is left unbounded.
+      GCPnts.GCPnts_TangentialDeflection td = new GCPnts.GCPnts_TangentialDeflection(((CurveBase)curve).GaCurve, curve.Start, curve.End, maximalAngleVariation, double.MaxValue);
       System.Collections.Generic.List<double> parameters = new System.Collections.Generic.List<double>();
       for (int i = 1; i <= td.NbPoints(); i++)
       {
