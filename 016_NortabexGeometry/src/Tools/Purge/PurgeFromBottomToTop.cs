@@ -36,12 +36,12 @@ namespace Nortabex.Geometry.Tools.Purge
             // The TCP is projected to Z=0 before mirroring.
             var tcp = new Point(_tool.Tcp.X, _tool.Tcp.Y, 0);
 
-            // The tool's cutting geometry and TCP are replaced by their mirrored versions, so a
-            // second call on this instance mirrors the tool again.
-            _tool = new ProfilingToolBase(_tool.CuttingGeometry.Select(c => c.Mirror(mirrorAxis)).ToList(),
+            // The top-to-bottom purge works with a mirrored copy of the tool; the stored tool is
+            // left unchanged, so every call mirrors the original.
+            var mirroredTool = new ProfilingToolBase(_tool.CuttingGeometry.Select(c => c.Mirror(mirrorAxis)).ToList(),
                 tcp.Mirror(mirrorAxis), false);
 
-            var purgeFromTopToBottom = new PurgeFromTopToBottom(_tool, _infeedAmount);
+            var purgeFromTopToBottom = new PurgeFromTopToBottom(mirroredTool, _infeedAmount);
             var purgeTcpTrack = purgeFromTopToBottom.CreateTcpTrack(startProfile, endProfile);
             if (purgeFromTopToBottom.Error == PurgeError.NoError)
             {

@@ -38,8 +38,8 @@ namespace Nortabex.Geometry.Tools.Roughing
         private RoughingFactory RoughingFactory { get; }
 
         /// <summary>
-        /// Reassigns Tool to its mirrored form, so each call mirrors the tool already mirrored by
-        /// the previous call on this instance.
+        /// Works with a mirrored copy of Tool; Tool itself is left unchanged, so each call on this
+        /// instance mirrors the original tool.
         /// </summary>
         public List<SectionalHorizontalRoughingLines3D> CreateTcpTrack(
             IRoughingCurves roughingCurves,
@@ -52,12 +52,12 @@ namespace Nortabex.Geometry.Tools.Roughing
             // Mirroring replaces the border passed in locally; the caller's list itself is not
             // modified.
             border = border.Mirror(mirrorAxis).ToList();
-            Tool = Tool.MirrorToolAtXAxis();
+            var mirroredTool = Tool.MirrorToolAtXAxis();
 
             roughingCurves = UpwardsDownwardsTools.MirrorRoughingCurves(roughingCurves);
             // The downward routine is built per call from the mirrored tool, so it always works on
             // the mirrored geometry.
-            RoughingFromTopToBottom roughingTopToBottom = RoughingFactory.CreateFromTopToBottom(Tool, InfeedAmount, RoughingStrategy);
+            RoughingFromTopToBottom roughingTopToBottom = RoughingFactory.CreateFromTopToBottom(mirroredTool, InfeedAmount, RoughingStrategy);
             sectionalHorizontalRoughingLines = roughingTopToBottom.CreateTcpTrack(roughingCurves, border);
             // Mirrors each divided border once per distinct BorderId, so sections sharing a border
             // also share one mirrored border object.
