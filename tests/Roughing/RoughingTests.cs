@@ -14,7 +14,10 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry2D.Classes;
+using Nortabex.Geometry.Enumeration;
 using Nortabex.Geometry.Extensions;
+using Nortabex.Geometry.Tools.Roughing;
+using Nortabex.Geometry.Tools.Roughing.ABorder;
 using Nortabex.Geometry.Tools.Roughing.CollisionPrevention;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
@@ -114,6 +117,28 @@ namespace Nortabex.Tests.Roughing
             Assert.That(fused.Select(t => t.Line.StartPoint.Y), Is.EqualTo(new[] { 6.0, 5.0 }));
             Assert.That(fused.Select(t => t.SectionId), Is.All.EqualTo(0));
             Assert.That(fused.Last().Line.EndPoint.X, Is.EqualTo(10).Within(1e-9));
+        }
+
+        [Test]
+        public void CurvesFromTheEndOfTheIndexedCurveAreTheCurvesAfterIt()
+        {
+            var curves = new List<ICurve> { new Line(new Point(0, 0, 0), new Point(1, 0, 0)), new Line(new Point(1, 0, 0), new Point(2, 0, 0)) };
+
+            Assert.That(GeneralCurveModificationTools.GetCurvesFromPoint(curves, 0, new Point(1, 0, 0)), Is.EqualTo(new[] { curves[1] }));
+        }
+
+        [Test]
+        public void EndProfileMaximumAtTheRightEndHasNoNeighborOnTheRight()
+        {
+            // End profile: maximum (2, 8), minimum (4, 2), maximum (10, 8) at its right end; the start profile has no minimum.
+            var left = new SpecialRoughingProfilePoint(new Point(2, 8, 0), TypeOfSpecialRoughingProfilePoint.Maximum, TypeOfRoughingProfile.EndProfile);
+            var bottom = new SpecialRoughingProfilePoint(new Point(4, 2, 0), TypeOfSpecialRoughingProfilePoint.Minimum, TypeOfRoughingProfile.EndProfile);
+            var right = new SpecialRoughingProfilePoint(new Point(10, 8, 0), TypeOfSpecialRoughingProfilePoint.Maximum, TypeOfRoughingProfile.EndProfile);
+            var data = new ABorderData(new List<SpecialRoughingProfilePoint>(), new List<SpecialRoughingProfilePoint> { left, bottom, right }, new List<ABorderPart>(),
+                new List<ABorderPart> { new ABorderPart(new List<ICurve>(), bottom, left), new ABorderPart(new List<ICurve>(), bottom, right) });
+            var section = new RoughingSection(RoughingSectionType.MaximumEndProfileRight) { Start = right };
+
+            Assert.That(new NeighborABorderFinder(data).GetNeighborBorder(section, new Point(8, 5, 0)), Is.Null);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Nortabex.Geometry.Tools.Roughing
 
         /// <summary>
         /// Returns the curves from the given index on, with the first one starting at point; if
-        /// point is already its end, nothing is returned. The index must be valid and the list
+        /// point is already its end, that curve is dropped. The index must be valid and the list
         /// non-empty.
         /// </summary>
         public static List<T> GetCurvesFromPoint<T>(List<T> sourceCurves, int index, IPoint point)
@@ -25,7 +25,7 @@ namespace Nortabex.Geometry.Tools.Roughing
 
             if (curves.First().EndPoint.Distance(point) <= DistanceTolerance)
             {
-                return new List<T>();
+                curves.RemoveAt(0);
             }
             else if (curves.First().StartPoint.Distance(point) > DistanceTolerance)
             {

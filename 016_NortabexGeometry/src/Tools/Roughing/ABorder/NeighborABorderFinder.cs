@@ -130,10 +130,10 @@ namespace Nortabex.Geometry.Tools.Roughing.ABorder
                 x.Point.Y < (x.Equals(ABorderData.StartSpecialRoughingProfilePoints.Last()) ? currentPoint.Y + Tolerance : currentPoint.Y - Tolerance));
 
             var indexOfMaximum = ABorderData.EndSpecialRoughingProfilePoints.IndexOf(ABorderData.EndSpecialRoughingProfilePoints.First(x => x.Point.IsEqual(sectionStart, Tolerance)));
-            // With no minimum after the maximum, IndexOf(null) yields -1, so the next search is
-            // bounded only by its Y test.
+            // With no minimum after the maximum, IndexOf(null) yields -1 and the next search
+            // finds nothing, as in the left case.
             var currentIndex = ABorderData.EndSpecialRoughingProfilePoints.IndexOf(ABorderData.EndSpecialRoughingProfilePoints.FirstOrDefault(x => ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) > indexOfMaximum && x.Type == TypeOfSpecialRoughingProfilePoint.Minimum));
-            var secondPoint = ABorderData.EndSpecialRoughingProfilePoints.FirstOrDefault(x => x.Type == TypeOfSpecialRoughingProfilePoint.Maximum && ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) > currentIndex && x.Point.Y > currentPoint.Y - Tolerance);
+            var secondPoint = ABorderData.EndSpecialRoughingProfilePoints.FirstOrDefault(x => x.Type == TypeOfSpecialRoughingProfilePoint.Maximum && currentIndex >= 0 && ABorderData.EndSpecialRoughingProfilePoints.IndexOf(x) > currentIndex && x.Point.Y > currentPoint.Y - Tolerance);
 
             var list = new List<SpecialRoughingProfilePoint> { firstPoint, secondPoint };
             list = list.Where(x => x != null).ToList();
