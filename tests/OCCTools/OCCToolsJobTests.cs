@@ -99,6 +99,21 @@ namespace Nortabex.Tests.OCCTools
         }
 
         [Test]
+        public void RoundedCornerRunsOnFromEachPieceToTheNext()
+        {
+            // Two lines meeting at (10, 0); the arc of radius 2 joins (10, 2) and (8, 0).
+            ContourCurve Line(double x1, double y1, double x2, double y2) => new ContourCurve(new Nortabex.Geometry.Core.Classes.Curves.Line(
+                new Nortabex.Geometry.Core.Classes.Point(x1, y1, 0), new Nortabex.Geometry.Core.Classes.Point(x2, y2, 0)));
+            var corner = new RoundCornersContourCurve(Line(0, 0, 10, 0), Line(10, 0, 10, 10), 2);
+            corner.Round();
+
+            var pieces = corner.RoundedContour.Select(c => c.Curve.GaCurve).ToList();
+            Assert.That(pieces.Count, Is.EqualTo(3));
+            for (int i = 0; i < pieces.Count - 1; i++)
+                Assert.That(pieces[i].Value(pieces[i].LastParameter()).Distance(pieces[i + 1].Value(pieces[i + 1].FirstParameter())), Is.LessThan(1e-7), "joint after piece " + i);
+        }
+
+        [Test]
         public void ScalingABSplineLeavesTheOriginalCurveAsItWas()
         {
             var spline = new GeomAdaptor_Curve(new Nortabex.OCCTools.Collections.GeomToolCollection().MakeSpline(new List<gp_Pnt> { new gp_Pnt(40, 0, 0), new gp_Pnt(45, 4, 0), new gp_Pnt(50, 0, 0) }, false, false));
@@ -138,7 +153,7 @@ namespace Nortabex.Tests.OCCTools
 
             var xml = new Nortabex.TorveNo.NCCurveList();
             foreach (var ncCurve in ncCurves.GenerateXmlCurves())
-                xml.NCCurve.Add(ncCurve.GenerateXmlObject());
+                xml.NCCurve.Add(ncCurve);
             var loaded = new NCCurveList();
             loaded.Load(xml);
 

@@ -603,8 +603,8 @@ namespace Nortabex.OCCTools.Graphic
             {
                 while (exp.More())
                 {
-                    exp.Next();
                     edges.Add(exp.Current());
+                    exp.Next();
                 }
             }
         }

@@ -277,11 +277,10 @@ namespace Nortabex.OCCTools.NCGeneration
             return _NCCurveList.GetEnumerator();
         }
 
-        public List<NCCurve> GenerateXmlCurves()
+        public List<TorveNo.NCCurve> GenerateXmlCurves()
         {
-            // The temporary NCCurve is created for each entry but then thrown away; the result
-            // holds the original NCCurve objects, not copies.
-            return _NCCurveList.Select(ncCurve => new { ncCurve, temp = new NCCurve(ncCurve.Curve, ncCurve.Feed, ncCurve.NeedsToolRadiusCompensation, ncCurve.Type) }).Select(c => c.ncCurve).ToList();
+            // Each segment becomes its XML object, in list order, as Load reads them back.
+            return _NCCurveList.Select(ncCurve => ncCurve.GenerateXmlObject()).ToList();
         }
         public void Load(TorveNo.NCCurveList curveList)
         {

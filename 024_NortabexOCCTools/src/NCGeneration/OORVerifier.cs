@@ -740,7 +740,7 @@ namespace Nortabex.OCCTools.NCGeneration
             List<GeomAbs_CurveType> invalidCurveTypes = new List<GeomAbs_CurveType> { GeomAbs_CurveType.GeomAbs_Line, GeomAbs_CurveType.GeomAbs_Circle };
             // The list holds the accepted curve types. Only the Heidenhain GRINDplus H640 control
             // also accepts B-splines.
-            if (ControlUnit != ControlUnitType.HeidenhainGRINDplus_H640_17)
+            if (ControlUnit == ControlUnitType.HeidenhainGRINDplus_H640_17)
             {
                 invalidCurveTypes.Add(GeomAbs_CurveType.GeomAbs_BSplineCurve);
             }

@@ -332,7 +332,7 @@ namespace Nortabex.OCCTools.Profiling
 
         /// <summary>
         /// Copies the cutting curves, plus lines from the origin toward both points, to the
-        /// clipboard. GetCurvesBetween calls this on every call.
+        /// clipboard. GetCurvesBetween calls this on every call in a debug build.
         /// </summary>
         void Test(gp_Pnt pnt1, gp_Pnt pnt2)
         {
@@ -356,7 +356,9 @@ namespace Nortabex.OCCTools.Profiling
         /// </summary>
         public List<GeomAdaptor.GeomAdaptor_Curve> GetCurvesBetween(gp_Pnt Point1, gp_Pnt Point2, bool ChangeDirection)
         {
+#if DEBUG
             Test(Point1, Point2);
+#endif
 
             GeomAdaptorToolCollection toolCol = new GeomAdaptorToolCollection();
             List<GeomAdaptor.GeomAdaptor_Curve> list = new List<GeomAdaptor.GeomAdaptor_Curve>(CuttingGeometry);

@@ -189,12 +189,12 @@ namespace Nortabex.OCCTools.Tools
 
                 circle = new Geom_Circle(new gp_Circ(new gp_Ax2(newPoint, GlobalCalculationSettings.Instance.Plane.Axis().Direction()), RoundingRadius));                
 
-                // The arc starts at the tangent angle on curve2 or curve1 depending on side, and
-                // is reversed so it runs from curve1 toward curve2.
+                // The arc starts at the tangent angle on curve2 or curve1 depending on side; the
+                // one starting on curve2 is reversed, so both run from curve1 toward curve2.
                 if (sign > 0)
                 {
                     curve = new GeomAdaptor_Curve(circle, angle, (angle + dp));
-                    curve.ChangeDirection();
+                    curve = curve.ChangeDirection();
                 }
                 else
                 {
