@@ -115,6 +115,21 @@ namespace Nortabex.Tests.PostProcessor
         }
 
         [Test]
+        public void ProfileWheelFeedAfterRapid()
+        {
+            // A rapid at feed 300 inside the profile writes no F, so the cut after it at 300 must write F300.
+            var settings = new ProgramSettingsProfileWheel("PW4", 4, true, false, true, 20, DressingDirection.Upwards);
+            List<INumericalControlCurve> Curves()
+            {
+                var track = Track();
+                track.InsertRange(4, new[] {Nc(NcCurveType.Profile | NcCurveType.NoFeed, 300, 10, 25, 10, 22), Nc(NcCurveType.Profile, 300, 10, 22, 10, 25)});
+                return track;
+            }
+            Holds(Factory().CreateProfileWheelPostprocessor(Fanuc, Curves(), settings, false).CreateNcProgram(), "N100 G01 Z-10.0000000000 X-50.0000000000 F300");
+            Holds(Factory().CreateProfileWheelPostprocessor(Heidenhain, Curves(), settings, false).CreateNcProgram(), "N140 G01 Z10.0000 X25.0000 F300*");
+        }
+
+        [Test]
         public void ProfileWheelDoubleDresser()
         {
             var settings = new ProgramSettingsProfileWheelDoubleDresser("PW2", 4, true, false, true, 20, DressingDirection.Upwards);
@@ -160,6 +175,20 @@ namespace Nortabex.Tests.PostProcessor
                 "N40 G216 E1", "N100 G216 E2", "M99");
             Holds(Factory().CreateProfileWheelDoubleDresserRoughingPostprocessor(Heidenhain, Curves(), settings, false).CreateNcProgram(),
                 "N70 G216 ~Q819=+1*", "N80 G00 X30.0000*", "N130 G216 ~Q819=+2*", "N150 G01 Z0.0000 X25.0000 F100*");
+        }
+
+        [Test]
+        public void ProfileWheelDoubleDresserRoughingWithoutReturn()
+        {
+            // The slave pass ends the track: the slave block holds its own curves only, not the master's again.
+            var settings = new ProgramSettingsProfileWheelRoughingDoubleDresser("PR3", 4, new Vector(0, 0, 0), 0, true, 20, DressingDirection.Upwards);
+            var curves = new List<INumericalControlCurve>
+            {
+                Nc(NcCurveType.Safety, -1, 20, 40, 20, 30), Nc(NcCurveType.DiveIn, 100, 20, 30, 20, 25), Nc(NcCurveType.Profile, 200, 20, 25, 10, 25),
+                Nc(NcCurveType.Safety | NcCurveType.SlaveTool, -1, 10, 40, 10, 30), Nc(NcCurveType.DiveIn | NcCurveType.SlaveTool, 100, 10, 30, 10, 27), Nc(NcCurveType.Profile | NcCurveType.SlaveTool, 200, 10, 27, 5, 27)
+            };
+            var nc = Factory().CreateProfileWheelDoubleDresserRoughingPostprocessor(Fanuc, curves, settings, false).CreateNcProgram();
+            Assert.That(nc.Split('\n').Count(l => l.Contains(" G01 ")), Is.EqualTo(4), nc);
         }
 
         [Test]

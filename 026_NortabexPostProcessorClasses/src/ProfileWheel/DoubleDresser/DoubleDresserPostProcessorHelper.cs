@@ -27,11 +27,11 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.DoubleDresser
 			var index1St = copperCurves.FindIndex(x => !x.Type.HasFlag(NcCurveType.ResetCurve)
 				&& (x.Type.HasFlag(NcCurveType.SlaveStart) || x.Type.HasFlag(NcCurveType.HexagonalProfile)));
 
-			// With no such curve the master gets the whole input list, global curves included, and
-			// the slave list stays empty.
+			// With no such curve the master gets all curves from the reset curve on, and the slave
+			// list stays empty.
 			var curvesMaster = index1St != -1
 				? copperCurves.GetRange(0, index1St)
-				: curves;
+				: copperCurves;
 
 			var curvesSlave = index1St != -1
 				? copperCurves.GetRange(index1St, copperCurves.Count - index1St)

@@ -103,13 +103,14 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
                         break;
                 }
 
-                // F is written only on a change of feed and never on a rapid move.
-                if (LastFeed != contourCurve.Feed && !contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
-                    IsoBuilder.F(contourCurve.Feed);
-
-                // Set for rapid moves too, so a rapid between two cuts of equal feed does not
-                // repeat F.
-                LastFeed = contourCurve.Feed;
+                // F is written only on a change of feed and never on a rapid move; LastFeed is
+                // updated only for cutting moves.
+                if (!contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
+                {
+                    if (LastFeed != contourCurve.Feed)
+                        IsoBuilder.F(contourCurve.Feed);
+                    LastFeed = contourCurve.Feed;
+                }
                 ncCode.Append(IsoBuilder.LineFeed());
                 Curves[currentIndex].LineIndex = GetNcLineIndex();
                 currentIndex++;

@@ -26,7 +26,7 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
         protected override void AddProgramHead(StringBuilder ncCode)
         {
             base.AddProgramHead(ncCode);
-            // The head passes SafetyTrack, which lacks the inner radius flag, so the start is
+            // The head passes Safety, which lacks the radius correction flag, so the start is
             // always treated as right to left.
             AddG268(NcCurveType.Safety, ncCode);
         }
@@ -68,8 +68,8 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
                                        .LineFeed();
             }
 
-            // Only an outer radius curve switches compensation on; any other curve leaves the
-            // index unchanged.
+            // Only a curve flagged for radius correction switches compensation on; any other
+            // curve leaves the index unchanged.
             if (curves[currentIndex].NcType.HasFlag(NcCurveType.RadiusCorrection))
             {
                 bool isG41 = ProfileWheelHelper.IsG41(curves[currentIndex], ProgramSettings);

@@ -166,15 +166,17 @@ namespace Nortabex.PostProcessor.Classes.ProfileWheel.ContourParallel.SingleDres
                         break;
                 }
 
-                // A feed is written only when it changes, and never on rapid moves.
-                if (LastFeed != contourCurve.Feed.ToString("R") && !contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
-                    DresserHelper.SetFeed(contourCurve);
+                // A feed is written only when it changes, and never on rapid moves; LastFeed is
+                // updated only for cutting moves.
+                if (!contourCurve.NcType.HasFlag(NcCurveType.NoFeed))
+                {
+                    if (LastFeed != contourCurve.Feed.ToString("R"))
+                        DresserHelper.SetFeed(contourCurve);
+                    LastFeed = contourCurve.Feed.ToString("R");
+                }
 
                 ncCode.Append(IsoBuilder.LineFeed());
                 Curves[currentIndex].LineIndex = GetNcLineIndex();
-                // Updated for rapid moves too, so the feed is not repeated after a rapid between
-                // two cuts at the same feed.
-                LastFeed = Curves[currentIndex].Feed.ToString("R");
                 currentIndex++;
             }
             return currentIndex;
