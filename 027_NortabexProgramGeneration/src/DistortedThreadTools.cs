@@ -5,6 +5,7 @@ using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
+using Nortabex.Geometry.Core.Tools;
 using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.Thread;
@@ -160,8 +161,8 @@ namespace Nortabex.ProgramGeneration
             }
 
             //if point is in the middle of a curve split the curve
-            var part1 = PropertyCurveFactory.CreateContourCurve(line, new Line(line.StartPoint, nearest.Item1));
-            var part2 = PropertyCurveFactory.CreateContourCurve(line, new Line(nearest.Item1, line.EndPoint));
+            var part1 = CurveFactory.CreateCurve<IContourCurve>(line, line.StartPoint, nearest.Item1);
+            var part2 = CurveFactory.CreateCurve<IContourCurve>(line, nearest.Item1, line.EndPoint);
 
             // The start half keeps the index and the end half goes after it, so the returned index
             // is the curve that ends at the point.

@@ -19,6 +19,7 @@ using Nortabex.ProgramGeneration;
 using Nortabex.ProgramGeneration.Animation;
 using Nortabex.ProgramGeneration.OutOfRound;
 using Nortabex.ProgramGeneration.ProfileWheel;
+using Nortabex.ProgramGeneration.Roughing;
 using Nortabex.ProgramGeneration.WorkpieceProfile;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
 using Nortabex.Geometry.Tools.Profiling.Interfaces;
@@ -137,6 +138,24 @@ namespace Nortabex.Tests.ProgramGeneration
                 var heights = data.NcTrack.Where(c => c.NcType.HasFlag(NcCurveType.Profile)).SelectMany(c => new[] { c.StartPoint, c.MiddlePoint, c.EndPoint }).Where(p => Math.Abs(p.X - 10) < 1e-6).Select(p => p.Y);
                 Assert.That(heights, Is.EqualTo(new[] { 11.45, 11.2, 11.1, 11, 11 }).Within(1e-6));
                 AssertTools.AssertThatCurvesHaveNoGaps(data.TcpTrack, 1e-6);
+            }
+        }
+
+        [Test]
+        public void ProfileWheelRoughingUpwardsGivesTheSameTrackWhenBuiltAgain()
+        {
+            using (var container = Program.BuildContainer())
+            {
+                // A 20 wide wheel dressed upwards (BA), roughed down to a step at Y -8 and -4 by a round dresser of radius 1 and an infeed of 1.
+                var wheel = new GrindingWheelContainer(new GrindingWheel(100, 20, 0) { LeftEdge = true }, DressingDirection.Upwards, GrindingWheelType.ProfileWheel);
+                var dresser = new ProfilingTool(new List<ICurve> { new Arc(new Point(0, 0, 0), 1, 0, Math.PI).Reverse(), new Arc(new Point(0, 0, 0), 1, Math.PI, 2 * Math.PI).Reverse() }, new List<ICurve>(), new Point(0, 0, 0), true, 1);
+                var technology = new ProfileWheelRoughingTechnologyData(0, 1, 100, 50, 2, false, 2, 2, true, new SingleDresser(dresser), 0, "R", wheel, DressingDirection.Upwards);
+                var builder = container.Resolve<IProfileWheelRoughingBuilderFactory>().CreateBuilder(technology, A.Fake<IProgramStatus>());
+                IEnumerable<double> Build() => builder.BuildProgramCurveData(container.Resolve<IRoughingCurvesFactory>().CreateRoughingCurves(new List<IContourCurve>(), Profile(0, -8, 10, -8, 10.2, -4, 20, -4), wheel))
+                    .NcTrack.SelectMany(c => new[] { c.EndPoint.X, c.EndPoint.Y }).ToList();
+
+                // The tool is mirrored for the BA build only; the second build starts from the same tool as the first.
+                Assert.That(Build(), Is.EqualTo(Build()).Within(1e-9));
             }
         }
     }

@@ -22,8 +22,8 @@ namespace Nortabex.ProgramGeneration.Roughing
 {
     /// <summary>
     /// Builds the roughing program for one dresser, and for the secondary dresser of a pair when a
-    /// slave start point is given; the tool, precedence strategy and slave start point are state
-    /// that later calls change.
+    /// slave start point is given; the precedence strategy and slave start point are state that
+    /// later calls change.
     /// </summary>
     public class ProfileWheelRoughingSingleDresserProgramCurveDataBuilder : ProfileWheelRoughingProgramCurveDataBuilder
     {
@@ -68,19 +68,21 @@ namespace Nortabex.ProgramGeneration.Roughing
         public override IProgramCurveData BuildProgramCurveData(IRoughingCurves curves)
         {
             var profileCurves = curves;
+            var tool = ProfilingTool;
             // For BA dressing the curves and tool are mirrored at the X axis so the rest works in
             // one direction, and the finished program is mirrored back.
             if (SingleDresserTechnologyData.DressingDirection == DressingDirection.Upwards)
             {
                 profileCurves =
                     UpwardsDownwardsTools.MirrorRoughingCurves(profileCurves);
-                // The mirrored tool is stored in the field, so a second call in BA mirrors it
-                // again.
+                // The mirrored tool is stored in the field for this build only and the original
+                // is put back after it, so later calls start from the unmirrored tool.
                 ProfilingTool = ProfilingTool.MirrorToolAtXAxis();
             }
 
             new RoughingParallelContourModifier().ModifyRoughingCurves(profileCurves, ProfilingTool, false);
             var programData = BuildProgramCurveDataMainMethod(profileCurves);
+            ProfilingTool = tool;
             if (SingleDresserTechnologyData.DressingDirection == DressingDirection.Upwards)
             {
                 ProgramCurveMirrorTools.MirrorAtXAxis(programData);
