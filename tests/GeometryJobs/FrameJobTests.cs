@@ -1,5 +1,4 @@
 using System.Linq;
-using Bnd;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core;
 using Nortabex.Geometry.Core.Classes;
@@ -36,13 +35,10 @@ namespace Nortabex.Tests.GeometryJobs
         {
             var builder = new GrindingWheelFrameBuilder(new GrindingWheelContainer(new GrindingWheel(100, 10, 0), DressingDirection.Upwards, GrindingWheelType.StandardWheel),
                 new GrindingWheelFrameBuilderDataFactory(), new GrindingWheelEdgeFrameBuilderLeft(), new GrindingWheelEdgeFrameBuilderRight(), new Vector(5, 20, 0));
-            var box = new Bnd_Box();
-            BRepBndLib.BRepBndLib.AddOptimal(((Shape)builder.Get3DShape()).DsShape, ref box, false, false);
-            double xMin = 0, yMin = 0, zMin = 0, xMax = 0, yMax = 0, zMax = 0;
-            box.Get(ref xMin, ref yMin, ref zMin, ref xMax, ref yMax, ref zMax);
+            var box = OCCTools.OCCToolsJobTests.Box(new[] { ((Shape)builder.Get3DShape()).DsShape });
 
             // The untranslated wheel spans x 0..10 and y 0..100 about its axis at y = 50.
-            Assert.That(new[] { xMin, xMax, yMin, yMax, zMin, zMax }, Is.EqualTo(new[] { 5, 15, 20, 120, -50, 50.0 }).Within(1e-6));
+            Assert.That(box, Is.EqualTo(new[] { 5, 15, 20, 120, -50, 50.0 }).Within(1e-6));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Nortabex.Tests.OCCTools
             new GeomAdaptor_Curve(new Geom_Circle(new gp_Circ(new gp_Ax2(new gp_Pnt(x, 0, 0), new gp_Dir(0, 0, 1)), radius)), 0, 2 * Math.PI);
 
         /// <summary>The bounding box of the shapes as xMin, xMax, yMin, yMax, zMin, zMax.</summary>
-        private static double[] Box(IEnumerable<TopoDS.TopoDS_Shape> shapes)
+        internal static double[] Box(IEnumerable<TopoDS.TopoDS_Shape> shapes)
         {
             var box = new Bnd_Box();
             foreach (var shape in shapes)
@@ -107,10 +107,8 @@ namespace Nortabex.Tests.OCCTools
             var corner = new RoundCornersContourCurve(Line(0, 0, 10, 0), Line(10, 0, 10, 10), 2);
             corner.Round();
 
-            var pieces = corner.RoundedContour.Select(c => c.Curve.GaCurve).ToList();
-            Assert.That(pieces.Count, Is.EqualTo(3));
-            for (int i = 0; i < pieces.Count - 1; i++)
-                Assert.That(pieces[i].Value(pieces[i].LastParameter()).Distance(pieces[i + 1].Value(pieces[i + 1].FirstParameter())), Is.LessThan(1e-7), "joint after piece " + i);
+            Assert.That(corner.RoundedContour.Count, Is.EqualTo(3));
+            Nortabex.Testing.Tools.AssertTools.AssertThatCurvesHaveNoGaps(corner.RoundedContour.Select(c => c.Curve).ToList(), 1e-7);
         }
 
         [Test]

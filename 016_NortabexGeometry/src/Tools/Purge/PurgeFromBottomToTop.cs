@@ -13,7 +13,7 @@ namespace Nortabex.Geometry.Tools.Purge
     public class PurgeFromBottomToTop
     {
         private readonly double _infeedAmount;
-        private ProfilingToolBase _tool;
+        private readonly ProfilingToolBase _tool;
 
         public PurgeFromBottomToTop(ProfilingToolBase tool, double infeedAmount)
         {

@@ -33,7 +33,7 @@ namespace Nortabex.Geometry.Tools.Roughing
 
         private double InfeedAmount { get; }
 
-        private IProfilingTool Tool { get; set; }
+        private IProfilingTool Tool { get; }
 
         private RoughingFactory RoughingFactory { get; }
 
