@@ -94,6 +94,7 @@ namespace Nortabex.Tests.Dimensioning
 
             picks.Enqueue(new Line(new Point(1, 1, 0), new Point(3, 1, 0)));
             builder.Confirm();
+            builder.Update("x");
             builder.Update("0");
             Assert.That(preview, Is.Empty);
             builder.Update("2");

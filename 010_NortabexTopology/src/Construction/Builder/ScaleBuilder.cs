@@ -60,10 +60,10 @@ namespace Nortabex.Topology.Construction.Builder
             // already above 1e-8 falls through to the else branch and confirms instead.
             if (Parameters.Current == Factor && input != string.Empty && Parameters.Current is Input.KeyboardDrivenParameter kbdParameter)
             {
-                kbdParameter.TrySetValue(input);
-                // Factors at or below 1e-8 are stored by TrySetValue but not previewed, so zero
-                // and negative values never reach Build from here.
-                if ((double)kbdParameter.Value > 0.00000001)
+                // Text that does not parse leaves the factor as it is; factors at or below 1e-8
+                // are stored by TrySetValue but not previewed, so zero and negative values never
+                // reach Build from here.
+                if (kbdParameter.TrySetValue(input) && (double)kbdParameter.Value > 0.00000001)
                 {
                     Factor.Value = Math.Abs((double)Factor.Value);
                     Build();

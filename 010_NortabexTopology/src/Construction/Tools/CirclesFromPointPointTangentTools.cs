@@ -158,6 +158,14 @@ namespace Nortabex.Topology.Construction.Tools
             var temp = new Line(p1, p2);
 
             var midPt = temp.MiddlePoint;
+            // With one point inside the arc's circle and one outside, no circle through both can
+            // touch it, so the result is empty.
+            if ((p1.Distance(arc.Axis.Location) < arc.Radius && p2.Distance(arc.Axis.Location) > arc.Radius)
+                || (p2.Distance(arc.Axis.Location) < arc.Radius && p1.Distance(arc.Axis.Location) > arc.Radius))
+            {
+                return new List<Arc>();
+            }
+
             // The radical centre is the point on the chord's line whose power to the arc's circle
             // equals its power to every circle through both points. At p1 + t * (p2 - p1) this
             // gives t = (|p1c|² - r²) / (|p1c|² - |p2c|²), so it exists unless both points are
@@ -178,14 +186,6 @@ namespace Nortabex.Topology.Construction.Tools
                 }
 
                 return GetTangetPoints(intPt, arc).Select(x => ArcConstructionTools.CreateCircle(p1, p2, x)).ToList();
-            }
-
-            // With one point inside the arc's circle and one outside, no circle through both can
-            // touch it, so the result is empty.
-            if ((p1.Distance(arc.Axis.Location) < arc.Radius && p2.Distance(arc.Axis.Location) > arc.Radius)
-                || (p2.Distance(arc.Axis.Location) < arc.Radius && p1.Distance(arc.Axis.Location) > arc.Radius))
-            {
-                return new List<Arc>();
             }
 
             // When there is no radical centre, the touch points are taken where the perpendicular
