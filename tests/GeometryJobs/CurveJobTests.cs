@@ -8,7 +8,9 @@ using Nortabex.Geometry.Core.Classes;
 using Nortabex.Geometry.Core.Classes.Curves;
 using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Tools;
+using Nortabex.Geometry.Enumeration;
 using Nortabex.Geometry.Extensions;
+using Nortabex.Geometry.Tools;
 using Nortabex.Geometry.Tools.Converting;
 using Nortabex.Geometry.Tools.Dividing;
 using Nortabex.Geometry.Tools.Offset;
@@ -50,6 +52,38 @@ namespace Nortabex.Tests.GeometryJobs
 
             Assert.That(rounding.Error, Is.EqualTo(RoundingError.NoError));
             Assert.That(rounding.RoundedCurves.OfType<Arc>().Select(a => a.Radius).ToArray(), Is.EqualTo(new[] { 2.0 }).Within(1e-7));
+        }
+
+        [Test]
+        public void ReplacingCurvaturesAgainStartsWithoutTheLastError()
+        {
+            var replacing = new ReplaceTooStrongCurvaturesWithArcs();
+            var spline = BSplineFactory.MakeSpline(new List<IPoint> { new Point(0, 0, 0), new Point(1, 1, 0), new Point(2, 0, 0) }, false, false);
+            replacing.ReplaceTooStrongCurvatures(new List<ICurve> { spline }, 2);
+            Assert.That(replacing.Error, Is.EqualTo(CurvatureReplacingError.NotSupportedElement));
+
+            var lines = replacing.ReplaceTooStrongCurvatures(new List<ICurve> { L(0, 0, 10, 0), L(10, 0, 10, 10) }, 2);
+
+            Assert.That(replacing.Error, Is.EqualTo(CurvatureReplacingError.NoError));
+            Assert.That(lines.Count, Is.EqualTo(2));
+        }
+
+        [Test]
+        public void RoundingOfAnEarlierPolylinePartIsReported()
+        {
+            // Two polylines along clockwise arcs, radius 1 (too tight for 5) and radius 100, joined by a line at a right angle.
+            List<ICurve> Polyline(double centerX, double centerY, double radius) => Enumerable.Range(0, 5)
+                .Select(i => L(centerX + radius * Math.Cos(Math.PI / 2 - i * 1e-4), centerY + radius * Math.Sin(Math.PI / 2 - i * 1e-4),
+                    centerX + radius * Math.Cos(Math.PI / 2 - (i + 1) * 1e-4), centerY + radius * Math.Sin(Math.PI / 2 - (i + 1) * 1e-4))).ToList();
+            var curves = Polyline(0, 0, 1);
+            curves.Add(L(curves.Last().EndPoint.X, curves.Last().EndPoint.Y, curves.Last().EndPoint.X, -5));
+            curves.AddRange(Polyline(curves.Last().EndPoint.X, -105, 100));
+            var replacing = new ReplaceTooStrongCurvaturesWithArcs();
+
+            var result = replacing.ReplaceTooStrongCurvatures(curves, 5);
+
+            Assert.That(result.OfType<Arc>().Select(a => a.Radius).ToArray(), Is.EqualTo(new[] { 5.0 }).Within(1e-7));
+            Assert.That(replacing.ModificationDone);
         }
 
         [Test]

@@ -37,5 +37,18 @@ namespace Nortabex.Tests.GeometryJobs
             Assert.That(analysis.Error, Is.EqualTo(GrindingAnalysisError.NoError));
             Assert.That(ground.Select(p => Math.Sqrt(p.X * p.X + p.Y * p.Y)), Is.All.EqualTo(20).Within(1e-3));
         }
+
+        [Test]
+        public void ShiftedCircleWithItsFarthestPointAtASmallAngleStartsOnTheXAxis()
+        {
+            // The centre lies 1 from the origin at 0.0005 rad, so the farthest point (21 from the origin) is turned onto the x axis.
+            var center = new Point(Math.Cos(0.0005), Math.Sin(0.0005), 0);
+            var circle = new List<ICurve> { new ContourArc(new Arc(center, 20, 1, 1 + Math.PI)), new ContourArc(new Arc(center, 20, 1 + Math.PI, 1 + 2 * Math.PI)) };
+            var analysis = new OutOfRoundGrindingAnalysisWithGeneratedToolTrack(400, true, true, 400, 0, 0, circle, 0, new Nortabex.Geometry.Tools.IntersectionDetector(new ConverterSplineToArcsAndLines(), new Nortabex.Geometry.Tools.IntersectionDetectorHelper()));
+            var arranged = analysis.CheckAndArrangeNominalCurves();
+
+            Assert.That(analysis.Error, Is.EqualTo(GrindingAnalysisError.NoError));
+            Assert.That(arranged.First().StartPoint.IsEqual(new Point(21, 0, 0), 1e-7));
+        }
     }
 }

@@ -19,6 +19,7 @@ using Nortabex.Geometry.Extensions;
 using Nortabex.Geometry.Tools.Roughing;
 using Nortabex.Geometry.Tools.Roughing.ABorder;
 using Nortabex.Geometry.Tools.Roughing.CollisionPrevention;
+using Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy;
 using Nortabex.Geometry.Tools.Profiling;
 using Nortabex.Geometry.Tools.Profiling.DataClasses;
 using Nortabex.Localization;
@@ -125,6 +126,18 @@ namespace Nortabex.Tests.Roughing
             var curves = new List<ICurve> { new Line(new Point(0, 0, 0), new Point(1, 0, 0)), new Line(new Point(1, 0, 0), new Point(2, 0, 0)) };
 
             Assert.That(GeneralCurveModificationTools.GetCurvesFromPoint(curves, 0, new Point(1, 0, 0)), Is.EqualTo(new[] { curves[1] }));
+        }
+
+        [Test, Timeout(10000)]
+        public void SplittingFailsWhenTheRayOnlyGrazesAnApex()
+        {
+            // The ray left from (10, 5) grazes the apex (5, 5 - 5e-8): a contact within 1e-7, but the hit lies on no curve within 1e-8.
+            ICurve L(double x1, double y1, double x2, double y2) => new ContourLine(new Line(new Point(x1, y1, 0), new Point(x2, y2, 0)));
+            var curves = new List<ICurve> { L(0, 0, 20, 0), L(20, 0, 20, 10), L(20, 10, 10, 10), L(10, 10, 10, 5), L(10, 5, 10, 2), L(10, 2, 6, 2),
+                L(6, 2, 5, 5 - 5e-8), L(5, 5 - 5e-8, 4, 2), L(4, 2, 0, 2), L(0, 2, 0, 0) };
+            var border = new SeparatedBorder(curves, new List<ICurve>(curves));
+
+            Assert.Throws<Exception>(() => new SeparatedBorderCreatorLeft().Create(curves[3], border, new List<SeparatedBorder> { border }));
         }
 
         [Test]

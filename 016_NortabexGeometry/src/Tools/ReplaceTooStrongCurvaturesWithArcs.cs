@@ -38,6 +38,8 @@ namespace Nortabex.Geometry.Tools
         {
             List<ICurve> result = new List<ICurve>();
             bool rounded = false;
+            this.ModificationDone = false;
+            this.Error = CurvatureReplacingError.NoError;
 
             foreach (ICurve curve in curves)
             {
@@ -196,6 +198,8 @@ namespace Nortabex.Geometry.Tools
             {
                 List<List<ICurve>> steadyPolylines = new List<List<ICurve>>();
                 List<List<ICurve>> replacedSteadyPolylines = new List<List<ICurve>>();
+                bool rounded = false;
+                CurvatureReplacingError error = CurvatureReplacingError.NoError;
                 foreach (System.Tuple<int, int> startEndIndex in polylineStartEndPairs)
                 {
                     // When the start index is above the end index, the polyline part wraps across
@@ -212,7 +216,15 @@ namespace Nortabex.Geometry.Tools
                     }
 
                     replacedSteadyPolylines.Add(this.ReplacePolylinePartsWithTooStrongCurvature(steadyPolylines.Last(), radius));
+
+                    // Each part resets ModificationDone and Error, so the flags of all parts are
+                    // collected here.
+                    rounded |= this.ModificationDone;
+                    error = (this.Error != CurvatureReplacingError.NoError) ? this.Error : error;
                 }
+
+                this.ModificationDone = rounded;
+                this.Error = error;
 
                 // Replace in curve collection
                 for (int i = 0; i < polylineStartEndPairs.Count; i++)

@@ -150,8 +150,9 @@ namespace Nortabex.Geometry.Tools.OutOfRoundGrindingAnalysis
 
             var rotationAxis = new SimpleAxis(new Point(0, 0, 0), new Vector(0, 0, 1));
 
-            // Angles of 0.001 rad or less are treated as zero, so the curves are left unrotated.
-            var rotatedSortedNominalCurves = Math.Abs(RotationAngleForCalculation) > 0.001 ? ccwSortedNominalCurves.Select(c => c.Rotate(rotationAxis, -RotationAngleForCalculation)).ToList() : ccwSortedNominalCurves;
+            // Only an angle of zero leaves the curves unrotated, as the start point on the x axis
+            // must lie on them.
+            var rotatedSortedNominalCurves = Math.Abs(RotationAngleForCalculation) > 0 ? ccwSortedNominalCurves.Select(c => c.Rotate(rotationAxis, -RotationAngleForCalculation)).ToList() : ccwSortedNominalCurves;
             var indexCurveWithStartPoint = rotatedSortedNominalCurves.ToList().FindIndex(p => p.IsPointOnCurve(startPointOnXAxis, 0.00000001));
 
             if (indexCurveWithStartPoint >= 0)

@@ -175,8 +175,8 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 				return (null, null);
 			}
 
-			// Zero or more than two candidates give no cut; callers then search for null and get
-			// index -1.
+			// Zero or more than two candidates give no cut; callers must not slice the border
+			// with these nulls.
 			return (null, null);
 		}
 	}
@@ -207,6 +207,10 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 			IPoint cuttingPoint = horizontalLeft.StartPoint.ToPoint(0);
 
 			(ICurve cutLeftIndexOne, ICurve cutLeftIndexTwo) = CutOpenAndReturnIndices(borderCurves, cuttingPoint);
+			// Without a cut the halves cannot be found, so the split fails instead of slicing at
+			// index -1.
+			if (cutLeftIndexOne == null || cutLeftIndexTwo == null)
+				throw new System.Exception();
 
 			// The first curve is looked up after the cut, so its index reflects any curve inserted
 			// before it.
@@ -255,6 +259,8 @@ namespace Nortabex.Geometry.Tools.Roughing.SeparatedBorderStrategy
 			IPoint cuttingPoint = horizontal.EndPoint.ToPoint(0);
 
 			(ICurve cutRightFirst, ICurve cutRightSecond) = CutOpenAndReturnIndices(borderCurves, cuttingPoint);
+			if (cutRightFirst == null || cutRightSecond == null)
+				throw new System.Exception();
 
 			var indexFirstCurve = borderCurves.FindIndex(x => x.IsEqual(firstCurve, 1e-10));
 
