@@ -60,6 +60,14 @@ namespace Nortabex.Geometry.Visualization
 			{
 				return new WheelGraph(displayable, curves);
 			}
+			else if (graph is ErrorGraph)
+			{
+				return new ErrorGraph(displayable, curves);
+			}
+			else if (graph is IFrameGraph)
+			{
+				return new FrameGraph(displayable, curves);
+			}
 			else
 			{
 				// Fallback for any graph type not matched above.

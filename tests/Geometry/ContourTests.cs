@@ -28,5 +28,24 @@ namespace Nortabex.Tests.Geometry
             for (int i = 0; i < closed.Count; i++)
                 Assert.That(closed[i].EndPoint.IsEqual(closed[(i + 1) % closed.Count].StartPoint, 1e-7));
         }
+
+        [Test]
+        public void ClosedLoopApartFromTheChainIsKept()
+        {
+            var curves = new List<ICurve>
+            {
+                new Line(new Point(0, 0), new Point(1, 0)),
+                new Line(new Point(1, 0), new Point(2, 0)),
+                new Line(new Point(10, 10), new Point(11, 10)),
+                new Line(new Point(11, 10), new Point(11, 11)),
+                new Line(new Point(11, 11), new Point(10, 11)),
+                new Line(new Point(10, 11), new Point(10, 10)),
+            };
+
+            var sorter = new SortCurves(curves, TypeOfContour.Open);
+
+            Assert.That(sorter.SortedCurves, Has.Count.EqualTo(6));
+            Assert.That(sorter.HasGaps);
+        }
     }
 }

@@ -301,15 +301,18 @@ namespace Nortabex.Geometry.Core.Tools
                         // gap is reported.
                         if (newSortedSeriesToAdd[0].StartPoint.IsEqual(newSortedSeriesToAdd.Last().EndPoint, 1e-10))
                         {
-                            // If no curve ends at the loop's start point, the loop is not
-                            // inserted, though it is still removed below and its gap points are
-                            // still recorded.
+                            // If no curve ends at the loop's start point, the loop is joined at
+                            // the nearer end like any other piece and its gap points are recorded.
                             if (connectedSeries.Count(c => c.EndPoint.IsEqual(newSortedSeriesToAdd[0].StartPoint, 1e-10)) > 0)
                             {
                                 var indexEndPointFound = connectedSeries.IndexOf(connectedSeries.First(c => c.EndPoint.IsEqual(newSortedSeriesToAdd[0].StartPoint, 1e-10)));
                                 connectedSeries.InsertRange(indexEndPointFound + 1, newSortedSeriesToAdd);
                                 minDist = 0;
                             }
+                            else if (fitAtStart)
+                                connectedSeries.InsertRange(0, newSortedSeriesToAdd);
+                            else
+                                connectedSeries.AddRange(newSortedSeriesToAdd);
                         }
                         else if (fitAtStart)
                             connectedSeries.InsertRange(0, newSortedSeriesToAdd);

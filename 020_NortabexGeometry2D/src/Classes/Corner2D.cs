@@ -44,7 +44,7 @@ namespace Nortabex.Geometry2D.Classes
         public IPoint2D EndPoint { get; }
         private double _parameterDirectionX;
 
-        public IVector2D Direction { get;}
+        public IVector2D Direction => this.Axis.Direction;
 
         public double Start { get; }
 
