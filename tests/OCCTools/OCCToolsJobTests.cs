@@ -55,6 +55,21 @@ namespace Nortabex.Tests.OCCTools
         }
 
         [Test]
+        public void ProfiledWheelSectionIsAClosedOutlineWithoutTheAxisLine()
+        {
+            // A wheel tilted by 0.2 rad with a profile cut into its corner; the section is the cut
+            // half and its mirror across the axis. Every corner of the outline joins exactly two
+            // edges, as no edge is lost and the axis line between the halves is left out.
+            GeomAdaptor_Curve Line(double x1, double y1, double x2, double y2) => new GeomAdaptor_Curve(new Geom_Line(new gp_Pnt(x1, y1, 0),
+                new gp_Dir(x2 - x1, y2 - y1, 0)), 0, new gp_Pnt(x1, y1, 0).Distance(new gp_Pnt(x2, y2, 0)));
+            var edges = new GrphGrindingWheel(100, 20, 0.2).GetProfileGrindingWheelEdges(new List<GeomAdaptor_Curve> { Line(-1, 0, 5, 0), Line(5, 0, 10, 3) }, 0);
+
+            var ends = edges.Select(e => CurveConverter.ShapeToGeomAdaptorCurves(e)[0]).SelectMany(c => new[] { c.Value(c.FirstParameter()), c.Value(c.LastParameter()) }).ToList();
+            Assert.That(edges.Count, Is.GreaterThan(4));
+            Assert.That(ends.Select(p => ends.Count(q => q.Distance(p) < 1e-6)), Is.All.EqualTo(2));
+        }
+
+        [Test]
         public void ClosedProfileOfAProfileRunningInMinusXIsAContinuousLoop()
         {
             // A line from (10, 0) to (0, 0) is closed by three lines below it.
@@ -109,6 +124,39 @@ namespace Nortabex.Tests.OCCTools
 
             Assert.That(corner.RoundedContour.Count, Is.EqualTo(3));
             Nortabex.Testing.Tools.AssertTools.AssertThatCurvesHaveNoGaps(corner.RoundedContour.Select(c => c.Curve).ToList(), 1e-7);
+        }
+
+        [Test]
+        public void RoundedCornerPiecesKeepTheFeedOfTheCurveTheyComeFrom()
+        {
+            // A line from (0, 0) to (10, 0) with feed 100 closed by a half circle of radius 5 back to
+            // (0, 0) with feed 200; the reference point picks the corner at (0, 0), where the half
+            // circle comes before the line.
+            var line = new ContourCurve(new Nortabex.Geometry.Core.Classes.Curves.Line(new Nortabex.Geometry.Core.Classes.Point(0, 0, 0), new Nortabex.Geometry.Core.Classes.Point(10, 0, 0)), 100, 0);
+            var arc = new ContourCurve(new Nortabex.Geometry.Core.Classes.Curves.Arc(new Nortabex.Geometry.Core.Classes.Point(5, 0, 0), 5, 0, Math.PI), 200, 0);
+            var corner = new RoundCornersContourCurve(line, arc, 1);
+            corner.Round();
+
+            Assert.That(corner.Error, Is.EqualTo(RoundCornersContourCurve.RoundingError.NoError));
+            var lines = corner.RoundedContour.Where(c => c.Curve.GaCurve.GetCurveType() == GeomAbs.GeomAbs_CurveType.GeomAbs_Line).ToList();
+            var halfCircles = corner.RoundedContour.Where(c => c.Curve.GaCurve.GetCurveType() == GeomAbs.GeomAbs_CurveType.GeomAbs_Circle && Math.Abs(c.Curve.GaCurve.Circle().Radius() - 5) < 1e-7).ToList();
+            Assert.That(new[] { lines.Count, halfCircles.Count }, Is.EqualTo(new[] { 1, 1 }));
+            Assert.That(new[] { lines[0].Feed, halfCircles[0].Feed }, Is.EqualTo(new[] { 100.0, 200.0 }));
+        }
+
+        [Test]
+        public void CurvatureOfAContourWithAShallowCornerKeepsOneParameterPerPoint()
+        {
+            // The lines meeting at (10, 0) turn by 0.05 degrees, so they make one polyline; the other corners are sharp.
+            var corners = new[] { new gp_Pnt(0, 0, 0), new gp_Pnt(10, 0, 0), new gp_Pnt(20, 10 * Math.Tan(0.05 / 180 * Math.PI), 0), new gp_Pnt(10, 10, 0) };
+            var contour = corners.Select((p, i) => new GeomAdaptor_Curve(new Geom_Line(p, new gp_Dir(new gp_Vec(p, corners[(i + 1) % corners.Length]))), 0, p.Distance(corners[(i + 1) % corners.Length]))).ToList();
+
+            var curvature = new ContourCurvature(contour, false);
+
+            // The polyline's samples come first and are curved; the two sharp-cornered lines give two straight samples each.
+            Assert.That(curvature.Curvatures[0], Is.Not.EqualTo(0));
+            Assert.That(curvature.Parameters.Count, Is.EqualTo(curvature.Points.Count));
+            Assert.That(curvature.Curvatures.Count, Is.EqualTo(curvature.Points.Count));
         }
 
         [Test]
@@ -180,6 +228,36 @@ namespace Nortabex.Tests.OCCTools
             Assert.That(ncCurves.Count, Is.GreaterThan(2));
             Assert.That(Enumerable.Range(0, ncCurves.Count).Select(i => ncCurves[i].Feed), Is.All.EqualTo(1250.5));
             Assert.That(Enumerable.Range(0, ncCurves.Count).Select(i => ncCurves[i].BAngle), Is.All.EqualTo(0.25));
+        }
+
+        [Test]
+        public void SplittingByAngleVariationBoundsTheTangentTurn()
+        {
+            // A half circle of radius 10 split with at most 0.1 rad between neighbouring tangents.
+            var arc = new GeomAdaptor_Curve(new Geom_Circle(new gp_Circ(new gp_Ax2(new gp_Pnt(0, 0, 0), new gp_Dir(0, 0, 1)), 10)), 0, Math.PI);
+            var tangents = new List<gp_Vec>();
+            var shapes = new List<TopoDS.TopoDS_Shape>();
+            new Nortabex.OCCTools.Collections.GeomAdaptorToolCollection().SplitCurveToPoints_Angle(arc, 0.1, ref tangents, ref shapes);
+
+            Assert.That(tangents.Count, Is.GreaterThan(2));
+            Assert.That(Enumerable.Range(1, tangents.Count - 1).Select(i => tangents[i - 1].Angle(tangents[i])), Is.All.LessThanOrEqualTo(0.1 + 1e-9));
+        }
+
+        [Test]
+        public void ReplacedPartOfAClosedSplineIsThePartAcrossItsSeam()
+        {
+            // A closed spline around the origin starts at the bottom of a dent at (0, -7) that a
+            // rolling circle of radius 3 outside cannot reach, so its first arc bridges the seam.
+            var points = new List<gp_Pnt> { new gp_Pnt(0, -7, 0), new gp_Pnt(3, -9.5, 0), new gp_Pnt(7, -7, 0), new gp_Pnt(10, 0, 0), new gp_Pnt(7, 7, 0),
+                new gp_Pnt(0, 10, 0), new gp_Pnt(-7, 7, 0), new gp_Pnt(-10, 0, 0), new gp_Pnt(-7, -7, 0), new gp_Pnt(-3, -9.5, 0) };
+            var spline = new GeomAdaptor_Curve(new Nortabex.OCCTools.Collections.GeomToolCollection().MakeSpline(points, true, false));
+            var rounding = new RoundSpline(3, spline);
+
+            Assert.That(rounding.Error, Is.EqualTo(RoundSpline.RoundingError.NoError));
+            Assert.That(rounding.ReplacedPartsCurves.Count, Is.GreaterThan(0));
+            // The replaced spline lies in the dent, not around the rest of the contour.
+            var box = Box(rounding.ReplacedPartsCurves.Select(c => (TopoDS.TopoDS_Shape)new BRepBuilderAPI.BRepBuilderAPI_MakeEdge(c.Curve(), c.FirstParameter(), c.LastParameter()).Edge()));
+            Assert.That(box[3], Is.LessThan(-5));
         }
     }
 }

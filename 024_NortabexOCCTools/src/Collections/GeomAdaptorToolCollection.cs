@@ -786,16 +786,18 @@ namespace Nortabex.OCCTools.Collections
             var point = new gp_Pnt();
             var tangent = new gp_Vec();
 
-            var GCPnts_UniformDeflection = new GCPnts_UniformDeflection(curve, maximalAngleVariation, curve.FirstParameter(), curve.LastParameter());
+            // The angle limits the tangent turn between neighbouring points; the chord deflection
+            // is left unbounded.
+            var GCPnts_TangentialDeflection = new GCPnts_TangentialDeflection(curve, curve.FirstParameter(), curve.LastParameter(), maximalAngleVariation, double.MaxValue);
 
-            for (int i = 1; i <= GCPnts_UniformDeflection.NbPoints(); i++)
+            for (int i = 1; i <= GCPnts_TangentialDeflection.NbPoints(); i++)
             {
-                curve.D1(GCPnts_UniformDeflection.Parameter(i), ref point, ref tangent);
+                curve.D1(GCPnts_TangentialDeflection.Parameter(i), ref point, ref tangent);
                 returnValue.Add(point.MakeCopy());
                 tangents.Add(tangent.MakeCopy());
 
                 if (i > 1)
-                    splitedShapes.Add(new BRepBuilderAPI_MakeEdge(curve.Curve(), GCPnts_UniformDeflection.Parameter(i - 1), GCPnts_UniformDeflection.Parameter(i)).Shape());
+                    splitedShapes.Add(new BRepBuilderAPI_MakeEdge(curve.Curve(), GCPnts_TangentialDeflection.Parameter(i - 1), GCPnts_TangentialDeflection.Parameter(i)).Shape());
             }
 
             return returnValue;

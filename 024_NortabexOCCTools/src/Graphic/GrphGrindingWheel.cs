@@ -574,19 +574,15 @@ namespace Nortabex.OCCTools.Graphic
             TopoDS_Shape shape = GetProfileGrindingWheel(CurveConverter.GeomAdaptorCurvesToShapes(curves), false, z);
             TopExp_Explorer exp2 = new TopExp_Explorer(shape, TopAbs_ShapeEnum.TopAbs_EDGE);
             List<TopoDS_Shape> edges = new List<TopoDS_Shape>();
-            // Next is called before the first Current is read, so the first edge found by the
-            // outer explorer is skipped.
             while (exp2.More())
             {
-                exp2.Next();
                 ExtractEdges(exp2, edges);
+                exp2.Next();
             }
-            // With an odd edge count, the middle edge is removed. That edge lies where the two
-            // mirrored halves meet.
-            if (edges.Count % 2 > 0)
-            {
-                edges.RemoveAt(edges.Count / 2);
-            }
+            // The edge where the two mirrored halves meet is shared by both faces, so it is found
+            // once for each of them. Both are removed.
+            List<TopoDS_Shape> axisEdges = edges.FindAll(e => edges.FindAll(o => o.IsEqual(e)).Count > 1);
+            edges.RemoveAll(e => axisEdges.Exists(o => o.IsEqual(e)));
             return edges;
         }
 

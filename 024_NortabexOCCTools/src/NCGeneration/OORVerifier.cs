@@ -197,10 +197,10 @@ namespace Nortabex.OCCTools.NCGeneration
             List<gp_Pnt> intersectionPoints = new List<gp_Pnt>();
             List<GeomAdaptor_Curve> listCurves = ContourCurves.Select(cc => cc.Curve.GaCurve).ToList();
             List<double> parameterOnTrace = GeomAdaptorToolCollection.Default.GetParametersForCurveIntersectionsWithContour(new GeomAdaptor_Curve(trace), listCurves, out intersectionPoints);
-            // The points are ordered by X so the tangent for the first and last point can be taken
-            // by index. The parameters are used as returned, so the start point and its tangent
-            // are matched by list position.
-            intersectionPoints = intersectionPoints.OrderBy(p => p.X()).ToList();
+            // The parameters are sorted along the X-axis and the points taken in the same order, so
+            // the start point and its tangent are matched by list position.
+            parameterOnTrace.Sort();
+            intersectionPoints = parameterOnTrace.Select(t => trace.Value(t)).ToList();
 
             //Get the tangents for those points
             List<gp_Vec> tangents = new List<gp_Vec>(GeometryCoreTools

@@ -269,10 +269,10 @@ namespace Nortabex.OCCTools.Tools
                         PolylineCurvature polylineCurvature = new PolylineCurvature();
                         polylineCurvature.CalculateCurvature(polyLine);
 
-                        // No entries go into Parameters here, so Parameters can become shorter
-                        // than the other lists.
+                        // The parameters are those of the spline through the polyline's points.
                         Curvatures.AddRange(polylineCurvature.Curvatures);
                         Radius.AddRange(polylineCurvature.Radius);
+                        Parameters.AddRange(polylineCurvature.Parameters);
                         Points.AddRange(polylineCurvature.Points);
                         Tangents.AddRange(polylineCurvature.Tangents);
                     }

@@ -12,6 +12,7 @@ namespace Nortabex.OCCTools.Tools {
 
         private List<double> m_Curvatures;
         private List<gp.gp_Pnt> m_Points;
+        private List<double> m_Parameters;
         private List<gp.gp_Vec> m_Tangents;
         private double m_MinPosCurvature, m_MaxPosCurvature;
         private double m_MinNegCurvature, m_MaxNegCurvature;
@@ -41,6 +42,12 @@ namespace Nortabex.OCCTools.Tools {
         public List<gp.gp_Vec> Tangents {
             get {
                 return m_Tangents;
+            }
+        }
+
+        public List<double> Parameters {
+            get {
+                return m_Parameters;
             }
         }
 
@@ -102,6 +109,7 @@ namespace Nortabex.OCCTools.Tools {
             m_Error = Errors.NoError;
             m_Curvatures = new List<double>();
             m_Points = new List<gp.gp_Pnt>();
+            m_Parameters = new List<double>();
             m_Tangents = new List<gp.gp_Vec>();
             GeomAdaptorToolCollection adToolCol = new GeomAdaptorToolCollection();
             bool closed = false;
@@ -137,6 +145,7 @@ namespace Nortabex.OCCTools.Tools {
                         m_Curvatures.Add(a * myCLProps.Curvature());
                         m_Radius.Add(a / myCLProps.Curvature());
                         m_Points.Add(myCLProps.Value());
+                        m_Parameters.Add(bspCurve.Knot(i));
                         m_Tangents.Add(new gp.gp_Vec(myTangent));
                     }
                 }

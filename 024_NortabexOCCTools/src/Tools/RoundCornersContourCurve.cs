@@ -204,10 +204,9 @@ namespace Nortabex.OCCTools.Tools
 
                 if (curve1new != null)
                 {
-                    // The trimmed pieces are clones of the constructor's curves, not the sorted or
-                    // swapped copies, so their other properties come from ContourCurve1 and
-                    // ContourCurve2.
-                    roundedContour.Add(ContourCurve1.Clone());
+                    // The trimmed pieces are clones of the sorted and swapped curves they are cut
+                    // from, so each keeps the properties of its own curve.
+                    roundedContour.Add(curve1.Clone());
                     roundedContour[roundedContour.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(roundedContour[roundedContour.Count - 1].Curve, curve1new);
                 }
 
@@ -216,7 +215,7 @@ namespace Nortabex.OCCTools.Tools
 
                 if (curve2new != null)
                 {
-                    roundedContour.Add(ContourCurve2.Clone());
+                    roundedContour.Add(curve2.Clone());
                     roundedContour[roundedContour.Count - 1].Curve = (CurveBase)CurveFactory.CreateCurve(roundedContour[roundedContour.Count - 1].Curve, curve2new);
                 }
             }

@@ -89,7 +89,8 @@ namespace Nortabex.OCCTools.Tools
             get { return m_RoundedSplineCurves; }
         }
         /// <summary>
-        /// Spline ranges that were replaced by arcs, one per arc, in the order found.
+        /// Spline ranges that were replaced by arcs, one per arc (two for an arc across the seam
+        /// of a closed spline), in the order found.
         /// </summary>
         public List<GeomAdaptor_Curve> ReplacedPartsCurves
         {
@@ -398,7 +399,17 @@ namespace Nortabex.OCCTools.Tools
                                     m_Spline.Value(m_LastParameter), m_Spline.Value(firstParameter)).Shape());
 
 
-                                m_ReplacedPartsCurves.Add(new GeomAdaptor_Curve(m_Spline.BSpline(), System.Math.Min(m_LastParameter, firstParameter), System.Math.Max(m_LastParameter, firstParameter)));
+                                if (m_LastParameter < firstParameter)
+                                {
+                                    // The first arc of a closed spline ends past the seam, so the
+                                    // replaced range is the end of the spline and its beginning.
+                                    m_ReplacedPartsCurves.Add(new GeomAdaptor_Curve(m_Spline.BSpline(), firstParameter, m_Spline.LastParameter()));
+                                    m_ReplacedPartsCurves.Add(new GeomAdaptor_Curve(m_Spline.BSpline(), m_Spline.FirstParameter(), m_LastParameter));
+                                }
+                                else
+                                {
+                                    m_ReplacedPartsCurves.Add(new GeomAdaptor_Curve(m_Spline.BSpline(), System.Math.Min(m_LastParameter, firstParameter), System.Math.Max(m_LastParameter, firstParameter)));
+                                }
                             }
                             catch (Exception e)
                             {

@@ -267,7 +267,7 @@ namespace Nortabex.OCCTools.Tools
                 }
 
                 //letzten Punkt entfernen
-                if (i != rawDivPoints.Count && OffsetPoints[i].Count > 0)
+                if (i != rawDivPoints.Count - 1 && OffsetPoints[i].Count > 0)
                 {
                     OffsetPoints[i].RemoveAt(OffsetPoints[i].Count - 1);
                     _offsetNormals[i].RemoveAt(_offsetNormals[i].Count - 1);

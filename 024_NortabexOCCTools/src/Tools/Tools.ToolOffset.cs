@@ -325,10 +325,9 @@ namespace Nortabex.OCCTools.Tools
                     _offsetPoints.AddRange(tmpPointBuffer[i].Select(p => ((Point)p).GpPoint).ToList());
                     _offsetNormals.AddRange(tmpNormalBuffer[i].Select(v => ((Vector)v).GpVector).ToList());
                 }
-                // i never equals pointBuffer.Count inside the loop, so the last point of every
-                // segment is always removed. This stops the next segment's start from being
-                // duplicated.
-                if (i != pointBuffer.Count && _offsetPoints.Count > 0)
+                // The last point of every segment but the last is removed. This stops the next
+                // segment's start from being duplicated.
+                if (i != pointBuffer.Count - 1 && _offsetPoints.Count > 0)
                 {
                     _offsetPoints.RemoveAt(_offsetPoints.Count - 1);
                     _offsetNormals.RemoveAt(_offsetNormals.Count - 1);
