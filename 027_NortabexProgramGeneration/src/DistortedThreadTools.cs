@@ -103,7 +103,7 @@ namespace Nortabex.ProgramGeneration
                 .ForEach(currentLineWithFeed =>
                 {
                     int minIndex = GetIndexOfNearestProjection(lastIndex, currentLineWithFeed, currentLineWithFeed.StartPointTangentNormal, distortedCurves);
-                    if (minIndex == -1)
+                    if (minIndex == -2)
                         return;
                     // The feed starts on the curve after the start projection. Searches only move
                     // forward from there, so each old curve maps to later distorted curves, in
@@ -114,7 +114,7 @@ namespace Nortabex.ProgramGeneration
                     // The start search may have split a curve and inserted into the list, so the
                     // end search runs on the updated list.
                     int maxIndex = GetIndexOfNearestProjection(lastIndex, currentLineWithFeed, currentLineWithFeed.EndPointTangentNormal, distortedCurves);
-                    if (maxIndex == -1)
+                    if (maxIndex == -2)
                         return;
 
                     var feedVal = currentLineWithFeed.Feed;
@@ -129,7 +129,7 @@ namespace Nortabex.ProgramGeneration
         /// <summary>
         /// Returns the index of the distorted curve that ends at the projection of pointTangent,
         /// splitting a curve in two when the projection falls inside it. The list is changed in
-        /// place. Returns -1 when nothing projects.
+        /// place. Returns -2 when nothing projects.
         /// </summary>
         public static int GetIndexOfNearestProjection(int lastIndex, ICurve currentLineWithFeed, IPointTangentNormal pointTangent, List<IContourCurve> distortedCurves)
         {
@@ -138,7 +138,7 @@ namespace Nortabex.ProgramGeneration
             var candidates = new List<(IPoint, int)> { shiftedCandidate, directCandidate };
 
             if (candidates.All(x => x.Item2 == -1))
-                return -1;
+                return -2;
 
             // The nearer of the direct projection and the projection shifted along the old curve
             // is used. The shifted one helps where the direct point lands on the wrong side of a
@@ -152,7 +152,7 @@ namespace Nortabex.ProgramGeneration
             if (line.StartPoint.Distance(nearest.Item1) < 0.00000001)
             {
                 // At a curve start, the curve ending there is the one before. When nearest.Item2
-                // is 0 this gives -1, which callers treat as no match.
+                // is 0 this gives -1, so the caller's range starts at curve 0.
                 return nearest.Item2 - 1;
             }
             else if (line.EndPoint.Distance(nearest.Item1) < 0.00000001)

@@ -104,6 +104,25 @@ namespace Nortabex.Tests.ProgramGeneration
         }
 
         [Test]
+        public void OutOfRoundInternalInFrontOfCentre()
+        {
+            using (var container = Program.BuildContainer())
+            {
+                // An unsymmetric slot ground from inside with a wheel of 20 in front of the centre: both tracks are turned half a revolution.
+                var profile = new List<IContourCurve> { new Line(new Point(-5, -20, 0), new Point(10, -20, 0)).CreateContourCurve(), new Arc(new Point(10, 0, 0), 20, 1.5 * Math.PI, 2.5 * Math.PI).CreateContourCurve(),
+                    new Line(new Point(10, 20, 0), new Point(-5, 20, 0)).CreateContourCurve(), new Arc(new Point(-5, 0, 0), 20, 0.5 * Math.PI, 1.5 * Math.PI).CreateContourCurve() };
+                var technology = new OutOfRoundProgramGenerationData(false, "O1", 60, true, ConstFeed.TrackFeed, 20, false, false, 0, false, false, 0.01, false, false,
+                    new GrindingWheelContainer(new GrindingWheel(20, 10, 0), DressingDirection.Downwards, GrindingWheelType.StandardWheel), ControlUnitType.Fanuc31i_300);
+                var data = container.Resolve<OutOfRoundProgramCurveDataBuilderFanuc31ix300>(TypedParameter.From(technology)).BuildProgramCurveData(new InputCurves(profile));
+                var turned = profile.Select(c => c.Rotate(new SimpleAxis(new Vector(0, 0, 1)), Math.PI).CreateContourCurve()).ToList();
+
+                Assert.That(data.NcTrack.First().StartPoint.X, Is.EqualTo(25).Within(1e-6));
+                Assert.That(data.TcpTrack.First().StartPoint.X, Is.EqualTo(15).Within(1e-6));
+                Assert.That(Distances(data.TcpTrack, turned), Is.All.EqualTo(10).Within(1e-3));
+            }
+        }
+
+        [Test]
         public void ProfileWheelProgramIsPackaged()
         {
             using (var container = Program.BuildContainer())

@@ -46,10 +46,13 @@ namespace Nortabex.ProgramGeneration.OutOfRound
             result.NcTrack = ProgramGenerationTools.CreateINumericalControlCurves(
                 profileSpline.OfType<IContourCurve>().ToList(), NcCurveType.Profile);
             // Offset by the wheel radius, e.g. a 400 wheel gives 200; the direction flips for
-            // internal grinding so the offset lands on the inside of the bore.
-            ToolOffset toolOffset = new ToolOffset(profileSpline.SetDirection(technologyData.ExternalGrinding ? Direction.CounterClockWise : Direction.ClockWise), technologyData.WheelDiameter / 2, 0, new OffsetCurveFactory(new Nortabex.Geometry.Core.Classes.NormalOffsetFeedScaling()));
+            // internal grinding so the offset lands on the inside of the bore. The offset is built
+            // from the unrotated profile, since the track is turned below.
+            ToolOffset toolOffset = new ToolOffset(result.Profile.ToList().SetDirection(technologyData.ExternalGrinding ? Direction.CounterClockWise : Direction.ClockWise), technologyData.WheelDiameter / 2, 0, new OffsetCurveFactory(new Nortabex.Geometry.Core.Classes.NormalOffsetFeedScaling()));
             var tcpcurves = toolOffset.GetToolOffsetCurves();
-            IPoint startpoint = tcpcurves.GetCurrentStartDerivative(true).Point;
+            // Starts on the left for internal grinding in front of centre, which the half turn
+            // below brings to the right, where the NC track starts.
+            IPoint startpoint = tcpcurves.GetCurrentStartDerivative(technologyData.ExternalGrinding || technologyData.BehindCenter).Point;
             // Reorders the wheel-centre curves to begin at the offset start point and returns the
             // matching NC curve indices alongside them.
             var sortedTrack = tcpcurves.SortToRightStartPoint(toolOffset.CorrespondingIndex, startpoint);

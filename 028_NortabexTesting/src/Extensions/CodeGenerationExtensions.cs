@@ -4,6 +4,7 @@ using System.Linq;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Core;
 using Nortabex.Geometry.Core.Classes.Curves;
+using Nortabex.Geometry.Core.Classes.PropertyCurves;
 using Nortabex.Geometry.Core.Extensions;
 
 namespace Nortabex.Testing.Extensions
@@ -84,8 +85,9 @@ namespace Nortabex.Testing.Extensions
             Console.WriteLine("new List<IContourCurve>{");
             foreach (var curv in curves)
             {
-                Console.WriteLine("PropertyCurveFactory.CreateContourCurve(");
-                Console.WriteLine(curv.ToCode() + ",");
+                // Printed as a contour curve, with the feed and B angle of a contour curve or the
+                // defaults of a plain one.
+                Console.WriteLine(curv.CreateContourCurve().ToCode() + ",");
             }
             Console.WriteLine("}");
         }
@@ -112,7 +114,7 @@ namespace Nortabex.Testing.Extensions
 
         public static string ToCode(this Line curve)
         {
-            return "new Line(new Point(" + curve.StartPoint.ToString(16) + "), new Point(" + curve.EndPoint.ToString(16) + "))";
+            return "new Line(new Point(" + curve.StartPoint.ToArguments() + "), new Point(" + curve.EndPoint.ToArguments() + "))";
         }
 
         public static string ToCode(this Arc arc)
@@ -130,8 +132,16 @@ namespace Nortabex.Testing.Extensions
 
         public static string ToCode(this IAxis axis)
         {
-            return "new Axis(new Point(" + axis.Location.ToString(16) + "), new Vector(" + axis.Direction.ToString(16) + "), new Vector(" + axis.XDirection.ToString(16) + "))";
+            return "new Axis(new Point(" + axis.Location.ToArguments() + "), new Vector(" + axis.Direction.ToArguments() + "), new Vector(" + axis.XDirection.ToArguments() + "))";
         }
+
+        /// <summary>
+        /// The coordinates as constructor arguments "x, y, z" at full precision; ToString(digits)
+        /// is display text ("Point: x y z") and rounds to at most 15 digits.
+        /// </summary>
+        private static string ToArguments(this IPoint point) => point.X.ToInvariantCultureString("{0:R}") + ", " + point.Y.ToInvariantCultureString("{0:R}") + ", " + point.Z.ToInvariantCultureString("{0:R}");
+
+        private static string ToArguments(this IVector vector) => vector.X.ToInvariantCultureString("{0:R}") + ", " + vector.Y.ToInvariantCultureString("{0:R}") + ", " + vector.Z.ToInvariantCultureString("{0:R}");
 
         public static void ToCode(this IEnumerable<IContourCurve> curves)
         {
