@@ -170,10 +170,11 @@ namespace Geom {
   }
 
   /// <summary>
-  /// A new owning wrapper is returned whatever the cast result, so callers should check its handle.
+  /// A failed cast gives null; otherwise the result is a new owning wrapper.
   /// </summary>
   public static Geom_Parabola DownCast(Standard.Standard_Transient T) {
-    Geom_Parabola ret = new Geom_Parabola(SWIG.OCCwrapCSharpPINVOKE.Geom_Parabola_DownCast(Standard.Standard_Transient.getCPtr(T)), true);
+    global::System.IntPtr cPtr = SWIG.OCCwrapCSharpPINVOKE.Geom_Parabola_DownCast(Standard.Standard_Transient.getCPtr(T));
+    Geom_Parabola ret = (cPtr == global::System.IntPtr.Zero) ? null : new Geom_Parabola(cPtr, true);
     if (SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Pending) throw SWIG.OCCwrapCSharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
