@@ -60,9 +60,8 @@ namespace Nortabex.Tests.OCCTools
             // A wheel tilted by 0.2 rad with a profile cut into its corner; the section is the cut
             // half and its mirror across the axis. Every corner of the outline joins exactly two
             // edges, as no edge is lost and the axis line between the halves is left out.
-            GeomAdaptor_Curve Line(double x1, double y1, double x2, double y2) => new GeomAdaptor_Curve(new Geom_Line(new gp_Pnt(x1, y1, 0),
-                new gp_Dir(x2 - x1, y2 - y1, 0)), 0, new gp_Pnt(x1, y1, 0).Distance(new gp_Pnt(x2, y2, 0)));
-            var edges = new GrphGrindingWheel(100, 20, 0.2).GetProfileGrindingWheelEdges(new List<GeomAdaptor_Curve> { Line(-1, 0, 5, 0), Line(5, 0, 10, 3) }, 0);
+            var profile = Nortabex.OCCTools.Collections.GeomAdaptorToolCollection.Default.ConvertPointsToLines(new List<gp_Pnt> { new gp_Pnt(-1, 0, 0), new gp_Pnt(5, 0, 0), new gp_Pnt(10, 3, 0) });
+            var edges = new GrphGrindingWheel(100, 20, 0.2).GetProfileGrindingWheelEdges(profile, 0);
 
             var ends = edges.Select(e => CurveConverter.ShapeToGeomAdaptorCurves(e)[0]).SelectMany(c => new[] { c.Value(c.FirstParameter()), c.Value(c.LastParameter()) }).ToList();
             Assert.That(edges.Count, Is.GreaterThan(4));
@@ -148,8 +147,8 @@ namespace Nortabex.Tests.OCCTools
         public void CurvatureOfAContourWithAShallowCornerKeepsOneParameterPerPoint()
         {
             // The lines meeting at (10, 0) turn by 0.05 degrees, so they make one polyline; the other corners are sharp.
-            var corners = new[] { new gp_Pnt(0, 0, 0), new gp_Pnt(10, 0, 0), new gp_Pnt(20, 10 * Math.Tan(0.05 / 180 * Math.PI), 0), new gp_Pnt(10, 10, 0) };
-            var contour = corners.Select((p, i) => new GeomAdaptor_Curve(new Geom_Line(p, new gp_Dir(new gp_Vec(p, corners[(i + 1) % corners.Length]))), 0, p.Distance(corners[(i + 1) % corners.Length]))).ToList();
+            var contour = Nortabex.OCCTools.Collections.GeomAdaptorToolCollection.Default.ConvertPointsToLines(new List<gp_Pnt> { new gp_Pnt(0, 0, 0), new gp_Pnt(10, 0, 0),
+                new gp_Pnt(20, 10 * Math.Tan(0.05 / 180 * Math.PI), 0), new gp_Pnt(10, 10, 0), new gp_Pnt(0, 0, 0) });
 
             var curvature = new ContourCurvature(contour, false);
 
