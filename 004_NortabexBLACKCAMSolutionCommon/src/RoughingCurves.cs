@@ -16,7 +16,7 @@ namespace Nortabex.BLACKCAMSolution.Common
 			InitialProfile    = new List<IContourCurve>(initialProfile);
 			RawTargetProfile  = targetProfile;
 			TargetProfile     = new List<IContourCurve>(targetProfile);
-			// New instances start by equalising start points.
+			// New instances start with neither the start nor the end modified.
 			TypeOfModifiedStartEnd = TypeOfModifiedStartEnd.NoModification;
 		}
 		public List<IContourCurve> RawInitialProfile { get; }

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using Nortabex.BLACKCAMSolution.Core;
 using Nortabex.Geometry.Common;
 using Nortabex.Geometry.Construction.Common;
 using Nortabex.Geometry.Visualization;
 using Nortabex.Topology.Construction;
+using Nortabex.Visualization.Common;
 
 namespace Nortabex.Topology.Visualization
 {
@@ -20,11 +22,15 @@ namespace Nortabex.Topology.Visualization
         /// <param name="observableConstruction">Source for observable construction.</param>
         /// <param name="observableConstructionHelp">Source for and observable construction help.</param>
         /// <param name="snapPointGraphHandler">Temporary graph handler for snap points.</param>
+        /// <param name="diagramViewModel">View model of the diagram that is redrawn.</param>
+        /// <param name="observableGraphBuilder">Builder of the construction's graphs.</param>
         public DiagramWithHelpHandler(IPreviewableHelpDrawing previewableHelpDrawing,
                                       IObservableConstruction observableConstruction,
                                       IObservableConstructionHelp observableConstructionHelp,
-                                      TempGraphHandler snapPointGraphHandler)
-            : base(observableConstruction, snapPointGraphHandler)
+                                      TempGraphHandler snapPointGraphHandler,
+                                      IDiagramViewModel diagramViewModel,
+                                      ObservableGraphBuilder observableGraphBuilder)
+            : base(observableConstruction, snapPointGraphHandler, diagramViewModel, observableGraphBuilder)
         {
             PreviewableHelpDrawing = previewableHelpDrawing;
             // Help is shown only through this event; every other subscription below only clears
@@ -60,7 +66,7 @@ namespace Nortabex.Topology.Visualization
             PreviewableHelpDrawing.Update();
         }
 
-        private void DisplayHelp(object sender, IList<ICurve> curves)
+        private void DisplayHelp(object sender, IEnumerable<ICurve> curves)
         {
             PreviewableHelpDrawing.Display(curves);
         }

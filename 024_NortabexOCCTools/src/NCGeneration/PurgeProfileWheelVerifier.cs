@@ -450,6 +450,10 @@ namespace Nortabex.OCCTools.NCGeneration
                             }
                         }
                     }
+
+                    // The copy with the flank lines added on either side becomes the profile that
+                    // Profile returns for this raw profile.
+                    _profile = profile;
                 }
 
                 RawProfile = ContourCurveTools.ChangeDirection(rawProfile);

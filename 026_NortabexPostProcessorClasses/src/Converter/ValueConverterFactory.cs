@@ -17,7 +17,7 @@ namespace Nortabex.PostProcessor.Classes.Converter
 		}
 
 		/// <summary>
-		/// The 18i uses 8 minimized significant digits. The 0i, 21i and 31i use 12 fixed
+		/// The 0i, 18i and 21i use 8 minimized significant digits. The 31i controls use 12 fixed
 		/// significant digits.
 		/// </summary>
 		public ValueConverter CreateFanucConverter(ControlUnitType controlUnit, bool unitInch)
@@ -45,7 +45,7 @@ namespace Nortabex.PostProcessor.Classes.Converter
 				case ControlUnitType.Fanuc31i_400:
 				case ControlUnitType.Fanuc31i_600:
 					// The minimized variant uses the 12-digit settings for all four Fanuc
-					// controls, including the 18i.
+					// control types, including the 0i, 18i and 21i.
 					return new ValueConverterSignificantDigitsMinimized(ValueConverterSettingsFactory.CreateStandardValueConverterSettingsFanuc(unitInch));
 				default:
 					throw new Exception("Fanuc converter not found");

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
+using Nortabex.Geometry.Common;
 using Nortabex.PostProcessor.Classes.Iso.Heidenhain;
-using Nortabex.PostProcessor.Classes.NcCurves;
 using Nortabex.PostProcessor.Classes.ProgramSettings;
 
 namespace Nortabex.PostProcessor.Classes.OutOfRound
@@ -12,7 +12,7 @@ namespace Nortabex.PostProcessor.Classes.OutOfRound
 	{
 #region Constructors
 
-		public HeidenhainGrindPlus6417OutOfRound(List<NcCurve> curves, ProgramSettingsOutOfRound programSettings, IsoBuilderHeidenhainOutOfRound isoBuilder)
+		public HeidenhainGrindPlus6417OutOfRound(List<INumericalControlCurve> curves, ProgramSettingsOutOfRound programSettings, IsoBuilderHeidenhainOutOfRound isoBuilder)
 			: base(curves, programSettings, isoBuilder)
 		{
 		}

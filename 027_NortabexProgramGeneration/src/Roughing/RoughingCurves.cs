@@ -20,7 +20,7 @@ namespace Nortabex.ProgramGeneration.Roughing
 			TargetProfile = new List<IContourCurve>(targetProfile);
 			GrindingWheel = grindingWheel;
 			InitialProfileError = ProgramGenerationError.NoError;
-			TypeOfModifiedStartEnd = TypeOfModifiedStartEnd.None;
+			TypeOfModifiedStartEnd = TypeOfModifiedStartEnd.NoModification;
 		}
 
 		public List<IContourCurve> RawInitialProfile { get; }

@@ -224,7 +224,7 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
 		/// <summary>
 		/// Maps DisplayableGraphData into its displayable shape and its curves
 		/// </summary>
-		public (IDisplayable, IReadOnlyList<ICurve>) ToGraphCharacteristics(DisplayableGraphData displayableGraphData)
+		public (IDisplayable Displayable, IReadOnlyList<ICurve> Curves) ToGraphCharacteristics(DisplayableGraphData displayableGraphData)
 		{
 		    var displayableShape = ToDisplayableShape(displayableGraphData.DisplayableShape);
 		    // Curves come back in the same order they were stored.

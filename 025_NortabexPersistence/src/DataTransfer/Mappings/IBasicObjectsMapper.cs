@@ -51,6 +51,6 @@ namespace Nortabex.Persistence.DataTransfer.Mappings
 
         IPlane ToPlane(string s);
 
-        (IDisplayable, IReadOnlyList<ICurve>) ToGraphCharacteristics(DisplayableGraphData displayableGraphData);
+        (IDisplayable Displayable, IReadOnlyList<ICurve> Curves) ToGraphCharacteristics(DisplayableGraphData displayableGraphData);
     }
 }
